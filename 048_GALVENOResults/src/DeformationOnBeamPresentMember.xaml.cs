@@ -1,0 +1,34 @@
+using GALVENO.StructModel.Structure;
+using System.Collections.Generic;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Documents;
+using GALVENO.DataModel;
+
+
+namespace GALVENO.Results {
+    public partial class DeformationOnBeamPresentMember : Section {
+
+        /// <summary>
+        /// Items are bound only through DataContextChanged, so the section shows nothing until a
+        /// data context is assigned.
+        /// </summary>
+        public DeformationOnBeamPresentMember() : base() {
+            InitializeComponent();
+            DataContextChanged += OnDataContextChanged;
+        }
+
+        /// <summary>
+        /// A null or non-enumerable data context is ignored, so the previous ItemsSource stays in
+        /// place unchanged.
+        /// </summary>
+        void SetItemsSource() {
+            if (this.DataContext is System.Collections.IEnumerable)
+                DeformationOnBeamPresentationControl.ItemsSource = this.DataContext as System.Collections.IEnumerable;
+        }
+
+        private static void OnDataContextChanged(object sender, DependencyPropertyChangedEventArgs e) {
+            (sender as DeformationOnBeamPresentMember).SetItemsSource();
+        }
+    }
+}

@@ -1,0 +1,33 @@
+namespace PrideZa.Common.Presentation3D.Labels
+{
+    /// <summary>
+    /// Marker type for misc 3D labels; lets the owner pick a kind-specific
+    /// template/renderer.
+    /// </summary>
+    public enum LeaderLabelKind
+    {
+        /// <summary>Generic label with just a text block.</summary>
+        Plain = 0,
+
+        /// <summary>Weld label with stacked-line / stem-line descriptions and a weld symbol.</summary>
+        Weld = 1,
+    }
+
+    /// <summary>
+    /// Symbolic label drawn at the entity end of a <see cref="LeaderLabelKind.Weld"/>
+    /// leader.
+    /// </summary>
+    public enum WeldLeaderSymbol
+    {
+        /// <summary>Filled triangle (fillet weld).</summary>
+        Fillet = 0,
+
+        /// <summary>Two filled triangles back-to-back (double fillet weld).</summary>
+        DoubleFillet,
+
+        /// <summary>
+        /// Filled wedge (bevel weld).
+        /// </summary>
+        Bevel,
+    }
+}

@@ -1,0 +1,12 @@
+namespace PrideZa.Common.Presentation3D.ViewModels.Settings
+{
+    /// <summary>
+    /// None is value 0, so it is the default for unset fields.
+    /// </summary>
+    public enum BackgroundStyle
+    {
+        None,
+        Solid,
+        LinearGradient
+    }
+}

@@ -1,0 +1,454 @@
+using CI.Geometry3D;
+using SyneLin.Connections;
+using SyneLin.Connections.Model;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows;
+
+namespace PrideZa.SteelCommon.Scene3D.Dimensions
+{
+	//Connection Dimension Class for Dim Generator
+	public sealed partial class DimensionSceneGeometry
+	{
+		private void DrawDimensionLinesTimberConnectingPlate(ITimberConnectingPlateParam tcpl, IConnectedBeam beam,
+			IEnumerable<IConnectionPart> plates, IConnectionModel model, List<ConnectionDimension> dimensions)
+		{
+			var insertedPlates = plates.Where(plt => plt is IPlate p && p.PartType == PartType.InsertedPlate).Select(p => p as IPlate);
+
+			var connectionTonguePlates = plates.Where(plt => plt is IPlate p && p.PartType == PartType.ConnectionTonguePlate).Select(p => p as IPlate);
+			var connectionLids = plates.Where(plt => plt is IPlate p && p.PartType == PartType.ConnectionLid).Select(p => p as IPlate);
+			var connectionLidInsertedPlates = plates.Where(plt => plt is IPlate p && p.PartType == PartType.ConnectionLidInsertedPlate).Select(p => p as IPlate);
+
+			var connectedMember = tcpl.ConnectedMember;
+			// First() throws when the connected member has no plates, so the member must carry at
+			// least one plate.
+			var connectedMemberPlate = connectedMember.Plates.Values.First();
+			var insertedPlate = insertedPlates.FirstOrDefault();
+			var connectionTonguePlate = connectionTonguePlates.FirstOrDefault();
+			var connectionLidPlate = connectionLids.FirstOrDefault();
+			var connectionLidInsertedPlate = connectionLidInsertedPlates.FirstOrDefault();
+
+			// the required plates are not in the plates
+			if (connectionLidInsertedPlate == null || connectionTonguePlate == null)
+				return;
+
+			IList<IList<IPoint3D>> gcsChainPoints1 = new List<IList<IPoint3D>>();
+			IList<IList<IPoint3D>> gcsChainPoints2 = new List<IList<IPoint3D>>();
+			IList<IList<IPoint3D>> overallDimSizeWPoints = new List<IList<IPoint3D>>();
+			IList<IList<IPoint3D>> overallDimSizeXPoints = new List<IList<IPoint3D>>();
+			IList<IList<IPoint3D>> allLCSPoints_2 = new List<IList<IPoint3D>>();
+			IList<IList<IPoint3D>> privateLCSPoints = new List<IList<IPoint3D>>();
+			IList<IList<IPoint3D>> publicLCSPoints = new List<IList<IPoint3D>>();
+			IList<IList<IPoint3D>> publicLCSPoints_2 = new List<IList<IPoint3D>>();
+			IList<IPoint3D> gcsPointsChainDim1 = new List<IPoint3D>();
+			IList<IPoint3D> gcsPointsChainDim1_2 = new List<IPoint3D>();
+			IList<IPoint3D> overallDimInsertedPlarePoints = new List<IPoint3D>();
+			IList<IPoint3D> overallDimInsertedPlarePoints_2 = new List<IPoint3D>();
+			IList<IPoint3D> privateLCSPointsChainDim1 = new List<IPoint3D>();
+			IList<IPoint3D> privateLCSPointsChainDim2 = new List<IPoint3D>();
+			IList<IPoint3D> privateLCSPointsChainDim2_2 = new List<IPoint3D>();
+			IList<IPoint3D> privateLCSPointsChainDim2_3 = new List<IPoint3D>();
+			IList<IPoint3D> allElementsCollisionPoints = new List<IPoint3D>();
+			IList<IPoint3D> allElementsCollisionPoints_2 = new List<IPoint3D>();
+			IList<IPoint3D> allElementsCollisionPoints3 = new List<IPoint3D>();
+			List<IPoint3D> allElementsCollisionPoints3_2 = new List<IPoint3D>();
+			List<IPoint3D> allElementsCollisionPoints3_3 = new List<IPoint3D>();
+			List<IPoint3D> allElementsCollisionPoints3_4 = new List<IPoint3D>();
+			// Tongue plates stay out of this collision set. Their outline goes into
+			// allElementsCollisionPoints3_4 and is used only by the thickness dimensions.
+			List<IConnectionPart> outlinePlates = plates.Except(connectionTonguePlates).ToList();
+			outlinePlates.AddRange(tcpl.ConnectedMember.Plates.Values);
+			// collect the outline points of all connection plates
+			foreach (var plate in outlinePlates)
+			{
+				// The cast throws for any part that is not an IPlate, so every part passed in must
+				// be a plate.
+				GeomOperation.ConvertPolylineToPointList(((IPlate)plate).Geometry.Outline, allElementsCollisionPoints3_2, false, 15);
+			}
+			GeomOperation.ConvertPolylineToPointList(tcpl.ConnectedMember.Plates.Values.First().Geometry.Outline, allElementsCollisionPoints3_3, false, 15);
+			GeomOperation.ConvertPolylineToPointList(connectionTonguePlate.Geometry.Outline, allElementsCollisionPoints3_4, false, 15);
+
+			var insertedPlateLCS = new Matrix44(connectionTonguePlate.LCS);
+			// Quarter turn about the tongue plate's Y axis. The lid-inserted frame below is
+			// derived from this already rotated frame, so the two rotations must stay in this
+			// order.
+			insertedPlateLCS.Rotate(Math.PI / 2.0, insertedPlateLCS.AxisY);
+			var connectionLidInsertedPlateLCS = new Matrix44(insertedPlateLCS);
+			connectionLidInsertedPlateLCS.Rotate(Math.PI / 2, connectionLidInsertedPlateLCS.AxisZ);
+			IFastenerGrid fastenerGrid1 = null;
+			IFastenerGrid fastenerGrid2 = null;
+			IFastening fastenerParamInsertedPlate = tcpl.FasteningOnInsertedPlate;
+			IFastening fastenerParamConnectionTonguePlate = tcpl.FasteningOnTonguePlate;
+			var insertedPlateFastenerGrids = model.GetFastenerGridsOnPlate(connectionLidInsertedPlate);
+
+			foreach (var fastenerGrid in insertedPlateFastenerGrids)
+			{
+				// Grids are matched by identity of the parameter object, not by value. An equal
+				// but separate fastening object will not match.
+				if (ReferenceEquals(fastenerGrid.Parameters, fastenerParamInsertedPlate))
+				{
+					fastenerGrid1 = fastenerGrid;
+					break;
+				}
+			}
+
+			// Every chain below is anchored on this grid's LCS, so without it nothing is drawn.
+			if (fastenerGrid1 == null)
+				return;
+			double plateTh = 0.01;
+			if (insertedPlate != null)
+				plateTh = insertedPlate.Thickness;
+			else if (connectionTonguePlate != null)
+				plateTh = connectionTonguePlate.Thickness;
+			// Zero values fall back down the chain. With PlateThickness 0, an inserted plate 0.012
+			// thick, Thickness 0 and ConnectionLidThickness 0.02, this gives cPlateTh 0.012,
+			// cTongueTh 0.012 and cInsertedTh 0.02.
+			double cPlateTh = tcpl.PlateThickness.IsZero() ? plateTh : tcpl.PlateThickness;
+			double cTongueTh = tcpl.Thickness.IsZero() ? cPlateTh : tcpl.Thickness;
+			double cInsertedTh = tcpl.ConnectionLidThickness.IsZero() ? cTongueTh : tcpl.ConnectionLidThickness;
+
+			// inserted plate   TIMBER
+			var gcsPointsChainDim1Tmp1 = GetDimensionLinePointsWithoutBegin(false, fastenerGrid1.LCS, fastenerParamInsertedPlate).ToList();
+			// With no bolt points, this whole block is skipped, and gcsPointsChainDim1 and
+			// privateLCSPointsChainDim2 stay empty when they are added below.
+			if (gcsPointsChainDim1Tmp1.Count > 0)
+			{
+				// bolt distance points on the inserted plate
+				gcsPointsChainDim1.AddRange(gcsPointsChainDim1Tmp1);
+				// extend the last bolt distances point
+				IPoint3D gcsPointFromIPPointSetGcs = new Point3D(gcsPointsChainDim1Tmp1.Last());
+				// The offset is applied along the lid-inserted plate's local X, so it follows the
+				// plate's orientation. A last bolt at local X 0.3 with an end offset of 0.05 ends
+				// at 0.35.
+				IPoint3D gcsPointFromIPPointLcsP = connectionLidInsertedPlate.LCS.TransformToLCS(gcsPointFromIPPointSetGcs);
+				// offset of last bolt distances
+				gcsPointFromIPPointLcsP.X += tcpl.InsertedPlateBoltEndOffset;
+				// to Gcs
+				gcsPointFromIPPointSetGcs = connectionLidInsertedPlate.LCS.TransformToGCS(gcsPointFromIPPointLcsP);
+				// Point order is bolt points, extended end, grid origin, lid point. The chain is
+				// dimensioned in the order the points are added.
+				gcsPointsChainDim1.Add(gcsPointFromIPPointSetGcs);
+
+				IPoint3D gcsPointFromIPPointLcsP2 = new Point3D(fastenerGrid1.LCS.Origin);
+				gcsPointsChainDim1.Add(gcsPointFromIPPointLcsP2);
+
+				// after upper points, now connection lid points
+				IPoint3D lidPointGcs = new Point3D(gcsPointFromIPPointLcsP2);
+				IPoint3D lidPointLcs = connectionLidInsertedPlate.LCS.TransformToLCS(lidPointGcs);
+				lidPointLcs.X -= cInsertedTh;
+				lidPointGcs = connectionLidInsertedPlate.LCS.TransformToGCS(lidPointLcs);
+				gcsPointsChainDim1.Add(lidPointGcs);
+
+				// collect dimensions for collision detection
+				privateLCSPointsChainDim2.Add(gcsPointFromIPPointLcsP2);
+				// This chain spans from the grid origin to the extended end, giving the overall
+				// bolt length next to the individual spacings.
+				privateLCSPointsChainDim2.Add(gcsPointFromIPPointSetGcs);
+
+				if (connectionLidPlate != null)
+				{
+					gcsPointsChainDim1_2.Add(lidPointGcs);
+
+					// length of connection tongue
+					IPoint3D gcsPointFromIPPointLcsP2_1 = new Point3D(lidPointGcs);
+					IPoint3D gcsPointFromIPPointLcsP2_1_1 = connectionLidInsertedPlate.LCS.TransformToLCS(gcsPointFromIPPointLcsP2_1);
+					gcsPointFromIPPointLcsP2_1_1.X -= tcpl.ConnectionTongueLength;
+					gcsPointFromIPPointLcsP2_1 = connectionLidInsertedPlate.LCS.TransformToGCS(gcsPointFromIPPointLcsP2_1_1);
+					gcsPointsChainDim1_2.Add(gcsPointFromIPPointLcsP2_1);
+
+					IEnumerable<IFastenerGrid> fastenerPlates = null;
+					foreach (IPlate fastenedPlate in connectionLids)
+					{
+						fastenerPlates = model.GetFastenerGridsOnPlate(fastenedPlate);
+						if (insertedPlateFastenerGrids != null)
+							break;
+					}
+
+					if (fastenerParamConnectionTonguePlate != null && fastenerPlates != null)
+					{
+						foreach (IFastenerGrid fastenerGrid in fastenerPlates)
+						{
+							if (ReferenceEquals(fastenerGrid.Parameters, fastenerParamConnectionTonguePlate))
+							{
+								fastenerGrid2 = fastenerGrid;
+								break; // once a grid is found, stop the loop as there is only one grid
+							}
+						}
+
+						var gcsPointsChainDim1Tmp2 = GetDimensionLinePointsFromBegin(false, fastenerGrid2.LCS,
+							fastenerParamConnectionTonguePlate).ToList();
+						if (gcsPointsChainDim1Tmp2.Count > 0)
+						{
+							gcsPointsChainDim1.AddRange(gcsPointsChainDim1Tmp2);
+						}
+					}
+
+					if (insertedPlate != null)
+					{
+						IPoint3D insertedPlateMidPoint = new Point3D(insertedPlate.LCS.Origin);
+						IPoint3D insertedPlateMidPointLcs = insertedPlate.LCS.TransformToLCS(insertedPlateMidPoint);
+						// Half the plate width along the inserted plate's local X. A PlateWidth of
+						// 0.2 puts the point 0.1 from the origin.
+						insertedPlateMidPointLcs.X += tcpl.PlateWidth * 0.5;
+						insertedPlateMidPoint = insertedPlate.LCS.TransformToGCS(insertedPlateMidPointLcs);
+						gcsPointsChainDim1.Add(insertedPlateMidPoint);
+					}
+
+					// overall height
+					IPoint3D gcsPointHeight1 = lidPointGcs;
+
+					IPoint3D gcsPointHeight3 = new Point3D(lidPointGcs);
+					IPoint3D gcsPointHeight4_1 = connectionLidInsertedPlate.LCS.TransformToLCS(gcsPointHeight3);
+					// The overall height runs from the lid point back along local X by
+					// ConnectionXposition.
+					gcsPointHeight4_1.X -= tcpl.ConnectionXposition;
+					gcsPointHeight3 = connectionLidInsertedPlate.LCS.TransformToGCS(gcsPointHeight4_1);
+					privateLCSPointsChainDim1.Add(gcsPointHeight1);
+					privateLCSPointsChainDim1.Add(gcsPointHeight3);
+					overallDimSizeXPoints.Add(privateLCSPointsChainDim1);
+
+					// create dimension
+					var lenDimHeight1 = new LinearDimension(overallDimSizeXPoints)
+					{
+						DimensionPosition = 0.1,
+						LCS = insertedPlateLCS,
+						OppositeSide = true,
+						CollisionPoints = allElementsCollisionPoints3_3
+					};
+
+					dimensions.Add(lenDimHeight1);
+
+					// tongue width
+					double tongueWidth = tcpl.ConnectionTongueWidth;
+
+					// top of tongue
+					IPoint3D p13 = new Point3D(connectionLidPlate.LCS.Origin);
+					IPoint3D p14 = connectionLidPlate.LCS.TransformToLCS(p13);
+					// Tongue edges sit at plus and minus half the width along the lid's local Y. A
+					// width of 0.12 gives offsets of 0.06 each way.
+					p14.Y += tongueWidth * 0.5;
+					p13 = connectionLidPlate.LCS.TransformToGCS(p14);
+
+					// bottom of tongue
+					IPoint3D p15 = new Point3D(connectionLidPlate.LCS.Origin);
+					IPoint3D p16 = connectionLidPlate.LCS.TransformToLCS(p15);
+					p16.Y -= tongueWidth * 0.5;
+					p15 = connectionLidPlate.LCS.TransformToGCS(p16);
+
+					// Bolt points join the tongue-edge chain only when the tongue fastening and
+					// the lid grids are available. The edges-only chain below is always added.
+					if (fastenerParamConnectionTonguePlate != null && fastenerPlates != null)
+					{
+						var tonguePlateBoltPoints = GetDimensionLinePointsWithoutBegin(true, fastenerGrid2.LCS, fastenerParamConnectionTonguePlate).ToList();
+						if (tonguePlateBoltPoints.Count > 0)
+						{
+							allElementsCollisionPoints.AddRange(tonguePlateBoltPoints);
+						}
+
+						allElementsCollisionPoints.Add(p13);
+						allElementsCollisionPoints.Add(p15);
+						privateLCSPoints.Add(allElementsCollisionPoints);
+					}
+
+					allElementsCollisionPoints_2.Add(p13);
+					allElementsCollisionPoints_2.Add(p15);
+					privateLCSPoints.Add(allElementsCollisionPoints_2);
+
+					var lenDimHeight2_1 = new LinearDimension(privateLCSPoints)
+					{
+						DimensionPosition = 0.1,
+						LCS = connectionLidInsertedPlateLCS,
+						OppositeSide = false,
+						CollisionPoints = allElementsCollisionPoints3_3
+					};
+
+					dimensions.Add(lenDimHeight2_1);
+				}
+			}
+
+			gcsChainPoints1.Add(gcsPointsChainDim1);
+			// The tongue-length chain is filled only inside the lid branch, so it is added only
+			// when a lid exists.
+			if (connectionLidPlate != null)
+				gcsChainPoints1.Add(gcsPointsChainDim1_2);
+			gcsChainPoints1.Add(privateLCSPointsChainDim2);
+
+			var lenDim_1 = new LinearDimension(gcsChainPoints1)
+			{
+				DimensionPosition = 0.08,
+				LCS = insertedPlateLCS,
+				OppositeSide = false,
+				CollisionPoints = allElementsCollisionPoints3_2
+			};
+
+			dimensions.Add(lenDim_1);
+
+			var boundingBoxInLCS = connectedMember.BoundingBoxInLcs;
+
+			IMatrix44 lidInsertedPlateAxes = connectionLidInsertedPlate.LCS;
+			IPoint3D p5 = lidInsertedPlateAxes.TransformToGCS(new Point3D(0, boundingBoxInLCS.MinimumValue.Y, boundingBoxInLCS.MinimumValue.Z));
+			IPoint3D p6 = lidInsertedPlateAxes.TransformToGCS(new Point3D(0, boundingBoxInLCS.MaximumValue.Y, boundingBoxInLCS.MaximumValue.Z));
+
+			IPoint3D p7 = lidInsertedPlateAxes.TransformToLCS(p5);
+			IPoint3D p8 = lidInsertedPlateAxes.TransformToLCS(p6);
+
+			// edges of the member bounding box
+			var rect1 = new Rect(new Point(p7.Y, p7.Z), new Point(p8.Y, p8.Z));
+			IPoint3D p9 = new Point3D(rect1.Left, rect1.Top, 0);
+			IPoint3D point3DEnd0Lcs = lidInsertedPlateAxes.TransformToGCS(p9);
+
+			IPoint3D p10 = new Point3D(rect1.Left, rect1.Bottom, 0);
+			IPoint3D point3DEnd1Lcs = lidInsertedPlateAxes.TransformToGCS(p10);
+
+			privateLCSPointsChainDim2_2.Add(point3DEnd0Lcs);
+			privateLCSPointsChainDim2_2.Add(point3DEnd1Lcs);
+
+			var gcsPointsChainDim12 = GetDimensionLinePointsWithoutBegin(true, fastenerGrid1.LCS, fastenerParamInsertedPlate).ToList();
+			privateLCSPointsChainDim2_2.AddRange(gcsPointsChainDim12);
+
+			privateLCSPointsChainDim2_3.Add(point3DEnd0Lcs);
+			privateLCSPointsChainDim2_3.Add(point3DEnd1Lcs);
+			IPoint3D pp11 = new Point3D(point3DEnd0Lcs);
+			IPoint3D pp12 = connectionLidInsertedPlate.LCS.TransformToLCS(pp11);
+			// Both edge points share Y = rect1.Left. Shifting them opposite ways by
+			// InsertedPlateSurfaceOffset (for example 0.03) moves one to Left − 0.03 and the other
+			// to Left + 0.03.
+			pp12.Y -= tcpl.InsertedPlateSurfaceOffset;
+			pp11 = connectionLidInsertedPlate.LCS.TransformToGCS(pp12);
+			IPoint3D pp13 = new Point3D(point3DEnd1Lcs);
+			IPoint3D pp14 = connectionLidInsertedPlate.LCS.TransformToLCS(pp13);
+			pp14.Y += tcpl.InsertedPlateSurfaceOffset;
+			pp13 = connectionLidInsertedPlate.LCS.TransformToGCS(pp14);
+			privateLCSPointsChainDim2_3.Add(pp11);
+			privateLCSPointsChainDim2_3.Add(pp13);
+			allLCSPoints_2.Add(privateLCSPointsChainDim2_2);
+			allLCSPoints_2.Add(privateLCSPointsChainDim2_3);
+
+			var lenDim_3 = new LinearDimension(allLCSPoints_2)
+			{
+				DimensionPosition = 0.08,
+				LCS = connectionLidInsertedPlateLCS,
+				OppositeSide = true,
+				CollisionPoints = allElementsCollisionPoints3_2
+			};
+
+			dimensions.Add(lenDim_3);
+
+			// *****************************************************
+			// overall inserted plate size
+			if (insertedPlate != null)
+			{
+				var insertedLCS = new Matrix44(insertedPlate.LCS);
+				var pointList = new List<IPoint3D>();
+
+				GeomOperation.ConvertPolylineToPointList(insertedPlate.Geometry.Outline, pointList, false, 15);
+				var boundingBox = new BoundingBox3D();
+
+				// per segment to obtain also contour points
+				foreach (var segment in insertedPlate.OriginalGeometry.Outline.Segments)
+				{
+					// The box is built in the plate's own LCS, so its X and Y extents are the
+					// plate's in-plane size.
+					var point1 = insertedPlate.LCS.TransformToLCS(segment.StartPoint);
+					var point2 = insertedPlate.LCS.TransformToLCS(segment.EndPoint);
+
+					boundingBox.Inflate(point1);
+					boundingBox.Inflate(point2);
+				}
+
+				// Opposite corners of the box in the plate plane at local Z 0.
+				var startPoint1 = insertedPlate.LCS.TransformToGCS(new Point3D(boundingBox.MaximumValue.X, boundingBox.MaximumValue.Y, 0));
+				var endPoint1 = insertedPlate.LCS.TransformToGCS(new Point3D(boundingBox.MinimumValue.X, boundingBox.MinimumValue.Y, 0));
+
+				overallDimInsertedPlarePoints.Add(startPoint1);
+				overallDimInsertedPlarePoints.Add(endPoint1);
+				gcsChainPoints2.Add(overallDimInsertedPlarePoints);
+
+				var lenDimSizeX = new LinearDimension(gcsChainPoints2)
+				{
+					DimensionPosition = 0.2,
+					LCS = insertedLCS,
+					OppositeSide = true,
+					CollisionPoints = pointList
+				};
+
+				dimensions.Add(lenDimSizeX);
+
+				var insertedPlateLCS_2 = new Matrix44(insertedPlate.LCS);
+				// Quarter turn about the plate's Z axis, so this dimension reads along the plate's
+				// local Y.
+				insertedPlateLCS_2.Rotate(Math.PI / 2.0, insertedPlateLCS_2.AxisZ);
+
+				var p1 = insertedPlate.LCS.TransformToGCS(new Point3D(boundingBox.MinimumValue.X, boundingBox.MinimumValue.Y, 0));
+				IPoint3D p2 = insertedPlate.LCS.TransformToLCS(p1);
+				// The second point is the minimum corner raised by PlateHeight along local Y, not
+				// the box's own Y extent.
+				p2.Y += tcpl.PlateHeight;
+				p1 = insertedPlate.LCS.TransformToGCS(p2);
+
+				overallDimInsertedPlarePoints_2.Add(endPoint1);
+				overallDimInsertedPlarePoints_2.Add(p1);
+				overallDimSizeWPoints.Add(overallDimInsertedPlarePoints_2);
+
+				var lenDimSizeW = new LinearDimension(overallDimSizeWPoints)
+				{
+					DimensionPosition = 0.08,
+					LCS = insertedPlateLCS_2,
+					OppositeSide = false,
+					CollisionPoints = pointList
+				};
+
+				dimensions.Add(lenDimSizeW);
+			}
+
+			// *****************************************************
+			// plate thickness
+
+			// per segment to obtain also contour points
+			var boundingBox2 = new BoundingBox3D();
+
+			foreach (var segment in connectionTonguePlate.OriginalGeometry.Outline.Segments)
+			{
+				var point1 = connectionTonguePlate.LCS.TransformToLCS(segment.StartPoint);
+				var point2 = connectionTonguePlate.LCS.TransformToLCS(segment.EndPoint);
+
+				boundingBox2.Inflate(point1);
+				boundingBox2.Inflate(point2);
+			}
+
+			// The minimum and maximum corners of the tongue box. The two dimensions below measure
+			// this same pair in different frames.
+			allElementsCollisionPoints3.Add(connectionTonguePlate.LCS.TransformToGCS(boundingBox2.MinimumValue));
+			allElementsCollisionPoints3.Add(connectionTonguePlate.LCS.TransformToGCS(boundingBox2.MaximumValue));
+			var connectionTonguePlateLCS = new Matrix44(connectionTonguePlate.LCS);
+			publicLCSPoints.Add(allElementsCollisionPoints3);
+
+			var lenDimWallTh = new LinearDimension(publicLCSPoints)
+			{
+				DimensionPosition = 0.17,
+				LCS = connectionTonguePlateLCS,
+				OppositeSide = false,
+				CollisionPoints = allElementsCollisionPoints3_4
+			};
+
+			dimensions.Add(lenDimWallTh);
+
+			// *****************************************************
+			var plateLCS = new Matrix44(connectionTonguePlate.LCS.AxisY, connectionTonguePlate.LCS.AxisX);
+			// The same list instance as in publicLCSPoints, so any change to
+			// allElementsCollisionPoints3 affects both dimensions.
+			publicLCSPoints_2.Add(allElementsCollisionPoints3);
+
+			var lenDimCPLPlateTh = new LinearDimension(publicLCSPoints_2)
+			{
+				DimensionPosition = 0.08,
+				LCS = plateLCS,
+				OppositeSide = true,
+				CollisionPoints = allElementsCollisionPoints3_4
+			};
+
+			dimensions.Add(lenDimCPLPlateTh);
+		}
+	}
+}

@@ -1,0 +1,21 @@
+namespace PrideZa.Common.Renderer.Adapter;
+
+/// <summary>The runs a <see cref="LineDash"/> is drawn with.</summary>
+public static class LineDashes
+{
+    private static readonly float[] Dashed = [-8, 8];
+    private static readonly float[] Dotted = [1, -1];
+    private static readonly float[] DashDot = [-3, 1, -4, 7, -1];
+
+    public static IReadOnlyList<float> Of(LineDash dash)
+    {
+        // Every call gets the same shared array for its kind. Any other LineDash value throws.
+        return dash switch
+        {
+            LineDash.Dashed => Dashed,
+            LineDash.Dotted => Dotted,
+            LineDash.DashDot => DashDot,
+            _ => throw new ArgumentOutOfRangeException(nameof(dash), dash, "Not a line's dashes.")
+        };
+    }
+}

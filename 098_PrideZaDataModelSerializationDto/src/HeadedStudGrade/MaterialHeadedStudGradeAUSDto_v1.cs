@@ -1,0 +1,40 @@
+using PrideZa.DataModel.Common;
+using System;
+
+namespace PrideZa.DataModel.Serialization.Dto.Materials.HeadedStudGrade;
+
+/// <summary>
+/// Same layout as the CAN, EN and USA stud grades. Only the TypeId string distinguishes them.
+/// </summary>
+internal sealed class MaterialHeadedStudGradeAUSDto_v1 : EntityDto
+{
+    public override string TypeId => "materials-material-headed-stud-grade-aus";
+    public override int Version => 1;
+
+    public double Fub { get; set; }
+
+    public double Fyb { get; set; }
+
+    public double Elongation { get; set; }
+
+    /// <summary>
+    /// Has no initializer, so it is null until assigned.
+    /// </summary>
+    public string Name { get; set; }
+
+    public double E { get; set; }
+
+    public double Poisson { get; set; }
+
+    public double UnitMass { get; set; }
+
+    public double SpecificHeatCapacity { get; set; }
+
+    public double ThermalExpansion { get; set; }
+
+    public double ThermalConductivity { get; set; }
+
+    public bool IsDefaultMaterial { get; set; }
+
+    public EntityOrigin Origin { get; set; }
+}

@@ -1,0 +1,44 @@
+using PrideZa.DataModel.Common;
+using System;
+
+namespace PrideZa.DataModel.Serialization.Dto.Materials.Steel;
+
+/// <summary>
+/// Same property set as the HKG steel record. Only the TypeId tells the two apart.
+/// </summary>
+internal sealed class MaterialSteelINDDto_v1 : EntityDto
+{
+    public override string TypeId => "materials-material-steel-ind";
+    public override int Version => 1;
+
+    /// <summary>
+    /// Nullable reference. It stays null when no strength record is linked.
+    /// </summary>
+    public Guid? MaterialStrength { get; set; }
+
+    public double GammaOVfu { get; set; }
+
+    public double GammaOVfy { get; set; }
+
+    public double Fy { get; set; }
+
+    public double Fu { get; set; }
+
+    public string Name { get; set; }
+
+    public double E { get; set; }
+
+    public double Poisson { get; set; }
+
+    public double UnitMass { get; set; }
+
+    public double SpecificHeatCapacity { get; set; }
+
+    public double ThermalExpansion { get; set; }
+
+    public double ThermalConductivity { get; set; }
+
+    public bool IsDefaultMaterial { get; set; }
+
+    public EntityOrigin Origin { get; set; }
+}

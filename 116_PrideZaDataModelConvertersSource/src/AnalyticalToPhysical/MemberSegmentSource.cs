@@ -1,0 +1,10 @@
+using PrideZa.DataModel.Source.CrossSections;
+using StaticMember1D = PrideZa.DataModel.Source.Analytical.Entities.Member1D;
+
+namespace PrideZa.DataModel.Converters.Source.AnalyticalToPhysical
+{
+    /// <summary>
+    /// Source of a member segment: the member it is part of and its cross-sections at its ends.
+    /// </summary>
+    public sealed record MemberSegmentSource(StaticMember1D Member, CrossSection StartCrossSection, CrossSection EndCrossSection);
+}

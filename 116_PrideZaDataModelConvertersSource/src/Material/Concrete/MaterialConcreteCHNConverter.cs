@@ -1,0 +1,64 @@
+/*
+ * Converts Chinese concrete sources (MatConcreteCHN) into a ConcreteCHNMaterialByName reference or
+ * a full MaterialConcreteCHN. Apart from the shared elastic and thermal values, the only strength
+ * read from the source is Fck, and it feeds two target fields.
+ */
+using SyneLin.OpenModel;
+using SyneLin.OpenModel.Material;
+using PrideZa.DataModel.Converters.Source.Diagnostics;
+using PrideZa.DataModel.Source.Materials;
+using PrideZa.DataModel.Source.Materials.Concrete;
+using System.Runtime.InteropServices;
+
+namespace PrideZa.DataModel.Converters.Source.Material.Concrete;
+
+[Guid("E6009DE7-5C58-455D-8AC6-7F80E58D8CE4")]
+public sealed class MaterialConcreteCHNConverter : ModelItemConverter<MatConcreteCHN, OpenElementId, MaterialBase, PrideZa.DataModel.Entity>
+{
+    /// <summary>
+    /// This logger is the only state held, and it is set once by the constructor.
+    /// </summary>
+    private readonly PrideZa.DataModel.Converters.Source.Diagnostics.ISourceMaterialConverterLogger _logger;
+
+    public MaterialConcreteCHNConverter(PrideZa.DataModel.Converters.Source.Diagnostics.ISourceMaterialConverterLogger logger)
+    {
+        _logger = logger;
+    }
+
+    protected override PrideZa.DataModel.Entity ConvertInternal(IConverterContext<OpenElementId, PrideZa.DataModel.Entity> ctx, OpenElementId obj, object? additionalData = null)
+    {
+        // A null item or one of another type fails the cast and raises ArgumentNullException named
+        // source.
+        MatConcreteCHN matConcreteCHN = obj as MatConcreteCHN ?? throw new ArgumentNullException("source");
+        _logger.MaterialStarted(matConcreteCHN.Id);
+        // The library path carries only Name and the source Id, and it logs the new entity's Id.
+        if (matConcreteCHN.LoadFromLibrary)
+        {
+            ConcreteCHNMaterialByName concreteCHNMaterialByName = new ConcreteCHNMaterialByName();
+            concreteCHNMaterialByName.Name = matConcreteCHN.Name;
+            concreteCHNMaterialByName.OriginalId = matConcreteCHN.Id;
+            ConcreteCHNMaterialByName concreteCHNMaterialByName2 = concreteCHNMaterialByName;
+            _logger.MaterialSucceeded(concreteCHNMaterialByName2.Id);
+            return concreteCHNMaterialByName2;
+        }
+        MaterialConcreteCHN materialConcreteCHN = new MaterialConcreteCHN();
+        materialConcreteCHN.OriginalId = matConcreteCHN.Id;
+        materialConcreteCHN.Name = matConcreteCHN.Name;
+        materialConcreteCHN.E = matConcreteCHN.E;
+        materialConcreteCHN.Poisson = matConcreteCHN.Poisson;
+        materialConcreteCHN.UnitMass = matConcreteCHN.UnitMass;
+        materialConcreteCHN.SpecificHeatCapacity = matConcreteCHN.SpecificHeat;
+        materialConcreteCHN.ThermalExpansion = matConcreteCHN.ThermalExpansion;
+        materialConcreteCHN.ThermalConductivity = matConcreteCHN.ThermalConductivity;
+        materialConcreteCHN.IsDefaultMaterial = matConcreteCHN.IsDefaultMaterial;
+        // Fc and Fck both come from the source Fck, so a source Fck of 30 gives Fc = 30 and Fck =
+        // 30; no other strength or strain value is set.
+        materialConcreteCHN.Fc = matConcreteCHN.Fck;
+        materialConcreteCHN.Fck = matConcreteCHN.Fck;
+        MaterialConcreteCHN materialConcreteCHN2 = materialConcreteCHN;
+        // Fc, which equals Fck here, is logged in both strength slots before the success message.
+        _logger.Properties(materialConcreteCHN2.Name, materialConcreteCHN2.Fc, materialConcreteCHN2.Fc);
+        _logger.MaterialSucceeded(materialConcreteCHN2.Id);
+        return materialConcreteCHN2;
+    }
+}

@@ -1,0 +1,133 @@
+/*
+ * Converts headed-stud grade materials from the exchange model into internal entities, with one
+ * converter for the Ec2 source type and one for the AISC source type. Both follow the same path:
+ * cast the incoming item, log the start, then return one of two results. If the source asks for
+ * the library copy, the result is a by-name entity; otherwise it is a full material built by
+ * copying elastic, thermal and strength values field by field. Each converter holds only its
+ * logger, so an instance keeps no state between calls.
+ */
+using SyneLin.OpenModel;
+using SyneLin.OpenModel.Material;
+using PrideZa.DataModel.Converters.Source.Diagnostics;
+using PrideZa.DataModel.Source.Materials;
+using PrideZa.DataModel.Source.Materials.HeadedStudGrade;
+using System.Runtime.InteropServices;
+
+namespace PrideZa.DataModel.Converters.Source.Material.HeadedStudGrade;
+
+/// <summary>
+/// Turns MaterialHeadedStudGradeEc2 items into either HeadedStudGradeENMaterialByName or
+/// MaterialHeadedStudGradeEN, and the Guid attribute fixes the class's Type.GUID to this value.
+/// </summary>
+[Guid("2A4F8FD2-C663-4CB6-A105-5A0999F51836")]
+public sealed class MaterialHeadedStudGradeENConverter : ModelItemConverter<MaterialHeadedStudGradeEc2, OpenElementId, MaterialBase, PrideZa.DataModel.Entity>
+{
+    /// <summary>
+    /// Receives the start, property and success messages for every conversion; it is set once in
+    /// the constructor and never replaced.
+    /// </summary>
+    private readonly PrideZa.DataModel.Converters.Source.Diagnostics.ISourceMaterialConverterLogger _logger;
+
+    public MaterialHeadedStudGradeENConverter(PrideZa.DataModel.Converters.Source.Diagnostics.ISourceMaterialConverterLogger logger)
+    {
+        _logger = logger;
+    }
+
+    /// <summary>
+    /// ctx and additionalData are not read here, so the result depends only on obj.
+    /// </summary>
+    protected override PrideZa.DataModel.Entity ConvertInternal(IConverterContext<OpenElementId, PrideZa.DataModel.Entity> ctx, OpenElementId obj, object? additionalData = null)
+    {
+        // A null obj and an obj of any other source type both fail the as-cast, so both end in the
+        // same ArgumentNullException with parameter name source.
+        MaterialHeadedStudGradeEc2 materialHeadedStudGradeEc2 = obj as MaterialHeadedStudGradeEc2 ?? throw new ArgumentNullException("source");
+        _logger.MaterialStarted(materialHeadedStudGradeEc2.Id);
+        // With LoadFromLibrary set, only Name and the source Id are carried over, and E, the
+        // strengths and the thermal values on the source are not read at all.
+        if (materialHeadedStudGradeEc2.LoadFromLibrary)
+        {
+            HeadedStudGradeENMaterialByName headedStudGradeENMaterialByName = new HeadedStudGradeENMaterialByName();
+            headedStudGradeENMaterialByName.Name = materialHeadedStudGradeEc2.Name;
+            headedStudGradeENMaterialByName.OriginalId = materialHeadedStudGradeEc2.Id;
+            HeadedStudGradeENMaterialByName headedStudGradeENMaterialByName2 = headedStudGradeENMaterialByName;
+            // Logs the Id of the new entity, while the source Id stays in OriginalId.
+            _logger.MaterialSucceeded(headedStudGradeENMaterialByName2.Id);
+            return headedStudGradeENMaterialByName2;
+        }
+        // Every parametric value is copied one to one with no unit change or range check, so a
+        // zero or negative source value passes through unchanged. The only renamings are
+        // SpecificHeat to SpecificHeatCapacity and lower-case fyb and fub to Fyb and Fub.
+        MaterialHeadedStudGradeEN materialHeadedStudGradeEN = new MaterialHeadedStudGradeEN();
+        materialHeadedStudGradeEN.OriginalId = materialHeadedStudGradeEc2.Id;
+        materialHeadedStudGradeEN.Name = materialHeadedStudGradeEc2.Name;
+        materialHeadedStudGradeEN.E = materialHeadedStudGradeEc2.E;
+        materialHeadedStudGradeEN.Poisson = materialHeadedStudGradeEc2.Poisson;
+        materialHeadedStudGradeEN.UnitMass = materialHeadedStudGradeEc2.UnitMass;
+        materialHeadedStudGradeEN.SpecificHeatCapacity = materialHeadedStudGradeEc2.SpecificHeat;
+        materialHeadedStudGradeEN.ThermalExpansion = materialHeadedStudGradeEc2.ThermalExpansion;
+        materialHeadedStudGradeEN.ThermalConductivity = materialHeadedStudGradeEc2.ThermalConductivity;
+        materialHeadedStudGradeEN.IsDefaultMaterial = materialHeadedStudGradeEc2.IsDefaultMaterial;
+        materialHeadedStudGradeEN.Fyb = materialHeadedStudGradeEc2.fyb;
+        materialHeadedStudGradeEN.Fub = materialHeadedStudGradeEc2.fub;
+        materialHeadedStudGradeEN.Elongation = materialHeadedStudGradeEc2.Elongation;
+        MaterialHeadedStudGradeEN materialHeadedStudGradeEN2 = materialHeadedStudGradeEN;
+        // Logs the name with Fub in the first strength slot and Fyb in the second, before the
+        // success message.
+        _logger.Properties(materialHeadedStudGradeEN2.Name, materialHeadedStudGradeEN2.Fub, materialHeadedStudGradeEN2.Fyb);
+        _logger.MaterialSucceeded(materialHeadedStudGradeEN2.Id);
+        return materialHeadedStudGradeEN2;
+    }
+}
+
+/// <summary>
+/// Follows the same flow as the Ec2 converter above, but for MaterialHeadedStudGradeAISC sources,
+/// producing HeadedStudGradeUSAMaterialByName or MaterialHeadedStudGradeUSA; its own Guid keeps the
+/// two classes' Type.GUID values distinct.
+/// </summary>
+[Guid("4BFD5DA9-0D7D-4C47-BE12-4F5279C7B738")]
+public sealed class MaterialHeadedStudGradeUSAConverter : ModelItemConverter<MaterialHeadedStudGradeAISC, OpenElementId, MaterialBase, PrideZa.DataModel.Entity>
+{
+    private readonly PrideZa.DataModel.Converters.Source.Diagnostics.ISourceMaterialConverterLogger _logger;
+
+    public MaterialHeadedStudGradeUSAConverter(PrideZa.DataModel.Converters.Source.Diagnostics.ISourceMaterialConverterLogger logger)
+    {
+        _logger = logger;
+    }
+
+    protected override PrideZa.DataModel.Entity ConvertInternal(IConverterContext<OpenElementId, PrideZa.DataModel.Entity> ctx, OpenElementId obj, object? additionalData = null)
+    {
+        // A null item and a non-AISC item both end in ArgumentNullException named source.
+        MaterialHeadedStudGradeAISC materialHeadedStudGradeAISC = obj as MaterialHeadedStudGradeAISC ?? throw new ArgumentNullException("source");
+        _logger.MaterialStarted(materialHeadedStudGradeAISC.Id);
+        // On the library path the USA by-name entity gets only Name and OriginalId.
+        if (materialHeadedStudGradeAISC.LoadFromLibrary)
+        {
+            HeadedStudGradeUSAMaterialByName headedStudGradeUSAMaterialByName = new HeadedStudGradeUSAMaterialByName();
+            headedStudGradeUSAMaterialByName.Name = materialHeadedStudGradeAISC.Name;
+            headedStudGradeUSAMaterialByName.OriginalId = materialHeadedStudGradeAISC.Id;
+            HeadedStudGradeUSAMaterialByName headedStudGradeUSAMaterialByName2 = headedStudGradeUSAMaterialByName;
+            _logger.MaterialSucceeded(headedStudGradeUSAMaterialByName2.Id);
+            return headedStudGradeUSAMaterialByName2;
+        }
+        // Copies field for field exactly like the Ec2 branch, including the fyb and fub renaming,
+        // and a field added to one stud converter is not picked up by the other.
+        MaterialHeadedStudGradeUSA materialHeadedStudGradeUSA = new MaterialHeadedStudGradeUSA();
+        materialHeadedStudGradeUSA.OriginalId = materialHeadedStudGradeAISC.Id;
+        materialHeadedStudGradeUSA.Name = materialHeadedStudGradeAISC.Name;
+        materialHeadedStudGradeUSA.E = materialHeadedStudGradeAISC.E;
+        materialHeadedStudGradeUSA.Poisson = materialHeadedStudGradeAISC.Poisson;
+        materialHeadedStudGradeUSA.UnitMass = materialHeadedStudGradeAISC.UnitMass;
+        materialHeadedStudGradeUSA.SpecificHeatCapacity = materialHeadedStudGradeAISC.SpecificHeat;
+        materialHeadedStudGradeUSA.ThermalExpansion = materialHeadedStudGradeAISC.ThermalExpansion;
+        materialHeadedStudGradeUSA.ThermalConductivity = materialHeadedStudGradeAISC.ThermalConductivity;
+        materialHeadedStudGradeUSA.IsDefaultMaterial = materialHeadedStudGradeAISC.IsDefaultMaterial;
+        materialHeadedStudGradeUSA.Fyb = materialHeadedStudGradeAISC.fyb;
+        materialHeadedStudGradeUSA.Fub = materialHeadedStudGradeAISC.fub;
+        materialHeadedStudGradeUSA.Elongation = materialHeadedStudGradeAISC.Elongation;
+        MaterialHeadedStudGradeUSA materialHeadedStudGradeUSA2 = materialHeadedStudGradeUSA;
+        // Uses the same log order as above: Fub first, then Fyb.
+        _logger.Properties(materialHeadedStudGradeUSA2.Name, materialHeadedStudGradeUSA2.Fub, materialHeadedStudGradeUSA2.Fyb);
+        _logger.MaterialSucceeded(materialHeadedStudGradeUSA2.Id);
+        return materialHeadedStudGradeUSA2;
+    }
+}
