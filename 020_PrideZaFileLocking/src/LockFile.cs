@@ -155,6 +155,9 @@ namespace PrideZa.FileLocking
 
 		public static bool NativeLockFileEx(SafeFileHandle handle, ulong length, bool failImmediately)
 		{
+			if (!OperatingSystem.IsWindows())
+				return UnixLock(handle, length, failImmediately ? FOfdSetLk : FOfdSetLkW, FWrLck);
+
 			// A zeroed overlapped structure places the locked range at offset 0.
 			var overlapped = default(NativeOverlapped);
 
@@ -184,6 +187,12 @@ namespace PrideZa.FileLocking
 
 		public static void NativeUnlockFileEx(SafeFileHandle handle, ulong length)
 		{
+			if (!OperatingSystem.IsWindows())
+			{
+				UnixLock(handle, length, FOfdSetLk, FUnLck);
+				return;
+			}
+
 			var overlapped = default(NativeOverlapped);
 
 			bool success = UnlockFileEx(
@@ -200,6 +209,43 @@ namespace PrideZa.FileLocking
 				if (errorCode != ErrorNotLocked)
 					throw new IOException(string.Format("UnlockFileEx failed, Win32Error: {0}", errorCode));
 			}
+		}
+	
+		// Off Windows the same range lock is an open-file-description lock (Linux fcntl), which,
+		// like LockFileEx, belongs to the handle and conflicts between handles of one process.
+		private const int FOfdSetLk = 37;
+		private const int FOfdSetLkW = 38;
+		private const short FWrLck = 1;
+		private const short FUnLck = 2;
+
+		[StructLayout(LayoutKind.Sequential)]
+		private struct FLock
+		{
+			public short Type;
+			public short Whence;
+			public long Start;
+			public long Length;
+			public int Pid;
+		}
+
+		[DllImport("libc", SetLastError = true, EntryPoint = "fcntl")]
+		private static extern int Fcntl(SafeFileHandle handle, int command, ref FLock fileLock);
+
+		private static bool UnixLock(SafeFileHandle handle, ulong length, int command, short type)
+		{
+			// A length of zero locks to the end of the file and beyond, as ulong.MaxValue does on Windows.
+			var fileLock = new FLock { Type = type, Length = length == ulong.MaxValue ? 0 : (long)length };
+
+			if (Fcntl(handle, command, ref fileLock) == 0)
+				return true;
+
+			int errorCode = Marshal.GetLastPInvokeError();
+
+			// EAGAIN or EACCES: another handle holds the range.
+			if (errorCode == 11 || errorCode == 13)
+				return false;
+
+			throw new IOException(string.Format("fcntl failed, errno: {0}", errorCode));
 		}
 	}
 }

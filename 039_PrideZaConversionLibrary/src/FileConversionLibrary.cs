@@ -250,7 +250,7 @@ public sealed class FileConversionLibrary : IConversionLibrary
         if (fileLock is null)
         {
             throw new ConversionLibraryException(
-                ConversionLibraryFailure.Busy,
+                ConversionLibraryFailure.LockTimeout,
                 $"The conversion library is in use by another process " +
                 $"(waited {_options.LockTimeout.TotalMilliseconds:0} ms).",
                 lastError);

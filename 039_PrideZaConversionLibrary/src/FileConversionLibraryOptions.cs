@@ -12,7 +12,7 @@ public sealed class FileConversionLibraryOptions
 
     /// <summary>
     /// How long an operation waits for the file lock before failing with
-    /// <see cref="ConversionLibraryFailure.Busy"/>.
+    /// <see cref="ConversionLibraryFailure.LockTimeout"/>.
     /// </summary>
     public TimeSpan LockTimeout { get; init; } = TimeSpan.FromSeconds(2);
 

@@ -21,6 +21,6 @@ namespace PrideZa.Detail.AppProfile
         /// <summary>
         /// True when the license edition of the running profile calls for the backend restrictions.
         /// </summary>
-        public bool AppliesEntryBackendRestrictions => this._profile.LicenseEdition == LicenseEdition.Ultimate;
+        public bool AppliesEntryBackendRestrictions => this._profile.LicenseEdition == LicenseEdition.Entry;
     }
 }
