@@ -51,7 +51,7 @@ public sealed class SharingController : ControllerBase
     }
 
     /// <summary>The caller's email from their verified identity, or <c>null</c> in stub mode.</summary>
-    private string? TrustedEmail() => _auth.Mode != MultiplayerAuthMode.Stub ? CallerIdentity.Email(User) : null;
+    private string? TrustedEmail() => _auth.Mode != MultiplayerAuthMode.Disabled ? CallerIdentity.Email(User) : null;
 
     /// <summary>The caller's user id from their identity, if any.</summary>
     private string? TrustedId() => CallerIdentity.Id(User);
@@ -67,7 +67,7 @@ public sealed class SharingController : ControllerBase
     private bool CallerCanManage(string projectId)
     {
         // Stub mode has no verified identity, so every management check passes.
-        if (_auth.Mode == MultiplayerAuthMode.Stub)
+        if (_auth.Mode == MultiplayerAuthMode.Disabled)
         {
             return true;
         }
@@ -84,7 +84,7 @@ public sealed class SharingController : ControllerBase
     /// <summary>Whether the caller may read the project's permission set — an owner/editor/viewer or anyone at its company.</summary>
     private bool CallerCanRead(string projectId)
     {
-        if (_auth.Mode == MultiplayerAuthMode.Stub)
+        if (_auth.Mode == MultiplayerAuthMode.Disabled)
         {
             return true; // stub mode: no verified identity, so no authorization runs (§13.3)
         }
@@ -124,7 +124,7 @@ public sealed class SharingController : ControllerBase
     /// <summary>Whether the request's claimed identity is the caller's own verified identity (§13). Ungated in stub mode.</summary>
     private bool ClaimMatchesToken(ShareUser claimed)
     {
-        if (_auth.Mode == MultiplayerAuthMode.Stub)
+        if (_auth.Mode == MultiplayerAuthMode.Disabled)
         {
             return true;
         }
@@ -187,7 +187,7 @@ public sealed class SharingController : ControllerBase
     [HttpPost("invite")]
     public async Task<ActionResult<IReadOnlyList<ShareInvitation>>> Invite([FromBody] InviteRequest request)
     {
-        if (_auth.Mode != MultiplayerAuthMode.Stub)
+        if (_auth.Mode != MultiplayerAuthMode.Disabled)
         {
             // The inviter is the caller — derived from their token (§13.4); a body address is advisory at most.
             var callerEmail = await CallerEmailAsync().ConfigureAwait(false);
@@ -261,8 +261,8 @@ public sealed class SharingController : ControllerBase
     {
         // In verified mode the query parameters are ignored. Either value may be null, and the
         // store receives it as is.
-        var callerUserId = _auth.Mode == MultiplayerAuthMode.Stub ? userId : TrustedId();
-        var callerEmail = _auth.Mode == MultiplayerAuthMode.Stub ? email : TrustedEmail();
+        var callerUserId = _auth.Mode == MultiplayerAuthMode.Disabled ? userId : TrustedId();
+        var callerEmail = _auth.Mode == MultiplayerAuthMode.Disabled ? email : TrustedEmail();
         var projects = _store.GetProjectsForUser(callerUserId, callerEmail);
         _logger.LogDebug("[MP-SRV] GET my-projects for {User} -> {Count}.", callerEmail ?? callerUserId ?? "<unknown>", projects.Count);
         return Ok(projects);
@@ -303,7 +303,7 @@ public sealed class SharingController : ControllerBase
     {
         // In a verified mode the company is the caller's own address domain (FR-7). Stub mode keeps the explicit
         // domain parameter for the harness.
-        var effectiveDomain = _auth.Mode == MultiplayerAuthMode.Stub ? domain ?? string.Empty : DomainOf(TrustedEmail());
+        var effectiveDomain = _auth.Mode == MultiplayerAuthMode.Disabled ? domain ?? string.Empty : DomainOf(TrustedEmail());
         // In verified mode a caller without an email gets an empty domain, which is passed to the
         // store unchanged.
         var projects = _store.GetCompanyProjects(effectiveDomain);
@@ -344,7 +344,7 @@ public sealed class SharingController : ControllerBase
     [HttpPost("invitations/{invitationId}/accept")]
     public async Task<ActionResult<ShareInvitation>> Accept(string invitationId, [FromBody] ShareUser invitee)
     {
-        if (_auth.Mode != MultiplayerAuthMode.Stub)
+        if (_auth.Mode != MultiplayerAuthMode.Disabled)
         {
             // The invitation must be one of the caller's own (§13): a stray id prefetched or shared out of the
             // link must not let you redeem someone else's invitation into your own account.
@@ -389,7 +389,7 @@ public sealed class SharingController : ControllerBase
     [HttpPost("invitations/{invitationId}/decline")]
     public async Task<IActionResult> Decline(string invitationId)
     {
-        if (_auth.Mode != MultiplayerAuthMode.Stub)
+        if (_auth.Mode != MultiplayerAuthMode.Disabled)
         {
             // Declinable by its invitee or by a manager of the project (§13) — an owner clearing a
             // link-shared invitation addressed to a company colleague, a user whose address changed,

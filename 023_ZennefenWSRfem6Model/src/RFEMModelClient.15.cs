@@ -1,8 +1,6 @@
 #pragma warning disable 1591
 
 namespace Zennefen.WS.Rfem6.Model {
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public partial class RfemModelClient : System.ServiceModel.ClientBase<IRfemModel>, IRfemModel {
         public Zennefen.WS.Rfem6.Model.pushover_analysis_convergence_diagrams_row[] get_results_for_pushover_analysis_convergence_diagrams(Zennefen.WS.Rfem6.Common.case_object_types loading_type, int loading_no, object_location[] object_locations) {
             Zennefen.WS.Rfem6.Model.get_results_for_pushover_analysis_convergence_diagramsRequest inValue = new Zennefen.WS.Rfem6.Model.get_results_for_pushover_analysis_convergence_diagramsRequest();

@@ -1,8 +1,6 @@
 namespace Zennefen.WS.Rfem6.Model {
     
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
     public partial class RfemModelClient : System.ServiceModel.ClientBase<IRfemModel>, IRfemModel {
         
         public pushover_analysis_solids_equivalent_total_strains_row[] get_results_for_pushover_analysis_solids_equivalent_total_strains(case_object_types loading_type, int loading_no, object_location[] object_locations) {

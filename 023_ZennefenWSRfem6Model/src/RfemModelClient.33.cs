@@ -1,6 +1,4 @@
 namespace Zennefen.WS.Rfem6.Model {
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public partial class RfemModelClient : System.ServiceModel.ClientBase<Zennefen.WS.Rfem6.Model.IRfemModel>, Zennefen.WS.Rfem6.Model.IRfemModel {
         public time_history_analysis_members_internal_forces_row[] get_results_for_time_history_analysis_members_internal_forces(case_object_types loading_type, int loading_no, object_location[] object_locations, axes_type member_result_coordinate_system_type) {
             Zennefen.WS.Rfem6.Model.get_results_for_time_history_analysis_members_internal_forcesRequest inValue= new Zennefen.WS.Rfem6.Model.get_results_for_time_history_analysis_members_internal_forcesRequest();

@@ -1,6 +1,4 @@
 namespace Zennefen.WS.Rfem6.Model {
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public partial class RfemModelClient : System.ServiceModel.ClientBase<IRfemModel>, IRfemModel {
         public time_history_analysis_surfaces_equivalent_total_strains_bach_grid_points_row[] get_results_for_time_history_analysis_surfaces_equivalent_total_strains_bach_grid_points(Zennefen.WS.Common.Enums.Model.Enums.case_object_types loading_type, int loading_no, object_location[] object_locations) {
             get_results_for_time_history_analysis_surfaces_equivalent_total_strains_bach_grid_pointsRequest inValue = new get_results_for_time_history_analysis_surfaces_equivalent_total_strains_bach_grid_pointsRequest();

@@ -1,7 +1,5 @@
 namespace Zennefen.WS.Rfem6.Model {
     /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
     public partial class RfemModelClient : System.ServiceModel.ClientBase<IRfemModel>, IRfemModel {
         public void set_borehole(borehole value) {
             set_boreholeRequest inValue = new set_boreholeRequest();

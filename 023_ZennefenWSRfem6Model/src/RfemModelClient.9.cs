@@ -1,7 +1,5 @@
 namespace Zennefen.WS.Rfem6.Model {
     
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public partial class RfemModelClient : System.ServiceModel.ClientBase<IRfemModel>, IRfemModel {
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]

@@ -99,7 +99,7 @@ namespace PrideZa.Diagnostics.Internal
                             }
                         }
                         break;
-                    case LogLevel.Information:
+                    case LogLevel.Info:
                         if (cache.Exception == null)
                         {
                             if (cache.PropertyValues.Length == 0)

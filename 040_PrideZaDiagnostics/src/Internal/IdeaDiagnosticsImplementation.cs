@@ -10,7 +10,7 @@ using PrideZa.Analytics.Schema;
 using PrideZa.Diagnostics.Core;
 using PrideZa.Diagnostics.Extensions;
 using PrideZa.Diagnostics.Internal;
-using PrideZa.FileLock;
+using PrideZa.FileLocking;
 using Serilog;
 using Serilog.Core;
 using Serilog.Debugging;
@@ -513,15 +513,15 @@ namespace PrideZa.Diagnostics.Internal
 								// no tag is set.
 								if (totalPhysKb != 0L)
 								{
-									ideaSentryScopeData.SetTag("idea.ram.total", $"{totalPhysKb} MB");
+									ideaSentryScopeData.SetTag("idea.ram.total", $"{totalPhysKb / 1024} MB");
 								}
 
 								if (totalPageFileKb != 0L)
 								{
-									ideaSentryScopeData.SetTag("idea.swap.total", $"{totalPageFileKb} MB");
+									ideaSentryScopeData.SetTag("idea.swap.total", $"{totalPageFileKb / 1024} MB");
 								}
 
-								ideaSentryCollector.SetScopeTags(clientId, ideaSentryScopeData.Tags);
+								this.ideaSentryCollector.SetScopeTags(clientId, ideaSentryScopeData.Tags);
 								sentryInitialized = true;
 							}
 						}
@@ -708,12 +708,13 @@ namespace PrideZa.Diagnostics.Internal
 
 						lock (loggingLock)
 						{
-							// The cache is detached before its items are replayed. From here on
+							// The cache is detached before its items are replayed (a repeat
+							// initialization without Dispose finds none). From here on
 							// the field stays null while the loggers are live, until Dispose
 							// installs a fresh cache.
 							IdeaCache ideaCache = cache;
 							cache = null;
-							ideaCache.LogCachedLogItems(this);
+							ideaCache?.LogCachedLogItems(this);
 						}
 
 						ideaLogger.LogDebug("Initialize() end.");

@@ -103,11 +103,11 @@ namespace PrideZa.Multiplayer.Client.Pipeline
             StateChanged?.Invoke(_diverged ? ConnectionState.Lost : state);
 
             // Back to Synced after an outage finishes the edits that failed to send while the link was down.
-            // A diverged link never resubmits.
-            if (state == ConnectionState.Synced && previous is ConnectionState.Connected or ConnectionState.Reconnecting && !_diverged)
+            // A diverged link never resubmits. Syncing is the connect (and catch-up) a host starts again.
+            if (state == ConnectionState.Synced && previous is ConnectionState.Syncing or ConnectionState.Reconnecting && !_diverged)
             {
                 // Not awaited, but ResubmitUnsentAsync catches every exception. It runs only on a
-                // move from Connected or Reconnecting into Synced, never on Synced to Synced.
+                // move from Syncing or Reconnecting into Synced, never on Synced to Synced.
                 _ = ResubmitUnsentAsync();
             }
         }

@@ -332,7 +332,8 @@ namespace SyneLin.WsLib
 
         public override int GetHashCode()
         {
-            return HashCode.Combine(Id, Type, Data);
+            // Hashes the byte content, as Equals compares it.
+            return HashCode.Combine(Id, Type, Data == null ? 0 : ByteContentComparer.Instance.GetHashCode(Data));
         }
     }
 
