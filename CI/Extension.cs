@@ -40,6 +40,9 @@ namespace CI
 		public static bool IsLesserOrEqual(this double value, double other, double tolerance = Tolerance)
 			=> other - value >= -tolerance;
 
+		/// <summary>The item as an array of one element.</summary>
+		public static T[] AsArray<T>(this T item) => new[] { item };
+
 		/// <summary>True when any coordinate of the point is NaN.</summary>
 		public static bool IsNaN(this IPoint3D point)
 			=> double.IsNaN(point.X) || double.IsNaN(point.Y) || double.IsNaN(point.Z);

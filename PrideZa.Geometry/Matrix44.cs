@@ -111,9 +111,6 @@ public readonly struct Matrix44 : IEquatable<Matrix44>
 	/// <summary>Directions are turned and scaled but not moved.</summary>
 	public static Vector3D operator *(Matrix44 m, Vector3D v) => m.AxisX * v.DirectionX + m.AxisY * v.DirectionY + m.AxisZ * v.DirectionZ;
 
-	/// <summary>The composition applying <paramref name="b"/> first and <paramref name="a"/> after it.</summary>
-	public static Matrix44 operator *(Matrix44 a, Matrix44 b) => new(a * b.Origin, a * b.AxisX, a * b.AxisY, a * b.AxisZ);
-
 	public bool Equals(Matrix44 other) => Origin == other.Origin && AxisX == other.AxisX && AxisY == other.AxisY && AxisZ == other.AxisZ;
 
 	public override bool Equals(object? obj) => obj is Matrix44 other && Equals(other);

@@ -101,6 +101,15 @@ namespace SyneLin.OpenModel
 			}
 		}
 
+		private static readonly System.Collections.Concurrent.ConcurrentDictionary<Type, string> TypeNames = new();
+
+		/// <summary>
+		/// The type name references give to items of <paramref name="itemType"/>: the name of the
+		/// model's list that takes them, or the type's own name when no list does.
+		/// </summary>
+		internal static string TypeNameOf(Type itemType) =>
+			TypeNames.GetOrAdd(itemType, type => ListPropertyFor(type)?.Name ?? type.Name);
+
 		private IEnumerable<IList> ModelLists()
 		{
 			foreach (PropertyInfo property in ListProperties())
@@ -120,6 +129,23 @@ namespace SyneLin.OpenModel
 
 		private IList ListFor(Type itemType)
 		{
+			PropertyInfo best = ListPropertyFor(itemType);
+			if (best == null)
+			{
+				return null;
+			}
+
+			if (best.GetValue(this) is not IList list)
+			{
+				list = (IList)Activator.CreateInstance(best.PropertyType);
+				best.SetValue(this, list);
+			}
+
+			return list;
+		}
+
+		private static PropertyInfo ListPropertyFor(Type itemType)
+		{
 			PropertyInfo best = null;
 			foreach (PropertyInfo property in ListProperties())
 			{
@@ -136,18 +162,7 @@ namespace SyneLin.OpenModel
 				}
 			}
 
-			if (best == null)
-			{
-				return null;
-			}
-
-			if (best.GetValue(this) is not IList list)
-			{
-				list = (IList)Activator.CreateInstance(best.PropertyType);
-				best.SetValue(this, list);
-			}
-
-			return list;
+			return best;
 		}
 
 		private static IEnumerable<object> ConnectionItems(ConnectionData connection)
@@ -166,9 +181,12 @@ namespace SyneLin.OpenModel
 
 		private static Dictionary<(string, int), OpenElementId> IndexItems(IEnumerable<object> items)
 		{
+			// An item is found by the type name references give it and by its own type name, which
+			// models written elsewhere may use.
 			var index = new Dictionary<(string, int), OpenElementId>();
 			foreach (OpenElementId item in items.OfType<OpenElementId>())
 			{
+				index.TryAdd((TypeNameOf(item.GetType()), item.Id), item);
 				index.TryAdd((item.GetType().Name, item.Id), item);
 			}
 

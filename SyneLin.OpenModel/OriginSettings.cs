@@ -5,7 +5,5 @@ namespace SyneLin.OpenModel
 	{
 		public CountryCode CountryCode { get; set; }
 		public string ProjectName { get; set; }
-		public string Author { get; set; }
-		public string ProjectDescription { get; set; }
 	}
 }

@@ -28,10 +28,14 @@ namespace SyneLin.OpenModel
 			set => id = value;
 		}
 
-		/// <summary>Type name of the referred item, e.g. "PlateData" or "MatSteelEc2".</summary>
+		/// <summary>
+		/// Type name of the referred item: the name of the open model's list that holds items of its
+		/// kind ("Point3D", "MatSteel", "CrossSection", ...), or for the items of a connection its own
+		/// type name ("PlateData", "BeamData", ...).
+		/// </summary>
 		public string TypeName
 		{
-			get => Element?.GetType().Name ?? typeName;
+			get => Element != null ? OpenModel.TypeNameOf(Element.GetType()) : typeName;
 			set => typeName = value;
 		}
 

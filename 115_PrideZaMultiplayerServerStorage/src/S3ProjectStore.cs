@@ -317,7 +317,7 @@ public sealed class S3ProjectStore : IProjectStore
                 // reports the listing is no longer truncated, so a prefix with zero keys yields an
                 // empty list after one call.
                 request.ContinuationToken = resp.NextContinuationToken;
-            } while (resp.IsTruncated);
+            } while (resp.IsTruncated == true);
             return keys;
         }
         catch (Exception ex)

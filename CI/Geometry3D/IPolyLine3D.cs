@@ -33,5 +33,14 @@ namespace CI.Geometry3D
 
 		/// <summary>True when there is a segment and every segment is valid.</summary>
 		bool IsValid();
+
+		/// <summary>Appends a segment.</summary>
+		void Add(ISegment3D segment);
+
+		/// <summary>
+		/// Closes the polyline: when the last segment does not end at the first start point, a
+		/// straight segment back to it is appended.
+		/// </summary>
+		void Close();
 	}
 }

@@ -43,8 +43,17 @@ namespace CI.Geometry3D
 		/// <inheritdoc/>
 		public bool IsClosed => GeomOperation.IsClosed(this);
 
-		/// <summary>Appends a segment.</summary>
+		/// <inheritdoc/>
 		public void Add(ISegment3D segment) => segments.Add(segment);
+
+		/// <inheritdoc/>
+		public void Close()
+		{
+			if (segments.Count > 0 && !IsClosed)
+			{
+				segments.Add(new LineSegment3D(segments[segments.Count - 1].EndPoint, segments[0].StartPoint));
+			}
+		}
 
 		/// <inheritdoc/>
 		public double GetLength() => GeomOperation.GetLength(this);

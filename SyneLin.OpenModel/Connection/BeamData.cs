@@ -4,7 +4,6 @@ namespace SyneLin.OpenModel.Connection
 	public class BeamData : OpenElementId
 	{
 		public string Name { get; set; }
-		public string OriginalModelId { get; set; }
 		public bool IsAdded { get; set; }
 		public ReferenceElement AddedMember { get; set; }
 		public bool IsNegativeObject { get; set; }

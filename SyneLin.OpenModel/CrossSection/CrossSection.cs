@@ -26,7 +26,6 @@ namespace SyneLin.OpenModel.CrossSection
 	public class CrossSectionGeneralColdFormed : CrossSection
 	{
 		public CrossSectionType CrossSectionType { get; set; }
-		public ReferenceElement Material { get; set; }
 		public PolyLine2D Centerline { get; set; }
 		public double Thickness { get; set; }
 		public double Radius { get; set; }
@@ -42,7 +41,6 @@ namespace SyneLin.OpenModel.CrossSection
 	public class CssComponent
 	{
 		public Region2D Geometry { get; set; }
-		public ReferenceElement Material { get; set; }
 		public int Phase { get; set; }
 	}
 

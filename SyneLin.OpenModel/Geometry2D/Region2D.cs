@@ -11,7 +11,6 @@ namespace SyneLin.OpenModel.Geometry2D
 
 	/// <summary>Base of the segments of a 2D polyline; each segment runs from the end of the previous one.</summary>
 	[XmlInclude(typeof(LineSegment2D))]
-	[XmlInclude(typeof(ArcSegment2D))]
 	public abstract class Segment2D
 	{
 		public Point2D EndPoint { get; set; }
@@ -20,12 +19,6 @@ namespace SyneLin.OpenModel.Geometry2D
 	/// <summary>A straight segment to <see cref="Segment2D.EndPoint"/>.</summary>
 	public class LineSegment2D : Segment2D
 	{
-	}
-
-	/// <summary>A circular arc through <see cref="Point"/> to <see cref="Segment2D.EndPoint"/>.</summary>
-	public class ArcSegment2D : Segment2D
-	{
-		public Point2D Point { get; set; }
 	}
 
 	/// <summary>A polyline from <see cref="StartPoint"/> through the ends of its segments.</summary>

@@ -18,7 +18,6 @@ namespace SyneLin.OpenModel.Material
 		public bool LoadFromLibrary { get; set; }
 		public bool IsDefaultMaterial { get; set; }
 		public double E { get; set; }
-		public double G { get; set; }
 		public double Poisson { get; set; }
 		public double UnitMass { get; set; }
 		public double SpecificHeat { get; set; }

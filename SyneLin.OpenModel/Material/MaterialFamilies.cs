@@ -201,6 +201,7 @@ namespace SyneLin.OpenModel.Material
 	[XmlInclude(typeof(MaterialBoltGradeHKG))]
 	[XmlInclude(typeof(MaterialBoltGradeIND))]
 	[XmlInclude(typeof(MaterialBoltGradeRUS))]
+	[XmlInclude(typeof(MaterialHeadedStudGrade))]
 	public abstract partial class MaterialBoltGrade : Material
 	{
 	}

@@ -6,7 +6,6 @@ namespace SyneLin.OpenModel.Model
 	public class Member1D : OpenElementId
 	{
 		public string Name { get; set; }
-		public Member1DType Member1DType { get; set; }
 		public List<ReferenceElement> Elements1D { get; set; } = new List<ReferenceElement>();
 		public ReferenceElement CrossSection { get; set; }
 		public ReferenceElement Taper { get; set; }

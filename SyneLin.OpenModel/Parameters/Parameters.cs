@@ -48,3 +48,53 @@ namespace SyneLin.OpenModel.Parameters
 		RadiiAndAngles,
 	}
 }
+
+namespace SyneLin.OpenModel.Parameters
+{
+	/// <summary>What the positions of a grid or an operation are measured from.</summary>
+	public enum PositionRelatedTo
+	{
+		Center,
+		Top,
+		Bottom,
+		BottomLeft,
+		Rectangle,
+		AnchorZone,
+		BoltRow,
+		BottomOfPlate,
+		BottomSteelOfFlange,
+		FirstMember,
+		Member,
+		Workplane,
+		PositionRelatedToUpperSide,
+		PLATE,
+		MEMBER,
+	}
+
+	/// <summary>How the positions of a grid of fasteners are given.</summary>
+	public enum CoordinateSystemMethod
+	{
+		Orthogonal,
+		Polar,
+		Normal,
+		Radius,
+		Coordinates,
+		PlateBased,
+		POLAR = Polar,
+	}
+
+	/// <summary>Layout of the rows and columns of a grid of connectors.</summary>
+	public enum ConnectorGridType
+	{
+		UnspecifiedValue,
+		None,
+		Left,
+		Middle,
+		Right,
+		Custom,
+		Rows,
+		Columns,
+		OddRow,
+		OddColumn,
+	}
+}

@@ -1,7 +1,7 @@
 using PrideZa.CheckbotPlugin.Models;
 using PrideZa.Diagnostics;
 using PrideZa.PluginSystem.Common;
-using PrideZa.PluginSystem.In.ServerServices;
+using PrideZa.PluginSystem.ServerServices;
 using System.Linq;
 
 namespace PrideZa.PluginSystem.Internals

@@ -88,7 +88,7 @@ internal class PluginControl
         public bool CanStart()
         {
             // Short-circuits, so the lock file is only touched for single-instance plugins.
-            return !Plugin.IsSingleInstanceOnly || _lockFile.Lock(500);
+            return !Plugin.IsSingleInstanceOnly || (_ownsReservation = _lockFile.Lock(500));
         }
 
         /// <summary>
