@@ -1,6 +1,5 @@
 using PrideZa.DataModel;
 using PrideZa.DataModel.Collections;
-using PrideZa.DataModel.Exceptions;
 using PrideZa.DataModel.Internal;
 using PrideZa.DataModel.Internal.Collections;
 using System.Collections.Immutable;

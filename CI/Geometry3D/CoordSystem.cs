@@ -19,16 +19,17 @@ namespace CI.Geometry3D
 	}
 
 	/// <summary>
-	/// The "Z up" local coordinate system of a segment: X runs from the start point to the end
-	/// point, Y is horizontal (global Z × X) and Z = X × Y points upwards. For a vertical segment,
-	/// where global Z × X vanishes, Y is the global Y axis.
+	/// The "Z up" local coordinate system of a segment at its start point: X runs along the segment
+	/// (from the start point to the end point; along the tangent at the start of an arc), Y is
+	/// horizontal (global Z × X) and Z = X × Y points upwards. For a vertical X, where global Z × X
+	/// vanishes, Y is the global Y axis.
 	/// </summary>
 	public class CoordSystemByZup : CoordSystem
 	{
 		/// <inheritdoc/>
 		public override IMatrix44 GetCoordinateSystemMatrix(ISegment3D segment)
 		{
-			Vector3D x = GeomOperation.Subtract(segment.EndPoint, segment.StartPoint).Normalize;
+			Vector3D x = GeomOperation.SegmentTangent(segment, 0.0);
 			Vector3D y = new Vector3D(0, 0, 1) * x;
 			if (y.Magnitude.IsZero())
 			{

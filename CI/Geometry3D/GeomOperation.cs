@@ -339,8 +339,9 @@ namespace CI.Geometry3D
 		/// The coordinate system of a segment at the relative position
 		/// <paramref name="relativePosition"/>: origin at that point, X along the segment (the
 		/// tangent of an arc). Y and Z come from the segment's
-		/// <see cref="ISegment3D.LocalCoordinateSystem"/>, turned with the tangent along an arc; a
-		/// segment without one takes the Z-up system (<see cref="CoordSystemByZup"/>).
+		/// <see cref="ISegment3D.LocalCoordinateSystem"/> at the start point, turned about the
+		/// arc's normal with the tangent along an arc; a segment without one takes the Z-up system
+		/// (<see cref="CoordSystemByZup"/>).
 		/// </summary>
 		public static IMatrix44 GetTransformation(ISegment3D segment, double relativePosition)
 		{
@@ -466,7 +467,7 @@ namespace CI.Geometry3D
 		}
 
 		/// <summary>Unit tangent of a segment at a relative position, in the direction it runs.</summary>
-		private static Vector3D SegmentTangent(ISegment3D segment, double relativePosition)
+		internal static Vector3D SegmentTangent(ISegment3D segment, double relativePosition)
 		{
 			if (segment is IArcSegment3D arc)
 			{

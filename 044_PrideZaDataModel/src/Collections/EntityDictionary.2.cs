@@ -274,6 +274,22 @@ public partial class EntityDictionary<TKey, TValue>
     /// <summary>Whether the collection contains the key.</summary>
     public bool ContainsKey(TKey key) => _items.ContainsKey(key);
 
+    /// <summary>
+    /// The key the collection holds that equals <paramref name="equalKey"/>; an entity key resolved
+    /// where it can be, else the key as held. <paramref name="equalKey"/> itself when absent.
+    /// </summary>
+    public bool TryGetKey(TKey equalKey, out TKey actualKey)
+    {
+        if (!_items.TryGetKey(equalKey, out TKey held))
+        {
+            actualKey = equalKey;
+            return false;
+        }
+
+        actualKey = IsEntityKey ? TryResolveKey(GetKeyId(held), _entityAccessor) ?? held : held;
+        return true;
+    }
+
     /// <summary>Key value pairs in the collection.</summary>
     public IEnumerator<KeyValuePair<TKey, TValue>> GetEnumerator()
     {

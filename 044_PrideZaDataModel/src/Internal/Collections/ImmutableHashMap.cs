@@ -33,6 +33,9 @@ internal sealed class ImmutableHashMap<TKey, TValue> : IEnumerable<KeyValuePair<
 
     public bool TryGetValue(TKey key, [MaybeNullWhen(false)] out TValue value) => _map.TryGetValue(key, out value);
 
+    /// <summary>The key the map holds that equals <paramref name="equalKey"/>.</summary>
+    public bool TryGetKey(TKey equalKey, out TKey actualKey) => _map.TryGetKey(equalKey, out actualKey);
+
     /// <summary>
     /// The map with the pair added. An existing key with an equal value leaves the map as it is; with
     /// another value it throws <see cref="ArgumentException"/>.
