@@ -35,6 +35,9 @@ namespace CI.Geometry3D
 		/// <summary>The corner with the greatest coordinates.</summary>
 		public Point3D MaximumValue { get; }
 
+		/// <summary>Size of the box along X.</summary>
+		public double Length => MaximumValue.X - MinimumValue.X;
+
 		/// <summary>Grows the box to hold <paramref name="point"/>.</summary>
 		public void Inflate(IPoint3D point)
 		{

@@ -159,8 +159,14 @@ internal readonly struct EntityPropertyDescriptor
     public IEntityCollectionInternal? GetEntityCollection(Entity instance)
         => GetValue(instance) as IEntityCollectionInternal;
 
+    /// <summary>
+    /// A stored collection is read from its slot, so one never set reads as null where its getter
+    /// would throw.
+    /// </summary>
     public object? GetValue(Entity instance)
-        => _getValue(instance);
+        => PropertyType == EntityPropertyType.EntityCollection && !IsComputed
+            ? instance.GetCollection(Index)
+            : _getValue(instance);
 
     /// <summary>
     /// Returns true when both instances have the same indexed property value.

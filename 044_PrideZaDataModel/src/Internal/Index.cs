@@ -53,6 +53,35 @@ internal class Index<TKey, TValue, TPayload> where TKey : notnull where TValue :
     }
 
     /// <summary>
+    /// Records <paramref name="value"/> under the key with its payload, replacing any payload it had.
+    /// </summary>
+    public void Add(TKey key, TValue value, TPayload payload)
+    {
+        _data.Set(key, Get(key).SetItem(value, payload));
+    }
+
+    /// <summary>
+    /// Drops <paramref name="value"/> from the key; a key left without values is dropped too.
+    /// </summary>
+    public void Remove(TKey key, TValue value)
+    {
+        if (!_data.TryGetValue(key, out var values) || !values.ContainsKey(value))
+        {
+            return;
+        }
+
+        var rest = values.Remove(value);
+        if (rest.IsEmpty)
+        {
+            _data.Remove(key);
+        }
+        else
+        {
+            _data.Set(key, rest);
+        }
+    }
+
+    /// <summary>
     /// Drops the key together with every value recorded under it.
     /// </summary>
     public void Remove(TKey key)

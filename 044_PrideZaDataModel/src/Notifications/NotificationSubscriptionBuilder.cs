@@ -38,7 +38,7 @@ public sealed class NotificationSubscriptionBuilder
     /// <typeparam name="T">The entity type to select.</typeparam>
     /// <returns>A builder for this type's handlers.</returns>
     public TypedEntityHandlerBuilder<T> On<T>() where T : Entity =>
-        AddTyped<T>(new EntitySelector(typeof(T), id: null));
+        AddTyped<T>(new EntitySelector(typeof(T), Instance: null));
 
     /// <summary>
     /// Starts the handlers for entities of type <typeparamref name="T"/> with the identity
