@@ -36,9 +36,9 @@ namespace PrideZa.BimLinkHub.PhysicalStream
                 case PhysicalItem.ContentOneofCase.Cut: return Ref(PhysicalKind.Cut, item.Cut.NativeId);
                 case PhysicalItem.ContentOneofCase.SolidBlock: return Ref(PhysicalKind.SolidBlock, item.SolidBlock.NativeId);
 
-                // An unset item and a progress note carry no entity.
+                // An unset item and a note of an item left out carry no entity.
                 case PhysicalItem.ContentOneofCase.None:
-                case PhysicalItem.ContentOneofCase.Progress:
+                case PhysicalItem.ContentOneofCase.SkippedItem:
                 /*
                  * A clean end of scope, not an entity: it carries the requested ids that turned out to
                  * be absent, to which no key belongs.

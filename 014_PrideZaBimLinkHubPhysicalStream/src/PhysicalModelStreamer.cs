@@ -33,7 +33,7 @@ namespace PrideZa.BimLinkHub.PhysicalStream
             IEnumerable<PhysicalItem> items;
             switch (request.ScopeCase)
             {
-                case GetPhysicalModelReq.ScopeOneofCase.All:
+                case GetPhysicalModelReq.ScopeOneofCase.ActiveSelection:
                     // An empty request list keeps Missing empty for the active selection.
                     requested = new NativeRef[0];
                     items = source.ReadActiveSelection(request.CountryCode, ct);

@@ -11,6 +11,18 @@ namespace Zennefen.WS.Rfem6.Model {
     [XmlSerializerFormat(SupportFaults=true)]
     public interface IRfemModel {
         [OperationContract]
+        begin_modificationResponse begin_modification(begin_modificationRequest request);
+
+        [OperationContract]
+        cancel_modificationResponse cancel_modification(cancel_modificationRequest request);
+
+        [OperationContract]
+        delete_allResponse delete_all(delete_allRequest request);
+
+        [OperationContract]
+        finish_modificationResponse finish_modification(finish_modificationRequest request);
+
+        [OperationContract]
         get_Dxf_file_model_objectResponse get_Dxf_file_model_object(get_Dxf_file_model_objectRequest request);
 
         [OperationContract]
@@ -36,6 +48,9 @@ namespace Zennefen.WS.Rfem6.Model {
 
         [OperationContract]
         get_FE_node_original_meshResponse get_FE_node_original_mesh(get_FE_node_original_meshRequest request);
+
+        [OperationContract]
+        get_all_object_numbersResponse get_all_object_numbers(get_all_object_numbersRequest request);
 
         [OperationContract]
         get_blockResponse get_block(get_blockRequest request);
@@ -195,6 +210,72 @@ namespace Zennefen.WS.Rfem6.Model {
 
         [OperationContract]
         get_load_cases_and_combinationsResponse get_load_cases_and_combinations(get_load_cases_and_combinationsRequest request);
+
+        [OperationContract]
+        get_load_combinationResponse get_load_combination(get_load_combinationRequest request);
+
+        [OperationContract]
+        get_materialResponse get_material(get_materialRequest request);
+
+        [OperationContract]
+        get_memberResponse get_member(get_memberRequest request);
+
+        [OperationContract]
+        get_member_definable_stiffnessResponse get_member_definable_stiffness(get_member_definable_stiffnessRequest request);
+
+        [OperationContract]
+        get_member_eccentricityResponse get_member_eccentricity(get_member_eccentricityRequest request);
+
+        [OperationContract]
+        get_member_hingeResponse get_member_hinge(get_member_hingeRequest request);
+
+        [OperationContract]
+        get_member_imperfectionResponse get_member_imperfection(get_member_imperfectionRequest request);
+
+        [OperationContract]
+        get_member_loadResponse get_member_load(get_member_loadRequest request);
+
+        [OperationContract]
+        get_member_nonlinearityResponse get_member_nonlinearity(get_member_nonlinearityRequest request);
+
+        [OperationContract]
+        get_member_setResponse get_member_set(get_member_setRequest request);
+
+        [OperationContract]
+        get_member_set_imperfectionResponse get_member_set_imperfection(get_member_set_imperfectionRequest request);
+
+        [OperationContract]
+        get_member_set_loadResponse get_member_set_load(get_member_set_loadRequest request);
+
+        [OperationContract]
+        get_mesh_settingsResponse get_mesh_settings(get_mesh_settingsRequest request);
+
+        [OperationContract]
+        get_model_settings_and_optionsResponse get_model_settings_and_options(get_model_settings_and_optionsRequest request);
+
+        [OperationContract]
+        get_nodal_loadResponse get_nodal_load(get_nodal_loadRequest request);
+
+        [OperationContract]
+        get_nodal_mesh_refinementResponse get_nodal_mesh_refinement(get_nodal_mesh_refinementRequest request);
+
+        [OperationContract]
+        get_nodal_releaseResponse get_nodal_release(get_nodal_releaseRequest request);
+
+        [OperationContract]
+        get_nodal_release_typeResponse get_nodal_release_type(get_nodal_release_typeRequest request);
+
+        [OperationContract]
+        get_nodal_supportResponse get_nodal_support(get_nodal_supportRequest request);
+
+        [OperationContract]
+        get_nodeResponse get_node(get_nodeRequest request);
+
+        [OperationContract]
+        get_openingResponse get_opening(get_openingRequest request);
+
+        [OperationContract]
+        get_opening_loadResponse get_opening_load(get_opening_loadRequest request);
 
         [OperationContract]
         get_result_combinationResponse get_result_combination(get_result_combinationRequest request);
@@ -4131,5 +4212,14 @@ namespace Zennefen.WS.Rfem6.Model {
 
         [OperationContract]
         set_surface_supportResponse set_surface_support(set_surface_supportRequest request);
+
+        [OperationContract]
+        set_surfaces_contactResponse set_surfaces_contact(set_surfaces_contactRequest request);
+
+        [OperationContract]
+        set_surfaces_contact_typeResponse set_surfaces_contact_type(set_surfaces_contact_typeRequest request);
+
+        [OperationContract]
+        set_thicknessResponse set_thickness(set_thicknessRequest request);
     }
 }

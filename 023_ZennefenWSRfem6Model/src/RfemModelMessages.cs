@@ -5,6 +5,32 @@ namespace Zennefen.WS.Rfem6.Model {
     // RfemModelClient wrapper sets, in the wrapper's parameter order; each response holds the
     // value that the wrapper returns (none for the set_ and other void operations).
 
+    [MessageContract(WrapperName="begin_modification", WrapperNamespace="http://www.zennefen.com/rfem.xsd", IsWrapped=true)]
+    public partial class begin_modificationRequest {
+        [MessageBodyMember(Namespace="", Order=0)] public string modification_name;
+    }
+
+    [MessageContract(WrapperName="begin_modificationResponse", WrapperNamespace="http://www.zennefen.com/rfem.xsd", IsWrapped=true)]
+    public partial class begin_modificationResponse { }
+
+    [MessageContract(WrapperName="cancel_modification", WrapperNamespace="http://www.zennefen.com/rfem.xsd", IsWrapped=true)]
+    public partial class cancel_modificationRequest { }
+
+    [MessageContract(WrapperName="cancel_modificationResponse", WrapperNamespace="http://www.zennefen.com/rfem.xsd", IsWrapped=true)]
+    public partial class cancel_modificationResponse { }
+
+    [MessageContract(WrapperName="delete_all", WrapperNamespace="http://www.zennefen.com/rfem.xsd", IsWrapped=true)]
+    public partial class delete_allRequest { }
+
+    [MessageContract(WrapperName="delete_allResponse", WrapperNamespace="http://www.zennefen.com/rfem.xsd", IsWrapped=true)]
+    public partial class delete_allResponse { }
+
+    [MessageContract(WrapperName="finish_modification", WrapperNamespace="http://www.zennefen.com/rfem.xsd", IsWrapped=true)]
+    public partial class finish_modificationRequest { }
+
+    [MessageContract(WrapperName="finish_modificationResponse", WrapperNamespace="http://www.zennefen.com/rfem.xsd", IsWrapped=true)]
+    public partial class finish_modificationResponse { }
+
     [MessageContract(WrapperName="get_Dxf_file_model_object", WrapperNamespace="http://www.zennefen.com/rfem.xsd", IsWrapped=true)]
     public partial class get_Dxf_file_model_objectRequest {
         [MessageBodyMember(Namespace="", Order=0)] public int no;
@@ -96,6 +122,17 @@ namespace Zennefen.WS.Rfem6.Model {
     [MessageContract(WrapperName="get_FE_node_original_meshResponse", WrapperNamespace="http://www.zennefen.com/rfem.xsd", IsWrapped=true)]
     public partial class get_FE_node_original_meshResponse {
         [MessageBodyMember(Namespace="", Order=0)] public FE_node value;
+    }
+
+    [MessageContract(WrapperName="get_all_object_numbers", WrapperNamespace="http://www.zennefen.com/rfem.xsd", IsWrapped=true)]
+    public partial class get_all_object_numbersRequest {
+        [MessageBodyMember(Namespace="", Order=0)] public object_types type;
+        [MessageBodyMember(Namespace="", Order=1)] public int parent_no;
+    }
+
+    [MessageContract(WrapperName="get_all_object_numbersResponse", WrapperNamespace="http://www.zennefen.com/rfem.xsd", IsWrapped=true)]
+    public partial class get_all_object_numbersResponse {
+        [MessageBodyMember(Namespace="", Order=0)] public int[] value;
     }
 
     [MessageContract(WrapperName="get_block", WrapperNamespace="http://www.zennefen.com/rfem.xsd", IsWrapped=true)]
@@ -626,6 +663,228 @@ namespace Zennefen.WS.Rfem6.Model {
     [MessageContract(WrapperName="get_load_cases_and_combinationsResponse", WrapperNamespace="http://www.zennefen.com/rfem.xsd", IsWrapped=true)]
     public partial class get_load_cases_and_combinationsResponse {
         [MessageBodyMember(Namespace="", Order=0)] public load_cases_and_combinations value;
+    }
+
+    [MessageContract(WrapperName="get_load_combination", WrapperNamespace="http://www.zennefen.com/rfem.xsd", IsWrapped=true)]
+    public partial class get_load_combinationRequest {
+        [MessageBodyMember(Namespace="", Order=0)] public int no;
+    }
+
+    [MessageContract(WrapperName="get_load_combinationResponse", WrapperNamespace="http://www.zennefen.com/rfem.xsd", IsWrapped=true)]
+    public partial class get_load_combinationResponse {
+        [MessageBodyMember(Namespace="", Order=0)] public load_combination value;
+    }
+
+    [MessageContract(WrapperName="get_material", WrapperNamespace="http://www.zennefen.com/rfem.xsd", IsWrapped=true)]
+    public partial class get_materialRequest {
+        [MessageBodyMember(Namespace="", Order=0)] public int no;
+    }
+
+    [MessageContract(WrapperName="get_materialResponse", WrapperNamespace="http://www.zennefen.com/rfem.xsd", IsWrapped=true)]
+    public partial class get_materialResponse {
+        [MessageBodyMember(Namespace="", Order=0)] public material value;
+    }
+
+    [MessageContract(WrapperName="get_member", WrapperNamespace="http://www.zennefen.com/rfem.xsd", IsWrapped=true)]
+    public partial class get_memberRequest {
+        [MessageBodyMember(Namespace="", Order=0)] public int no;
+    }
+
+    [MessageContract(WrapperName="get_memberResponse", WrapperNamespace="http://www.zennefen.com/rfem.xsd", IsWrapped=true)]
+    public partial class get_memberResponse {
+        [MessageBodyMember(Namespace="", Order=0)] public member value;
+    }
+
+    [MessageContract(WrapperName="get_member_definable_stiffness", WrapperNamespace="http://www.zennefen.com/rfem.xsd", IsWrapped=true)]
+    public partial class get_member_definable_stiffnessRequest {
+        [MessageBodyMember(Namespace="", Order=0)] public int no;
+    }
+
+    [MessageContract(WrapperName="get_member_definable_stiffnessResponse", WrapperNamespace="http://www.zennefen.com/rfem.xsd", IsWrapped=true)]
+    public partial class get_member_definable_stiffnessResponse {
+        [MessageBodyMember(Namespace="", Order=0)] public member_definable_stiffness value;
+    }
+
+    [MessageContract(WrapperName="get_member_eccentricity", WrapperNamespace="http://www.zennefen.com/rfem.xsd", IsWrapped=true)]
+    public partial class get_member_eccentricityRequest {
+        [MessageBodyMember(Namespace="", Order=0)] public int no;
+    }
+
+    [MessageContract(WrapperName="get_member_eccentricityResponse", WrapperNamespace="http://www.zennefen.com/rfem.xsd", IsWrapped=true)]
+    public partial class get_member_eccentricityResponse {
+        [MessageBodyMember(Namespace="", Order=0)] public member_eccentricity value;
+    }
+
+    [MessageContract(WrapperName="get_member_hinge", WrapperNamespace="http://www.zennefen.com/rfem.xsd", IsWrapped=true)]
+    public partial class get_member_hingeRequest {
+        [MessageBodyMember(Namespace="", Order=0)] public int no;
+    }
+
+    [MessageContract(WrapperName="get_member_hingeResponse", WrapperNamespace="http://www.zennefen.com/rfem.xsd", IsWrapped=true)]
+    public partial class get_member_hingeResponse {
+        [MessageBodyMember(Namespace="", Order=0)] public member_hinge value;
+    }
+
+    [MessageContract(WrapperName="get_member_imperfection", WrapperNamespace="http://www.zennefen.com/rfem.xsd", IsWrapped=true)]
+    public partial class get_member_imperfectionRequest {
+        [MessageBodyMember(Namespace="", Order=0)] public int no;
+        [MessageBodyMember(Namespace="", Order=1)] public int imperfection_case_no;
+    }
+
+    [MessageContract(WrapperName="get_member_imperfectionResponse", WrapperNamespace="http://www.zennefen.com/rfem.xsd", IsWrapped=true)]
+    public partial class get_member_imperfectionResponse {
+        [MessageBodyMember(Namespace="", Order=0)] public member_imperfection value;
+    }
+
+    [MessageContract(WrapperName="get_member_load", WrapperNamespace="http://www.zennefen.com/rfem.xsd", IsWrapped=true)]
+    public partial class get_member_loadRequest {
+        [MessageBodyMember(Namespace="", Order=0)] public int no;
+        [MessageBodyMember(Namespace="", Order=1)] public int load_case_no;
+    }
+
+    [MessageContract(WrapperName="get_member_loadResponse", WrapperNamespace="http://www.zennefen.com/rfem.xsd", IsWrapped=true)]
+    public partial class get_member_loadResponse {
+        [MessageBodyMember(Namespace="", Order=0)] public member_load value;
+    }
+
+    [MessageContract(WrapperName="get_member_nonlinearity", WrapperNamespace="http://www.zennefen.com/rfem.xsd", IsWrapped=true)]
+    public partial class get_member_nonlinearityRequest {
+        [MessageBodyMember(Namespace="", Order=0)] public int no;
+    }
+
+    [MessageContract(WrapperName="get_member_nonlinearityResponse", WrapperNamespace="http://www.zennefen.com/rfem.xsd", IsWrapped=true)]
+    public partial class get_member_nonlinearityResponse {
+        [MessageBodyMember(Namespace="", Order=0)] public member_nonlinearity value;
+    }
+
+    [MessageContract(WrapperName="get_member_set", WrapperNamespace="http://www.zennefen.com/rfem.xsd", IsWrapped=true)]
+    public partial class get_member_setRequest {
+        [MessageBodyMember(Namespace="", Order=0)] public int no;
+    }
+
+    [MessageContract(WrapperName="get_member_setResponse", WrapperNamespace="http://www.zennefen.com/rfem.xsd", IsWrapped=true)]
+    public partial class get_member_setResponse {
+        [MessageBodyMember(Namespace="", Order=0)] public member_set value;
+    }
+
+    [MessageContract(WrapperName="get_member_set_imperfection", WrapperNamespace="http://www.zennefen.com/rfem.xsd", IsWrapped=true)]
+    public partial class get_member_set_imperfectionRequest {
+        [MessageBodyMember(Namespace="", Order=0)] public int no;
+        [MessageBodyMember(Namespace="", Order=1)] public int imperfection_case_no;
+    }
+
+    [MessageContract(WrapperName="get_member_set_imperfectionResponse", WrapperNamespace="http://www.zennefen.com/rfem.xsd", IsWrapped=true)]
+    public partial class get_member_set_imperfectionResponse {
+        [MessageBodyMember(Namespace="", Order=0)] public member_set_imperfection value;
+    }
+
+    [MessageContract(WrapperName="get_member_set_load", WrapperNamespace="http://www.zennefen.com/rfem.xsd", IsWrapped=true)]
+    public partial class get_member_set_loadRequest {
+        [MessageBodyMember(Namespace="", Order=0)] public int no;
+        [MessageBodyMember(Namespace="", Order=1)] public int load_case_no;
+    }
+
+    [MessageContract(WrapperName="get_member_set_loadResponse", WrapperNamespace="http://www.zennefen.com/rfem.xsd", IsWrapped=true)]
+    public partial class get_member_set_loadResponse {
+        [MessageBodyMember(Namespace="", Order=0)] public member_set_load value;
+    }
+
+    [MessageContract(WrapperName="get_mesh_settings", WrapperNamespace="http://www.zennefen.com/rfem.xsd", IsWrapped=true)]
+    public partial class get_mesh_settingsRequest { }
+
+    [MessageContract(WrapperName="get_mesh_settingsResponse", WrapperNamespace="http://www.zennefen.com/rfem.xsd", IsWrapped=true)]
+    public partial class get_mesh_settingsResponse {
+        [MessageBodyMember(Namespace="", Order=0)] public meshConfig value;
+    }
+
+    [MessageContract(WrapperName="get_model_settings_and_options", WrapperNamespace="http://www.zennefen.com/rfem.xsd", IsWrapped=true)]
+    public partial class get_model_settings_and_optionsRequest { }
+
+    [MessageContract(WrapperName="get_model_settings_and_optionsResponse", WrapperNamespace="http://www.zennefen.com/rfem.xsd", IsWrapped=true)]
+    public partial class get_model_settings_and_optionsResponse {
+        [MessageBodyMember(Namespace="", Order=0)] public model_settings_and_options value;
+    }
+
+    [MessageContract(WrapperName="get_nodal_load", WrapperNamespace="http://www.zennefen.com/rfem.xsd", IsWrapped=true)]
+    public partial class get_nodal_loadRequest {
+        [MessageBodyMember(Namespace="", Order=0)] public int no;
+        [MessageBodyMember(Namespace="", Order=1)] public int load_case_no;
+    }
+
+    [MessageContract(WrapperName="get_nodal_loadResponse", WrapperNamespace="http://www.zennefen.com/rfem.xsd", IsWrapped=true)]
+    public partial class get_nodal_loadResponse {
+        [MessageBodyMember(Namespace="", Order=0)] public nodal_load value;
+    }
+
+    [MessageContract(WrapperName="get_nodal_mesh_refinement", WrapperNamespace="http://www.zennefen.com/rfem.xsd", IsWrapped=true)]
+    public partial class get_nodal_mesh_refinementRequest {
+        [MessageBodyMember(Namespace="", Order=0)] public int no;
+    }
+
+    [MessageContract(WrapperName="get_nodal_mesh_refinementResponse", WrapperNamespace="http://www.zennefen.com/rfem.xsd", IsWrapped=true)]
+    public partial class get_nodal_mesh_refinementResponse {
+        [MessageBodyMember(Namespace="", Order=0)] public nodal_mesh_refinement value;
+    }
+
+    [MessageContract(WrapperName="get_nodal_release", WrapperNamespace="http://www.zennefen.com/rfem.xsd", IsWrapped=true)]
+    public partial class get_nodal_releaseRequest {
+        [MessageBodyMember(Namespace="", Order=0)] public int no;
+    }
+
+    [MessageContract(WrapperName="get_nodal_releaseResponse", WrapperNamespace="http://www.zennefen.com/rfem.xsd", IsWrapped=true)]
+    public partial class get_nodal_releaseResponse {
+        [MessageBodyMember(Namespace="", Order=0)] public nodal_release value;
+    }
+
+    [MessageContract(WrapperName="get_nodal_release_type", WrapperNamespace="http://www.zennefen.com/rfem.xsd", IsWrapped=true)]
+    public partial class get_nodal_release_typeRequest {
+        [MessageBodyMember(Namespace="", Order=0)] public int no;
+    }
+
+    [MessageContract(WrapperName="get_nodal_release_typeResponse", WrapperNamespace="http://www.zennefen.com/rfem.xsd", IsWrapped=true)]
+    public partial class get_nodal_release_typeResponse {
+        [MessageBodyMember(Namespace="", Order=0)] public nodal_release_type value;
+    }
+
+    [MessageContract(WrapperName="get_nodal_support", WrapperNamespace="http://www.zennefen.com/rfem.xsd", IsWrapped=true)]
+    public partial class get_nodal_supportRequest {
+        [MessageBodyMember(Namespace="", Order=0)] public int no;
+    }
+
+    [MessageContract(WrapperName="get_nodal_supportResponse", WrapperNamespace="http://www.zennefen.com/rfem.xsd", IsWrapped=true)]
+    public partial class get_nodal_supportResponse {
+        [MessageBodyMember(Namespace="", Order=0)] public nodal_support value;
+    }
+
+    [MessageContract(WrapperName="get_node", WrapperNamespace="http://www.zennefen.com/rfem.xsd", IsWrapped=true)]
+    public partial class get_nodeRequest {
+        [MessageBodyMember(Namespace="", Order=0)] public int no;
+    }
+
+    [MessageContract(WrapperName="get_nodeResponse", WrapperNamespace="http://www.zennefen.com/rfem.xsd", IsWrapped=true)]
+    public partial class get_nodeResponse {
+        [MessageBodyMember(Namespace="", Order=0)] public node value;
+    }
+
+    [MessageContract(WrapperName="get_opening", WrapperNamespace="http://www.zennefen.com/rfem.xsd", IsWrapped=true)]
+    public partial class get_openingRequest {
+        [MessageBodyMember(Namespace="", Order=0)] public int no;
+    }
+
+    [MessageContract(WrapperName="get_openingResponse", WrapperNamespace="http://www.zennefen.com/rfem.xsd", IsWrapped=true)]
+    public partial class get_openingResponse {
+        [MessageBodyMember(Namespace="", Order=0)] public opening value;
+    }
+
+    [MessageContract(WrapperName="get_opening_load", WrapperNamespace="http://www.zennefen.com/rfem.xsd", IsWrapped=true)]
+    public partial class get_opening_loadRequest {
+        [MessageBodyMember(Namespace="", Order=0)] public int no;
+        [MessageBodyMember(Namespace="", Order=1)] public int load_case_no;
+    }
+
+    [MessageContract(WrapperName="get_opening_loadResponse", WrapperNamespace="http://www.zennefen.com/rfem.xsd", IsWrapped=true)]
+    public partial class get_opening_loadResponse {
+        [MessageBodyMember(Namespace="", Order=0)] public opening_load value;
     }
 
     [MessageContract(WrapperName="get_result_combination", WrapperNamespace="http://www.zennefen.com/rfem.xsd", IsWrapped=true)]
@@ -14509,4 +14768,28 @@ namespace Zennefen.WS.Rfem6.Model {
 
     [MessageContract(WrapperName="set_surface_supportResponse", WrapperNamespace="http://www.zennefen.com/rfem.xsd", IsWrapped=true)]
     public partial class set_surface_supportResponse { }
+
+    [MessageContract(WrapperName="set_surfaces_contact", WrapperNamespace="http://www.zennefen.com/rfem.xsd", IsWrapped=true)]
+    public partial class set_surfaces_contactRequest {
+        [MessageBodyMember(Namespace="", Order=0)] public surfaces_contact value;
+    }
+
+    [MessageContract(WrapperName="set_surfaces_contactResponse", WrapperNamespace="http://www.zennefen.com/rfem.xsd", IsWrapped=true)]
+    public partial class set_surfaces_contactResponse { }
+
+    [MessageContract(WrapperName="set_surfaces_contact_type", WrapperNamespace="http://www.zennefen.com/rfem.xsd", IsWrapped=true)]
+    public partial class set_surfaces_contact_typeRequest {
+        [MessageBodyMember(Namespace="", Order=0)] public surfaces_contact_type value;
+    }
+
+    [MessageContract(WrapperName="set_surfaces_contact_typeResponse", WrapperNamespace="http://www.zennefen.com/rfem.xsd", IsWrapped=true)]
+    public partial class set_surfaces_contact_typeResponse { }
+
+    [MessageContract(WrapperName="set_thickness", WrapperNamespace="http://www.zennefen.com/rfem.xsd", IsWrapped=true)]
+    public partial class set_thicknessRequest {
+        [MessageBodyMember(Namespace="", Order=0)] public thickness value;
+    }
+
+    [MessageContract(WrapperName="set_thicknessResponse", WrapperNamespace="http://www.zennefen.com/rfem.xsd", IsWrapped=true)]
+    public partial class set_thicknessResponse { }
 }

@@ -476,6 +476,29 @@ public abstract record Entity : IEquatable<Entity>
     }
 
     /// <summary>
+    /// A copy of this entity as the storage keeps it: unattached and unchanged, each reference held
+    /// by its id and kind alone, and each collection slot as <paramref name="storedCollection"/>
+    /// gives it.
+    /// </summary>
+    internal Entity ToStored(Func<int, IEntityCollectionInternal?, IEntityCollectionInternal?> storedCollection)
+    {
+        Entity stored = this with { EntityAcessor = null, IsDirty = false };
+
+        for (int i = 0; i < stored._entityCrates.Length; i++)
+        {
+            EntityCrate crate = _entityCrates[i];
+            stored._entityCrates[i] = crate.IsNull ? default : new EntityCrate(crate.Id, crate.Type);
+        }
+
+        for (int i = 0; i < stored._entityCollections.Length; i++)
+        {
+            stored._entityCollections[i] = storedCollection(i, _entityCollections[i]);
+        }
+
+        return stored;
+    }
+
+    /// <summary>
     /// Writes a property value into this entity in place. The value's property must belong to
     /// this entity's type.
     /// </summary>

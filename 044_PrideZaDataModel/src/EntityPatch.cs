@@ -169,6 +169,83 @@ public sealed class EntityPatch
     }
 
     /// <summary>
+    /// Writes the patch into <paramref name="transaction"/>: the restores, then each entity's
+    /// property writes, then the removals. An entity whose write failed before, named in
+    /// <paramref name="resealed"/>, is written after the others, in the order of its retries.
+    /// </summary>
+    /// <returns>
+    /// False, with the entity whose write the storage refused in <paramref name="conflicts"/>, when
+    /// one is refused; the transaction is then spent.
+    /// </returns>
+    internal bool TryWrite(Transaction transaction, List<Guid> resealed, out List<EntityPatchConflict> conflicts)
+    {
+        conflicts = [];
+        foreach (var entity in _restores)
+        {
+            if (!TryApply(() => transaction.Set(entity), entity.Id, entity.GetType(), conflicts))
+            {
+                return false;
+            }
+        }
+
+        // OrderBy is stable: the entities not retried keep their order ahead of the retried ones.
+        foreach (var entityId in _writes.Select(write => write.EntityId).Distinct().OrderBy(id => IndexOf(resealed, id)))
+        {
+            var writes = _writes.Where(write => write.EntityId == entityId).ToList();
+            var type = writes[0].Expected.EntityType;
+            bool written = TryApply(() =>
+            {
+                // The entity as the transaction holds it now, so writes to its other properties
+                // are kept.
+                if (!transaction.Storage.Data.TryGetValue(entityId, out var stored))
+                {
+                    ThrowHelpers.ThrowEntityNotFound(entityId);
+                }
+
+                var copy = stored.ToWritableCopy();
+                foreach (var write in writes)
+                {
+                    copy.Write(write.Value);
+                }
+
+                transaction.Set(copy);
+            }, entityId, type, conflicts);
+
+            if (!written)
+            {
+                return false;
+            }
+        }
+
+        foreach (var expected in _removals)
+        {
+            if (!TryApply(() => transaction.Remove(expected.Id), expected.Id, expected.GetType(), conflicts))
+            {
+                return false;
+            }
+        }
+
+        return true;
+    }
+
+    /// <summary>
+    /// Runs one write; a refusal by the storage is recorded as a conflict on the entity.
+    /// </summary>
+    private static bool TryApply(Action write, Guid entityId, Type entityType, List<EntityPatchConflict> conflicts)
+    {
+        try
+        {
+            write();
+            return true;
+        }
+        catch (Exception ex) when (ex is InvalidOperationException or ArgumentException)
+        {
+            conflicts.Add(new EntityPatchConflict(entityId, entityType, null));
+            return false;
+        }
+    }
+
+    /// <summary>
     /// Returns the first matching position, or -1 when the id is absent.
     /// </summary>
     private static int IndexOf(IReadOnlyList<Guid> ids, Guid id)

@@ -36,9 +36,10 @@ internal class TransactionManager : ITransactionManager
 		DataChanges? changes;
 		try
 		{
-			changes = _rootStorage.MergeWith(storage, true, context, true, out var isUnchanged);
-			// Nothing to commit gives false and notifies no one.
-			if (isUnchanged)
+			changes = _rootStorage.MergeWith(storage, true, context, true, out var refused);
+			// A fork whose writes were changed in the root since it was taken is refused: that gives
+			// false and notifies no one.
+			if (refused)
 				return Task.FromResult(false);
 		}
 		catch (TransactionConflictException ex)

@@ -147,7 +147,7 @@ namespace PrideZa.BimLinkHub.Contracts {
 
     /// <summary>Field number for the "insertion_point" field.</summary>
     public const int InsertionPointFieldNumber = 8;
-    private global::PrideZa.BimLinkHub.Contracts.InsertionPoints insertionPoint_ = global::PrideZa.BimLinkHub.Contracts.InsertionPoints.BeamStart;
+    private global::PrideZa.BimLinkHub.Contracts.InsertionPoints insertionPoint_ = global::PrideZa.BimLinkHub.Contracts.InsertionPoints.CenterOfGravity;
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute, global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
     public global::PrideZa.BimLinkHub.Contracts.InsertionPoints InsertionPoint {
       get { return insertionPoint_; }
@@ -158,7 +158,7 @@ namespace PrideZa.BimLinkHub.Contracts {
 
     /// <summary>Field number for the "eccentricity_reference" field.</summary>
     public const int EccentricityReferenceFieldNumber = 9;
-    private global::PrideZa.BimLinkHub.Contracts.EccentricityReference eccentricityReference_ = global::PrideZa.BimLinkHub.Contracts.EccentricityReference.GlobalSystem;
+    private global::PrideZa.BimLinkHub.Contracts.EccentricityReference eccentricityReference_ = global::PrideZa.BimLinkHub.Contracts.EccentricityReference.LocalCoordinateSystem;
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute, global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
     public global::PrideZa.BimLinkHub.Contracts.EccentricityReference EccentricityReference {
       get { return eccentricityReference_; }
@@ -230,8 +230,8 @@ namespace PrideZa.BimLinkHub.Contracts {
       if (MirrorY != false) hash ^= MirrorY.GetHashCode();
       if (MirrorZ != false) hash ^= MirrorZ.GetHashCode();
       if (Alignment != global::PrideZa.BimLinkHub.Contracts.Alignment.Center) hash ^= Alignment.GetHashCode();
-      if (InsertionPoint != global::PrideZa.BimLinkHub.Contracts.InsertionPoints.BeamStart) hash ^= InsertionPoint.GetHashCode();
-      if (EccentricityReference != global::PrideZa.BimLinkHub.Contracts.EccentricityReference.GlobalSystem) hash ^= EccentricityReference.GetHashCode();
+      if (InsertionPoint != global::PrideZa.BimLinkHub.Contracts.InsertionPoints.CenterOfGravity) hash ^= InsertionPoint.GetHashCode();
+      if (EccentricityReference != global::PrideZa.BimLinkHub.Contracts.EccentricityReference.LocalCoordinateSystem) hash ^= EccentricityReference.GetHashCode();
       if (eccentricityBegin_ != null) hash ^= EccentricityBegin.GetHashCode();
       if (eccentricityEnd_ != null) hash ^= EccentricityEnd.GetHashCode();
       if (_unknownFields != null) {
@@ -284,11 +284,11 @@ namespace PrideZa.BimLinkHub.Contracts {
         output.WriteRawTag(56);
         output.WriteEnum((int) Alignment);
       }
-      if (InsertionPoint != global::PrideZa.BimLinkHub.Contracts.InsertionPoints.BeamStart) {
+      if (InsertionPoint != global::PrideZa.BimLinkHub.Contracts.InsertionPoints.CenterOfGravity) {
         output.WriteRawTag(64);
         output.WriteEnum((int) InsertionPoint);
       }
-      if (EccentricityReference != global::PrideZa.BimLinkHub.Contracts.EccentricityReference.GlobalSystem) {
+      if (EccentricityReference != global::PrideZa.BimLinkHub.Contracts.EccentricityReference.LocalCoordinateSystem) {
         output.WriteRawTag(72);
         output.WriteEnum((int) EccentricityReference);
       }
@@ -329,10 +329,10 @@ namespace PrideZa.BimLinkHub.Contracts {
       if (Alignment != global::PrideZa.BimLinkHub.Contracts.Alignment.Center) {
         size += 1 + pb::CodedOutputStream.ComputeEnumSize((int) Alignment);
       }
-      if (InsertionPoint != global::PrideZa.BimLinkHub.Contracts.InsertionPoints.BeamStart) {
+      if (InsertionPoint != global::PrideZa.BimLinkHub.Contracts.InsertionPoints.CenterOfGravity) {
         size += 1 + pb::CodedOutputStream.ComputeEnumSize((int) InsertionPoint);
       }
-      if (EccentricityReference != global::PrideZa.BimLinkHub.Contracts.EccentricityReference.GlobalSystem) {
+      if (EccentricityReference != global::PrideZa.BimLinkHub.Contracts.EccentricityReference.LocalCoordinateSystem) {
         size += 1 + pb::CodedOutputStream.ComputeEnumSize((int) EccentricityReference);
       }
       if (eccentricityBegin_ != null) {
@@ -374,10 +374,10 @@ namespace PrideZa.BimLinkHub.Contracts {
       if (other.Alignment != global::PrideZa.BimLinkHub.Contracts.Alignment.Center) {
         Alignment = other.Alignment;
       }
-      if (other.InsertionPoint != global::PrideZa.BimLinkHub.Contracts.InsertionPoints.BeamStart) {
+      if (other.InsertionPoint != global::PrideZa.BimLinkHub.Contracts.InsertionPoints.CenterOfGravity) {
         InsertionPoint = other.InsertionPoint;
       }
-      if (other.EccentricityReference != global::PrideZa.BimLinkHub.Contracts.EccentricityReference.GlobalSystem) {
+      if (other.EccentricityReference != global::PrideZa.BimLinkHub.Contracts.EccentricityReference.LocalCoordinateSystem) {
         EccentricityReference = other.EccentricityReference;
       }
       // Other's vector is merged field by field into this member's own instance, which is created

@@ -70,13 +70,13 @@ public sealed class SchemaMap
     /// <summary>A message we send, serialized against our contract, made to that same message on the server's schema.</summary>
     public byte[] ToServer(MessageDescriptor type, byte[] ours)
     {
-        return WireTranslator.Translate(this, Get(type), ours, ours: true);
+        return WireTranslator.Translate(this, Get(type), ours, toServer: true);
     }
 
     /// <summary>A message the server sent, made to our contract's schema before we read it with it.</summary>
     public byte[] FromServer(MessageDescriptor type, byte[] server)
     {
-        return WireTranslator.Translate(this, Get(type), server, ours: false);
+        return WireTranslator.Translate(this, Get(type), server, toServer: false);
     }
 
     /// <remarks>
@@ -90,8 +90,8 @@ public sealed class SchemaMap
         var map = Get(new T().Descriptor);
         var parser = new MessageParser<T>(() => new T());
         return Marshallers.Create(
-            message => WireTranslator.Translate(this, map, message.ToByteArray(), ours: true),
-            bytes => parser.ParseFrom(WireTranslator.Translate(this, map, bytes, ours: false)));
+            message => WireTranslator.Translate(this, map, message.ToByteArray(), toServer: true),
+            bytes => parser.ParseFrom(WireTranslator.Translate(this, map, bytes, toServer: false)));
     }
 
     internal bool IsIdentity(MessageDescriptor type) => Get(type).IsIdentity;

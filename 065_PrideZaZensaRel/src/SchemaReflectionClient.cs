@@ -1,5 +1,6 @@
 using Grpc.Core;
 using Google.Protobuf;
+using Google.Protobuf.Reflection;
 using PrideZa.ZensaRel.Reflection;
 
 namespace PrideZa.ZensaRel;

@@ -310,9 +310,9 @@ public sealed class S3ProjectStore : IProjectStore
             do
             {
                 resp = _s3.ListObjectsV2Async(request).GetAwaiter().GetResult();
-                // The ListObjectsV2Response key list is read as returned. Keys are assumed
-                // non-null for every listed object.
-                keys.AddRange(resp.S3Objects.Select(o => o.Key!));
+                // The ListObjectsV2Response key list is read as returned (null on an empty page).
+                // Keys are assumed non-null for every listed object.
+                keys.AddRange(resp.S3Objects?.Select(o => o.Key!) ?? Enumerable.Empty<string>());
                 // The next page resumes from the continuation token. The loop stops once S3
                 // reports the listing is no longer truncated, so a prefix with zero keys yields an
                 // empty list after one call.

@@ -1,9 +1,11 @@
+using CI.DataModel;
+
 namespace CI.Geometry3D
 {
 	/// <summary>
-	/// A point in 3D space.
+	/// A point in 3D space. As a model item it is a node of a structural model, held by id.
 	/// </summary>
-	public class Point3D : IPoint3D
+	public class Point3D : ModelItem, IPoint3D
 	{
 		/// <summary>The point (0, 0, 0).</summary>
 		public Point3D()

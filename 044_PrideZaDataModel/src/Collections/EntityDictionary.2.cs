@@ -19,14 +19,15 @@ public partial class EntityDictionary<TKey, TValue>
       IEntityCollectionInternal
     where TValue : Entity
 {
-    /// <summary>Empty collection.</summary>
-    public static readonly EntityDictionary<TKey, TValue> Empty = new();
-
     /// <summary>True when <typeparamref name="TKey"/> is itself an entity, fetched by id.</summary>
     private static readonly bool IsEntityKey = typeof(Entity).IsAssignableFrom(typeof(TKey));
 
     /// <summary>Fetches an entity key by id. Compiled once per type pair.</summary>
     private static readonly Func<IEntityAccessor, Guid, TKey> KeyFetcher = BuildKeyFetcher();
+
+    /// <summary>Empty collection.</summary>
+    /// <remarks>Declared after <see cref="IsEntityKey"/>, which its constructor reads to pick the key comparer.</remarks>
+    public static readonly EntityDictionary<TKey, TValue> Empty = new();
 
     /// <summary><c>null</c> for value free content.</summary>
     private readonly IEntityAccessor? _entityAccessor;

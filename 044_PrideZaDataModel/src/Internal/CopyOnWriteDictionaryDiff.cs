@@ -41,7 +41,11 @@ internal static class CopyOnWriteDictionaryDiff
                 {
                     Collect(current.GetNode(bitmask), previous.GetNode(bitmask), written, removed);
                 }
-                else if (!(HoldsEntry(current, bitmask) && HoldsEntry(previous, bitmask)) || current.GetEntry(bitmask).Value != previous.GetEntry(bitmask).Value)
+                // A collision group has no value of its own to compare, so its slot is always
+                // compared entity by entity.
+                else if (!(HoldsEntry(current, bitmask) && HoldsEntry(previous, bitmask))
+                    || current.IsCollision(bitmask) || previous.IsCollision(bitmask)
+                    || current.GetEntry(bitmask).Value != previous.GetEntry(bitmask).Value)
                 {
                     CollectSlot(SlotEntities(current, bitmask), SlotEntities(previous, bitmask), written, removed);
                 }

@@ -89,7 +89,7 @@ sealed class Features
             var d = norm > 0
                 ? Vec.Scale(m.Direction, 1.0 / norm)
                 : Vec.Copy(m.Direction);
-            int fam = Families.Of(m.Shape.Family).Code;
+            int fam = Families.Of(m.Shape.Family).Domain;
 
             K[i] = fam;
             var (_, sOrth, chi) = Families.SectionFrame(

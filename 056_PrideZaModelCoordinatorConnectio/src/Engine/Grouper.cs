@@ -1,4 +1,3 @@
-using PrideZa.ModelCoordinator.ConnectionSimilarity.Canonical;
 using PrideZa.ModelCoordinator.ConnectionSimilarity.Geometry;
 using System.Collections.Generic;
 using System.Linq;

@@ -288,7 +288,7 @@ internal static class Preparation
             var c = cfg.Floor();
             // The floored copy is tested against its floored mirror using the conjugated
             // symmetries. A hit means some rotation carries the set onto its mirror.
-            var p = SelfPrepared(f, cfg), pm = SelfPrepared(f.Mirror(), cfg, mirrored: true);
+            Prepared p = SelfPrepared(f, cfg), pm = SelfPrepared(f.Mirror(), cfg, mirrored: true);
             var hs = Conjugate(Symmetries(f, cfg));
             b = Search.TestPair(p, pm, hs, c.Gravity, c.Band * c.Tilt, c.MaxCells, new double[3, 3]).Item1 == 1;
             f.AchiralCache[kind] = b;

@@ -6,4 +6,4 @@ namespace PrideZa.ModelCoordinator.ConnectionSimilarity.Reading;
 /// <param name="Reason">How it makes the connection not groupable.</param>
 /// <param name="Message">What it is.</param>
 /// <param name="MemberId">The member the problem is about, or null.</param>
-internal sealed record Problem(NotGroupedReason Reason, string Message, int? MemberId);
+internal sealed record Problem(NotGroupedReason Reason, string Message, int? MemberId = null);

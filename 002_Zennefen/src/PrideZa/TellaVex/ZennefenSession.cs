@@ -22,14 +22,17 @@ internal sealed class ZennefenSession
     private readonly ContractService _service;
     private readonly ConcurrentDictionary<string, object> _methods = new(StringComparer.Ordinal);
 
-    internal ZennefenSession(GrpcChannel channel, CallInvoker invoker, SchemaMap schema, ContractService service, ApplicationInfo server)
+    internal ZennefenSession(GrpcChannel channel, CallInvoker invoker, SchemaMap schema, ZennefenContract contract, ApplicationInfo server)
     {
         _channel = channel;
         _invoker = invoker;
         _schema = schema;
-        _service = service;
+        _service = contract.Service;
+        Contract = contract;
         Server = server;
     }
+
+    public ZennefenContract Contract { get; }
 
     public ApplicationInfo Server { get; }
 
@@ -79,7 +82,7 @@ internal sealed class ZennefenSession
             var schema = SchemaMap.Build(contract.Messages, responses, contract.Compatibility, contract.Service);
             var server = ApplicationInfo.Parser.ParseFrom(
                 schema.FromServer(ApplicationInfo.Descriptor, applicationInfo));
-            return new ZennefenSession(channel, invoker, schema, contract.Service, server);
+            return new ZennefenSession(channel, invoker, schema, contract, server);
         }
         catch
         {

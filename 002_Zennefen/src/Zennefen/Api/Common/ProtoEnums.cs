@@ -20,6 +20,8 @@ namespace Zennefen.Api.Rfem.Results
         /// </summary>
         [OriginalName("INVALID_RESULTS_TYPE")] InvalidResultsType = 0,
         [OriginalName("STATIC_ANALYSIS_MEMBERS_INTERNAL_FORCES")] StaticAnalysisMembersInternalForces = 1,
+        /// <summary>The name the link's results reads use.</summary>
+        [OriginalName("STATIC_ANALYSIS_MEMBERS_INTERNAL_FORCES", PreferredAlias = false)] MemberInternalForces = 1,
     }
 }
 
@@ -32,5 +34,7 @@ namespace Zennefen.Api.Rstab.Results
         /// </summary>
         [OriginalName("INVALID_RESULTS_TYPE")] InvalidResultsType = 0,
         [OriginalName("STATIC_ANALYSIS_MEMBERS_INTERNAL_FORCES")] StaticAnalysisMembersInternalForces = 1,
+        /// <summary>The name the link's results reads use.</summary>
+        [OriginalName("STATIC_ANALYSIS_MEMBERS_INTERNAL_FORCES", PreferredAlias = false)] MemberInternalForces = 1,
     }
 }

@@ -1,0 +1,29 @@
+// A data class that no generated piece holds, with the members that its callers use.
+namespace Zennefen.WS.Rfem6.Model {
+    using System.ComponentModel;
+    using System.Xml.Schema;
+    using System.Xml.Serialization;
+    
+    [System.SerializableAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [XmlType(Namespace="http://www.zennefen.com/rfem.xsd")]
+    public partial class line_nurbs_control_points_by_components_row : object, INotifyPropertyChanged {
+        
+        private line_nurbs_control_points_by_components rowField;
+        
+        [XmlElement(Form=XmlSchemaForm.Unqualified, Order=0)]
+        public line_nurbs_control_points_by_components row {
+            get { return this.rowField; }
+            set { this.rowField = value; this.RaisePropertyChanged("row"); }
+        }
+        
+        public event PropertyChangedEventHandler PropertyChanged;
+        
+        protected void RaisePropertyChanged(string propertyName) {
+            PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+}

@@ -1,0 +1,50 @@
+// A data class that no generated piece holds, with the members that its callers use.
+namespace Zennefen.WS.Rfem6.Model {
+    using System.ComponentModel;
+    using System.Xml.Schema;
+    using System.Xml.Serialization;
+    
+    [System.SerializableAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [XmlType(Namespace="http://www.zennefen.com/rfem.xsd")]
+    public partial class line_nurbs_knots_row : object, INotifyPropertyChanged {
+        
+        private int noField;
+        private bool noFieldSpecified;
+        private double rowField;
+        private bool rowFieldSpecified;
+        
+        [XmlElement(Form=XmlSchemaForm.Unqualified, Order=0)]
+        public int no {
+            get { return this.noField; }
+            set { this.noField = value; this.RaisePropertyChanged("no"); }
+        }
+        
+        [XmlIgnore]
+        public bool noSpecified {
+            get { return this.noFieldSpecified; }
+            set { this.noFieldSpecified = value; this.RaisePropertyChanged("noSpecified"); }
+        }
+        
+        [XmlElement(Form=XmlSchemaForm.Unqualified, Order=1)]
+        public double row {
+            get { return this.rowField; }
+            set { this.rowField = value; this.RaisePropertyChanged("row"); }
+        }
+        
+        [XmlIgnore]
+        public bool rowSpecified {
+            get { return this.rowFieldSpecified; }
+            set { this.rowFieldSpecified = value; this.RaisePropertyChanged("rowSpecified"); }
+        }
+        
+        public event PropertyChangedEventHandler PropertyChanged;
+        
+        protected void RaisePropertyChanged(string propertyName) {
+            PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+}

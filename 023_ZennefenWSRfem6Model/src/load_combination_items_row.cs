@@ -1,0 +1,29 @@
+// A data class that no generated piece holds, with the members that its callers use.
+namespace Zennefen.WS.Rfem6.Model {
+    using System.ComponentModel;
+    using System.Xml.Schema;
+    using System.Xml.Serialization;
+    
+    [System.SerializableAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [XmlType(Namespace="http://www.zennefen.com/rfem.xsd")]
+    public partial class load_combination_items_row : object, INotifyPropertyChanged {
+        
+        private load_combination_items rowField;
+        
+        [XmlElement(Form=XmlSchemaForm.Unqualified, Order=0)]
+        public load_combination_items row {
+            get { return this.rowField; }
+            set { this.rowField = value; this.RaisePropertyChanged("row"); }
+        }
+        
+        public event PropertyChangedEventHandler PropertyChanged;
+        
+        protected void RaisePropertyChanged(string propertyName) {
+            PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+}

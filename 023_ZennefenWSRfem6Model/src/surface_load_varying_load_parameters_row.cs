@@ -1,0 +1,29 @@
+// A data class that no generated piece holds, with the members that its callers use.
+namespace Zennefen.WS.Rfem6.Model {
+    using System.ComponentModel;
+    using System.Xml.Schema;
+    using System.Xml.Serialization;
+    
+    [System.SerializableAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [XmlType(Namespace="http://www.zennefen.com/rfem.xsd")]
+    public partial class surface_load_varying_load_parameters_row : object, INotifyPropertyChanged {
+        
+        private surface_load_varying_load_parameters rowField;
+        
+        [XmlElement(Form=XmlSchemaForm.Unqualified, Order=0)]
+        public surface_load_varying_load_parameters row {
+            get { return this.rowField; }
+            set { this.rowField = value; this.RaisePropertyChanged("row"); }
+        }
+        
+        public event PropertyChangedEventHandler PropertyChanged;
+        
+        protected void RaisePropertyChanged(string propertyName) {
+            PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+}

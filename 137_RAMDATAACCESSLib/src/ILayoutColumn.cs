@@ -1,0 +1,15 @@
+using System.Runtime.InteropServices;
+
+namespace RAMDATAACCESSLib
+{
+	/// <summary>
+	/// One column as laid out on a floor type; ILayoutColumns.Add/Add2/Add3 and IModel.GetLayoutColumn return it.
+	/// Its interface ID (Guid) is not in the code base, so it is declared without ComImport and
+	/// TypeIdentifier: a cast from the COM object to it can't succeed until the type library's Guid
+	/// is filled in. No caller uses a member of it, so none is declared.
+	/// </summary>
+	[ComVisible(true)]
+	public interface ILayoutColumn
+	{
+	}
+}
