@@ -356,5 +356,17 @@ namespace Zennefen.WS.Rfem6.Model {
             inValue.value = value;
             set_thicknessResponse retVal = ((IRfemModel)(this)).set_thickness(inValue);
         }
+        
+        public int[] get_all_object_numbers(object_types type) {
+            return this.get_all_object_numbers(type, 0);
+        }
+        
+        public imperfection_case get_imperfection_case(int no) {
+            return this.get_imperfection_case(no, 0);
+        }
+        
+        public load_case get_load_case(int no) {
+            return this.get_load_case(no, 0);
+        }
     }
 }

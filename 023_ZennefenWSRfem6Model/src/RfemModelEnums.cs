@@ -294,6 +294,18 @@ namespace Zennefen.WS.Rfem6.Model {
     [System.SerializableAttribute()]
     [XmlType(Namespace="http://www.zennefen.com/rfem.xsd")]
     public enum line_type {
+        
+        TYPE_ARC,
+        
+        TYPE_CIRCLE,
+        
+        TYPE_ELLIPSE,
+        
+        TYPE_NURBS,
+        
+        TYPE_PARABOLA,
+        
+        TYPE_POLYLINE,
     }
     
     [System.SerializableAttribute()]
@@ -319,6 +331,8 @@ namespace Zennefen.WS.Rfem6.Model {
     [System.SerializableAttribute()]
     [XmlType(Namespace="http://www.zennefen.com/rfem.xsd")]
     public enum member_cross_section_alignment {
+        
+        E_MEMBER_CROSS_SECTION_ALIGNMENT_FREE,
     }
     
     [System.SerializableAttribute()]
@@ -329,6 +343,8 @@ namespace Zennefen.WS.Rfem6.Model {
     [System.SerializableAttribute()]
     [XmlType(Namespace="http://www.zennefen.com/rfem.xsd")]
     public enum member_eccentricity_specification_type {
+        
+        E_MEMBER_ECCENTRICITY_SPECIFICAION_TYPE_ABSOLUTE,
     }
     
     [System.SerializableAttribute()]
@@ -514,6 +530,8 @@ namespace Zennefen.WS.Rfem6.Model {
     [System.SerializableAttribute()]
     [XmlType(Namespace="http://www.zennefen.com/rfem.xsd")]
     public enum member_rotation_specification_type {
+        
+        MEMBER_ROTATION_RELATIVE_TO_HELP_SURFACE,
     }
     
     [System.SerializableAttribute()]
@@ -820,6 +838,102 @@ namespace Zennefen.WS.Rfem6.Model {
     [XmlType(Namespace="http://www.zennefen.com/rfem.xsd")]
     public enum object_types {
         
+        E_OBJECT_TYPE_CROSS_SECTION,
+        
+        E_OBJECT_TYPE_DESIGN_SITUATION,
+        
+        E_OBJECT_TYPE_FREE_POLYGON_LOAD,
+        
+        E_OBJECT_TYPE_IMPERFECTION_CASE,
+        
+        E_OBJECT_TYPE_IMPOSED_LINE_DEFORMATION,
+        
+        E_OBJECT_TYPE_IMPOSED_NODAL_DEFORMATION,
+        
+        E_OBJECT_TYPE_LINE,
+        
+        E_OBJECT_TYPE_LINE_HINGE,
+        
+        E_OBJECT_TYPE_LINE_LOAD,
+        
+        E_OBJECT_TYPE_LINE_MESH_REFINEMENT,
+        
+        E_OBJECT_TYPE_LINE_RELEASE,
+        
+        E_OBJECT_TYPE_LINE_RELEASE_TYPE,
+        
+        E_OBJECT_TYPE_LINE_SUPPORT,
+        
+        E_OBJECT_TYPE_LOAD_CASE,
+        
+        E_OBJECT_TYPE_LOAD_COMBINATION,
+        
+        E_OBJECT_TYPE_MATERIAL,
+        
+        E_OBJECT_TYPE_MEMBER,
+        
+        E_OBJECT_TYPE_MEMBER_DEFINABLE_STIFFNESS,
+        
+        E_OBJECT_TYPE_MEMBER_ECCENTRICITY,
+        
+        E_OBJECT_TYPE_MEMBER_HINGE,
+        
+        E_OBJECT_TYPE_MEMBER_IMPERFECTION,
+        
+        E_OBJECT_TYPE_MEMBER_LOAD,
+        
+        E_OBJECT_TYPE_MEMBER_NONLINEARITY,
+        
+        E_OBJECT_TYPE_MEMBER_SET,
+        
+        E_OBJECT_TYPE_MEMBER_SET_IMPERFECTION,
+        
+        E_OBJECT_TYPE_MEMBER_SET_LOAD,
+        
+        E_OBJECT_TYPE_NODAL_LOAD,
+        
+        E_OBJECT_TYPE_NODAL_MESH_REFINEMENT,
+        
+        E_OBJECT_TYPE_NODAL_RELEASE,
+        
+        E_OBJECT_TYPE_NODAL_RELEASE_TYPE,
+        
+        E_OBJECT_TYPE_NODAL_SUPPORT,
+        
+        E_OBJECT_TYPE_NODE,
+        
+        E_OBJECT_TYPE_OPENING,
+        
+        E_OBJECT_TYPE_OPENING_LOAD,
+        
+        E_OBJECT_TYPE_RIGID_LINK,
+        
+        E_OBJECT_TYPE_SOLID,
+        
+        E_OBJECT_TYPE_SOLID_GAS,
+        
+        E_OBJECT_TYPE_SOLID_LOAD,
+        
+        E_OBJECT_TYPE_STATIC_ANALYSIS_SETTINGS,
+        
+        E_OBJECT_TYPE_SURFACE,
+        
+        E_OBJECT_TYPE_SURFACES_CONTACT,
+        
+        E_OBJECT_TYPE_SURFACES_CONTACT_TYPE,
+        
+        E_OBJECT_TYPE_SURFACE_ECCENTRICITY,
+        
+        E_OBJECT_TYPE_SURFACE_LOAD,
+        
+        E_OBJECT_TYPE_SURFACE_MESH_REFINEMENT,
+        
+        E_OBJECT_TYPE_SURFACE_RESULTS_ADJUSTMENT,
+        
+        E_OBJECT_TYPE_SURFACE_SUPPORT,
+        
+        E_OBJECT_TYPE_THICKNESS,
+        
         MODEL_OBJECT_BASIC_MATERIAL,
         
         MODEL_OBJECT_CROSS_SECTION,
@@ -1005,6 +1119,12 @@ namespace Zennefen.WS.Rfem6.Model {
     [System.SerializableAttribute()]
     [XmlType(Namespace="http://www.zennefen.com/rfem.xsd")]
     public enum surface_geometry {
+        
+        GEOMETRY_NURBS,
+        
+        GEOMETRY_PLANE,
+        
+        GEOMETRY_QUADRANGLE,
     }
     
     [System.SerializableAttribute()]
@@ -1091,7 +1211,11 @@ namespace Zennefen.WS.Rfem6.Model {
     [XmlType(Namespace="http://www.zennefen.com/rfem.xsd")]
     public enum surface_type {
         
+        E_SURFACE_TYPE_STANDARD,
+        
         SURFACE_TYPE_STANDARD,
+        
+        TYPE_STANDARD,
     }
     
     [System.SerializableAttribute()]

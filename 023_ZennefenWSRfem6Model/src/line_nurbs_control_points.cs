@@ -9,24 +9,38 @@ namespace Zennefen.WS.Rfem6.Model {
     [XmlType(Namespace="http://www.zennefen.com/rfem.xsd")]
     public partial class line_nurbs_control_points : object, INotifyPropertyChanged {
         
+        private int control_pointField;
+        private bool control_pointFieldSpecified;
         private vector_3d coordinatesField;
         private vector_3d global_coordinatesField;
         private double weightField;
         private bool weightFieldSpecified;
         
         [XmlElement(Form=XmlSchemaForm.Unqualified, Order=0)]
+        public int control_point {
+            get { return this.control_pointField; }
+            set { this.control_pointField = value; this.RaisePropertyChanged("control_point"); }
+        }
+        
+        [XmlIgnore]
+        public bool control_pointSpecified {
+            get { return this.control_pointFieldSpecified; }
+            set { this.control_pointFieldSpecified = value; this.RaisePropertyChanged("control_pointSpecified"); }
+        }
+        
+        [XmlElement(Form=XmlSchemaForm.Unqualified, Order=1)]
         public vector_3d coordinates {
             get { return this.coordinatesField; }
             set { this.coordinatesField = value; this.RaisePropertyChanged("coordinates"); }
         }
         
-        [XmlElement(Form=XmlSchemaForm.Unqualified, Order=1)]
+        [XmlElement(Form=XmlSchemaForm.Unqualified, Order=2)]
         public vector_3d global_coordinates {
             get { return this.global_coordinatesField; }
             set { this.global_coordinatesField = value; this.RaisePropertyChanged("global_coordinates"); }
         }
         
-        [XmlElement(Form=XmlSchemaForm.Unqualified, Order=2)]
+        [XmlElement(Form=XmlSchemaForm.Unqualified, Order=3)]
         public double weight {
             get { return this.weightField; }
             set { this.weightField = value; this.RaisePropertyChanged("weight"); }

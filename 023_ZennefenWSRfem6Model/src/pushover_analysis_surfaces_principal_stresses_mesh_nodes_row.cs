@@ -9,7 +9,7 @@ namespace Zennefen.WS.Rfem6.Model {
     [DebuggerStepThrough]
     [DesignerCategory("code")]
     [GeneratedCode("svcutil", "4.8.3928.0")]
-    [XmlType(Namespace = "http://www.structural-vendor.example/rfem.xsd")]
+    [XmlType(Namespace = "http://www.zennefen.com/rfem.xsd")]
     public class pushover_analysis_surfaces_principal_stresses_mesh_nodes_row : INotifyPropertyChanged {
         private int noField;
         private string descriptionField;

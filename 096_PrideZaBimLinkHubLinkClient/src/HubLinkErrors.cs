@@ -14,7 +14,7 @@ namespace PrideZa.BimLinkHub.LinkClient
 		/// </summary>
 		internal static LinkError ToProto(LinkFailureException refusal) => new LinkError
 		{
-			Code = refusal.Code,
+			Code = (LinkErrorCode)refusal.Code,
 			Args = { refusal.Args.Select(arg => arg ?? string.Empty) },
 		};
 	}

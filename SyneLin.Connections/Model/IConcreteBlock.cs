@@ -9,7 +9,7 @@ namespace SyneLin.Connections.Model
 		/// <summary>Same as <see cref="IConnectionPart.UniqueId"/>.</summary>
 		int Id { get; }
 
-		/// <summary>Outline of the block's top surface in its LCS.</summary>
+		/// <summary>Outline of the block's top surface in global coordinates.</summary>
 		IRegion3D Geometry { get; }
 
 		/// <summary>The block's coordinate system: XY in the top surface, Z up out of the concrete.</summary>

@@ -1,7 +1,8 @@
 using System.Collections.Generic;
 using System.Collections.Immutable;
+using PrideZa.PropertyGrid.Common;
 
-namespace PrideZa.PropertyGrid.Common
+namespace PrideZa.PropertyGrid.Mutators
 {
 	/// <summary>
 	/// Changes a mutator asks for: parameters per property, parameters for all properties, user
