@@ -3,7 +3,9 @@ namespace Zennefen.WS.Rfem6.Model {
     using System.Xml.Schema;
     using System.Xml.Serialization;
     
-    // The main piece of cross_section: the backing fields that the other pieces use, its class attributes, the change notification that they raise and the members that 103 maps and no other piece holds.
+    // The main piece of cross_section: the backing fields that the other pieces use, its class
+    // attributes, the change notification that they raise, and the members that 103 maps and no other
+    // piece holds.
     [System.SerializableAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [XmlType(Namespace="http://www.zennefen.com/rfem.xsd")]

@@ -3,7 +3,8 @@ namespace Zennefen.WS.Rfem6.Model {
     using System.Xml.Schema;
     using System.Xml.Serialization;
     
-    // The main piece of member_representative_concrete_longitudinal_reinforcement_span: the backing fields that the other pieces use, its class attributes.
+    // The main piece of member_representative_concrete_longitudinal_reinforcement_span: the backing
+    // fields that the other pieces use, its class attributes.
     [System.SerializableAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [XmlType(Namespace="http://www.zennefen.com/rfem.xsd")]

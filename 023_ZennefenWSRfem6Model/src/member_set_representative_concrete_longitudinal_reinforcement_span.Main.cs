@@ -3,7 +3,8 @@ namespace Zennefen.WS.Rfem6.Model {
     using System.Xml.Schema;
     using System.Xml.Serialization;
     
-    // The main piece of member_set_representative_concrete_longitudinal_reinforcement_span: the backing fields that the other pieces use.
+    // The main piece of member_set_representative_concrete_longitudinal_reinforcement_span: the
+    // backing fields that the other pieces use.
     public partial class member_set_representative_concrete_longitudinal_reinforcement_span : object, INotifyPropertyChanged {
         
         private double additional_horizontal_offsetField;

@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.CompilerServices;
 
 namespace PrideZa.Common.MeshGeometry;
 
@@ -7,7 +8,7 @@ internal static class Guard
 {
 	/// <summary>Throws <see cref="ArgumentOutOfRangeException"/> when <paramref name="value"/> is not positive.</summary>
 	/// <remarks>Catches NaN as well, which fails every comparison.</remarks>
-	public static void ThrowIfNotPositive(double value, string parameterName)
+	public static void ThrowIfNotPositive(double value, [CallerArgumentExpression(nameof(value))] string parameterName = "")
 	{
 		// Zero and negative infinity fail; positive infinity passes.
 		if (!(value > 0))

@@ -24,12 +24,9 @@ namespace CI.DataModel
 		public static bool MultiClientSupport { get; set; }
 
 		/// <inheritdoc/>
-		public Guid StorageId { get; } = Guid.NewGuid();
-
-		/// <inheritdoc/>
 		public IDictionary<string, IModelItem> NamedInstanceMap { get; } = new Dictionary<string, IModelItem>();
 
-		/// <inheritdoc/>
+		/// <summary>Whether a write transaction is open.</summary>
 		public bool IsInWriteTransaction => transactions.Contains(TransactionType.Write);
 
 		/// <inheritdoc/>

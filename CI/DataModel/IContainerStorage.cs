@@ -9,9 +9,6 @@ namespace CI.DataModel
 	/// </summary>
 	public interface IContainerStorage
 	{
-		/// <summary>The id of the storage.</summary>
-		Guid StorageId { get; }
-
 		/// <summary>Items registered under a name, for example the default items of a model.</summary>
 		IDictionary<string, IModelItem> NamedInstanceMap { get; }
 
@@ -28,9 +25,6 @@ namespace CI.DataModel
 
 		/// <summary>Closes the innermost open transaction.</summary>
 		void EndTransaction();
-
-		/// <summary>Whether a write transaction is open.</summary>
-		bool IsInWriteTransaction { get; }
 
 		/// <summary>Raised for items changed in a write transaction, when its outermost level ends.</summary>
 		event EventHandler<ModelItemsChangedEventArgs> ItemsChanged;

@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using CI.Geometry3D;
 using PrideZa.ConnectionBasicTypes;
+using PrideZa.ConnectionBasicTypes.Check;
 using SyneLin.Connections.Data;
 using SyneLin.Connections.Model;
 

@@ -50,9 +50,15 @@ namespace SyneLin.ConnectionCalculator.Helpers
 			return fillerGoverns && fillerName != null ? fillerName : weakest.name ?? weld.Material?.Name;
 		}
 
-		private static double FillerFu(IOpenWeld weld)
+		/// <summary>The ultimate strength of the weld's filler metal, 0 when none is given or its library gives no strength.</summary>
+		public static double FillerFu(IOpenWeld weld)
 		{
-			return weld.Material?.WeldingMaterial == null ? 0.0 : weld.Material.WeldingMaterialFu;
+			return weld.Material?.WeldingMaterial switch
+			{
+				IWeldingMaterialWithStrength filler => filler.fu,
+				IWeldingMaterialCHN filler => filler.fu,
+				_ => 0.0,
+			};
 		}
 
 		private static (double Fu, string Name) WeakestBase(IOpenWeld weld)

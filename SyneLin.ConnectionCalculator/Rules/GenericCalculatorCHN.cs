@@ -157,9 +157,9 @@ namespace SyneLin.ConnectionCalculator.Rules
 		}
 
 		/// <summary>
-		/// The strength increase βf of a fillet weld loaded across its axis: 1.22 under static load
-		/// for a right-angled weld, 1.0 under dynamic load; for an oblique weld with the fusion face
-		/// angle θ between 60° and 135° βθ = 1 / sqrt(1 − sin²(θ − 90°) / 3)... at most 1.22.
+		/// The strength increase βf of a frontal fillet weld (GB 50017, 11.2.2 and 11.2.3): 1.22
+		/// under static load when the fusion faces meet at a right angle (or the angle is not
+		/// known, 0), 1.0 under dynamic load and for oblique fillet welds.
 		/// </summary>
 		public static double GetWeldBetaF(WeldLoadTypeCHN loadType, double fusionFaceAngle)
 		{
@@ -168,14 +168,8 @@ namespace SyneLin.ConnectionCalculator.Rules
 				return 1.0;
 			}
 
-			double deviation = fusionFaceAngle - Math.PI / 2.0;
-			if (fusionFaceAngle <= 0.0 || Math.Abs(deviation) < 1e-9)
-			{
-				return 1.22;
-			}
-
-			double betaTheta = 1.0 / Math.Sqrt(1.0 - Math.Pow(Math.Sin(deviation), 2) / 3.0);
-			return Math.Min(betaTheta, 1.22);
+			bool rightAngle = fusionFaceAngle <= 0.0 || Math.Abs(fusionFaceAngle - Math.PI / 2.0) < 1e-3;
+			return rightAngle ? 1.22 : 1.0;
 		}
 
 		/// <summary>Concrete above C50 (cube strength over 50 MPa) takes the reduction of its compressive strength (GB 50010, 4.1.4).</summary>

@@ -152,7 +152,7 @@ namespace SyneLin.ConnectionCalculator.Rules
 		{
 			ArgumentNullException.ThrowIfNull(weld);
 			double us = WeldCalculatorHelper.GetWeldBaseMetalUltimateStrength(weld);
-			double ue = weld.Material?.WeldingMaterial != null ? weld.Material.WeldingMaterialFu : 0.0;
+			double ue = WeldGoverningMaterial.FillerFu(weld);
 			double pw = ue > 0.0 ? Math.Min(0.5 * ue, 0.55 * us) : 0.55 * us;
 			return (pw, us);
 		}

@@ -13,11 +13,4 @@ namespace SyneLin.Connections.Data
 		ApplyOnConcrete,
 	}
 
-	public static class ShearForceTransferMethodExtensions
-	{
-		public static bool IsShearForceTransferedByShearLug(this ShearForceTransferMethod method)
-		{
-			return method == ShearForceTransferMethod.ShearLug;
-		}
-	}
 }

@@ -41,17 +41,6 @@ namespace SyneLin.Connections.Model
 		/// <summary>Relative position of the point the end forces act in, at the begin or the end of the member.</summary>
 		double SideForcesDistance(bool isBegin);
 
-		/// <summary>The member goes through the connection (both ends are member ends).</summary>
-		bool IsContinuous();
-
-		bool IsRod();
-
-		bool IsTube();
-
-		bool IsHollowSection();
-
-		bool IsTimberSection();
-
 		/// <summary>Id of the cleat operation the member was made from, or 0 for other members.</summary>
 		int GetCleatSourceOperationId();
 	}

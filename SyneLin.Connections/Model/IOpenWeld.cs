@@ -29,9 +29,6 @@ namespace SyneLin.Connections.Model
 		/// <summary>The filler metal of the weld (a code library's welding material), or null.</summary>
 		IMaterial WeldingMaterial { get; }
 
-		/// <summary>Ultimate tensile strength of the filler metal, 0 when no filler is given.</summary>
-		double WeldingMaterialFu { get; }
-
 		/// <summary>The materials of the joined parts.</summary>
 		IList<IMaterial> BaseMaterials { get; }
 

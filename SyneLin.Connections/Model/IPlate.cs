@@ -6,10 +6,10 @@ namespace SyneLin.Connections.Model
 	/// <summary>A plate of the connection: a separate plate or a plate of a member.</summary>
 	public interface IPlate : IWeldable
 	{
-		/// <summary>The outline and openings in the plate's LCS after all cuts.</summary>
+		/// <summary>The outline and openings in global coordinates after all cuts.</summary>
 		IRegion3D Geometry { get; }
 
-		/// <summary>The outline and openings as the operation made the plate, before cuts.</summary>
+		/// <summary>The outline and openings in global coordinates as the operation made the plate, before cuts.</summary>
 		IRegion3D OriginalGeometry { get; }
 
 		/// <summary>The plate's coordinate system: X and Y in the plate's middle plane, Z across the thickness.</summary>
@@ -27,9 +27,6 @@ namespace SyneLin.Connections.Model
 		/// (callers cast it to the plane class they draw with).
 		/// </summary>
 		object CenterPlane { get; }
-
-		/// <summary>The outline of the plate in its LCS as the drawing needs it (outline and openings after cuts).</summary>
-		IRegion3D GetShape();
 
 		/// <summary>The box around the plate in its LCS.</summary>
 		BoundingBox3D GetBoundingBox();

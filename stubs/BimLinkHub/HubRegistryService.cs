@@ -12,7 +12,7 @@ public sealed class HubRegistryService : HubRegistry.HubRegistryBase
     private readonly object _gate = new();
     private readonly Dictionary<string, LinkEntry> _links = new();
     private readonly Dictionary<string, McEntry> _mcs = new();
-    private readonly Dictionary<string, Channel<RegistryEvent>> _subscribers = new();
+    private readonly Dictionary<string, System.Threading.Channels.Channel<RegistryEvent>> _subscribers = new();
     private readonly Action<string> _log;
     private int _next;
 
@@ -95,7 +95,7 @@ public sealed class HubRegistryService : HubRegistry.HubRegistryBase
 
     public override async Task Subscribe(SubscribeReq request, IServerStreamWriter<RegistryEvent> responseStream, ServerCallContext context)
     {
-        var events = Channel.CreateUnbounded<RegistryEvent>();
+        var events = System.Threading.Channels.Channel.CreateUnbounded<RegistryEvent>();
         lock (_gate)
         {
             if (!_links.ContainsKey(request.RegistrationId) && !_mcs.ContainsKey(request.RegistrationId))
@@ -121,7 +121,7 @@ public sealed class HubRegistryService : HubRegistry.HubRegistryBase
     }
 
     /// <summary>The link registered under this id, null when none.</summary>
-    internal LinkEntry FindLink(string registrationId)
+    public LinkEntry FindLink(string registrationId)
     {
         lock (_gate)
         {
@@ -130,7 +130,7 @@ public sealed class HubRegistryService : HubRegistry.HubRegistryBase
     }
 
     /// <summary>All registered links.</summary>
-    internal IReadOnlyList<LinkEntry> Links()
+    public IReadOnlyList<LinkEntry> Links()
     {
         lock (_gate)
         {

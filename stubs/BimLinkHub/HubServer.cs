@@ -25,7 +25,7 @@ public sealed class HubServer
 
     public HubRegistryService Registry { get; }
 
-    internal LinkDataForwarder Forwarder { get; }
+    public LinkDataForwarder Forwarder { get; }
 
     /// <summary>
     /// Listens on 127.0.0.1:<paramref name="port"/> (0: a free port) and writes "127.0.0.1:port" to

@@ -8,7 +8,7 @@ using PrideZa.BimLinkHub.Contracts;
 
 namespace BimLinkHub;
 
-internal sealed class LinkDataForwarder
+public sealed class LinkDataForwarder
 {
     public const string LinkHeader = "link-registration-id";
 
@@ -18,7 +18,7 @@ internal sealed class LinkDataForwarder
     private readonly Action<string> _log;
     private readonly Dictionary<string, Channel> _channels = new();
 
-    public LinkDataForwarder(HubRegistryService registry, Action<string> log)
+    internal LinkDataForwarder(HubRegistryService registry, Action<string> log)
     {
         _registry = registry;
         _log = log;
@@ -109,7 +109,7 @@ internal sealed class LinkDataForwarder
         }
     }
 
-    public async Task CloseAsync()
+    internal async Task CloseAsync()
     {
         List<Channel> channels;
         lock (_channels)

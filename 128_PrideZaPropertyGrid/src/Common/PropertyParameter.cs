@@ -19,6 +19,11 @@ namespace PrideZa.PropertyGrid.Common
 		public static readonly Parameter<bool> NeverReadOnly = new Parameter<bool>("never_readonly");
 
 		public static readonly Parameter<PGVisibility> Visibility = new Parameter<PGVisibility>("visibility");
+
+		/// <summary>
+		/// Id UI automation finds the property's control by.
+		/// </summary>
+		public static readonly Parameter<string> AutomationId = new Parameter<string>("automation_id");
 	}
 
 	/// <summary>

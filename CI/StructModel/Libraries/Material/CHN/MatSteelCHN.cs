@@ -13,6 +13,9 @@ namespace CI.StructModel.Libraries.Material.CHN
 
 		/// <summary>Design strength f (GB 50017) [Pa].</summary>
 		double f { get; set; }
+
+		/// <summary>Design strength of a product of the given thickness [m]: from the strength table when the material has one, else f.</summary>
+		double GetDesignYieldStrengthFromTable(double thickness);
 	}
 
 	/// <summary>
@@ -28,5 +31,8 @@ namespace CI.StructModel.Libraries.Material.CHN
 
 		/// <inheritdoc/>
 		public double f { get; set; }
+
+		/// <inheritdoc/>
+		public double GetDesignYieldStrengthFromTable(double thickness) => LevelOf(thickness)?.F ?? f;
 	}
 }

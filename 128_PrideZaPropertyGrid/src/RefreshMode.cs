@@ -1,4 +1,4 @@
-namespace PrideZa.PropertyGrid.Common
+namespace PrideZa.PropertyGrid
 {
 	/// <summary>
 	/// How much of the grid is rebuilt when objects are set or refreshed.

@@ -1,4 +1,6 @@
-namespace SyneLin.Connections.Data
+using SyneLin.Connections.Data;
+
+namespace SyneLin.ConnectionCalculator.Rules
 {
 	/// <summary>The anchor families the checks treat alike.</summary>
 	public static class AnchorTypeExtensions

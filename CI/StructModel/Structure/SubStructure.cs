@@ -1,0 +1,111 @@
+using System.Collections.Generic;
+using CI.Common.CheckMember;
+using CI.DataModel;
+
+namespace CI.StructModel.Structure
+{
+	/// <summary>
+	/// A part of the structure chosen for design: its design members and the connections between
+	/// them.
+	/// </summary>
+	public interface ISubStructure : IModelItem
+	{
+		/// <summary>The members and connections of the substructure; null while it has none.</summary>
+		ISubStructureGeometry Geometry { get; }
+	}
+
+	/// <summary>
+	/// The members and connections of a substructure.
+	/// </summary>
+	public interface ISubStructureGeometry
+	{
+		/// <summary>The design members that are analysed, each with the connections along it.</summary>
+		IList<IDesignMemberInSubStructure> RealMembers { get; }
+
+		/// <summary>The connection points of the substructure.</summary>
+		IList<IConnectionPoint> ConnectionPoints { get; }
+	}
+
+	/// <summary>
+	/// A design member of a substructure with the connections along it.
+	/// </summary>
+	public interface IDesignMemberInSubStructure
+	{
+		/// <summary>The design member.</summary>
+		IDesignMember DesignMember { get; }
+
+		/// <summary>The connections along the member, from its start to its end.</summary>
+		IList<IConnectionPoint> SortedConnections { get; }
+	}
+
+	/// <summary>
+	/// A point of the structure where members are connected.
+	/// </summary>
+	public interface IConnectionPoint : IModelItem
+	{
+		/// <summary>The members connected at the point.</summary>
+		IList<IConnectedMember> ConnectedMembers { get; }
+	}
+
+	/// <summary>
+	/// A member connected at a connection point.
+	/// </summary>
+	public interface IConnectedMember
+	{
+		/// <summary>The design member.</summary>
+		IDesignMember DesignMember { get; }
+	}
+
+	/// <summary>A substructure.</summary>
+	public class SubStructure : ModelItem, ISubStructure
+	{
+		/// <inheritdoc/>
+		public ISubStructureGeometry Geometry { get; set; }
+	}
+
+	/// <summary>The members and connections of a substructure.</summary>
+	public class SubStructureGeometry : ISubStructureGeometry
+	{
+		/// <inheritdoc/>
+		public IList<IDesignMemberInSubStructure> RealMembers { get; } = new List<IDesignMemberInSubStructure>();
+
+		/// <inheritdoc/>
+		public IList<IConnectionPoint> ConnectionPoints { get; } = new List<IConnectionPoint>();
+	}
+
+	/// <summary>A design member of a substructure with the connections along it.</summary>
+	public class DesignMemberInSubStructure : IDesignMemberInSubStructure
+	{
+		/// <summary>The member with no connections yet.</summary>
+		public DesignMemberInSubStructure(IDesignMember designMember)
+		{
+			DesignMember = designMember;
+		}
+
+		/// <inheritdoc/>
+		public IDesignMember DesignMember { get; }
+
+		/// <inheritdoc/>
+		public IList<IConnectionPoint> SortedConnections { get; } = new List<IConnectionPoint>();
+	}
+
+	/// <summary>A connection point.</summary>
+	public class ConnectionPoint : ModelItem, IConnectionPoint
+	{
+		/// <inheritdoc/>
+		public IList<IConnectedMember> ConnectedMembers { get; } = new List<IConnectedMember>();
+	}
+
+	/// <summary>A member connected at a connection point.</summary>
+	public class ConnectedMember : IConnectedMember
+	{
+		/// <summary>The connected design member.</summary>
+		public ConnectedMember(IDesignMember designMember)
+		{
+			DesignMember = designMember;
+		}
+
+		/// <inheritdoc/>
+		public IDesignMember DesignMember { get; }
+	}
+}
