@@ -1,5 +1,4 @@
 using PrideZa.DataModel.Attributes;
-using PrideZa.DataModel.Common.Attributes;
 using PrideZa.DataModel.CrossSections.Shapes;
 using PrideZa.DataModel.Materials;
 

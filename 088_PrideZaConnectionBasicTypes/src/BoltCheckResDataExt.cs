@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using SyneLin.Connections.Data;
 using PrideZa.ConnectionBasicTypes.Data;
-using CI.Connections.Data.AutoDesign;
 using CI.Connections.Data.Detailing;
 using PrideZa.ConnectionBasicTypes.Check.DTO;
 

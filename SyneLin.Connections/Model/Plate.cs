@@ -85,7 +85,7 @@ namespace SyneLin.Connections.Model
 		/// <summary>The plate as one 2D element of its thickness and material.</summary>
 		public IList<IElement2D> Elements2D => new List<IElement2D>
 		{
-			new Element2D { Id = UniqueId, Name = Name, GeometricRegion = Geometry, Thickness = Thickness, Material = Material },
+			new Element2DItem { Id = UniqueId, Name = Name, GeometricRegion = Geometry, Thickness = Thickness, Material = Material },
 		};
 
 		/// <summary>Sets the geometry after cuts and the original geometry to copies of the region.</summary>

@@ -104,6 +104,15 @@ public sealed class HubRegistryService : HubRegistry.HubRegistryBase
             }
 
             _subscribers[request.RegistrationId] = events;
+
+            // A coordinator that subscribes after links were attached to it still hears of them.
+            foreach (var link in _links.Values.Where(l => l.AttachedMcId == request.RegistrationId))
+            {
+                events.Writer.TryWrite(new RegistryEvent
+                {
+                    AttachRequested = new AttachRequested { LinkRegistrationId = link.RegistrationId, Link = link.Info.Clone() },
+                });
+            }
         }
 
         try

@@ -5,6 +5,7 @@
 //
 // The port comes from --port, else the BIMLINKHUB_PORT setting, else the links' default port
 // (0 lets the system choose). The endpoint file defaults to the one the links read (HubEndpoint).
+using System.Runtime.InteropServices;
 using BimLinkHub;
 using PrideZa.BimLinkHub.LinkClient;
 
@@ -23,8 +24,14 @@ for (var i = 0; i + 1 < args.Length; i += 2)
 var hub = HubServer.Start(port, endpointFile, Console.WriteLine);
 Console.WriteLine($"BIM link HUB stand-in listening on {hub.Target}, endpoint published to {endpointFile}");
 var stopped = new TaskCompletionSource();
-Console.CancelKeyPress += (_, e) => { e.Cancel = true; stopped.TrySetResult(); };
-AppDomain.CurrentDomain.ProcessExit += (_, _) => stopped.TrySetResult();
+using var onInterrupt = PosixSignalRegistration.Create(PosixSignal.SIGINT, Stop);
+using var onTerminate = PosixSignalRegistration.Create(PosixSignal.SIGTERM, Stop);
 await stopped.Task;
 await hub.StopAsync();
 return 0;
+
+void Stop(PosixSignalContext context)
+{
+    context.Cancel = true;
+    stopped.TrySetResult();
+}

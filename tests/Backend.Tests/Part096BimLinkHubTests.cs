@@ -34,6 +34,7 @@ public class Part096BimLinkHubTests : IDisposable
 
     public void Dispose()
     {
+        Environment.SetEnvironmentVariable("IDEA_HUB_HOME", null);
         Directory.Delete(_home, true);
     }
 
@@ -54,7 +55,7 @@ public class Part096BimLinkHubTests : IDisposable
         var link = await Until(() => hub.Registry.Links().SingleOrDefault(l => l.AttachedMcId == mcId));
         Assert.Equal(Environment.ProcessId, link.Info.Pid);
         Assert.Equal("Fea", link.Info.Role);
-        Assert.True(await mcEvents.ResponseStream.MoveNext(CancellationToken.None));
+        Assert.True(await mcEvents.ResponseStream.MoveNext(new CancellationTokenSource(TimeSpan.FromSeconds(10)).Token));
         Assert.Equal(link.RegistrationId, mcEvents.ResponseStream.Current.AttachRequested.LinkRegistrationId);
         Assert.True(HubLinkGuard.IsHostAlreadyLinked(Environment.ProcessId, "RFEM", _ => { }));
         Assert.False(HubLinkGuard.IsHostAlreadyLinked(Environment.ProcessId + 100000, "RFEM", _ => { }));

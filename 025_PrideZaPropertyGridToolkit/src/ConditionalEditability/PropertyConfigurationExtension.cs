@@ -36,10 +36,10 @@ public static class PropertyConfigurationExtension
                     // the closure return true without casting the values.
                     if (propertyValue.DataType != typeof(TTargetType))
                         return true;
-                    // The negated Any over negated predicates is an All: with predicate x > 3,
-                    // values [4, 7] give true, [2, 7] give false, and an empty value list gives
-                    // true.
-                    return !propertyValue.ToTyped<TTargetType>().Values.Any(x => !predicate(x));
+                    // True means read-only: any value failing the predicate locks the property.
+                    // With predicate x > 3, values [4, 7] give false (editable), [2, 7] give true,
+                    // and an empty value list gives false.
+                    return propertyValue.ToTyped<TTargetType>().Values.Any(x => !predicate(x));
                 }));
         return configuration;
     }

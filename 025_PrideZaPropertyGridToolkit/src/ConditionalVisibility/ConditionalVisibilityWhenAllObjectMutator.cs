@@ -48,7 +48,7 @@ namespace PrideZa.PropertyGrid.Toolkit.ConditionalVisibility
 
 					// With no Visibility set yet, the change starts from Visible.
 					var previousVisibility = parameters.Get(PropertyParameter.Visibility, PGVisibilityHelper.Visible);
-					parameters = parameters.Set(PropertyParameter.Visibility, previousVisibility.ChangeByForce(isActive));
+					parameters = parameters.Set(PropertyParameter.Visibility, previousVisibility.ChangeByForce(!isActive));
 					output.Modify(kvp.Key, parameters);
 				}
 			}

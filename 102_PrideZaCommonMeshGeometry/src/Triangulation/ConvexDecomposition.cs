@@ -76,7 +76,10 @@ internal static class ConvexDecomposition
 						continue;
 
 					foreach (var edge in Edges(piece).Concat(Edges(other)))
-						owner.Remove(edge);
+					{
+						if (owner.TryGetValue(edge, out int k) && (k == i || k == j))
+							owner.Remove(edge);
+					}
 					foreach (var edge in Edges(joined))
 						owner[edge] = i;
 					pieces[i] = joined;

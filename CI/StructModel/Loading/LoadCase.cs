@@ -77,7 +77,7 @@ namespace CI.StructModel.Loading
 	}
 
 	/// <summary>A load group.</summary>
-	public class LoadGroup : ModelItem, ILoadGroup
+	public class LoadGroupItem : ModelItem, ILoadGroup
 	{
 		/// <inheritdoc/>
 		public LoadGroupType GroupType { get; set; }
@@ -99,7 +99,7 @@ namespace CI.StructModel.Loading
 	}
 
 	/// <summary>A load case.</summary>
-	public class LoadCase : ModelItem, ILoadCase
+	public class LoadCaseItem : ModelItem, ILoadCase
 	{
 		/// <inheritdoc/>
 		public string Description { get; set; }

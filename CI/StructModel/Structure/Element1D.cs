@@ -38,7 +38,7 @@ namespace CI.StructModel.Structure
 	/// <summary>
 	/// A one-dimensional element.
 	/// </summary>
-	public class Element1D : ModelItem, IElement1D
+	public class Element1DItem : ModelItem, IElement1D
 	{
 		/// <inheritdoc/>
 		public ISegment3D LineSegment { get; set; }

@@ -30,7 +30,7 @@ namespace CI.StructModel.Structure
 	/// <summary>
 	/// A one-dimensional member.
 	/// </summary>
-	public class Member1D : ModelItem, IMember1D
+	public class Member1DItem : ModelItem, IMember1D
 	{
 		/// <inheritdoc/>
 		public IList<IElement1D> Elements1D { get; } = new List<IElement1D>();
@@ -110,7 +110,7 @@ namespace CI.StructModel.Structure
 	/// <summary>
 	/// A tapered member.
 	/// </summary>
-	public class MemberTapered : ModelItem, IMemberTapered
+	public class MemberTaperedItem : ModelItem, IMemberTapered
 	{
 		/// <inheritdoc/>
 		public IList<ISpan> Spans { get; } = new List<ISpan>();
@@ -119,7 +119,7 @@ namespace CI.StructModel.Structure
 	/// <summary>
 	/// A span of a tapered member.
 	/// </summary>
-	public class Span : ModelItem, ISpan
+	public class TaperSpan : ModelItem, ISpan
 	{
 		/// <inheritdoc/>
 		public double StartPosition { get; set; }

@@ -26,7 +26,7 @@ namespace CI.StructModel.Structure
 	/// <summary>
 	/// A two-dimensional element.
 	/// </summary>
-	public class Element2D : ModelItem, IElement2D
+	public class Element2DItem : ModelItem, IElement2D
 	{
 		/// <inheritdoc/>
 		public IRegion3D GeometricRegion { get; set; }
@@ -53,7 +53,7 @@ namespace CI.StructModel.Structure
 	/// <summary>
 	/// A two-dimensional member.
 	/// </summary>
-	public class Member2D : ModelItem, IMember2D
+	public class Member2DItem : ModelItem, IMember2D
 	{
 		/// <inheritdoc/>
 		public IList<IElement2D> Elements2D { get; } = new List<IElement2D>();

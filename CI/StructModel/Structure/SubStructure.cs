@@ -57,7 +57,7 @@ namespace CI.StructModel.Structure
 	}
 
 	/// <summary>A substructure.</summary>
-	public class SubStructure : ModelItem, ISubStructure
+	public class SubStructureItem : ModelItem, ISubStructure
 	{
 		/// <inheritdoc/>
 		public ISubStructureGeometry Geometry { get; set; }
@@ -90,7 +90,7 @@ namespace CI.StructModel.Structure
 	}
 
 	/// <summary>A connection point.</summary>
-	public class ConnectionPoint : ModelItem, IConnectionPoint
+	public class ConnectionPointItem : ModelItem, IConnectionPoint
 	{
 		/// <inheritdoc/>
 		public IList<IConnectedMember> ConnectedMembers { get; } = new List<IConnectedMember>();

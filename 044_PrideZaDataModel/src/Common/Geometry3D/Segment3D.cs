@@ -16,9 +16,9 @@ public abstract record Segment3D
 public sealed record LineSegment3D : Segment3D;
 
 /// <summary>
-/// A circular arc through <see cref="Point"/>, a point between its ends.
+/// A circular arc through <see cref="PointOnArc"/>, a point between its ends.
 /// </summary>
 public sealed record ArcSegment3D : Segment3D
 {
-    public Point3D Point { get; init; }
+    public Point3D PointOnArc { get; init; }
 }

@@ -154,17 +154,20 @@ namespace CI.StructModel.Libraries.CrossSection
 			return Many(CrossSectionType.Box2U, FabricationType.Rolled, material, left, right);
 		}
 
-		/// <summary>Box of two angles: one at the bottom left, one turned about at the top right, toes touching.</summary>
+		/// <summary>
+		/// Box of two angles: one with its legs at the left and bottom, the other turned about with
+		/// its legs at the right and top; the toe of each butts against the leg of the other.
+		/// </summary>
 		public ICrossSection CreateBox2L(IMaterial material, double b, double h, double t, double r, double r1)
 		{
 			var first = AngleRegion(b, h, t, r, r1);
 			var second = AngleRegion(b, h, t, r, r1);
 			OutlineBuilder.Mirror(second, true, true);
-			OutlineBuilder.Move(second, b, h);
+			OutlineBuilder.Move(second, b + t, h);
 			return Many(CrossSectionType.Box2L, FabricationType.Rolled, material, first, second);
 		}
 
-		/// <summary>Four angles at the corners of a box of width 2b and height 2h, toes meeting at the middle of each side.</summary>
+		/// <summary>Four angles at the corners of a box of width 2b and height 2h, legs along its sides, toes meeting at the middle of each side.</summary>
 		public ICrossSection CreateBox4L(IMaterial material, double b, double h, double t, double r, double r1)
 		{
 			var regions = new List<Region2D>();
@@ -172,6 +175,7 @@ namespace CI.StructModel.Libraries.CrossSection
 			{
 				var angle = AngleRegion(b, h, t, r, r1);
 				OutlineBuilder.Mirror(angle, mx, my);
+				OutlineBuilder.Move(angle, mx ? b : -b, my ? h : -h);
 				regions.Add(angle);
 			}
 
@@ -214,7 +218,7 @@ namespace CI.StructModel.Libraries.CrossSection
 			return Welded(CrossSectionType.BoxFlange, material, plates, topLeft, topRight, bottomLeft, bottomRight);
 		}
 
-		/// <summary>Welded box with the webs (full height hw × tw) outside the flanges; the webs stand <paramref name="webDistance"/> apart (clear) and the flanges sit between them.</summary>
+		/// <summary>Welded box with the webs (full height hw × tw) outside the flanges; the webs stand <paramref name="webDistance"/> apart (clear) and the flanges sit between them, no wider than that distance.</summary>
 		public ICrossSection CreateBoxWeb(IMaterial material, double topFlangeWidth, double topFlangeThickness, double bottomFlangeWidth, double bottomFlangeThickness, double hw, double tw, double webDistance, bool mirrorY, CssWeld topLeft, CssWeld topRight, CssWeld bottomLeft, CssWeld bottomRight)
 		{
 			double x = webDistance / 2;
@@ -222,8 +226,8 @@ namespace CI.StructModel.Libraries.CrossSection
 			{
 				Plate(-x - tw, 0, tw, hw),
 				Plate(x, 0, tw, hw),
-				Plate(-bottomFlangeWidth / 2, 0, bottomFlangeWidth, bottomFlangeThickness),
-				Plate(-topFlangeWidth / 2, hw - topFlangeThickness, topFlangeWidth, topFlangeThickness),
+				Plate(-Math.Min(bottomFlangeWidth, webDistance) / 2, 0, Math.Min(bottomFlangeWidth, webDistance), bottomFlangeThickness),
+				Plate(-Math.Min(topFlangeWidth, webDistance) / 2, hw - topFlangeThickness, Math.Min(topFlangeWidth, webDistance), topFlangeThickness),
 			};
 			foreach (var plate in plates)
 			{
@@ -234,10 +238,10 @@ namespace CI.StructModel.Libraries.CrossSection
 		}
 
 		/// <summary>
-		/// Welded box with inclined webs: the webs (thickness tw, measured across) run from the
-		/// bottom flange, <paramref name="webDistance"/> apart, up to the top flange, ending
-		/// <paramref name="overlap"/> inside its edges. The alignment puts the web plate centred on,
-		/// left of or right of that line.
+		/// Welded box with inclined webs: the webs (thickness tw, measured across) stand on the
+		/// bottom flange <paramref name="overlap"/> inside its edges and run up to the top flange,
+		/// where they are <paramref name="webDistance"/> apart. The alignment puts each web plate
+		/// centred on, left of or right of that line.
 		/// </summary>
 		public ICrossSection CreateBoxDelta(IMaterial material, double topFlangeWidth, double topFlangeThickness, double bottomFlangeWidth, double bottomFlangeThickness, double h, double tw, double webDistance, double overlap, CssAlignment webAlignment, bool mirrorY, CssWeld topLeft, CssWeld topRight, CssWeld bottomLeft, CssWeld bottomRight)
 		{
@@ -255,7 +259,7 @@ namespace CI.StructModel.Libraries.CrossSection
 			};
 			foreach (double side in new[] { -1.0, 1.0 })
 			{
-				double xb = side * webDistance / 2 + shift, xt = side * (topFlangeWidth / 2 - overlap) + shift;
+				double xb = side * (bottomFlangeWidth / 2 - overlap) + shift, xt = side * webDistance / 2 + shift;
 				plates.Add(new Region2D(OutlineBuilder.Polygon((xb - tw / 2, yBottom), (xb + tw / 2, yBottom), (xt + tw / 2, yTop), (xt - tw / 2, yTop))));
 			}
 

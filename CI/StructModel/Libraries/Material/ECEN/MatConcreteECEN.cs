@@ -1,9 +1,9 @@
 namespace CI.StructModel.Libraries.Material.ECEN
 {
 	/// <summary>
-	/// A concrete of EN 1992-1-1:2004.
+	/// A concrete of EN 1992-1-1, either edition: the strengths both editions give.
 	/// </summary>
-	public interface IMatConcreteEN2004 : IMatConcrete
+	public interface IMatConcreteECEN : IMatConcrete
 	{
 		/// <summary>Characteristic cylinder strength [Pa].</summary>
 		double Fck { get; set; }
@@ -20,27 +20,35 @@ namespace CI.StructModel.Libraries.Material.ECEN
 		/// <summary>95 % fractile of the tensile strength [Pa].</summary>
 		double Fctk_0_95 { get; set; }
 
+		/// <summary>Strain at the peak of the parabola-rectangle diagram.</summary>
+		double Epsc2 { get; set; }
+
+		/// <summary>Ultimate strain of the parabola-rectangle diagram.</summary>
+		double Epscu2 { get; set; }
+
+		/// <summary>Largest aggregate size [m].</summary>
+		double StoneDiameter { get; set; }
+
 		/// <summary>Secant modulus of elasticity from the mean strength and the aggregate [Pa].</summary>
 		double Ecm { get; }
+	}
 
+	/// <summary>
+	/// A concrete of EN 1992-1-1:2004.
+	/// </summary>
+	public interface IMatConcreteEN2004 : IMatConcreteECEN
+	{
 		/// <summary>Strains of the stress-strain relations (EN 1992-1-1 Table 3.1).</summary>
 		double Epsc1 { get; set; }
-
-		double Epsc2 { get; set; }
 
 		double Epsc3 { get; set; }
 
 		double Epscu1 { get; set; }
 
-		double Epscu2 { get; set; }
-
 		double Epscu3 { get; set; }
 
 		/// <summary>Exponent n of the parabola-rectangle diagram.</summary>
 		double NFactor { get; set; }
-
-		/// <summary>Largest aggregate size [m].</summary>
-		double StoneDiameter { get; set; }
 
 		/// <summary>Whether the concrete holds silica fume.</summary>
 		bool SilicaFume { get; set; }
@@ -124,37 +132,10 @@ namespace CI.StructModel.Libraries.Material.ECEN
 	/// <summary>
 	/// A concrete of EN 1992-1-1:2023.
 	/// </summary>
-	public interface IMatConcreteEN2023 : IMatConcrete
+	public interface IMatConcreteEN2023 : IMatConcreteECEN
 	{
-		/// <summary>Characteristic cylinder strength [Pa].</summary>
-		double Fck { get; set; }
-
 		/// <summary>Characteristic cube strength [Pa].</summary>
 		double Fck_cube { get; set; }
-
-		/// <summary>Mean cylinder strength [Pa].</summary>
-		double Fcm { get; set; }
-
-		/// <summary>Mean tensile strength [Pa].</summary>
-		double Fctm { get; set; }
-
-		/// <summary>5 % fractile of the tensile strength [Pa].</summary>
-		double Fctk_0_05 { get; set; }
-
-		/// <summary>95 % fractile of the tensile strength [Pa].</summary>
-		double Fctk_0_95 { get; set; }
-
-		/// <summary>Strain at the peak of the parabola-rectangle diagram.</summary>
-		double Epsc2 { get; set; }
-
-		/// <summary>Ultimate strain of the parabola-rectangle diagram.</summary>
-		double Epscu2 { get; set; }
-
-		/// <summary>Largest aggregate size [m].</summary>
-		double StoneDiameter { get; set; }
-
-		/// <summary>Secant modulus of elasticity from the mean strength and the aggregate [Pa].</summary>
-		double Ecm { get; }
 
 		ConcAggregateTypeEN2023 AggregateType { get; set; }
 
@@ -213,6 +194,24 @@ namespace CI.StructModel.Libraries.Material.ECEN
 
 		/// <inheritdoc/>
 		public StrengthDevelopmentClass StrengthDevelopmentClass { get; set; }
+
+		/// <summary>
+		/// Derives the values that follow from fck (EN 1992-1-1:2023 Table 5.1): fcm = fck + 8 MPa;
+		/// fctm = 0.30 fck^(2/3) up to C50/60, 1.10 fck^(1/3) above; fctk,0.05 = 0.7 fctm;
+		/// fctk,0.95 = 1.3 fctm; εc2 and εcu2 of the parabola-rectangle diagram. Ecm follows from fcm
+		/// and the aggregate on its own.
+		/// </summary>
+		public void CalculateDefaultCharacteristics()
+		{
+			double fck = Fck / 1e6;
+			Fcm = (fck + 8.0) * 1e6;
+			double fctm = fck <= 50.0 ? 0.30 * System.Math.Pow(fck, 2.0 / 3.0) : 1.10 * System.Math.Pow(fck, 1.0 / 3.0);
+			Fctm = fctm * 1e6;
+			Fctk_0_05 = 0.7 * Fctm;
+			Fctk_0_95 = 1.3 * Fctm;
+			Epsc2 = fck <= 50.0 ? 0.0020 : (2.0 + 0.085 * System.Math.Pow(fck - 50.0, 0.53)) / 1000.0;
+			Epscu2 = fck <= 50.0 ? 0.0035 : (2.6 + 35.0 * System.Math.Pow((90.0 - fck) / 100.0, 4)) / 1000.0;
+		}
 	}
 
 	/// <summary>Aggregate of concrete by EN 1992-1-1:2023.</summary>

@@ -1,0 +1,3 @@
+namespace PrideZa.DataModel.Materials.BoltGrade;
+
+public record MaterialBoltGradeUSA : MaterialBoltGrade;

@@ -1,0 +1,3 @@
+namespace PrideZa.DataModel.Materials.HeadedStudGrade;
+
+public record MaterialHeadedStudGradeEN : MaterialHeadedStudGrade;

@@ -1,0 +1,8 @@
+namespace PrideZa.DataModel.Materials.PrestressSteel;
+
+public enum ProductionType
+{
+    ColdDrawn,
+    QuenchedAndTempered,
+    HotRolled,
+}

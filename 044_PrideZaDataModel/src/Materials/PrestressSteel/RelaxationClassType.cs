@@ -1,0 +1,11 @@
+namespace PrideZa.DataModel.Materials.PrestressSteel;
+
+/// <summary>
+/// Relaxation class of EN 1992 prestressing steel.
+/// </summary>
+public enum RelaxationClassType
+{
+    Class1,
+    Class2,
+    Class3,
+}

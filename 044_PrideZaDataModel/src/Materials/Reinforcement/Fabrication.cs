@@ -1,0 +1,9 @@
+using PrideZa.DataModel.Common.Geometry2D;
+
+namespace PrideZa.DataModel.Materials.Reinforcement;
+
+public enum Fabrication
+{
+    HotRolled,
+    ColdWorked,
+}

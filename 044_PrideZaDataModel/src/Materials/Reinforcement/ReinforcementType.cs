@@ -1,0 +1,10 @@
+using PrideZa.DataModel.Common.Geometry2D;
+
+namespace PrideZa.DataModel.Materials.Reinforcement;
+
+public enum ReinforcementType
+{
+    Bars,
+    Wires,
+    Mesh,
+}

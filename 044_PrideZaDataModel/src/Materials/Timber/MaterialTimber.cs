@@ -1,0 +1,6 @@
+namespace PrideZa.DataModel.Materials.Timber;
+
+/// <summary>
+/// Timber.
+/// </summary>
+public record MaterialTimber : MaterialBase;

@@ -1,0 +1,5 @@
+namespace PrideZa.ConnectionBasicTypes
+{
+	public enum BoltHoleType { Normal, Oversized, SLotted }
+
+}

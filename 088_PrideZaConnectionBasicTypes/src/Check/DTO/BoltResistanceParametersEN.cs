@@ -1,0 +1,7 @@
+namespace PrideZa.ConnectionBasicTypes.Check.DTO
+{
+	public class BoltBearingResistanceParametersEN { }
+
+	public class BoltShearResistanceParametersEN { }
+
+}

@@ -1,0 +1,5 @@
+namespace PrideZa.ConnectionBasicTypes.Check.Helpers
+{
+	public static class ConcreteBlockCheckResultsHelper { }
+
+}

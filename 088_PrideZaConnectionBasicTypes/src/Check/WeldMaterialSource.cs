@@ -1,0 +1,5 @@
+namespace PrideZa.ConnectionBasicTypes.Check
+{
+	public enum WeldMaterialSource { Base, Filler, WeldingMaterial }
+
+}

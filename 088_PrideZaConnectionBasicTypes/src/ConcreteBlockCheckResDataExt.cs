@@ -1,0 +1,5 @@
+namespace PrideZa.ConnectionBasicTypes
+{
+	public class ConcreteBlockCheckResDataExt : BaseCheckResDataExt, IConcreteBlockCheckResData { }
+
+}

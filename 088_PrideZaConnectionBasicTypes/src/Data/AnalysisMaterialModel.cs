@@ -1,0 +1,5 @@
+namespace PrideZa.ConnectionBasicTypes.Data
+{
+	public enum AnalysisMaterialModel { Bilinear, QuadLinear, QUADRILINEAR = QuadLinear }
+
+}

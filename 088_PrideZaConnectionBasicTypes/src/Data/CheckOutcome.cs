@@ -1,0 +1,5 @@
+namespace PrideZa.ConnectionBasicTypes.Data
+{
+	public enum CheckOutcome { Passed, Failed, Skipped, NotApplicable }
+
+}

@@ -1,0 +1,5 @@
+namespace PrideZa.ConnectionBasicTypes.Data
+{
+	public enum ConeBreakoutCheckType { NotNeeded, TensionConeFailure, ShearEdgeFailure, TensionConeAndShearEdgeFailure }
+
+}

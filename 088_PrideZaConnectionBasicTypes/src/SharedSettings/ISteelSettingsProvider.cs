@@ -1,0 +1,5 @@
+namespace PrideZa.ConnectionBasicTypes.SharedSettings
+{
+	public interface ISteelSettingsProvider { }
+
+}

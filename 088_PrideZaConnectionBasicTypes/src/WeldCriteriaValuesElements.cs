@@ -1,0 +1,7 @@
+namespace PrideZa.ConnectionBasicTypes
+{
+	public class WeldCriteriaValuesElement { }
+
+	public class WeldCriteriaValuesElements { }
+
+}

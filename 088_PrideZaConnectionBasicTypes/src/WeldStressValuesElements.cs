@@ -1,0 +1,7 @@
+namespace PrideZa.ConnectionBasicTypes
+{
+	public class WeldStressValuesElement { }
+
+	public class WeldStressValuesElements { }
+
+}
