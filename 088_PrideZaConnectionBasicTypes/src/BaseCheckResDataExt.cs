@@ -1,5 +1,21 @@
 namespace PrideZa.ConnectionBasicTypes
 {
-	public class BaseCheckResDataExt : IBaseCheckResData { }
+	/// <summary>
+	/// What every check result record holds: the checked item, the load case, the greatest
+	/// utilisation and whether the item passes. The records of each item type derive from it.
+	/// </summary>
+	public class BaseCheckResDataExt : IBaseCheckResData
+	{
+		public int Id { get; set; }
 
+		public string Name { get; set; }
+
+		public int LoadCaseId { get; set; }
+
+		public string LoadCase { get; set; }
+
+		public double MaxUnityCheck { get; set; }
+
+		public bool CheckStatus { get; set; }
+	}
 }
