@@ -25,19 +25,19 @@ namespace PrideZa.DataModel.CrossSections
         }
 
         /// <summary>
-        /// Held as a plain init value rather than through the name-keyed reference slots.
+        /// Held as a plain value rather than through the name-keyed reference slots.
         /// </summary>
-        public LibraryReference LibraryReference { get; init;}
+        public LibraryReference LibraryReference { get; set;}
 
         /// <summary>
         /// Gets the user-defined cross section name.
         /// </summary>
-        public string UserName { get; init; }
+        public string UserName { get; set; }
 
         /// <summary>
         /// Rotation of the cross-section in the code plane.
         /// </summary>
-        public double CrossSectionRotation { get; init; } = 0.0;
+        public double CrossSectionRotation { get; set; } = 0.0;
 
         /// <summary>
         /// Gets the origin of the entity, specifying its source or provenance.

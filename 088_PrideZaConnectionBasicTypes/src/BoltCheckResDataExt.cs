@@ -156,6 +156,16 @@ namespace PrideZa.ConnectionBasicTypes
         public double UnityCheckBearing_Bolt { get; set; }
         public double UnityCheckBearing_ConParts { get; set; }
         public double UnityCheckTearOut { get; set; }
+
+        /// <summary>
+        /// Utilisation in tension
+        /// </summary>
+        public double UnityCheckTension { get; set; }
+
+        /// <summary>
+        /// Utilisation in shear
+        /// </summary>
+        public double UnityCheckShear { get; set; }
         #endregion
         /// <summary>
         /// This and BearingDetailingErrorsSNIP below are two separate DetailingChecksBolt

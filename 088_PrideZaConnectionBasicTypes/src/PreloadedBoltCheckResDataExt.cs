@@ -49,6 +49,16 @@ namespace PrideZa.ConnectionBasicTypes
         public double BoltTensionResistance { get; set; }
 
         /// <summary>
+        /// Utilisation in tension
+        /// </summary>
+        public double UnityCheckTension { get; set; }
+
+        /// <summary>
+        /// Utilisation in shear
+        /// </summary>
+        public double UnityCheckShear { get; set; }
+
+        /// <summary>
         /// Stores information whether detailing status for bolts passes the controls.
         /// </summary>
         public bool IsDetailingStatusOK { get; set; }

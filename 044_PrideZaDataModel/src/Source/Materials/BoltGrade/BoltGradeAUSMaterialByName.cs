@@ -1,0 +1,3 @@
+namespace PrideZa.DataModel.Source.Materials.BoltGrade;
+
+public record BoltGradeAUSMaterialByName : BoltGradeMaterialByName;

@@ -1,0 +1,3 @@
+namespace PrideZa.DataModel.Source.Materials.Concrete;
+
+public record ConcreteUSAMaterialByName : ConcreteMaterialByName;

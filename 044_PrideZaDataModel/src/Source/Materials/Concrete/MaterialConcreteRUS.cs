@@ -1,0 +1,6 @@
+namespace PrideZa.DataModel.Source.Materials.Concrete;
+
+public record MaterialConcreteRUS : MaterialConcrete
+{
+    public double Fck { get; init; }
+}

@@ -1,0 +1,3 @@
+namespace PrideZa.DataModel.Source.Materials.HeadedStudGrade;
+
+public record MaterialHeadedStudGradeUSA : MaterialHeadedStudGrade;

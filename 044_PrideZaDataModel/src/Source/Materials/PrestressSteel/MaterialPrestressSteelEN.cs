@@ -1,0 +1,34 @@
+using PrideZa.DataModel.Source.Materials.Common;
+
+namespace PrideZa.DataModel.Source.Materials.PrestressSteel;
+
+public record MaterialPrestressSteelEN : MaterialPrestressSteel
+{
+    public bool CalculateDependentValues { get; init; }
+
+    public double Fm { get; init; }
+
+    public double Fp01 { get; init; }
+
+    public double Agt { get; init; }
+
+    public double Fr { get; init; }
+
+    public double Fpk { get; init; }
+
+    public double Fp01k { get; init; }
+
+    public double Epsuk { get; init; }
+
+    public PrestressSteelType Type { get; init; }
+
+    public SurfaceCharacteristicType SurfaceCharacteristic { get; init; }
+
+    public RelaxationTableType RelaxationTableType { get; init; }
+
+    public RelaxationClassType RelaxationClass { get; init; }
+
+    public ProductionType Production { get; init; }
+
+    public DiagramType DiagramType { get; init; }
+}

@@ -1,0 +1,5 @@
+using PrideZa.DataModel.Source.Materials.Common;
+
+namespace PrideZa.DataModel.Source.Materials.PrestressSteel;
+
+public record PrestressSteelENMaterialByName : PrestressSteelMaterialByName;

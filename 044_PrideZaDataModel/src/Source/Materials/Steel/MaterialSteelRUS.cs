@@ -1,0 +1,8 @@
+using PrideZa.DataModel.Source.Materials.Steel.MaterialStrength;
+
+namespace PrideZa.DataModel.Source.Materials.Steel;
+
+public record MaterialSteelRUS : MaterialSteel
+{
+    public double GammaM { get; init; }
+}

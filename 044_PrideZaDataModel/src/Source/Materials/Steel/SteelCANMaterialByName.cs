@@ -1,0 +1,5 @@
+using PrideZa.DataModel.Source.Materials.Steel.MaterialStrength;
+
+namespace PrideZa.DataModel.Source.Materials.Steel;
+
+public record SteelCANMaterialByName : SteelMaterialByName;

@@ -1,0 +1,5 @@
+using PrideZa.DataModel.Common.Enums;
+
+namespace PrideZa.DataModel.Source.Materials.Welding;
+
+public record WeldingENMaterialByName : WeldingMaterialByName;
