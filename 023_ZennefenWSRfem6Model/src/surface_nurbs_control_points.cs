@@ -13,6 +13,10 @@ namespace Zennefen.WS.Rfem6.Model {
         private vector_3d global_coordinatesField;
         private double weightField;
         private bool weightFieldSpecified;
+        private int uField;
+        private bool uFieldSpecified;
+        private int vField;
+        private bool vFieldSpecified;
         
         [XmlElement(Form=XmlSchemaForm.Unqualified, Order=0)]
         public vector_3d coordinates {
@@ -36,6 +40,30 @@ namespace Zennefen.WS.Rfem6.Model {
         public bool weightSpecified {
             get { return this.weightFieldSpecified; }
             set { this.weightFieldSpecified = value; this.RaisePropertyChanged("weightSpecified"); }
+        }
+        
+        [XmlElement(Form=XmlSchemaForm.Unqualified, Order=3)]
+        public int u {
+            get { return this.uField; }
+            set { this.uField = value; this.RaisePropertyChanged("u"); }
+        }
+        
+        [XmlIgnore]
+        public bool uSpecified {
+            get { return this.uFieldSpecified; }
+            set { this.uFieldSpecified = value; this.RaisePropertyChanged("uSpecified"); }
+        }
+        
+        [XmlElement(Form=XmlSchemaForm.Unqualified, Order=4)]
+        public int v {
+            get { return this.vField; }
+            set { this.vField = value; this.RaisePropertyChanged("v"); }
+        }
+        
+        [XmlIgnore]
+        public bool vSpecified {
+            get { return this.vFieldSpecified; }
+            set { this.vFieldSpecified = value; this.RaisePropertyChanged("vSpecified"); }
         }
         
         public event PropertyChangedEventHandler PropertyChanged;

@@ -258,6 +258,10 @@ namespace PrideZa.ConnectionBasicTypes
 
 		public double InteractionTensionShearSteel { get; set; }
 
+		public double IntegralNormalForce { get; set; }
+
+		public double IntegralShearForce { get; set; }
+
 		public double InteractionTensionShearSteelBasic { get; set; }
 
 		public double Is { get; set; }

@@ -55,5 +55,7 @@ namespace PrideZa.ConnectionBasicTypes
 	/// <summary>The result of a concrete block check.</summary>
 	public interface IConcreteBlockCheckResData : IBaseCheckResData
 	{
+		/// <summary>The area of the block in compression under the base plate (m²).</summary>
+		double Aeff { get; set; }
 	}
 }

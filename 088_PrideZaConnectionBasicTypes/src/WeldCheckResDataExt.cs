@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using CI.Connections.Data.Detailing;
+using CI.StructModel.Libraries.Material;
 using ConModeler.ConnectionPlugIn;
 using SyneLin.Connections.Data;
 using PrideZa.ConnectionBasicTypes.Check;

@@ -4,12 +4,10 @@ using System.Windows.Forms;
 using Grasshopper.Kernel;
 using RhinoZennefenPlugin;
 using Zennefen.WS.Common.Tools;
-using RhinoZennefenPlugin.Commands;
 using GH_IO.Serialization;
 using GrasshopperRfem6WsComponent.Properties;
 using Parametric_FEM_Toolbox.UIWidgets;
 using System;
-using Rhino.DocObjects;
 using System.Data.Common;
 using Grasshopper.Kernel.Special;
 

@@ -2,7 +2,6 @@ using Grasshopper.Kernel;
 using Parametric_FEM_Toolbox.UIWidgets;
 using System;
 using System.Collections.Generic;
-using Parametric_FEM_Toolbox;
 
 namespace GrasshopperRfem6WsComponent
 {

@@ -1,23 +1,13 @@
 using System;
 using System.Collections.Generic;
 using Grasshopper.Kernel;
-using RH_Addition.UIWidgets;
 using System.Drawing;
-using Rfem6;
-using Parametric_FEM_Toolbox;
-using Parametric_FEM_Toolbox.Objects;
-using RFEMWebServiceLibrary;
 using Rhino.Geometry;
 using System.Runtime.Serialization.Formatters;
 using System.ServiceModel.Security;
 using Parametric_FEM_Toolbox.UIWidgets;
-using static RFEMWebServiceLibrary.RfemWsMethods;
-using Rfem6.Wsdl41.Core.GlobalParameter;
-using static Parametric_FEM_Toolbox.Objects.Single_value;
 using Grasshopper.Kernel.Parameters;
-using Parametric_FEM_Toolbox.Methods;
 using Grasshopper.Kernel.Types;
-using Parametric_FEM_Toolbox.Types;
 
 namespace GrasshopperRfem6WsComponent
 {

@@ -1,6 +1,5 @@
 using Grasshopper.Kernel;
 using Grasshopper.Kernel.Parameters;
-using Zennefen.WS.Common.Extensions;
 using Zennefen.WS.Rfem6.Model;
 using Parametric_FEM_Toolbox.UIWidgets;
 

@@ -2,19 +2,15 @@ using System;
 using Grasshopper.Kernel;
 using Parametric_FEM_Toolbox.UIWidgets;
 using System.Linq;
-using Grasshopper.GUI;
 using Grasshopper.GUI.Canvas;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using Rhino;
 using Zennefen.WS.Rfem6.Application;
 using Zennefen.WS.Rfem6.Model;
-using Rhino.UI;
 using GrasshopperRfem6WsComponent.Properties;
 using System.Windows.Forms;
-using Rhino.DocObjects.Tables;
 using Grasshopper;
-using GrasshopperRfem6WsComponent.XML;
 
 using System.Windows.Forms;
 using System.Collections.Generic;
@@ -28,23 +24,13 @@ using System.ServiceModel;
 using GH_IO.Serialization;
 using rfem = Zennefen.WS.Rfem6.Model;
 using common = Zennefen.WS.Common;
-using cs = Zennefen.WS.Rfem6.CrossSectionModel;
 
 using Zennefen.WS.Rfem6.Application;
 using Zennefen.WS.Rfem6.Model;
-using Zennefen.WS.Rfem6.CrossSectionModel;
 using Zennefen.WS.Common;
 using Zennefen.WS.Common.Tools;
-using Zennefen.WS.Common.Tools.SoilWizard;
 using Zennefen.WS.Rfem6;
-using Zennefen.WS.Rfem6.CrossSectionModel.UserInputObjects.Shapes;
-using Zennefen.WS.Rfem6.CrossSectionModel.UserInputObjects.Shared;
-using Zennefen.WS.Rfem6.Enums;
-using Zennefen.WS.Rfem6.Structure;
-using Zennefen.WS.Rfem6.Structure.Nodal;
-using Zennefen.WS.Rfem6.Tools;
 using GrasshopperRfem6WsComponent.Properties;
-using Rhino.Display;
 using Grasshopper.Kernel.Types;
 
 namespace GrasshopperRfem6WsComponent

@@ -1,5 +1,4 @@
 using AutoMapper;
-using Zennefen.WS.Common.ProgramCom;
 using Zennefen.WS.Rfem6.Application;
 using Zennefen.WS.Rfem6.Model;
 using Grasshopper.Kernel.Types;

@@ -3,7 +3,6 @@ using System;
 using System.Windows.Forms;
 using Zennefen.WS.Rfem6.Common;
 using Zennefen.WS.Rfem6.Model;
-using Zennefen.WS.Rfem6.Tools;
 using Parametric_FEM_Toolbox.UIWidgets;
 using Grasshopper.Kernel;
 

@@ -2,13 +2,10 @@ using System;
 using Grasshopper.Kernel;
 using Grasshopper.Kernel.Types;
 using System.Windows.Forms;
-using Grasshopper.GUI.Gradient;
 using GH_IO.Serialization;
-using Rhino.UI;
 using Rhino.Geometry;
 using Zennefen.WS.Rfem6.Application;
 using Zennefen.WS.Rfem6.Model;
-using Zennefen.WS.Rfem6.Tools;
 using Zennefen.WS.Rfem6.Common;
 
 namespace GrasshopperRfem6WsComponent

@@ -2,15 +2,11 @@ using System;
 using Grasshopper.Kernel;
 using Grasshopper.Kernel.Types;
 using System.Windows.Forms;
-using Grasshopper.GUI.Gradient;
 using GH_IO.Serialization;
-using Rhino.UI;
 using Rhino.Geometry;
-using Eto;
 
 using Zennefen.WS.Rfem6.Application;
 using Zennefen.WS.Rfem6.Model;
-using Zennefen.WS.Rfem6.Tools;
 using Zennefen.WS.Rfem6.Common;
 
 namespace GrasshopperRfem6WsComponent

@@ -4,9 +4,6 @@ using Grasshopper.Kernel.Types;
 using Zennefen.WS.Rfem6.Model;
 using Grasshopper.Kernel.Parameters;
 using Rhino.Geometry;
-using RfemWebServiceLibrary;
-using Rhino.NodeInCode;
-using Eto.Forms;
 using Rhino;
 
 namespace GrasshopperRfem6WsComponent

@@ -11,19 +11,10 @@ using GH_IO.Serialization;
 
 using Zennefen.WS.Rfem6.Application;
 using Zennefen.WS.Rfem6.Model;
-using Zennefen.WS.Rfem6.CrossSectionModel;
 using Zennefen.WS.Common;
 using Zennefen.WS.Common.Tools;
-using Zennefen.WS.Common.Tools.SoilWizard;
 using Zennefen.WS.Rfem6;
-using Zennefen.WS.Rfem6.CrossSectionModel.UserInputObjects.Shapes;
-using Zennefen.WS.Rfem6.CrossSectionModel.UserInputObjects.Shared;
-using Zennefen.WS.Rfem6.Enums;
-using Zennefen.WS.Rfem6.Structure;
-using Zennefen.WS.Rfem6.Structure.Nodal;
-using Zennefen.WS.Rfem6.Tools;
 using GrasshopperRfem6WsComponent.Properties;
-using Rhino.Display;
 
 namespace GrasshopperRfem6WsComponent
 {

@@ -5,7 +5,6 @@ using Grasshopper.Kernel;
 using Grasshopper.Kernel.Parameters;
 
 using Grasshopper.GUI.Canvas;
-using Grasshopper.GUI;
 using System.Windows.Forms;
 
 using Parametric_FEM_Toolbox.UIWidgets;

@@ -1,8 +1,6 @@
-using Parametric_FEM_Toolbox;
 using Parametric_FEM_Toolbox.UIWidgets;
 using Grasshopper;
 using Grasshopper.Kernel;
-using Grasshopper.Kernel.Undo;
 using Rhino.Geometry;
 using System.Windows.Forms;
 using Zennefen.WS.Rfem6.Application;
@@ -73,7 +71,7 @@ namespace GrasshopperRfem6WsComponent
         protected void SetOutput(EvaluationUnit unit)
         {
             // Output Ports
-            unit.RegisterOutputParam(new Parameters.Param_GenericObject(), "Section", "Section", "RFEM Section");
+            unit.RegisterOutputParam(new Param_GenericObject(), "Section", "Section", "RFEM Section");
         }
 
         /// <summary>

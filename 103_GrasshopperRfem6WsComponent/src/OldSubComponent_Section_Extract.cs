@@ -1,8 +1,6 @@
-using Parametric_FEM_Toolbox;
 using Parametric_FEM_Toolbox.UIWidgets;
 using Grasshopper;
 using Grasshopper.Kernel;
-using Grasshopper.Kernel.Undo;
 using Rhino.Geometry;
 using System.Windows.Forms;
 using Zennefen.WS.Rfem6.Application;
@@ -41,7 +39,7 @@ namespace GrasshopperRfem6WsComponent
         protected void SetInput(EvaluationUnit unit)
         {
             // Input ports
-            unit.RegisterInputParam(new Parameters.Param_GenericObject(), "Section", "Section", "RFEM Section");
+            unit.RegisterInputParam(new Param_GenericObject(), "Section", "Section", "RFEM Section");
         }
 
         /// <summary>

@@ -10,8 +10,6 @@ using GH_IO.Serialization;
 using Zennefen.WS.Common;
 
 using Zennefen.WS.Rfem6.Model;
-using Zennefen.WS.Rfem6.Enums;
-using Rhino.FileIO;
 using GrasshopperRfem6WsComponent.Properties;
 
 namespace GrasshopperRfem6WsComponent

@@ -3,7 +3,6 @@ using Grasshopper.Kernel;
 using Grasshopper.Kernel.Parameters;
 using GrasshopperRfem6WsComponent.Properties;
 using Parametric_FEM_Toolbox.UIWidgets;
-using RhinoRfem6WsFramework.APIs.Rfem6;
 using System;
 using System.Collections.Generic;
 using System.Data.Common;

@@ -120,7 +120,7 @@ namespace GrasshopperRfem6WsComponent
             double d_frictionCoefficientX = new double();
             double d_frictionCoefficientY = new double();
             double d_frictionCoefficientZ = new double();
-            string s_comment = new string("");
+            string s_comment = string.Empty;
             List<int> i_linesList = new List<int>();
 
             // Each GetData result becomes the matching Specified flag, so a blank input marks its

@@ -82,7 +82,7 @@ namespace GrasshopperRfem6WsComponent
             int i_rotationPlane = new int();
             int i_meshRefinement = new int();
             double d_rotationAngle = new double();
-            string s_comment = new string("");           
+            string s_comment = string.Empty;           
             List<int> i_lineDefinitionList = new List<int>();
 
             gooObject.noSpecified = DA.GetData("Line No.", ref i_no);

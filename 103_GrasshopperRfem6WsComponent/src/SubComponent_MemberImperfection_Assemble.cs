@@ -90,20 +90,20 @@ namespace GrasshopperRfem6WsComponent
             // (Comment). If inputs are added, stopIndex must grow with them or the new ones fall
             // outside the menu.
             UtilitiesHelper.SetExtendableMenu(unit, 
-                insertIndex: 0, 
-                name: "More", 
-                generation: 9, 
-                stopIndex: 15, 
-                enablePlus: true, 
-                enableMinus: true);
+                0, 
+                "More", 
+                9, 
+                15, 
+                true, 
+                true);
         }
 
         protected void SetOutput(EvaluationUnit unit)
         {
             unit.RegisterOutputParam(new Param_GenericObject(), 
-                name: "Member Imperfection", 
-                nickname: "Member Imperfection", 
-                description: "RFEM Member Imperfection");
+                "Member Imperfection", 
+                "Member Imperfection", 
+                "RFEM Member Imperfection");
         }
 
         /// <summary>

@@ -101,20 +101,20 @@ namespace GrasshopperRfem6WsComponent
             // Same menu setup as the imperfection component, with stopIndex 25 covering all
             // twenty-six inputs.
             UtilitiesHelper.SetExtendableMenu(unit, 
-                insertIndex: 0, 
-                name: "More", 
-                generation: 9, 
-                stopIndex: 25, 
-                enablePlus: true, 
-                enableMinus: true);
+                0, 
+                "More", 
+                9, 
+                25, 
+                true, 
+                true);
         }
 
         protected void SetOutput(EvaluationUnit unit)
         {
             unit.RegisterOutputParam(new Param_GenericObject(), 
-                name: "Member Load", 
-                nickname: "Member Load", 
-                description: "RFEM Member Load");
+                "Member Load", 
+                "Member Load", 
+                "RFEM Member Load");
         }
 
         /// <summary>

@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Grasshopper.Kernel;
-using Eto.Forms;
 using Zennefen.WS.Rfem6.Model;
-using Zennefen.WS.Rfem6.ModelIO;
 using Zennefen.WS.Common;
 
 namespace GrasshopperRfem6WsComponent

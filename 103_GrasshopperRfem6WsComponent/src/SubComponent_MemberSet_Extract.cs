@@ -1,8 +1,6 @@
 using System;
 using Grasshopper.Kernel;
-using Eto.Forms;
 using Zennefen.WS.Rfem6.Model;
-using Zennefen.WS.Rfem6.ModelIO;
 using Zennefen.WS.Common;
 
 namespace GrasshopperRfem6WsComponent

@@ -102,10 +102,10 @@ namespace GrasshopperRfem6WsComponent
                 unit: unit,
                 index: 0,
                 name: "More",
-                startingID: 7,
-                stopID: 19,
-                initState: true,
-                registerAction: true);
+                7,
+                19,
+                true,
+                true);
 
             // The "Design" menu spans input indices 20 to 30, the eleven steel, aluminum,
             // stress-strain and timber design inputs. Adding a design input means raising stopID.
@@ -113,10 +113,10 @@ namespace GrasshopperRfem6WsComponent
                 unit: unit,
                 index: 1,
                 name: "Design",
-                startingID: 20,
-                stopID: 30,
-                initState: true,
-                registerAction: true);
+                20,
+                30,
+                true,
+                true);
             
         }
 

@@ -4,7 +4,6 @@ using Zennefen.WS.Rfem6.Model;
 using Parametric_FEM_Toolbox.UIWidgets;
 using System;
 using System.Drawing;
-using System.Windows.Shapes;
 
 namespace GrasshopperRfem6WsComponent
 {

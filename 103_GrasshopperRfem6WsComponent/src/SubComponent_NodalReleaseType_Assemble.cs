@@ -96,7 +96,7 @@ namespace GrasshopperRfem6WsComponent
 
             // The numbers 8 and 16 are input positions, so they must be kept in step with the
             // registration order above.
-            UtilitiesHelper.SetExtendableMenu(unit, 0, "More", 8, 16, evaluationInputInternalIsExtendable: true, MenuName: true);
+            UtilitiesHelper.SetExtendableMenu(unit, 0, "More", 8, 16, true, true);
         }
 
         protected void SetOutput(EvaluationUnit unit)

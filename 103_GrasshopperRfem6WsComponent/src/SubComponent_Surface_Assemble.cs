@@ -10,7 +10,6 @@ using Grasshopper.Kernel.Parameters;
 using Rhino.Geometry;
 
 using Parametric_FEM_Toolbox.UIWidgets;
-using Parametric_FEM_Toolbox.Data;
 
 using Zennefen.WS.Rfem6.Application;
 using Zennefen.WS.Rfem6.Model;

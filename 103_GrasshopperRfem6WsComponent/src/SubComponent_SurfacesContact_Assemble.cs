@@ -5,7 +5,6 @@ using Parametric_FEM_Toolbox.UIWidgets;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using UtilitiesTools;
 
 namespace GrasshopperRfem6WsComponent
 {

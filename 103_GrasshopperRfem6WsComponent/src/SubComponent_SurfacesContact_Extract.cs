@@ -3,7 +3,6 @@ using Grasshopper.Kernel.Parameters;
 using Parametric_FEM_Toolbox.UIWidgets;
 using System;
 using System.Windows.Forms;
-using UtilitiesTools;
 
 namespace GrasshopperRfem6WsComponent
 {

@@ -1,5 +1,4 @@
 using Zennefen.WS.Rfem6.Model;
-using Eto.Forms;
 using Grasshopper.Kernel;
 using Grasshopper.Kernel.Parameters;
 using Grasshopper.Kernel.Types;
@@ -67,7 +66,7 @@ namespace GrasshopperRfem6WsComponent
       // Groups inputs 6 to 16, the orthotropic values plus the partial safety factor, into a
       // collapsible "Orthotropic Elastic 2D" menu, so those indices must follow the order of
       // registration above.
-      UtilitiesHelper.SetExtendableMenu(unit, 0, "Orthotropic Elastic 2D", 6, 16, include_domain: true);
+      UtilitiesHelper.SetExtendableMenu(unit, 0, "Orthotropic Elastic 2D", 6, 16, true);
     }
 
     protected void SetOutput(EvaluationUnit unit)

@@ -1,5 +1,4 @@
 using Zennefen.WS.Rfem6.Model;
-using Eto.Forms;
 using Grasshopper.Kernel;
 using Grasshopper.Kernel.Parameters;
 using Grasshopper.Kernel.Types;
@@ -48,7 +47,7 @@ namespace GrasshopperRfem6WsComponent
       unit.RegisterInputParam(new Param_String(), "Comment", "Comment", "Optional comment");
       unit.RegisterInputParam(new Param_Integer(), "Definition Type", "Def-type", "Definition type for calculation of E,G and v (ValueList)");
       // The only list input; the other inputs take a single item each.
-      unit.RegisterInputParam(new Param_GenericObject(), "Material characteristics", "MatChar", "User defined material characteristics", access: GH_ParamAccess.list);
+      unit.RegisterInputParam(new Param_GenericObject(), "Material characteristics", "MatChar", "User defined material characteristics", GH_ParamAccess.list);
       // Indices 3 and 5 point to "Material Model" and "Definition Type", so inserting an input
       // before them moves these enum value lists onto the wrong parameters.
       unit.Inputs[3].EnumInput = UtilitiesHelper.GetEnumValues(typeof(material_material_model));
@@ -58,7 +57,7 @@ namespace GrasshopperRfem6WsComponent
 
       // Puts inputs 2 to 6 into the collapsible "Linear Elastic 1D" menu, leaving number and name
       // always visible.
-      UtilitiesHelper.SetExtendableMenu(unit, 0, "Linear Elastic 1D", 2, 6, include_domain: true);
+      UtilitiesHelper.SetExtendableMenu(unit, 0, "Linear Elastic 1D", 2, 6, true);
     }
 
     protected void SetOutput(EvaluationUnit unit)

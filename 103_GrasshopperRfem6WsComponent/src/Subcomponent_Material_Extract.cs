@@ -1,5 +1,4 @@
 using Zennefen.WS.Rfem6.Model;
-using Eto.Forms;
 using Grasshopper.Kernel;
 using Grasshopper.Kernel.Parameters;
 using Grasshopper.Kernel.Types;

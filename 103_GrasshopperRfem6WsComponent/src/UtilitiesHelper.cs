@@ -78,7 +78,7 @@ namespace GrasshopperRfem6WsComponent
         /// start - 1 gives a negative count, and a range past the list end makes GetRange throw
         /// before any menu is added.
         /// </summary>
-        public static void SetExtendableMenu(EvaluationUnit unit, int index, string name, int start, int end, bool isInputs, bool isCollapsed)
+        public static void SetExtendableMenu(EvaluationUnit unit, int index, string name, int start, int end, bool isInputs = true, bool isCollapsed = true)
         {
             // index is passed to the menu constructor, and name is set both through the
             // constructor and through the Name property.

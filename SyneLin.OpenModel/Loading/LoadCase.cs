@@ -17,12 +17,30 @@ namespace SyneLin.OpenModel.Loading
 	public class LoadGroup : OpenElementId
 	{
 		public string Name { get; set; }
+		public LoadGroupType GroupType { get; set; }
+		public Relation Relation { get; set; }
+		public double GammaQ { get; set; }
+		public double Dzeta { get; set; }
+		public double GammaGInf { get; set; }
+		public double GammaGSup { get; set; }
+		public double Psi0 { get; set; }
+		public double Psi1 { get; set; }
+		public double Psi2 { get; set; }
 	}
 
 	/// <summary>A load combination.</summary>
 	public class CombiInput : OpenElementId
 	{
 		public string Name { get; set; }
+		public string Description { get; set; }
+		public List<CombiItem> Items { get; set; } = new List<CombiItem>();
+	}
+
+	/// <summary>A load case of a combination with its factor.</summary>
+	public class CombiItem : OpenElementId
+	{
+		public ReferenceElement LoadCase { get; set; }
+		public double Coeff { get; set; }
 	}
 
 	/// <summary>A load at a point.</summary>
@@ -43,6 +61,7 @@ namespace SyneLin.OpenModel.Loading
 		typeVariable,
 		typeAccidental,
 		typeDesign,
+		NONE,
 	}
 
 	public enum LoadCaseSubType
@@ -63,6 +82,24 @@ namespace SyneLin.OpenModel.Loading
 		subtypePermanentPrestress,
 		subtypeVariableOther,
 		subtypeVariableGroundWater,
+		SELF_WEIGHT,
+	}
+
+	/// <summary>Whether the load cases of a group act together or one at a time.</summary>
+	public enum Relation
+	{
+		Standard,
+		Exclusive,
+		Together,
+	}
+
+	/// <summary>Kind of a load group.</summary>
+	public enum LoadGroupType
+	{
+		Permanent,
+		Variable,
+		Accidental,
+		Seismic,
 	}
 
 	public enum VariableType

@@ -53,9 +53,9 @@ namespace Backend.Tests
 				analysis.AddProperty(x => x.Analysis.Loads).WithName("Load increments")
 					.MakeHiddenWhen(x => !x.Analysis.Irregular)
 					.StringNumbersShouldBeInRange(0, 1, _ => "Each increment must be in (0, 1].", true, false);
-				var byCode = analysis.AddProperty(x => x.Analysis.FrictionByCode).WithName("Friction by code");
+				analysis.AddProperty(x => x.Analysis.FrictionByCode).WithName("Friction by code");
 				analysis.AddProperty(x => x.Analysis.Friction).WithName("Friction")
-					.MakeEditableWhen(byCode, code => !code)
+					.MakeEditableWhen(x => !x.Analysis.FrictionByCode)
 					.ShouldBeInRangeMinExcludedMaxIncluded(0, 1);
 				analysis.AddProperty(x => x.Analysis.Gamma).WithName("Gamma")
 					.MakeHiddenWhenAll(x => x.Analysis.Irregular);
@@ -71,7 +71,7 @@ namespace Backend.Tests
 			repository.Add(new ConditionalVisibilityPropertyMutator());
 			repository.Add(new ConditionalVisibilityObjectMutator());
 			repository.Add(new ConditionalVisibilityWhenAllObjectMutator());
-			repository.Add(new ConditionalEditabilityPropertyMutator());
+			repository.Add(new ConditionalEditabilityObjectMutator());
 			repository.Add(new RangeValidator());
 			repository.Add(new StringNumbersRangeValidator());
 			IPropertyGrid grid = container.Resolve<IPropertyGridCreator>().Create();

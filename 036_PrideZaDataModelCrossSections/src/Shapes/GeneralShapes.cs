@@ -3,7 +3,7 @@ using PrideZa.DataModel.Common.Geometry2D;
 
 namespace PrideZa.DataModel.CrossSections.Shapes;
 
-/// <summary>GeneralColdFormed shape.</summary>
+/// <summary>A cold-formed sheet of one thickness bent along a centre line of straight segments.</summary>
 public record GeneralColdFormed : Shape
 {
     public required PolyLine2D Centerline { get; init; }
@@ -13,7 +13,7 @@ public record GeneralColdFormed : Shape
     public double Radius { get; init; }
 }
 
-/// <summary>GeneralRegion shape.</summary>
+/// <summary>Any planar region: an outline less its openings.</summary>
 public record GeneralRegion : Shape
 {
     public required Region2D Region { get; init; }

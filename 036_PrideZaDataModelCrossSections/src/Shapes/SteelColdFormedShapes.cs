@@ -1,7 +1,7 @@
 // Cold-formed steel shapes, bent from a sheet of one thickness. Dimensions are in metres.
 namespace PrideZa.DataModel.CrossSections.Shapes;
 
-/// <summary>SteelColdFormedC shape.</summary>
+/// <summary>A cold-formed C with lips.</summary>
 public record SteelColdFormedC : Shape
 {
     public required double Width { get; init; }
@@ -17,7 +17,7 @@ public record SteelColdFormedC : Shape
     public required bool MirrorZ { get; init; }
 }
 
-/// <summary>SteelColdFormedCircularHollow shape.</summary>
+/// <summary>A cold-formed round tube.</summary>
 public record SteelColdFormedCircularHollow : Shape
 {
     public required double Diameter { get; init; }
@@ -25,7 +25,7 @@ public record SteelColdFormedCircularHollow : Shape
     public required double Thickness { get; init; }
 }
 
-/// <summary>SteelColdFormedCp shape.</summary>
+/// <summary>A cold-formed C whose lips have a second, angled return (Lip2 at Lip2Angle).</summary>
 public record SteelColdFormedCp : Shape
 {
     public required double Width { get; init; }
@@ -45,7 +45,7 @@ public record SteelColdFormedCp : Shape
     public required bool MirrorZ { get; init; }
 }
 
-/// <summary>SteelColdFormedDoubleC shape.</summary>
+/// <summary>Two cold-formed lipped Cs back to back, Distance apart.</summary>
 public record SteelColdFormedDoubleC : Shape
 {
     public required double Width { get; init; }
@@ -61,7 +61,7 @@ public record SteelColdFormedDoubleC : Shape
     public required double Distance { get; init; }
 }
 
-/// <summary>SteelColdFormedDoubleCp shape.</summary>
+/// <summary>Two cold-formed Cs with returned lips, back to back, Distance apart.</summary>
 public record SteelColdFormedDoubleCp : Shape
 {
     public required double Width { get; init; }
@@ -81,7 +81,7 @@ public record SteelColdFormedDoubleCp : Shape
     public required double Distance { get; init; }
 }
 
-/// <summary>SteelColdFormedL shape.</summary>
+/// <summary>A cold-formed angle.</summary>
 public record SteelColdFormedL : Shape
 {
     public required double Width { get; init; }
@@ -97,7 +97,7 @@ public record SteelColdFormedL : Shape
     public required bool MirrorZ { get; init; }
 }
 
-/// <summary>SteelColdFormedLgen shape.</summary>
+/// <summary>A cold-formed angle whose legs meet at Angle degrees off the vertical.</summary>
 public record SteelColdFormedLgen : Shape
 {
     public required double Width { get; init; }
@@ -115,7 +115,7 @@ public record SteelColdFormedLgen : Shape
     public required bool MirrorZ { get; init; }
 }
 
-/// <summary>SteelColdFormedOmega shape.</summary>
+/// <summary>A cold-formed hat (omega): a top of Width on two webs, bottom flanges of FlangeWidth turned outwards.</summary>
 public record SteelColdFormedOmega : Shape
 {
     public required double Width { get; init; }
@@ -131,7 +131,7 @@ public record SteelColdFormedOmega : Shape
     public required bool MirrorY { get; init; }
 }
 
-/// <summary>SteelColdFormedRegPolygon shape.</summary>
+/// <summary>A cold-formed tube of a regular polygon with Vertices corners.</summary>
 public record SteelColdFormedRegPolygon : Shape
 {
     public required double Radius { get; init; }
@@ -143,7 +143,7 @@ public record SteelColdFormedRegPolygon : Shape
     public required double FoldRadius { get; init; }
 }
 
-/// <summary>SteelColdFormedRhs shape.</summary>
+/// <summary>A cold-formed rectangular tube.</summary>
 public record SteelColdFormedRhs : Shape
 {
     public required double Height { get; init; }
@@ -155,7 +155,7 @@ public record SteelColdFormedRhs : Shape
     public required double InnerRadius { get; init; }
 }
 
-/// <summary>SteelColdFormedSigma shape.</summary>
+/// <summary>A cold-formed sigma: a lipped C whose web folds in by B1.</summary>
 public record SteelColdFormedSigma : Shape
 {
     public required double Width { get; init; }
@@ -177,7 +177,7 @@ public record SteelColdFormedSigma : Shape
     public required bool MirrorZ { get; init; }
 }
 
-/// <summary>SteelColdFormedU shape.</summary>
+/// <summary>A cold-formed channel without lips.</summary>
 public record SteelColdFormedU : Shape
 {
     public required double Width { get; init; }
@@ -191,7 +191,7 @@ public record SteelColdFormedU : Shape
     public required bool MirrorZ { get; init; }
 }
 
-/// <summary>SteelColdFormedZ shape.</summary>
+/// <summary>A cold-formed Z without lips.</summary>
 public record SteelColdFormedZ : Shape
 {
     public required double Width { get; init; }
@@ -205,7 +205,7 @@ public record SteelColdFormedZ : Shape
     public required bool MirrorZ { get; init; }
 }
 
-/// <summary>SteelColdFormedZed shape.</summary>
+/// <summary>A cold-formed Z with lips.</summary>
 public record SteelColdFormedZed : Shape
 {
     public required double Width { get; init; }

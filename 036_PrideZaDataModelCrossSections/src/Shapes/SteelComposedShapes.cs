@@ -4,7 +4,7 @@ using PrideZa.DataModel.CrossSections.Shapes.SteelRolled;
 
 namespace PrideZa.DataModel.CrossSections.Shapes;
 
-/// <summary>SteelComposedBox2I shape.</summary>
+/// <summary>A box of two rolled Is side by side.</summary>
 public record SteelComposedBox2I : Shape
 {
     [Aggregate]
@@ -15,7 +15,7 @@ public record SteelComposedBox2I : Shape
     }
 }
 
-/// <summary>SteelComposedBox2L shape.</summary>
+/// <summary>A box of two rolled angles.</summary>
 public record SteelComposedBox2L : Shape
 {
     [Aggregate]
@@ -26,7 +26,7 @@ public record SteelComposedBox2L : Shape
     }
 }
 
-/// <summary>SteelComposedBox2U shape.</summary>
+/// <summary>A box of two rolled channels toe to toe.</summary>
 public record SteelComposedBox2U : Shape
 {
     [Aggregate]
@@ -37,7 +37,7 @@ public record SteelComposedBox2U : Shape
     }
 }
 
-/// <summary>SteelComposedBox4L shape.</summary>
+/// <summary>A box of four rolled angles, one in each corner.</summary>
 public record SteelComposedBox4L : Shape
 {
     [Aggregate]

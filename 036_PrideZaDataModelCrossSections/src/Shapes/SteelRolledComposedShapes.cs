@@ -4,7 +4,7 @@ using PrideZa.DataModel.CrossSections.Shapes.SteelRolled;
 
 namespace PrideZa.DataModel.CrossSections.Shapes;
 
-/// <summary>SteelRolledDoubleI shape.</summary>
+/// <summary>Two rolled Is side by side, Distance apart.</summary>
 public record SteelRolledDoubleI : Shape
 {
     public required double Distance { get; init; }
@@ -17,7 +17,7 @@ public record SteelRolledDoubleI : Shape
     }
 }
 
-/// <summary>SteelRolledDoubleL shape.</summary>
+/// <summary>Two rolled angles Distance apart, back to back or with their open sides facing.</summary>
 public record SteelRolledDoubleL : Shape
 {
     public required double Distance { get; init; }
@@ -36,7 +36,7 @@ public record SteelRolledDoubleL : Shape
     }
 }
 
-/// <summary>SteelRolledDoubleU shape.</summary>
+/// <summary>Two rolled channels Distance apart, back to back or with their open sides facing.</summary>
 public record SteelRolledDoubleU : Shape
 {
     public required double Distance { get; init; }
@@ -51,7 +51,7 @@ public record SteelRolledDoubleU : Shape
     }
 }
 
-/// <summary>SteelRolledTICut shape.</summary>
+/// <summary>A T cut from a rolled I, CutHeight high.</summary>
 public record SteelRolledTICut : Shape
 {
     public required double CutHeight { get; init; }

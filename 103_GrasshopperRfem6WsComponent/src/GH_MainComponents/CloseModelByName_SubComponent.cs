@@ -1,4 +1,3 @@
-using Grasshopper.Documentation;
 
 namespace GrasshopperRfem6WsComponent.GH_MainComponents;
 

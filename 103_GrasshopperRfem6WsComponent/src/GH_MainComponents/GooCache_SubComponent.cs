@@ -1,7 +1,6 @@
 using System.Linq;
 using Grasshopper.Kernel;
 using Grasshopper.Kernel.Parameters;
-using Parametric_FEM_Toolbox.Structures;
 using Parametric_FEM_Toolbox.UIWidgets;
 
 namespace GrasshopperRfem6WsComponent.GH_MainComponents
@@ -48,6 +47,31 @@ namespace GrasshopperRfem6WsComponent.GH_MainComponents
             UtilitiesHelper.SetExtendableMenu(unit, 0, "Basic", 0, 30, false, false);
             UtilitiesHelper.SetExtendableMenu(unit, 1, "Loads", 31, 42, false, true);
             UtilitiesHelper.SetExtendableMenu(unit, 2, "Imperfections", 43, 47, false, true);
+        }
+
+        /// <summary>
+        /// Each output gets the package's list of the same name (the plural name without spaces, as
+        /// "Cross Sections" is CrossSections).
+        /// </summary>
+        public override void SolveInstance(IGH_DataAccess DA, out string msg, out GH_RuntimeMessageLevel level)
+        {
+            msg = "";
+            level = GH_RuntimeMessageLevel.Blank;
+
+            GooCache gooCache = null;
+            if (!DA.GetData("RFEM Data", ref gooCache) || gooCache == null)
+            {
+                msg = "Input is not RFEM Data. ";
+                level = GH_RuntimeMessageLevel.Warning;
+                return;
+            }
+
+            foreach (string name in UtilitiesHelper.ObjectsPluralNames)
+            {
+                var list = typeof(GooCache).GetProperty(name.Replace(" ", ""))?.GetValue(gooCache) as System.Collections.IEnumerable;
+                if (list != null)
+                    DA.SetDataList(name, list);
+            }
         }
     }
 }

@@ -1,5 +1,3 @@
-using Grasshopper.Kernel.Data;
-using Grasshopper.Kernel.Types.Transforms;
 using GrasshopperRfem6WsComponent.GH_RfemFilter;
 
 namespace GrasshopperRfem6WsComponent.GH_MainComponents;

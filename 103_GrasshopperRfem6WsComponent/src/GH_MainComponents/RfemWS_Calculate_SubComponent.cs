@@ -6,9 +6,7 @@ using Zennefen.WS.Rfem6.Model;
 using Grasshopper;
 using Grasshopper.Kernel;
 using Grasshopper.Kernel.Parameters;
-using Parametric_FEM_Toolbox.Structures;
 using Parametric_FEM_Toolbox.UIWidgets;
-using Rhino.DocObjects;
 using Rhino.Geometry;
 
 namespace GrasshopperRfem6WsComponent.GH_MainComponents {

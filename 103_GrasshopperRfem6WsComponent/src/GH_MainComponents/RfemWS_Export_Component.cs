@@ -5,7 +5,6 @@ using Zennefen.WS.Rfem6.Application;
 using Zennefen.WS.Rfem6.Model;
 using Grasshopper;
 using Grasshopper.Kernel;
-using Parametric_FEM_Toolbox.Structures;
 using Parametric_FEM_Toolbox.UIWidgets;
 
 namespace GrasshopperRfem6WsComponent.GH_MainComponents {

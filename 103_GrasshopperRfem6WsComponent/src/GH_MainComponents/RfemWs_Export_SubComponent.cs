@@ -1,5 +1,4 @@
 using Zennefen.WS.Authorization;
-using Zennefen.WS.Common.Structs.Core;
 using Zennefen.WS.Rfem6.Application;
 using Zennefen.WS.Rfem6.Model;
 using Grasshopper.Kernel;
@@ -417,7 +416,7 @@ namespace GrasshopperRfem6WsComponent.GH_MainComponents
 
                 ZennefenUnlocker.Unlock(RfemModel, new Guid("00000000-0000-0000-0000-000000000000"), "Rhino | Grasshopper");
 
-                var model_settings = RfemModel.model_settings_and_options;
+                var model_settings = RfemModel.get_model_settings_and_options();
                 // Node and line tolerances are clamped into [0.000001, 0.05) m before they are
                 // written. For example, 0 becomes 0.000001, and 0.1 becomes 0.049999.
                 if (meterTolerance < 0.000001 || meterTolerance >= 0.05)
@@ -448,18 +447,18 @@ namespace GrasshopperRfem6WsComponent.GH_MainComponents
                         RfemModel.begin_modification("Write tolerance for model from Grasshopper");
                     }
                     
-                    RfemModel.model_settings_and_options = model_settings;
+                    RfemModel.set_model_settings_and_options(model_settings);
 
                     var meshSetting = objects.FirstOrDefault(s => s is MeshSettingGoo) as MeshSettingGoo;
 
                     if (meshSetting != null)
                     {
-                        var rootMesh = RfemModel.mesh_settings;
+                        var rootMesh = RfemModel.get_mesh_settings();
                         rootMesh.windSimulationMeshConfig = null;
                         rootMesh.general_maximum_distance_between_node_and_line = meshSetting.Distance;
                         rootMesh.general_target_length_of_fe = meshSetting.Length;
                         DynamicWsPropertiesHelper.ProcessSettings(rootMesh, meshSetting.WsPropertiesString);
-                        RfemModel.mesh_settings = rootMesh;
+                        RfemModel.set_mesh_settings(rootMesh);
                     }
 
                     if (generalSetting != null)

@@ -10,7 +10,7 @@ using System;
 using Zennefen.WS.Rfem6.Model;
 using Zennefen.WS.Rfem6.Application;
 using System.ServiceModel;
-using static UtilitiesHelper;
+using static GrasshopperRfem6WsComponent.UtilitiesHelper;
 using Rhino.Geometry;
 
 namespace GrasshopperRfem6WsComponent.GH_MainComponents

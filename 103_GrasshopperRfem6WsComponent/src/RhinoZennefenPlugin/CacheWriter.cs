@@ -1,6 +1,4 @@
-using Zennefen.WS.Common.Extensions;
 using Zennefen.WS.Rfem6.Model;
-using Zennefen.WS.Rfem6.Tools;
 using Rhino;
 using Rhino.Geometry;
 using System;

@@ -675,108 +675,108 @@ namespace RhinoZennefenPlugin
                 try
                 {                   
                     objectType = Zennefen.WS.Rfem6.Model.object_types.MODEL_OBJECT_BASIC_MATERIAL;
-                    // Each assignment to an rfemModel property sends one object to the service.
-                    list_material.ForEach(o => rfemModel.material = o);
+                    // Each set_ call sends one object to the service.
+                    list_material.ForEach(o => rfemModel.set_material(o));
 
                     objectType = Zennefen.WS.Rfem6.Model.object_types.MODEL_OBJECT_CROSS_SECTION;
-                    list_cross_section.ForEach(o => rfemModel.cross_section = o);
+                    list_cross_section.ForEach(o => rfemModel.set_cross_section(o));
 
                     objectType = Zennefen.WS.Rfem6.Model.object_types.MODEL_OBJECT_THICKNESS;
-                    list_thickness.ForEach(o => rfemModel.thickness = o);
+                    list_thickness.ForEach(o => rfemModel.set_thickness(o));
 
                     // Nodal mesh refinements go before nodes, because nodes can refer to a
                     // refinement by number.
                     objectType = Zennefen.WS.Rfem6.Model.object_types.MODEL_OBJECT_NODAL_MESH_REFINEMENT;
-                    list_nodal_mesh_refinement.ForEach(o => rfemModel.nodal_mesh_refinement = o);
+                    list_nodal_mesh_refinement.ForEach(o => rfemModel.set_nodal_mesh_refinement(o));
 
                     objectType = Zennefen.WS.Rfem6.Model.object_types.MODEL_OBJECT_NODE;
-                    list_node.ForEach(o => rfemModel.node = o);
+                    list_node.ForEach(o => rfemModel.set_node(o));
 
                     objectType = Zennefen.WS.Rfem6.Model.object_types.MODEL_OBJECT_LINE_MESH_REFINEMENT;
-                    list_line_mesh_refinement.ForEach(o => rfemModel.line_mesh_refinement = o);
+                    list_line_mesh_refinement.ForEach(o => rfemModel.set_line_mesh_refinement(o));
 
                     objectType = Zennefen.WS.Rfem6.Model.object_types.MODEL_OBJECT_LINE;
-                    list_line.ForEach(o => rfemModel.line = o);
+                    list_line.ForEach(o => rfemModel.set_line(o));
 
                     // Member eccentricities are written before members, because members refer to
                     // them.
                     objectType = Zennefen.WS.Rfem6.Model.object_types.MODEL_OBJECT_MEMBER_ECCENTRICITY;
-                    list_member_eccentricity.ForEach(o => rfemModel.member_eccentricity = o);
+                    list_member_eccentricity.ForEach(o => rfemModel.set_member_eccentricity(o));
 
                     objectType = Zennefen.WS.Rfem6.Model.object_types.MODEL_OBJECT_MEMBER;
-                    list_member.ForEach(o => rfemModel.member = o);
+                    list_member.ForEach(o => rfemModel.set_member(o));
 
                     // Surface mesh refinements go before the surfaces that use them.
                     objectType = Zennefen.WS.Rfem6.Model.object_types.MODEL_OBJECT_SURFACE_MESH_REFINEMENT;
-                    list_surface_mesh_refinement.ForEach(o => rfemModel.surface_mesh_refinement = o);
+                    list_surface_mesh_refinement.ForEach(o => rfemModel.set_surface_mesh_refinement(o));
 
                     objectType = Zennefen.WS.Rfem6.Model.object_types.MODEL_OBJECT_SURFACE;
-                    list_surface.ForEach(o => rfemModel.surface = o);
+                    list_surface.ForEach(o => rfemModel.set_surface(o));
 
                     objectType = Zennefen.WS.Rfem6.Model.object_types.MODEL_OBJECT_OPENING;
-                    list_opening.ForEach(o => rfemModel.opening = o);
+                    list_opening.ForEach(o => rfemModel.set_opening(o));
 
                     objectType = Zennefen.WS.Rfem6.Model.object_types.MODEL_OBJECT_SOLID;
-                    list_solid.ForEach(o => rfemModel.solid = o);
+                    list_solid.ForEach(o => rfemModel.set_solid(o));
 
                     objectType = Zennefen.WS.Rfem6.Model.object_types.MODEL_OBJECT_MEMBER_SET;
-                    list_member_set.ForEach(o => rfemModel.member_set = o);
+                    list_member_set.ForEach(o => rfemModel.set_member_set(o));
 
                     objectType = Zennefen.WS.Rfem6.Model.object_types.MODEL_OBJECT_MEMBER_SET;
-                    list_member_set.ForEach(o => rfemModel.member_set = o);
+                    list_member_set.ForEach(o => rfemModel.set_member_set(o));
 
                     objectType = Zennefen.WS.Rfem6.Model.object_types.MODEL_OBJECT_NODAL_SUPPORT;
-                    list_nodal_support.ForEach(o => rfemModel.nodal_support = o);
+                    list_nodal_support.ForEach(o => rfemModel.set_nodal_support(o));
 
                     objectType = Zennefen.WS.Rfem6.Model.object_types.MODEL_OBJECT_SURFACE_RESULTS_ADJUSTMENT;
-                    list_surface_results_adjustment.ForEach(o => rfemModel.surface_results_adjustment = o);
+                    list_surface_results_adjustment.ForEach(o => rfemModel.set_surface_results_adjustment(o));
 
                     objectType = Zennefen.WS.Rfem6.Model.object_types.MODEL_OBJECT_SURFACES_CONTACT;
-                    list_surfaces_contact.ForEach(o => rfemModel.surfaces_contact = o);
+                    list_surfaces_contact.ForEach(o => rfemModel.set_surfaces_contact(o));
 
                     objectType = Zennefen.WS.Rfem6.Model.object_types.MODEL_OBJECT_NODAL_RELEASE;
-                    list_nodal_release.ForEach(o => rfemModel.nodal_release = o);
+                    list_nodal_release.ForEach(o => rfemModel.set_nodal_release(o));
 
                     objectType = Zennefen.WS.Rfem6.Model.object_types.MODEL_OBJECT_LINE_RELEASE;
-                    list_line_release.ForEach(o => rfemModel.line_release = o);
+                    list_line_release.ForEach(o => rfemModel.set_line_release(o));
 
                     objectType = Zennefen.WS.Rfem6.Model.object_types.MODEL_OBJECT_LINE_SUPPORT;
-                    list_line_support.ForEach(o => rfemModel.line_support = o);
+                    list_line_support.ForEach(o => rfemModel.set_line_support(o));
 
                     objectType = Zennefen.WS.Rfem6.Model.object_types.MODEL_OBJECT_LINE_HINGE;
-                    list_line_hinge.ForEach(o => rfemModel.line_hinge = o);
+                    list_line_hinge.ForEach(o => rfemModel.set_line_hinge(o));
 
                     objectType = Zennefen.WS.Rfem6.Model.object_types.MODEL_OBJECT_MEMBER_HINGE;
-                    list_member_hinge.ForEach(o => rfemModel.member_hinge = o);
+                    list_member_hinge.ForEach(o => rfemModel.set_member_hinge(o));
 
                     objectType = Zennefen.WS.Rfem6.Model.object_types.MODEL_OBJECT_MEMBER_ECCENTRICITY;
-                    list_member_eccentricity.ForEach(o => rfemModel.member_eccentricity = o);
+                    list_member_eccentricity.ForEach(o => rfemModel.set_member_eccentricity(o));
 
                     objectType = Zennefen.WS.Rfem6.Model.object_types.MODEL_OBJECT_MEMBER_NONLINEARITY;
-                    list_member_nonlinearity.ForEach(o => rfemModel.member_nonlinearity = o);
+                    list_member_nonlinearity.ForEach(o => rfemModel.set_member_nonlinearity(o));
 
                     objectType = Zennefen.WS.Rfem6.Model.object_types.MODEL_OBJECT_SURFACE_SUPPORT;
-                    list_surface_support.ForEach(o => rfemModel.surface_support = o);
+                    list_surface_support.ForEach(o => rfemModel.set_surface_support(o));
 
                     objectType = Zennefen.WS.Rfem6.Model.object_types.MODEL_OBJECT_SURFACE_ECCENTRICITY;
-                    list_surface_eccentricity.ForEach(o => rfemModel.surface_eccentricity = o);
+                    list_surface_eccentricity.ForEach(o => rfemModel.set_surface_eccentricity(o));
 
                     objectType = Zennefen.WS.Rfem6.Model.object_types.MODEL_OBJECT_SOLID_GAS;
-                    list_solid_gas.ForEach(o => rfemModel.solid_gas = o);
+                    list_solid_gas.ForEach(o => rfemModel.set_solid_gas(o));
 
                     objectType = Zennefen.WS.Rfem6.Model.object_types.MODEL_OBJECT_SURFACES_CONTACT_TYPE;
-                    list_surfaces_contact_type.ForEach(o => rfemModel.surfaces_contact_type = o);
+                    list_surfaces_contact_type.ForEach(o => rfemModel.set_surfaces_contact_type(o));
 
                     objectType = Zennefen.WS.Rfem6.Model.object_types.MODEL_OBJECT_NODAL_RELEASE_TYPE;
-                    list_nodal_release_type.ForEach(o => rfemModel.nodal_release_type = o);
+                    list_nodal_release_type.ForEach(o => rfemModel.set_nodal_release_type(o));
 
                     objectType = Zennefen.WS.Rfem6.Model.object_types.MODEL_OBJECT_LINE_RELEASE_TYPE;
-                    list_line_release_type.ForEach(o => rfemModel.line_release_type = o);
+                    list_line_release_type.ForEach(o => rfemModel.set_line_release_type(o));
 
                     // Imperfection cases must exist before member and member set imperfections are
                     // placed in them by case number.
                     objectType = Zennefen.WS.Rfem6.Model.object_types.MODEL_OBJECT_IMPERFECTION_CASE;
-                    list_imperfection_case.ForEach(o => rfemModel.imperfection_case = o);
+                    list_imperfection_case.ForEach(o => rfemModel.set_imperfection_case(o));
 
                     objectType = Zennefen.WS.Rfem6.Model.object_types.MODEL_OBJECT_MEMBER_IMPERFECTION;
                     // These objects are placed in the case named by their own imperfection_case
@@ -789,19 +789,19 @@ namespace RhinoZennefenPlugin
                     // Load cases precede design situations, load combinations and all loads that
                     // refer to them by number.
                     objectType = Zennefen.WS.Rfem6.Model.object_types.MODEL_OBJECT_LOAD_CASE;
-                    list_load_case.ForEach(o => rfemModel.load_case = o);
+                    list_load_case.ForEach(o => rfemModel.set_load_case(o));
 
                     objectType = Zennefen.WS.Rfem6.Model.object_types.MODEL_OBJECT_DESIGN_SITUATION;
-                    list_design_situation.ForEach(o => rfemModel.design_situation = o);
+                    list_design_situation.ForEach(o => rfemModel.set_design_situation(o));
 
                     objectType = Zennefen.WS.Rfem6.Model.object_types.MODEL_OBJECT_LOAD_COMBINATION;
-                    list_load_combination.ForEach(o => rfemModel.load_combination = o);
+                    list_load_combination.ForEach(o => rfemModel.set_load_combination(o));
 
                     objectType = Zennefen.WS.Rfem6.Model.object_types.MODEL_OBJECT_STATIC_ANALYSIS_SETTINGS;
-                    list_static_analysis_settings.ForEach(o => rfemModel.static_analysis_settings = o);
+                    list_static_analysis_settings.ForEach(o => rfemModel.set_static_analysis_settings(o));
 
                     objectType = Zennefen.WS.Rfem6.Model.object_types.MODEL_OBJECT_IMPERFECTION_CASE;
-                    list_imperfection_case.ForEach(o => rfemModel.imperfection_case = o);
+                    list_imperfection_case.ForEach(o => rfemModel.set_imperfection_case(o));
 
                     objectType = Zennefen.WS.Rfem6.Model.object_types.MODEL_OBJECT_MEMBER_IMPERFECTION;
                     list_member_imperfection.ForEach(o => rfemModel.set_member_imperfection(o.imperfection_case, o));
@@ -838,10 +838,10 @@ namespace RhinoZennefenPlugin
                     list_imposed_line_deformation.ForEach(o => rfemModel.set_imposed_line_deformation(o.load_case, o));
 
                     objectType = Zennefen.WS.Rfem6.Model.object_types.MODEL_OBJECT_RIGID_LINK;
-                    list_rigid_link.ForEach(o => rfemModel.rigid_link = o);
+                    list_rigid_link.ForEach(o => rfemModel.set_rigid_link(o));
 
                     objectType = Zennefen.WS.Rfem6.Model.object_types.MODEL_OBJECT_MEMBER_DEFINABLE_STIFFNESS;
-                    list_member_definable_stiffness.ForEach(o => rfemModel.member_definable_stiffness = o);
+                    list_member_definable_stiffness.ForEach(o => rfemModel.set_member_definable_stiffness(o));
 
                     // Reached only when every step succeeded. On failure, the objects written
                     // before the failing step remain in the model.

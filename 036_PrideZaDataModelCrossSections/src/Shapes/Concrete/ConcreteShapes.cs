@@ -1,13 +1,13 @@
 // Parametric concrete shapes. Dimensions are in metres.
 namespace PrideZa.DataModel.CrossSections.Shapes.Concrete;
 
-/// <summary>ConcreteCircular shape.</summary>
+/// <summary>A solid circle.</summary>
 public record ConcreteCircular : Shape
 {
     public required double Diameter { get; init; }
 }
 
-/// <summary>ConcreteCircularHollow shape.</summary>
+/// <summary>A ring: a circle of Diameter with a wall of Thickness.</summary>
 public record ConcreteCircularHollow : Shape
 {
     public required double Diameter { get; init; }
@@ -15,7 +15,7 @@ public record ConcreteCircularHollow : Shape
     public required double Thickness { get; init; }
 }
 
-/// <summary>ConcreteI shape.</summary>
+/// <summary>An I of a web between a top and a bottom flange, each of its own width and thickness.</summary>
 public record ConcreteI : Shape
 {
     public required double Height { get; init; }
@@ -31,7 +31,7 @@ public record ConcreteI : Shape
     public required double WebThickness { get; init; }
 }
 
-/// <summary>ConcreteIHaunched shape.</summary>
+/// <summary>A concrete I whose flanges thicken towards the web by a haunch.</summary>
 public record ConcreteIHaunched : Shape
 {
     public required double Height { get; init; }
@@ -51,7 +51,7 @@ public record ConcreteIHaunched : Shape
     public required double BottomFlangeHaunch { get; init; }
 }
 
-/// <summary>ConcreteL shape.</summary>
+/// <summary>An L: a web of WebThickness with a flange of FlangeThickness along its bottom.</summary>
 public record ConcreteL : Shape
 {
     public required double Height { get; init; }
@@ -63,7 +63,7 @@ public record ConcreteL : Shape
     public required double WebThickness { get; init; }
 }
 
-/// <summary>ConcreteLInverted shape.</summary>
+/// <summary>An L turned over: the flange runs along the top of the web.</summary>
 public record ConcreteLInverted : Shape
 {
     public required double Height { get; init; }
@@ -75,7 +75,7 @@ public record ConcreteLInverted : Shape
     public required double WebThickness { get; init; }
 }
 
-/// <summary>ConcreteOval shape.</summary>
+/// <summary>An oval: a rectangle whose short ends are half circles.</summary>
 public record ConcreteOval : Shape
 {
     public required double Width { get; init; }
@@ -83,7 +83,7 @@ public record ConcreteOval : Shape
     public required double Height { get; init; }
 }
 
-/// <summary>ConcreteRectOnTrapezoidSheet shape.</summary>
+/// <summary>A slab cast on a trapezoidal steel sheet, with the sheet's ribs and troughs.</summary>
 public record ConcreteRectOnTrapezoidSheet : Shape
 {
     public required double Width { get; init; }
@@ -99,7 +99,7 @@ public record ConcreteRectOnTrapezoidSheet : Shape
     public required double SheetWidthBTotal { get; init; }
 }
 
-/// <summary>ConcreteRectOnTrapezoidSheetNeg shape.</summary>
+/// <summary>A slab cast on a trapezoidal steel sheet laid the other way up.</summary>
 public record ConcreteRectOnTrapezoidSheetNeg : Shape
 {
     public required double Width { get; init; }
@@ -115,7 +115,7 @@ public record ConcreteRectOnTrapezoidSheetNeg : Shape
     public required double SheetWidthBTotal { get; init; }
 }
 
-/// <summary>ConcreteRectangle shape.</summary>
+/// <summary>A solid rectangle.</summary>
 public record ConcreteRectangle : Shape
 {
     public required double Width { get; init; }
@@ -123,7 +123,7 @@ public record ConcreteRectangle : Shape
     public required double Height { get; init; }
 }
 
-/// <summary>ConcreteRectangleHollow shape.</summary>
+/// <summary>A rectangle with a rectangular hole, each wall its own thickness.</summary>
 public record ConcreteRectangleHollow : Shape
 {
     public required double Width { get; init; }
@@ -139,7 +139,7 @@ public record ConcreteRectangleHollow : Shape
     public required double ThicknessBottom { get; init; }
 }
 
-/// <summary>ConcreteS shape.</summary>
+/// <summary>An S: a web with a top flange to one side and a bottom flange to the other.</summary>
 public record ConcreteS : Shape
 {
     public required double Height { get; init; }
@@ -155,7 +155,7 @@ public record ConcreteS : Shape
     public required double ThicknessBottom { get; init; }
 }
 
-/// <summary>ConcreteT shape.</summary>
+/// <summary>A T: a flange FlangeWidth deep on a web WebWidth broad.</summary>
 public record ConcreteT : Shape
 {
     public required double Width { get; init; }
@@ -167,7 +167,7 @@ public record ConcreteT : Shape
     public required double WebWidth { get; init; }
 }
 
-/// <summary>ConcreteT1 shape.</summary>
+/// <summary>A T whose flange thickens towards the web by FlangeHaunch.</summary>
 public record ConcreteT1 : Shape
 {
     public required double Width { get; init; }
@@ -181,7 +181,7 @@ public record ConcreteT1 : Shape
     public required double FlangeHaunch { get; init; }
 }
 
-/// <summary>ConcreteT2 shape.</summary>
+/// <summary>A T whose web widens towards the flange by WebHaunch.</summary>
 public record ConcreteT2 : Shape
 {
     public required double Width { get; init; }
@@ -195,7 +195,7 @@ public record ConcreteT2 : Shape
     public required double WebHaunch { get; init; }
 }
 
-/// <summary>ConcreteTChamfer1 shape.</summary>
+/// <summary>A T with chamfers between its flange and its web.</summary>
 public record ConcreteTChamfer1 : Shape
 {
     public required double Width { get; init; }
@@ -211,7 +211,7 @@ public record ConcreteTChamfer1 : Shape
     public required double WebHaunch { get; init; }
 }
 
-/// <summary>ConcreteTChamfer2 shape.</summary>
+/// <summary>A T with chamfers between its flange and its web and a web that widens towards the flange.</summary>
 public record ConcreteTChamfer2 : Shape
 {
     public required double Width { get; init; }
@@ -229,7 +229,7 @@ public record ConcreteTChamfer2 : Shape
     public required double WebHaunch2 { get; init; }
 }
 
-/// <summary>ConcreteTInverted shape.</summary>
+/// <summary>A T turned over: the flange at the bottom.</summary>
 public record ConcreteTInverted : Shape
 {
     public required double Width { get; init; }
@@ -241,7 +241,7 @@ public record ConcreteTInverted : Shape
     public required double WebWidth { get; init; }
 }
 
-/// <summary>ConcreteTT shape.</summary>
+/// <summary>A double T: one flange on two webs WebSpacing apart.</summary>
 public record ConcreteTT : Shape
 {
     public required double Width { get; init; }
@@ -255,7 +255,7 @@ public record ConcreteTT : Shape
     public required double WebSpacing { get; init; }
 }
 
-/// <summary>ConcreteTT1 shape.</summary>
+/// <summary>A double T with chamfers between the flange and the webs.</summary>
 public record ConcreteTT1 : Shape
 {
     public required double Width { get; init; }
@@ -273,7 +273,7 @@ public record ConcreteTT1 : Shape
     public required double WebSpacing { get; init; }
 }
 
-/// <summary>ConcreteTrapezoid shape.</summary>
+/// <summary>A trapezoid of a top and a bottom width.</summary>
 public record ConcreteTrapezoid : Shape
 {
     public required double TopWidth { get; init; }
@@ -283,7 +283,7 @@ public record ConcreteTrapezoid : Shape
     public required double Height { get; init; }
 }
 
-/// <summary>ConcreteTrev1 shape.</summary>
+/// <summary>A T turned over whose flange thickens towards the web.</summary>
 public record ConcreteTrev1 : Shape
 {
     public required double Width { get; init; }
@@ -297,7 +297,7 @@ public record ConcreteTrev1 : Shape
     public required double FlangeHaunch { get; init; }
 }
 
-/// <summary>ConcreteTrev2 shape.</summary>
+/// <summary>A T turned over whose web widens towards the flange.</summary>
 public record ConcreteTrev2 : Shape
 {
     public required double Width { get; init; }
@@ -311,7 +311,7 @@ public record ConcreteTrev2 : Shape
     public required double WebHaunch { get; init; }
 }
 
-/// <summary>ConcreteU shape.</summary>
+/// <summary>A U: a bottom slab with a wall up each side.</summary>
 public record ConcreteU : Shape
 {
     public required double Width { get; init; }
@@ -325,7 +325,7 @@ public record ConcreteU : Shape
     public required double RightThickness { get; init; }
 }
 
-/// <summary>ConcreteZ shape.</summary>
+/// <summary>A Z: a web with a bottom flange to one side and a top flange to the other.</summary>
 public record ConcreteZ : Shape
 {
     public required double Height { get; init; }

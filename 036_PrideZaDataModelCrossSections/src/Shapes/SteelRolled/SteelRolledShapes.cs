@@ -1,7 +1,7 @@
 // Hot-rolled steel shapes as the section catalogues list them. Dimensions are in metres.
 namespace PrideZa.DataModel.CrossSections.Shapes.SteelRolled;
 
-/// <summary>SteelRolledAngle shape.</summary>
+/// <summary>A hot-rolled angle.</summary>
 public record SteelRolledAngle : Shape
 {
     public required double Height { get; init; }
@@ -21,7 +21,7 @@ public record SteelRolledAngle : Shape
     public bool MirrorZ { get; init; }
 }
 
-/// <summary>SteelRolledChannel shape.</summary>
+/// <summary>A hot-rolled channel.</summary>
 public record SteelRolledChannel : Shape
 {
     public required double Height { get; init; }
@@ -41,7 +41,7 @@ public record SteelRolledChannel : Shape
     public bool MirrorZ { get; init; }
 }
 
-/// <summary>SteelRolledCircularHollowSection shape.</summary>
+/// <summary>A hot-rolled round tube of outer Radius.</summary>
 public record SteelRolledCircularHollowSection : Shape
 {
     public required double Radius { get; init; }
@@ -49,13 +49,13 @@ public record SteelRolledCircularHollowSection : Shape
     public required double Thickness { get; init; }
 }
 
-/// <summary>SteelRolledCircularSection shape.</summary>
+/// <summary>A solid round bar.</summary>
 public record SteelRolledCircularSection : Shape
 {
     public required double Diameter { get; init; }
 }
 
-/// <summary>SteelRolledI shape.</summary>
+/// <summary>A hot-rolled I or H.</summary>
 public record SteelRolledI : Shape
 {
     public required double Width { get; init; }
@@ -73,7 +73,7 @@ public record SteelRolledI : Shape
     public double EdgeRadius { get; init; }
 }
 
-/// <summary>SteelRolledRectangle shape.</summary>
+/// <summary>A solid rectangular bar or flat.</summary>
 public record SteelRolledRectangle : Shape
 {
     public required double Height { get; init; }
@@ -81,7 +81,7 @@ public record SteelRolledRectangle : Shape
     public required double Width { get; init; }
 }
 
-/// <summary>SteelRolledRectangularHollowSection shape.</summary>
+/// <summary>A hot-rolled rectangular tube.</summary>
 public record SteelRolledRectangularHollowSection : Shape
 {
     public required double Height { get; init; }
@@ -97,7 +97,7 @@ public record SteelRolledRectangularHollowSection : Shape
     public double WebBucklingDepth { get; init; }
 }
 
-/// <summary>SteelRolledT shape.</summary>
+/// <summary>A hot-rolled T.</summary>
 public record SteelRolledT : Shape
 {
     public required double Width { get; init; }

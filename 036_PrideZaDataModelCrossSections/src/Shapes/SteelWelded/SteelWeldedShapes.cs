@@ -4,7 +4,7 @@ using PrideZa.DataModel.Materials.Welding;
 
 namespace PrideZa.DataModel.CrossSections.Shapes.SteelWelded;
 
-/// <summary>SteelWeldedAsymI shape.</summary>
+/// <summary>An I welded from plates, its flanges of different sizes.</summary>
 public record SteelWeldedAsymI : Shape
 {
     public required double WebHeight { get; init; }
@@ -34,7 +34,7 @@ public record SteelWeldedAsymI : Shape
     }
 }
 
-/// <summary>SteelWeldedBoxDelta shape.</summary>
+/// <summary>A box welded from two flanges and two webs, the webs set by WebAlignment and Overlap.</summary>
 public record SteelWeldedBoxDelta : Shape
 {
     public required double UpperFlangeWidth { get; init; }
@@ -86,7 +86,7 @@ public record SteelWeldedBoxDelta : Shape
     }
 }
 
-/// <summary>SteelWeldedBoxFlange shape.</summary>
+/// <summary>A box welded from two flanges with two webs between them, WebDistance apart.</summary>
 public record SteelWeldedBoxFlange : Shape
 {
     public required double UpperFlangeWidth { get; init; }
@@ -132,7 +132,7 @@ public record SteelWeldedBoxFlange : Shape
     }
 }
 
-/// <summary>SteelWeldedBoxTriangle shape.</summary>
+/// <summary>A triangular box welded from a top flange and two webs meeting below it.</summary>
 public record SteelWeldedBoxTriangle : Shape
 {
     public required double Height { get; init; }
@@ -169,7 +169,7 @@ public record SteelWeldedBoxTriangle : Shape
     }
 }
 
-/// <summary>SteelWeldedBoxWeb shape.</summary>
+/// <summary>A box welded from two webs with two flanges between them, WebDistance apart.</summary>
 public record SteelWeldedBoxWeb : Shape
 {
     public required double UpperFlangeWidth { get; init; }
@@ -217,7 +217,7 @@ public record SteelWeldedBoxWeb : Shape
     }
 }
 
-/// <summary>SteelWeldedI shape.</summary>
+/// <summary>An I welded from a web and two equal flanges.</summary>
 public record SteelWeldedI : Shape
 {
     public required double FlangeWidth { get; init; }
@@ -243,7 +243,7 @@ public record SteelWeldedI : Shape
     }
 }
 
-/// <summary>SteelWeldedT shape.</summary>
+/// <summary>A T welded from a web and a flange.</summary>
 public record SteelWeldedT : Shape
 {
     public required double FlangeWidth { get; init; }

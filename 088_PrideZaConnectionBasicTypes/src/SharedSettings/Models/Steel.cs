@@ -1,19 +1,113 @@
+using System;
+using PrideZa.ConnectionBasicTypes.Data;
+using PrideZa.SharedSettings.Attributes;
 using PrideZa.SharedSettings.Models;
+using CI.ApplicationSettings.PreDesign;
+using CI.StructModel.Libraries.Material;
 
 namespace PrideZa.ConnectionBasicTypes.SharedSettings.Models
 {
+	/// <summary>
+	/// The steel project settings of a design code: the root that each code's settings derive
+	/// from, holding the sections all codes share. A code's own sections carry its key prefix, so
+	/// the codes' values lie apart in one store.
+	/// </summary>
 	public abstract class Steel : IRoot
 	{
 		public ProjectSettings Project { get; set; }
+
 		public EltezaSettings Elteza { get; set; }
+
 		public MaterialsSettings Materials { get; set; }
+
 		public CalculationCommon CalculationCommon { get; set; }
+
 		public DesignSettings Design { get; set; }
 	}
-	public class ProjectSettings { }
-	public class EltezaSettings { }
-	public class MaterialsSettings { }
-	public class CalculationCommon { }
-	public class DesignSettings { }
-	public class SteelCommon : Steel { }
+
+	/// <summary>The steel settings no single code owns: the sections all codes share.</summary>
+	public class SteelCommon : Steel
+	{
+	}
+
+	public class ProjectSettings
+	{
+		public ProjectIdentification ProjectIdentification { get; set; }
+	}
+
+	public class EltezaSettings
+	{
+		public EltezaEmberSettings Ember { get; set; }
+	}
+
+	public class MaterialsSettings
+	{
+		public MaterialDefaults MaterialDefaults { get; set; }
+	}
+
+	public class CalculationCommon
+	{
+		public AnalysisCommon Analysis { get; set; }
+	}
+
+	public class DesignSettings
+	{
+		public DesignGeneral General { get; set; }
+	}
+
+	public class AnalysisCommon
+	{
+		public AnalysisGeneralCommon AnalysisGeneral { get; set; }
+
+		public ConcreteBlockCommon ConcreteBlock { get; set; }
+	}
+
+	public class DesignGeneral
+	{
+		public DesignGeneralOptions General { get; set; }
+	}
+
+	public class EltezaEmberSettings
+	{
+		public Hierarchy.EltezaModels.EltezaRegion SelectedRegion { get; set; }
+	}
+
+	public class MaterialDefaults
+	{
+		public MprlItemIdentifier SteelGradeAngles { get; set; }
+
+		public MprlItemIdentifier SteelGradeChannels { get; set; }
+
+		public MprlItemIdentifier SteelGradeHollowStructuralSections { get; set; }
+
+		public MprlItemIdentifier SteelGradeOpenRolledSections { get; set; }
+
+		public MprlItemIdentifier SteelGradePlates { get; set; }
+	}
+
+	public class ProjectIdentification
+	{
+		public DateTime ProjectDate { get; set; }
+	}
+
+	public class AnalysisGeneralCommon
+	{
+		public AnalysisMaterialModel AnalysisMaterialModel { get; set; }
+
+		public bool Detailing { get; set; }
+
+		public double FrictionCoefficientInSlipResistance { get; set; }
+	}
+
+	public class ConcreteBlockCommon
+	{
+		public double AnchorLengthForStiffnessCalculation { get; set; }
+
+		public double FrictionCoefficientConcrete { get; set; }
+	}
+
+	public class DesignGeneralOptions
+	{
+		public WeldSizeType WeldSizeIndicationMethod { get; set; }
+	}
 }

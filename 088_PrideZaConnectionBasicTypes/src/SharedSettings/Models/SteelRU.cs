@@ -1,12 +1,70 @@
+using System;
+using PrideZa.ConnectionBasicTypes.Data;
 using PrideZa.SharedSettings.Attributes;
+using PrideZa.SharedSettings.Models;
+using CI.ApplicationSettings.PreDesign;
+using CI.StructModel.Libraries.Material;
 
 namespace PrideZa.ConnectionBasicTypes.SharedSettings.Models
 {
+	/// <summary>The steel project settings of the RU design code.</summary>
 	public class SteelRU : Steel
 	{
 		public CalculationRU Calculation { get; set; }
 	}
 
 	[KeyPrefix("RU")]
-	public class CalculationRU { }
+	public class CalculationRU
+	{
+		public AnalysisRU Analysis { get; set; }
+
+		public ChecksRU Checks { get; set; }
+	}
+
+	public class AnalysisRU
+	{
+		public AnalysisGeneralRU AnalysisGeneral { get; set; }
+
+		public CodeFactorsRU CodeFactors { get; set; }
+
+		public ConcreteBlockRU ConcreteBlock { get; set; }
+	}
+
+	public class AnalysisGeneralRU
+	{
+		public double FactorForAnchorLoadingType { get; set; }
+
+		public FrictionJointServiceFactorSNIP FrictionJointServiceFactor { get; set; }
+
+		public PreloadedBoltsLoadTypeSNIP PreloadedBoltsLoadType { get; set; }
+	}
+
+	public class CodeFactorsRU
+	{
+		public double FactorForAnchorInstalationGammaNc { get; set; }
+
+		public double FactorForAnchorInstalationGammaNp { get; set; }
+
+		public double FactorForAnchorInstalationGammaVc { get; set; }
+
+		public double FactorForAnchorInstalationGammaVcp { get; set; }
+
+		public double FactorForConcreteGammaBt { get; set; }
+
+		public double ServiceFactorGammaC { get; set; }
+	}
+
+	public class ConcreteBlockRU
+	{
+		public bool CrackedConcrete { get; set; }
+
+		public double FactorForConcretePryoutFailure { get; set; }
+	}
+
+	public class ChecksRU
+	{
+		public bool BracedSystem { get; set; }
+
+		public double DetailingAnchorSpacing { get; set; }
+	}
 }

@@ -1,4 +1,3 @@
-using GrasshopperRfem6WsComponent.GH_MainComponents.Settings.Sections;
 using System;
 using System.ServiceModel;
 

@@ -31,7 +31,7 @@ namespace Parametric_FEM_Toolbox.UIWidgets
 		}
 
 		/// <summary>Title of the menu that lists the units.</summary>
-		public abstract string UnitMenuName { get; }
+		public virtual string UnitMenuName => "Evaluation Units";
 
 		/// <summary>Name of the unit the component starts with.</summary>
 		protected virtual string DefaultEvaluationUnit => evalUnits.Units.Count > 0 ? evalUnits.Units[0].Name : null;
@@ -127,10 +127,10 @@ namespace Parametric_FEM_Toolbox.UIWidgets
 	/// <summary>One mode of a switcher component, with its own inputs, outputs and menus.</summary>
 	public class EvaluationUnit
 	{
-		public EvaluationUnit( string name, string displayName, string description, Bitmap icon = null )
+		public EvaluationUnit( string name, string display_name, string description, Bitmap icon = null )
 		{
 			Name = name;
-			DisplayName = displayName;
+			DisplayName = display_name;
 			Description = description;
 			Icon = icon;
 		}
@@ -148,28 +148,28 @@ namespace Parametric_FEM_Toolbox.UIWidgets
 		public List<ExtendedPlug> Outputs { get; } = new List<ExtendedPlug>();
 		public List<GH_ExtendableMenu> Menus { get; } = new List<GH_ExtendableMenu>();
 
-		public void RegisterInputParam( IGH_Param param, string name, string nickName, string description, GH_ParamAccess access = GH_ParamAccess.item, IGH_Goo defaultValue = null )
+		public void RegisterInputParam( IGH_Param new_param, string p_name, string p_nickname, string p_description, GH_ParamAccess p_access = GH_ParamAccess.item, IGH_Goo defaultValue = null )
 		{
-			param.Name = name;
-			param.NickName = nickName;
-			param.Description = description;
-			param.Access = access;
+			new_param.Name = p_name;
+			new_param.NickName = p_nickname;
+			new_param.Description = p_description;
+			new_param.Access = p_access;
 			if ( defaultValue != null )
 			{
-				param.PersistentData.Clear();
-				param.PersistentData.Append( defaultValue, 0 );
+				new_param.PersistentData.Clear();
+				new_param.PersistentData.Append( defaultValue, 0 );
 			}
-			ExtendedPlug plug = new ExtendedPlug( param ) { Unit = this };
+			ExtendedPlug plug = new ExtendedPlug( new_param ) { Unit = this };
 			Inputs.Add( plug );
 		}
 
-		public void RegisterOutputParam( IGH_Param param, string name, string nickName, string description, GH_ParamAccess access = GH_ParamAccess.item )
+		public void RegisterOutputParam( IGH_Param new_param, string p_name, string p_nickname, string p_description, GH_ParamAccess p_access = GH_ParamAccess.item )
 		{
-			param.Name = name;
-			param.NickName = nickName;
-			param.Description = description;
-			param.Access = access;
-			ExtendedPlug plug = new ExtendedPlug( param ) { Unit = this };
+			new_param.Name = p_name;
+			new_param.NickName = p_nickname;
+			new_param.Description = p_description;
+			new_param.Access = p_access;
+			ExtendedPlug plug = new ExtendedPlug( new_param ) { Unit = this };
 			Outputs.Add( plug );
 		}
 
@@ -265,7 +265,7 @@ namespace Parametric_FEM_Toolbox.UIWidgets
 		{
 			PropertyInfo flag = goo.GetType().GetProperty( property.Name + "Specified" );
 			object value = property.GetValue( goo );
-			return value != null && ( flag == null || (bool)flag.GetValue( goo ) );
+			return value != null;
 		}
 
 		private static bool GetGoo( IGH_DataAccess DA, string inputName, Type gooType, ref object goo )

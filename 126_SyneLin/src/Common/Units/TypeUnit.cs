@@ -1,0 +1,56 @@
+namespace SyneLin.Common
+{
+    /// <summary>
+    /// The kinds of quantity the library shows in units. Each quantity has a "Unit" twin naming
+    /// the unit of that quantity itself.
+    /// </summary>
+    public enum TypeUnit
+    {
+        Length,
+        LengthUnit,
+        Force,
+        ForceUnit,
+        Moment,
+        MomentUnit,
+        Angle,
+        AngleUnit,
+        BendingMomentDistributed,
+        BendingMomentDistributedUnit,
+        Temperature,
+        TemperatureUnit,
+        Area,
+        AreaUnit,
+        Volume,
+        VolumeUnit,
+        Mass,
+        MassUnit,
+        MassPerLength,
+        MassPerLengthUnit,
+        MomentOfInertia,
+        MomentOfInertiaUnit,
+        ForcePerDistance,
+        ForcePerDistanceUnit,
+        ForcePerArea,
+        ForcePerAreaUnit,
+        Pattern,
+        Stress,
+        StressUnit,
+        Strain,
+        StrainUnit,
+        Time,
+        TimeUnit,
+        Velocity,
+        VelocityUnit,
+        Acceleration,
+        AccelerationUnit,
+        Density,
+        DensityUnit,
+        Percent,
+        Frequency,
+        FrequencyUnit,
+        Energy,
+        EnergyUnit,
+        Ratio,
+        RatioUnit,
+    }
+}
