@@ -14,13 +14,16 @@ namespace PrideZa.Plugin
 		/// <summary>The whole model.</summary>
 		WholeModel,
 
-		/// <summary>The selected members and the substructure they reach.</summary>
-		Substructure,
-
 		/// <summary>The connections found in the substructure of the selection.</summary>
 		ConnectionsInSubstructure,
 
 		/// <summary>The user's selection as the host keeps it.</summary>
 		UserSelection,
+
+		/// <summary>
+		/// The selected members and the substructure they reach: what an FEA link takes for the
+		/// user's selection, which the hub asks for as <see cref="InsertedSelected"/>.
+		/// </summary>
+		Substructure = InsertedSelected,
 	}
 }

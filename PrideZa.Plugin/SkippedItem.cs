@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 
 namespace PrideZa.Plugin
@@ -44,5 +45,12 @@ namespace PrideZa.Plugin
 		public IReadOnlyList<string> Args { get; }
 
 		public override string ToString() => $"{Kind} '{Name}' ({SourceId}): {Reason}";
+
+		/// <summary>
+		/// Whether a failure to read one item may leave just that item out: not when the export is
+		/// cancelled or refused, or the process runs out of memory.
+		/// </summary>
+		public static bool MayLeaveOut(Exception exception) =>
+			!(exception is OperationCanceledException || exception is OutOfMemoryException || exception is LinkFailureException);
 	}
 }

@@ -909,7 +909,6 @@ namespace Zennefen.WS.Rfem6.Model {
         private bool moment_of_inertia_torsionFieldSpecified;
         private string nameField;
         private int noField;
-        private bool noFieldSpecified;
         private double rotation_angleField;
         private bool rotation_angleFieldSpecified;
         private double width_temperature_loadField;
@@ -1027,12 +1026,6 @@ namespace Zennefen.WS.Rfem6.Model {
         public int no {
             get { return this.noField; }
             set { this.noField = value; this.RaisePropertyChanged("no"); }
-        }
-        
-        [XmlIgnore]
-        public bool noSpecified {
-            get { return this.noFieldSpecified; }
-            set { this.noFieldSpecified = value; this.RaisePropertyChanged("noSpecified"); }
         }
         
         [XmlElement(Form=XmlSchemaForm.Unqualified, Order=609)]

@@ -15,7 +15,6 @@ namespace Zennefen.WS.Rfem6.Model {
         private string design_situation_typeField;
         private string nameField;
         private int noField;
-        private bool noFieldSpecified;
         
         [XmlElement(Form=XmlSchemaForm.Unqualified, Order=0)]
         public bool active {
@@ -51,12 +50,6 @@ namespace Zennefen.WS.Rfem6.Model {
         public int no {
             get { return this.noField; }
             set { this.noField = value; this.RaisePropertyChanged("no"); }
-        }
-        
-        [XmlIgnore]
-        public bool noSpecified {
-            get { return this.noFieldSpecified; }
-            set { this.noFieldSpecified = value; this.RaisePropertyChanged("noSpecified"); }
         }
         
         public event PropertyChangedEventHandler PropertyChanged;

@@ -40,7 +40,6 @@ namespace Zennefen.WS.Rfem6.Model {
         private double magnitude_uniformField;
         private bool magnitude_uniformFieldSpecified;
         private int noField;
-        private bool noFieldSpecified;
         private int[] surfacesField;
         
         [XmlElement(Form=XmlSchemaForm.Unqualified, Order=0)]
@@ -228,12 +227,6 @@ namespace Zennefen.WS.Rfem6.Model {
         public int no {
             get { return this.noField; }
             set { this.noField = value; this.RaisePropertyChanged("no"); }
-        }
-        
-        [XmlIgnore]
-        public bool noSpecified {
-            get { return this.noFieldSpecified; }
-            set { this.noFieldSpecified = value; this.RaisePropertyChanged("noSpecified"); }
         }
         
         [XmlElement("surfaces", Form=XmlSchemaForm.Unqualified, Order=17)]

@@ -17,7 +17,6 @@ namespace Zennefen.WS.Rfem6.Model {
         private bool is_activeFieldSpecified;
         private string nameField;
         private int noField;
-        private bool noFieldSpecified;
         private imperfection_case_type typeField;
         private bool typeFieldSpecified;
         
@@ -80,12 +79,6 @@ namespace Zennefen.WS.Rfem6.Model {
         public int no {
             get { return this.noField; }
             set { this.noField = value; this.RaisePropertyChanged("no"); }
-        }
-        
-        [XmlIgnore]
-        public bool noSpecified {
-            get { return this.noFieldSpecified; }
-            set { this.noFieldSpecified = value; this.RaisePropertyChanged("noSpecified"); }
         }
         
         [XmlElement(Form=XmlSchemaForm.Unqualified, Order=7)]

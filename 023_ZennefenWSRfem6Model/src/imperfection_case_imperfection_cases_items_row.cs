@@ -10,19 +10,12 @@ namespace Zennefen.WS.Rfem6.Model {
     public partial class imperfection_case_imperfection_cases_items_row : object, INotifyPropertyChanged {
         
         private int noField;
-        private bool noFieldSpecified;
         private imperfection_case_imperfection_cases_items rowField;
         
         [XmlElement(Form=XmlSchemaForm.Unqualified, Order=0)]
         public int no {
             get { return this.noField; }
             set { this.noField = value; this.RaisePropertyChanged("no"); }
-        }
-        
-        [XmlIgnore]
-        public bool noSpecified {
-            get { return this.noFieldSpecified; }
-            set { this.noFieldSpecified = value; this.RaisePropertyChanged("noSpecified"); }
         }
         
         [XmlElement(Form=XmlSchemaForm.Unqualified, Order=1)]

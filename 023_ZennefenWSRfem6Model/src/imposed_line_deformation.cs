@@ -30,7 +30,6 @@ namespace Zennefen.WS.Rfem6.Model {
         private int load_caseField;
         private bool load_caseFieldSpecified;
         private int noField;
-        private bool noFieldSpecified;
         
         [XmlElement(Form=XmlSchemaForm.Unqualified, Order=0)]
         public string comment {
@@ -162,12 +161,6 @@ namespace Zennefen.WS.Rfem6.Model {
         public int no {
             get { return this.noField; }
             set { this.noField = value; this.RaisePropertyChanged("no"); }
-        }
-        
-        [XmlIgnore]
-        public bool noSpecified {
-            get { return this.noFieldSpecified; }
-            set { this.noFieldSpecified = value; this.RaisePropertyChanged("noSpecified"); }
         }
         
         public event PropertyChangedEventHandler PropertyChanged;

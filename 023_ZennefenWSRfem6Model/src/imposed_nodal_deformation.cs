@@ -25,7 +25,6 @@ namespace Zennefen.WS.Rfem6.Model {
         private int load_caseField;
         private bool load_caseFieldSpecified;
         private int noField;
-        private bool noFieldSpecified;
         private int[] nodesField;
         
         [XmlElement(Form=XmlSchemaForm.Unqualified, Order=0)]
@@ -122,12 +121,6 @@ namespace Zennefen.WS.Rfem6.Model {
         public int no {
             get { return this.noField; }
             set { this.noField = value; this.RaisePropertyChanged("no"); }
-        }
-        
-        [XmlIgnore]
-        public bool noSpecified {
-            get { return this.noFieldSpecified; }
-            set { this.noFieldSpecified = value; this.RaisePropertyChanged("noSpecified"); }
         }
         
         [XmlElement("nodes", Form=XmlSchemaForm.Unqualified, Order=9)]

@@ -22,7 +22,6 @@ namespace Zennefen.WS.Rfem6.Model {
         private int mesh_refinementField;
         private bool mesh_refinementFieldSpecified;
         private int noField;
-        private bool noFieldSpecified;
         private line_nurbs_control_points_row[] nurbs_control_pointsField;
         private line_nurbs_control_points_by_components_row[] nurbs_control_points_by_componentsField;
         private line_nurbs_knots_row[] nurbs_knotsField;
@@ -122,12 +121,6 @@ namespace Zennefen.WS.Rfem6.Model {
         public int no {
             get { return this.noField; }
             set { this.noField = value; this.RaisePropertyChanged("no"); }
-        }
-        
-        [XmlIgnore]
-        public bool noSpecified {
-            get { return this.noFieldSpecified; }
-            set { this.noFieldSpecified = value; this.RaisePropertyChanged("noSpecified"); }
         }
         
         [XmlArray(Form=XmlSchemaForm.Unqualified, Order=10)]

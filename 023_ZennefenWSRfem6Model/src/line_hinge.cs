@@ -12,7 +12,6 @@ namespace Zennefen.WS.Rfem6.Model {
         private string assigned_toField;
         private string commentField;
         private int noField;
-        private bool noFieldSpecified;
         private double rotational_release_phi_xField;
         private bool rotational_release_phi_xFieldSpecified;
         private line_hinge_rotational_release_phi_x_nonlinearity rotational_release_phi_x_nonlinearityField;
@@ -46,12 +45,6 @@ namespace Zennefen.WS.Rfem6.Model {
         public int no {
             get { return this.noField; }
             set { this.noField = value; this.RaisePropertyChanged("no"); }
-        }
-        
-        [XmlIgnore]
-        public bool noSpecified {
-            get { return this.noFieldSpecified; }
-            set { this.noFieldSpecified = value; this.RaisePropertyChanged("noSpecified"); }
         }
         
         [XmlElement(Form=XmlSchemaForm.Unqualified, Order=3)]

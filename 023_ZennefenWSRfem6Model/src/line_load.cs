@@ -37,7 +37,6 @@ namespace Zennefen.WS.Rfem6.Model {
         private double magnitude_3Field;
         private bool magnitude_3FieldSpecified;
         private int noField;
-        private bool noFieldSpecified;
         private bool reference_to_list_of_linesField;
         private bool reference_to_list_of_linesFieldSpecified;
         
@@ -213,12 +212,6 @@ namespace Zennefen.WS.Rfem6.Model {
         public int no {
             get { return this.noField; }
             set { this.noField = value; this.RaisePropertyChanged("no"); }
-        }
-        
-        [XmlIgnore]
-        public bool noSpecified {
-            get { return this.noFieldSpecified; }
-            set { this.noFieldSpecified = value; this.RaisePropertyChanged("noSpecified"); }
         }
         
         [XmlElement(Form=XmlSchemaForm.Unqualified, Order=16)]

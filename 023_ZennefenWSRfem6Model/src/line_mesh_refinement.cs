@@ -15,7 +15,6 @@ namespace Zennefen.WS.Rfem6.Model {
         private int gradual_rowsField;
         private bool gradual_rowsFieldSpecified;
         private int noField;
-        private bool noFieldSpecified;
         private int number_of_layersField;
         private bool number_of_layersFieldSpecified;
         private double target_lengthField;
@@ -57,12 +56,6 @@ namespace Zennefen.WS.Rfem6.Model {
         public int no {
             get { return this.noField; }
             set { this.noField = value; this.RaisePropertyChanged("no"); }
-        }
-        
-        [XmlIgnore]
-        public bool noSpecified {
-            get { return this.noFieldSpecified; }
-            set { this.noFieldSpecified = value; this.RaisePropertyChanged("noSpecified"); }
         }
         
         [XmlElement(Form=XmlSchemaForm.Unqualified, Order=4)]

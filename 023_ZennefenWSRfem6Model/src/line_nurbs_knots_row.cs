@@ -10,7 +10,6 @@ namespace Zennefen.WS.Rfem6.Model {
     public partial class line_nurbs_knots_row : object, INotifyPropertyChanged {
         
         private int noField;
-        private bool noFieldSpecified;
         private double rowField;
         private bool rowFieldSpecified;
         
@@ -18,12 +17,6 @@ namespace Zennefen.WS.Rfem6.Model {
         public int no {
             get { return this.noField; }
             set { this.noField = value; this.RaisePropertyChanged("no"); }
-        }
-        
-        [XmlIgnore]
-        public bool noSpecified {
-            get { return this.noFieldSpecified; }
-            set { this.noFieldSpecified = value; this.RaisePropertyChanged("noSpecified"); }
         }
         
         [XmlElement(Form=XmlSchemaForm.Unqualified, Order=1)]

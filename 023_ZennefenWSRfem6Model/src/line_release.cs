@@ -14,7 +14,6 @@ namespace Zennefen.WS.Rfem6.Model {
         private bool line_release_typeFieldSpecified;
         private int[] linesField;
         private int noField;
-        private bool noFieldSpecified;
         private line_release_release_location release_locationField;
         private bool release_locationFieldSpecified;
         private int[] released_membersField;
@@ -56,12 +55,6 @@ namespace Zennefen.WS.Rfem6.Model {
         public int no {
             get { return this.noField; }
             set { this.noField = value; this.RaisePropertyChanged("no"); }
-        }
-        
-        [XmlIgnore]
-        public bool noSpecified {
-            get { return this.noFieldSpecified; }
-            set { this.noFieldSpecified = value; this.RaisePropertyChanged("noSpecified"); }
         }
         
         [XmlElement(Form=XmlSchemaForm.Unqualified, Order=4)]

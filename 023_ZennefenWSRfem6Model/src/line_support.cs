@@ -20,7 +20,6 @@ namespace Zennefen.WS.Rfem6.Model {
         private bool friction_coefficient_zFieldSpecified;
         private int[] linesField;
         private int noField;
-        private bool noFieldSpecified;
         private double rotational_restraint_xField;
         private bool rotational_restraint_xFieldSpecified;
         private line_support_rotational_restraint_x_nonlinearity rotational_restraint_x_nonlinearityField;
@@ -118,12 +117,6 @@ namespace Zennefen.WS.Rfem6.Model {
         public int no {
             get { return this.noField; }
             set { this.noField = value; this.RaisePropertyChanged("no"); }
-        }
-        
-        [XmlIgnore]
-        public bool noSpecified {
-            get { return this.noFieldSpecified; }
-            set { this.noFieldSpecified = value; this.RaisePropertyChanged("noSpecified"); }
         }
         
         [XmlElement(Form=XmlSchemaForm.Unqualified, Order=7)]

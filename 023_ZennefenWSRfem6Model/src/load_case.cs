@@ -17,7 +17,6 @@ namespace Zennefen.WS.Rfem6.Model {
         private bool initial_state_caseFieldSpecified;
         private string nameField;
         private int noField;
-        private bool noFieldSpecified;
         private bool self_weight_activeField;
         private bool self_weight_activeFieldSpecified;
         private double self_weight_factor_xField;
@@ -77,12 +76,6 @@ namespace Zennefen.WS.Rfem6.Model {
         public int no {
             get { return this.noField; }
             set { this.noField = value; this.RaisePropertyChanged("no"); }
-        }
-        
-        [XmlIgnore]
-        public bool noSpecified {
-            get { return this.noFieldSpecified; }
-            set { this.noFieldSpecified = value; this.RaisePropertyChanged("noSpecified"); }
         }
         
         [XmlElement(Form=XmlSchemaForm.Unqualified, Order=6)]

@@ -19,7 +19,6 @@ namespace Zennefen.WS.Rfem6.Model {
         private load_combination_items_row[] itemsField;
         private string nameField;
         private int noField;
-        private bool noFieldSpecified;
         private int static_analysis_settingsField;
         private bool static_analysis_settingsFieldSpecified;
         
@@ -82,12 +81,6 @@ namespace Zennefen.WS.Rfem6.Model {
         public int no {
             get { return this.noField; }
             set { this.noField = value; this.RaisePropertyChanged("no"); }
-        }
-        
-        [XmlIgnore]
-        public bool noSpecified {
-            get { return this.noFieldSpecified; }
-            set { this.noFieldSpecified = value; this.RaisePropertyChanged("noSpecified"); }
         }
         
         [XmlElement(Form=XmlSchemaForm.Unqualified, Order=7)]

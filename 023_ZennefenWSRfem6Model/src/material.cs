@@ -16,7 +16,6 @@ namespace Zennefen.WS.Rfem6.Model {
         private bool material_modelFieldSpecified;
         private string nameField;
         private int noField;
-        private bool noFieldSpecified;
         private material_temperature_row[] temperatureField;
         private bool user_definedField;
         private bool user_definedFieldSpecified;
@@ -61,12 +60,6 @@ namespace Zennefen.WS.Rfem6.Model {
         public int no {
             get { return this.noField; }
             set { this.noField = value; this.RaisePropertyChanged("no"); }
-        }
-        
-        [XmlIgnore]
-        public bool noSpecified {
-            get { return this.noFieldSpecified; }
-            set { this.noFieldSpecified = value; this.RaisePropertyChanged("noSpecified"); }
         }
         
         [XmlArray(Form=XmlSchemaForm.Unqualified, Order=5)]

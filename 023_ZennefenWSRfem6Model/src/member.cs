@@ -41,7 +41,6 @@ namespace Zennefen.WS.Rfem6.Model {
         private int member_type_definable_stiffnessField;
         private bool member_type_definable_stiffnessFieldSpecified;
         private int noField;
-        private bool noFieldSpecified;
         private double rotation_angleField;
         private bool rotation_angleFieldSpecified;
         private int rotation_help_nodeField;
@@ -261,12 +260,6 @@ namespace Zennefen.WS.Rfem6.Model {
         public int no {
             get { return this.noField; }
             set { this.noField = value; this.RaisePropertyChanged("no"); }
-        }
-        
-        [XmlIgnore]
-        public bool noSpecified {
-            get { return this.noFieldSpecified; }
-            set { this.noFieldSpecified = value; this.RaisePropertyChanged("noSpecified"); }
         }
         
         [XmlElement(Form=XmlSchemaForm.Unqualified, Order=17)]

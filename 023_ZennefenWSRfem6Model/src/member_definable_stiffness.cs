@@ -17,7 +17,6 @@ namespace Zennefen.WS.Rfem6.Model {
         private bool bending_stiffness_zFieldSpecified;
         private string commentField;
         private int noField;
-        private bool noFieldSpecified;
         private double rotationField;
         private bool rotationFieldSpecified;
         private double section_areaField;
@@ -83,12 +82,6 @@ namespace Zennefen.WS.Rfem6.Model {
         public int no {
             get { return this.noField; }
             set { this.noField = value; this.RaisePropertyChanged("no"); }
-        }
-        
-        [XmlIgnore]
-        public bool noSpecified {
-            get { return this.noFieldSpecified; }
-            set { this.noFieldSpecified = value; this.RaisePropertyChanged("noSpecified"); }
         }
         
         [XmlElement(Form=XmlSchemaForm.Unqualified, Order=5)]

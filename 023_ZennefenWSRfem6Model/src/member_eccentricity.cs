@@ -12,7 +12,6 @@ namespace Zennefen.WS.Rfem6.Model {
         private string commentField;
         private string coordinate_systemField;
         private int noField;
-        private bool noFieldSpecified;
         private double offset_xField;
         private bool offset_xFieldSpecified;
         private double offset_yField;
@@ -38,12 +37,6 @@ namespace Zennefen.WS.Rfem6.Model {
         public int no {
             get { return this.noField; }
             set { this.noField = value; this.RaisePropertyChanged("no"); }
-        }
-        
-        [XmlIgnore]
-        public bool noSpecified {
-            get { return this.noFieldSpecified; }
-            set { this.noFieldSpecified = value; this.RaisePropertyChanged("noSpecified"); }
         }
         
         [XmlElement(Form=XmlSchemaForm.Unqualified, Order=3)]

@@ -202,7 +202,6 @@ namespace Zennefen.WS.Rfem6.Model {
         private member_hinge_moment_release_mz_nonlinearity moment_release_mz_nonlinearityField;
         private bool moment_release_mz_nonlinearityFieldSpecified;
         private int noField;
-        private bool noFieldSpecified;
         private bool scissor_type_of_hinge_direction_along_xField;
         private bool scissor_type_of_hinge_direction_along_xFieldSpecified;
         private bool scissor_type_of_hinge_direction_along_yField;
@@ -414,12 +413,6 @@ namespace Zennefen.WS.Rfem6.Model {
         public int no {
             get { return this.noField; }
             set { this.noField = value; this.RaisePropertyChanged("no"); }
-        }
-        
-        [XmlIgnore]
-        public bool noSpecified {
-            get { return this.noFieldSpecified; }
-            set { this.noFieldSpecified = value; this.RaisePropertyChanged("noSpecified"); }
         }
         
         [XmlElement(Form=XmlSchemaForm.Unqualified, Order=205)]

@@ -55,7 +55,6 @@ namespace Zennefen.WS.Rfem6.Model {
         private bool magnitude_t_cFieldSpecified;
         private int[] membersField;
         private int noField;
-        private bool noFieldSpecified;
         private bool reference_to_list_of_membersField;
         private bool reference_to_list_of_membersFieldSpecified;
         
@@ -339,12 +338,6 @@ namespace Zennefen.WS.Rfem6.Model {
         public int no {
             get { return this.noField; }
             set { this.noField = value; this.RaisePropertyChanged("no"); }
-        }
-        
-        [XmlIgnore]
-        public bool noSpecified {
-            get { return this.noFieldSpecified; }
-            set { this.noFieldSpecified = value; this.RaisePropertyChanged("noSpecified"); }
         }
         
         [XmlElement(Form=XmlSchemaForm.Unqualified, Order=25)]

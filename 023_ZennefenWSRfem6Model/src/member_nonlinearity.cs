@@ -13,7 +13,6 @@ namespace Zennefen.WS.Rfem6.Model {
         private double compression_forceField;
         private bool compression_forceFieldSpecified;
         private int noField;
-        private bool noFieldSpecified;
         private double slippageField;
         private bool slippageFieldSpecified;
         private double tension_forceField;
@@ -43,12 +42,6 @@ namespace Zennefen.WS.Rfem6.Model {
         public int no {
             get { return this.noField; }
             set { this.noField = value; this.RaisePropertyChanged("no"); }
-        }
-        
-        [XmlIgnore]
-        public bool noSpecified {
-            get { return this.noFieldSpecified; }
-            set { this.noFieldSpecified = value; this.RaisePropertyChanged("noSpecified"); }
         }
         
         [XmlElement(Form=XmlSchemaForm.Unqualified, Order=3)]

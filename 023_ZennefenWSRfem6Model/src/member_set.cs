@@ -25,7 +25,6 @@ namespace Zennefen.WS.Rfem6.Model {
         private bool moisture_class_timber_designFieldSpecified;
         private string nameField;
         private int noField;
-        private bool noFieldSpecified;
         private int service_class_timber_designField;
         private bool service_class_timber_designFieldSpecified;
         private int service_conditions_timber_designField;
@@ -143,12 +142,6 @@ namespace Zennefen.WS.Rfem6.Model {
         public int no {
             get { return this.noField; }
             set { this.noField = value; this.RaisePropertyChanged("no"); }
-        }
-        
-        [XmlIgnore]
-        public bool noSpecified {
-            get { return this.noFieldSpecified; }
-            set { this.noFieldSpecified = value; this.RaisePropertyChanged("noSpecified"); }
         }
         
         [XmlElement(Form=XmlSchemaForm.Unqualified, Order=10)]

@@ -31,7 +31,6 @@ namespace Zennefen.WS.Rfem6.Model {
         private bool imperfection_typeFieldSpecified;
         private int[] member_setsField;
         private int noField;
-        private bool noFieldSpecified;
         private member_set_imperfection_section_design section_designField;
         private bool section_designFieldSpecified;
         private member_set_imperfection_standard_factor_enumeration standard_factor_enumerationField;
@@ -173,12 +172,6 @@ namespace Zennefen.WS.Rfem6.Model {
         public int no {
             get { return this.noField; }
             set { this.noField = value; this.RaisePropertyChanged("no"); }
-        }
-        
-        [XmlIgnore]
-        public bool noSpecified {
-            get { return this.noFieldSpecified; }
-            set { this.noFieldSpecified = value; this.RaisePropertyChanged("noSpecified"); }
         }
         
         [XmlElement(Form=XmlSchemaForm.Unqualified, Order=13)]

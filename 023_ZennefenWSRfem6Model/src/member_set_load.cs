@@ -55,7 +55,6 @@ namespace Zennefen.WS.Rfem6.Model {
         private bool magnitude_t_cFieldSpecified;
         private int[] member_setsField;
         private int noField;
-        private bool noFieldSpecified;
         
         [XmlElement(Form=XmlSchemaForm.Unqualified, Order=0)]
         public string comment {
@@ -337,12 +336,6 @@ namespace Zennefen.WS.Rfem6.Model {
         public int no {
             get { return this.noField; }
             set { this.noField = value; this.RaisePropertyChanged("no"); }
-        }
-        
-        [XmlIgnore]
-        public bool noSpecified {
-            get { return this.noFieldSpecified; }
-            set { this.noFieldSpecified = value; this.RaisePropertyChanged("noSpecified"); }
         }
         
         public event PropertyChangedEventHandler PropertyChanged;

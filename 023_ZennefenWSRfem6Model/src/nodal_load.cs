@@ -35,7 +35,6 @@ namespace Zennefen.WS.Rfem6.Model {
         private double moment_magnitudeField;
         private bool moment_magnitudeFieldSpecified;
         private int noField;
-        private bool noFieldSpecified;
         private int[] nodesField;
         
         [XmlElement(Form=XmlSchemaForm.Unqualified, Order=0)]
@@ -192,12 +191,6 @@ namespace Zennefen.WS.Rfem6.Model {
         public int no {
             get { return this.noField; }
             set { this.noField = value; this.RaisePropertyChanged("no"); }
-        }
-        
-        [XmlIgnore]
-        public bool noSpecified {
-            get { return this.noFieldSpecified; }
-            set { this.noFieldSpecified = value; this.RaisePropertyChanged("noSpecified"); }
         }
         
         [XmlElement("nodes", Form=XmlSchemaForm.Unqualified, Order=14)]

@@ -19,7 +19,6 @@ namespace Zennefen.WS.Rfem6.Model {
         private bool circular_target_outer_lengthFieldSpecified;
         private string commentField;
         private int noField;
-        private bool noFieldSpecified;
         private double rectangular_sideField;
         private bool rectangular_sideFieldSpecified;
         private double rectangular_target_inner_lengthField;
@@ -85,12 +84,6 @@ namespace Zennefen.WS.Rfem6.Model {
         public int no {
             get { return this.noField; }
             set { this.noField = value; this.RaisePropertyChanged("no"); }
-        }
-        
-        [XmlIgnore]
-        public bool noSpecified {
-            get { return this.noFieldSpecified; }
-            set { this.noFieldSpecified = value; this.RaisePropertyChanged("noSpecified"); }
         }
         
         [XmlElement(Form=XmlSchemaForm.Unqualified, Order=6)]

@@ -40,7 +40,6 @@ namespace Zennefen.WS.Rfem6.Model {
         private nodal_release_type_moment_release_mz_nonlinearity moment_release_mz_nonlinearityField;
         private bool moment_release_mz_nonlinearityFieldSpecified;
         private int noField;
-        private bool noFieldSpecified;
         
         [XmlElement(Form=XmlSchemaForm.Unqualified, Order=0)]
         public double axial_release_n {
@@ -226,12 +225,6 @@ namespace Zennefen.WS.Rfem6.Model {
         public int no {
             get { return this.noField; }
             set { this.noField = value; this.RaisePropertyChanged("no"); }
-        }
-        
-        [XmlIgnore]
-        public bool noSpecified {
-            get { return this.noFieldSpecified; }
-            set { this.noFieldSpecified = value; this.RaisePropertyChanged("noSpecified"); }
         }
         
         public event PropertyChangedEventHandler PropertyChanged;

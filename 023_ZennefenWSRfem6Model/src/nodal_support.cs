@@ -27,7 +27,6 @@ namespace Zennefen.WS.Rfem6.Model {
         private double friction_coefficient_zField;
         private bool friction_coefficient_zFieldSpecified;
         private int noField;
-        private bool noFieldSpecified;
         private int[] nodesField;
         private int parallel_to_lineField;
         private bool parallel_to_lineFieldSpecified;
@@ -174,12 +173,6 @@ namespace Zennefen.WS.Rfem6.Model {
         public int no {
             get { return this.noField; }
             set { this.noField = value; this.RaisePropertyChanged("no"); }
-        }
-        
-        [XmlIgnore]
-        public bool noSpecified {
-            get { return this.noFieldSpecified; }
-            set { this.noFieldSpecified = value; this.RaisePropertyChanged("noSpecified"); }
         }
         
         [XmlElement("nodes", Form=XmlSchemaForm.Unqualified, Order=10)]

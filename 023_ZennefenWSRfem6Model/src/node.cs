@@ -25,7 +25,6 @@ namespace Zennefen.WS.Rfem6.Model {
         private int mesh_refinementField;
         private bool mesh_refinementFieldSpecified;
         private int noField;
-        private bool noFieldSpecified;
         
         [XmlElement(Form=XmlSchemaForm.Unqualified, Order=0)]
         public string comment {
@@ -121,12 +120,6 @@ namespace Zennefen.WS.Rfem6.Model {
         public int no {
             get { return this.noField; }
             set { this.noField = value; this.RaisePropertyChanged("no"); }
-        }
-        
-        [XmlIgnore]
-        public bool noSpecified {
-            get { return this.noFieldSpecified; }
-            set { this.noFieldSpecified = value; this.RaisePropertyChanged("noSpecified"); }
         }
         
         public event PropertyChangedEventHandler PropertyChanged;

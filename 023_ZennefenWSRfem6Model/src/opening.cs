@@ -12,7 +12,6 @@ namespace Zennefen.WS.Rfem6.Model {
         private int[] boundary_linesField;
         private string commentField;
         private int noField;
-        private bool noFieldSpecified;
         private int[] surfacesField;
         
         [XmlElement("boundary_lines", Form=XmlSchemaForm.Unqualified, Order=0)]
@@ -37,12 +36,6 @@ namespace Zennefen.WS.Rfem6.Model {
         public int no {
             get { return this.noField; }
             set { this.noField = value; this.RaisePropertyChanged("no"); }
-        }
-        
-        [XmlIgnore]
-        public bool noSpecified {
-            get { return this.noFieldSpecified; }
-            set { this.noFieldSpecified = value; this.RaisePropertyChanged("noSpecified"); }
         }
         
         [XmlElement("surfaces", Form=XmlSchemaForm.Unqualified, Order=3)]

@@ -22,7 +22,6 @@ namespace Zennefen.WS.Rfem6.Model {
         private double magnitudeField;
         private bool magnitudeFieldSpecified;
         private int noField;
-        private bool noFieldSpecified;
         private int[] openingsField;
         
         [XmlElement(Form=XmlSchemaForm.Unqualified, Order=0)]
@@ -101,12 +100,6 @@ namespace Zennefen.WS.Rfem6.Model {
         public int no {
             get { return this.noField; }
             set { this.noField = value; this.RaisePropertyChanged("no"); }
-        }
-        
-        [XmlIgnore]
-        public bool noSpecified {
-            get { return this.noFieldSpecified; }
-            set { this.noFieldSpecified = value; this.RaisePropertyChanged("noSpecified"); }
         }
         
         [XmlElement("openings", Form=XmlSchemaForm.Unqualified, Order=8)]

@@ -16,7 +16,6 @@ namespace Zennefen.WS.Rfem6.Model {
         private bool line2FieldSpecified;
         private int[] linesField;
         private int noField;
-        private bool noFieldSpecified;
         private int[] nodesField;
         private int surfaceField;
         private bool surfaceFieldSpecified;
@@ -69,12 +68,6 @@ namespace Zennefen.WS.Rfem6.Model {
         public int no {
             get { return this.noField; }
             set { this.noField = value; this.RaisePropertyChanged("no"); }
-        }
-        
-        [XmlIgnore]
-        public bool noSpecified {
-            get { return this.noFieldSpecified; }
-            set { this.noFieldSpecified = value; this.RaisePropertyChanged("noSpecified"); }
         }
         
         [XmlElement("nodes", Form=XmlSchemaForm.Unqualified, Order=5)]

@@ -16,7 +16,6 @@ namespace Zennefen.WS.Rfem6.Model {
         private int materialField;
         private bool materialFieldSpecified;
         private int noField;
-        private bool noFieldSpecified;
         private solid_type typeField;
         private bool typeFieldSpecified;
         
@@ -66,12 +65,6 @@ namespace Zennefen.WS.Rfem6.Model {
         public int no {
             get { return this.noField; }
             set { this.noField = value; this.RaisePropertyChanged("no"); }
-        }
-        
-        [XmlIgnore]
-        public bool noSpecified {
-            get { return this.noFieldSpecified; }
-            set { this.noFieldSpecified = value; this.RaisePropertyChanged("noSpecified"); }
         }
         
         [XmlElement(Form=XmlSchemaForm.Unqualified, Order=5)]

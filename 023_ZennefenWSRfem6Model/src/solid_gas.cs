@@ -11,7 +11,6 @@ namespace Zennefen.WS.Rfem6.Model {
         
         private string commentField;
         private int noField;
-        private bool noFieldSpecified;
         private double pressureField;
         private bool pressureFieldSpecified;
         private int[] solidsField;
@@ -28,12 +27,6 @@ namespace Zennefen.WS.Rfem6.Model {
         public int no {
             get { return this.noField; }
             set { this.noField = value; this.RaisePropertyChanged("no"); }
-        }
-        
-        [XmlIgnore]
-        public bool noSpecified {
-            get { return this.noFieldSpecified; }
-            set { this.noFieldSpecified = value; this.RaisePropertyChanged("noSpecified"); }
         }
         
         [XmlElement(Form=XmlSchemaForm.Unqualified, Order=2)]

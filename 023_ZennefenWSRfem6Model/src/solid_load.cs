@@ -25,7 +25,6 @@ namespace Zennefen.WS.Rfem6.Model {
         private solid_load_load_type load_typeField;
         private bool load_typeFieldSpecified;
         private int noField;
-        private bool noFieldSpecified;
         private int[] solidsField;
         private double uniform_magnitudeField;
         private bool uniform_magnitudeFieldSpecified;
@@ -124,12 +123,6 @@ namespace Zennefen.WS.Rfem6.Model {
         public int no {
             get { return this.noField; }
             set { this.noField = value; this.RaisePropertyChanged("no"); }
-        }
-        
-        [XmlIgnore]
-        public bool noSpecified {
-            get { return this.noFieldSpecified; }
-            set { this.noFieldSpecified = value; this.RaisePropertyChanged("noSpecified"); }
         }
         
         [XmlElement("solids", Form=XmlSchemaForm.Unqualified, Order=9)]

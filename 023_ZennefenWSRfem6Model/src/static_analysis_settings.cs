@@ -17,7 +17,6 @@ namespace Zennefen.WS.Rfem6.Model {
         private int max_number_of_iterationsField;
         private bool max_number_of_iterationsFieldSpecified;
         private int noField;
-        private bool noFieldSpecified;
         private int number_of_iterations_for_loading_prestressField;
         private bool number_of_iterations_for_loading_prestressFieldSpecified;
         private int number_of_load_incrementsField;
@@ -69,12 +68,6 @@ namespace Zennefen.WS.Rfem6.Model {
         public int no {
             get { return this.noField; }
             set { this.noField = value; this.RaisePropertyChanged("no"); }
-        }
-        
-        [XmlIgnore]
-        public bool noSpecified {
-            get { return this.noFieldSpecified; }
-            set { this.noFieldSpecified = value; this.RaisePropertyChanged("noSpecified"); }
         }
         
         [XmlElement(Form=XmlSchemaForm.Unqualified, Order=5)]

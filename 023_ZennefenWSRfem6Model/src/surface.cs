@@ -46,7 +46,6 @@ namespace Zennefen.WS.Rfem6.Model {
         private int mesh_refinementField;
         private bool mesh_refinementFieldSpecified;
         private int noField;
-        private bool noFieldSpecified;
         private int nurbs_control_point_count_in_direction_uField;
         private bool nurbs_control_point_count_in_direction_uFieldSpecified;
         private int nurbs_control_point_count_in_direction_vField;
@@ -340,12 +339,6 @@ namespace Zennefen.WS.Rfem6.Model {
         public int no {
             get { return this.noField; }
             set { this.noField = value; this.RaisePropertyChanged("no"); }
-        }
-        
-        [XmlIgnore]
-        public bool noSpecified {
-            get { return this.noFieldSpecified; }
-            set { this.noFieldSpecified = value; this.RaisePropertyChanged("noSpecified"); }
         }
         
         [XmlElement(Form=XmlSchemaForm.Unqualified, Order=23)]

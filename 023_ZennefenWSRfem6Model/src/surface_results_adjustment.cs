@@ -21,7 +21,6 @@ namespace Zennefen.WS.Rfem6.Model {
         private double dimension_2Field;
         private bool dimension_2FieldSpecified;
         private int noField;
-        private bool noFieldSpecified;
         private surface_results_adjustment_projection_in_direction_type projection_in_direction_typeField;
         private bool projection_in_direction_typeFieldSpecified;
         private surface_results_adjustment_shape shapeField;
@@ -98,12 +97,6 @@ namespace Zennefen.WS.Rfem6.Model {
         public int no {
             get { return this.noField; }
             set { this.noField = value; this.RaisePropertyChanged("no"); }
-        }
-        
-        [XmlIgnore]
-        public bool noSpecified {
-            get { return this.noFieldSpecified; }
-            set { this.noFieldSpecified = value; this.RaisePropertyChanged("noSpecified"); }
         }
         
         [XmlElement(Form=XmlSchemaForm.Unqualified, Order=7)]

@@ -17,7 +17,6 @@ namespace Zennefen.WS.Rfem6.Model {
         private surface_support_negative_nonlinearity_type negative_nonlinearity_typeField;
         private bool negative_nonlinearity_typeFieldSpecified;
         private int noField;
-        private bool noFieldSpecified;
         private surface_support_nonlinearity nonlinearityField;
         private bool nonlinearityFieldSpecified;
         private double positive_contact_stressField;
@@ -84,12 +83,6 @@ namespace Zennefen.WS.Rfem6.Model {
         public int no {
             get { return this.noField; }
             set { this.noField = value; this.RaisePropertyChanged("no"); }
-        }
-        
-        [XmlIgnore]
-        public bool noSpecified {
-            get { return this.noFieldSpecified; }
-            set { this.noFieldSpecified = value; this.RaisePropertyChanged("noSpecified"); }
         }
         
         [XmlElement(Form=XmlSchemaForm.Unqualified, Order=5)]

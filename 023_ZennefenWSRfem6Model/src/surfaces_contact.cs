@@ -11,7 +11,6 @@ namespace Zennefen.WS.Rfem6.Model {
         
         private string commentField;
         private int noField;
-        private bool noFieldSpecified;
         private int surfaces_contact_typeField;
         private bool surfaces_contact_typeFieldSpecified;
         private int[] surfaces_group1Field;
@@ -27,12 +26,6 @@ namespace Zennefen.WS.Rfem6.Model {
         public int no {
             get { return this.noField; }
             set { this.noField = value; this.RaisePropertyChanged("no"); }
-        }
-        
-        [XmlIgnore]
-        public bool noSpecified {
-            get { return this.noFieldSpecified; }
-            set { this.noFieldSpecified = value; this.RaisePropertyChanged("noSpecified"); }
         }
         
         [XmlElement(Form=XmlSchemaForm.Unqualified, Order=2)]

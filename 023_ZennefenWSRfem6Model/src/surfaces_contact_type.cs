@@ -21,7 +21,6 @@ namespace Zennefen.WS.Rfem6.Model {
         private surfaces_contact_type_elastic_friction_type elastic_friction_typeField;
         private bool elastic_friction_typeFieldSpecified;
         private int noField;
-        private bool noFieldSpecified;
         private surfaces_contact_type_parallel_to_surface parallel_to_surfaceField;
         private bool parallel_to_surfaceFieldSpecified;
         private surfaces_contact_type_perpendicular_to_surface perpendicular_to_surfaceField;
@@ -103,12 +102,6 @@ namespace Zennefen.WS.Rfem6.Model {
         public int no {
             get { return this.noField; }
             set { this.noField = value; this.RaisePropertyChanged("no"); }
-        }
-        
-        [XmlIgnore]
-        public bool noSpecified {
-            get { return this.noFieldSpecified; }
-            set { this.noFieldSpecified = value; this.RaisePropertyChanged("noSpecified"); }
         }
         
         [XmlElement(Form=XmlSchemaForm.Unqualified, Order=7)]

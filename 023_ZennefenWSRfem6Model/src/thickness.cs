@@ -26,7 +26,6 @@ namespace Zennefen.WS.Rfem6.Model {
         private int materialField;
         private bool materialFieldSpecified;
         private int noField;
-        private bool noFieldSpecified;
         private int node_1Field;
         private bool node_1FieldSpecified;
         private int node_2Field;
@@ -167,12 +166,6 @@ namespace Zennefen.WS.Rfem6.Model {
         public int no {
             get { return this.noField; }
             set { this.noField = value; this.RaisePropertyChanged("no"); }
-        }
-        
-        [XmlIgnore]
-        public bool noSpecified {
-            get { return this.noFieldSpecified; }
-            set { this.noFieldSpecified = value; this.RaisePropertyChanged("noSpecified"); }
         }
         
         [XmlElement(Form=XmlSchemaForm.Unqualified, Order=10)]

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using SyneLin.ConnectionCalculator.Helpers;
+using PrideZa.ConnectionBasicTypes.Data;
 using PrideZa.ConnectionBasicTypes.SharedSettings.Models;
 using SyneLin.Connections.Model;
 

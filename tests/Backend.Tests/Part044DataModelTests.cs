@@ -1,6 +1,7 @@
 using PrideZa.DataModel;
 using PrideZa.DataModel.Attributes;
 using PrideZa.DataModel.Collections;
+using PrideZa.DataModel.Common.Geometry3D;
 using PrideZa.DataModel.Notifications;
 using Xunit;
 
@@ -507,5 +508,59 @@ public class Part044DataModelTests
 
         Assert.Equal(expected.OrderBy(p => p.Key), repository.GetAll<Node>().ToDictionary(n => n.Id, n => n.X).OrderBy(p => p.Key));
         Assert.All(expected, p => Assert.Equal(p.Value, repository.GetById<Node>(p.Key).X));
+    }
+
+    [Fact]
+    public void Geometry3DMath_turns_frames_restates_vectors_and_offsets_planes()
+    {
+        var lcs = new LocalCoordinateSystem
+        {
+            Origin = new Point3D(1, 2, 3),
+            XAxis = new Vector3D(1, 0, 0),
+            YAxis = new Vector3D(0, 1, 0),
+            ZAxis = new Vector3D(0, 0, 1),
+        };
+
+        // A quarter turn about X takes Y onto Z and Z onto -Y; the origin and X stay.
+        LocalCoordinateSystem turned = Geometry3DMath.RotateAroundX(lcs, Math.PI / 2);
+        Assert.Equal(lcs.Origin, turned.Origin);
+        Assert.Equal(lcs.XAxis, turned.XAxis);
+        Assert.Equal(new[] { 0.0, 0.0, 1.0 }, new[] { turned.YAxis.X, turned.YAxis.Y, turned.YAxis.Z }, new ToleranceComparer());
+        Assert.Equal(new[] { 0.0, -1.0, 0.0 }, new[] { turned.ZAxis.X, turned.ZAxis.Y, turned.ZAxis.Z }, new ToleranceComparer());
+
+        // Local (1,2,3) in the turned frame is global (1,-3,2), and back again.
+        Vector3D global = Geometry3DMath.ToGlobal(turned, new Vector3D(1, 2, 3));
+        Assert.Equal(new[] { 1.0, -3.0, 2.0 }, new[] { global.X, global.Y, global.Z }, new ToleranceComparer());
+        Vector3D local = Geometry3DMath.ToLocal(turned, global);
+        Assert.Equal(new[] { 1.0, 2.0, 3.0 }, new[] { local.X, local.Y, local.Z }, new ToleranceComparer());
+
+        // The plane through (0,0,2) with normal (0,0,2), moved 1 along it, is z = 3 with a unit normal.
+        (Vector3D normal, double offset) = Geometry3DMath.OffsetPlane(new Point3D(0, 0, 2), new Vector3D(0, 0, 2), 1);
+        Assert.Equal(new Vector3D(0, 0, 1), normal);
+        Assert.Equal(3.0, offset, 12);
+
+        // The x axis and a line along y at height 2 meet closest above the origin, 2 apart.
+        ClosestApproachResult? approach = LineProjection.ClosestApproach(
+            new Point3D(-1, 0, 0), new Point3D(1, 0, 0), new Point3D(0, -1, 2), new Point3D(0, 3, 2));
+        Assert.Equal(0.5, approach!.Value.RelativePositionOnFirst, 12);
+        Assert.Equal(0.25, approach.Value.RelativePositionOnSecond, 12);
+        Assert.Equal(2.0, approach.Value.Gap, 12);
+        Assert.Null(LineProjection.ClosestApproach(new Point3D(0, 0, 0), new Point3D(1, 0, 0), new Point3D(0, 1, 0), new Point3D(2, 1, 0)));
+
+        // Two unit cubes, the second turned 45 degrees about z: its corner reaches 0.71 towards the first, so
+        // 1.2 apart they overlap and 1.3 apart they do not.
+        var cube = new OrientedBox(new Point3D(0, 0, 0), new Vector3D(1, 0, 0), new Vector3D(0, 1, 0), new Vector3D(0, 0, 1), 0.5, 0.5, 0.5);
+        double r = Math.Sqrt(0.5);
+        OrientedBox Turned(double x) => new(new Point3D(x, 0, 0), new Vector3D(r, r, 0), new Vector3D(-r, r, 0), new Vector3D(0, 0, 1), 0.5, 0.5, 0.5);
+        OrientedBox near = Turned(1.2), far = Turned(1.3);
+        Assert.True(cube.Intersects(ref near));
+        Assert.False(cube.Intersects(ref far));
+    }
+
+    private sealed class ToleranceComparer : IEqualityComparer<double>
+    {
+        public bool Equals(double x, double y) => Math.Abs(x - y) < 1e-12;
+
+        public int GetHashCode(double obj) => 0;
     }
 }

@@ -15,7 +15,7 @@ namespace PrideZa.Common.Presentation3D.Labels;
 public sealed record LeaderLabel(
     Point3D Anchor,
     string Text,
-    double OffsetX,
-    double OffsetY,
+    double OffsetX = 0,
+    double OffsetY = 0,
     LeaderLabelKind Kind = LeaderLabelKind.Plain,
     WeldLeaderSymbol Symbol = WeldLeaderSymbol.Fillet);

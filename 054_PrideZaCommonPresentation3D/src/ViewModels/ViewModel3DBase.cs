@@ -14,6 +14,8 @@ public abstract class ViewModel3DBase : NotifyWithTracingBase
     private bool _isHighlighted;
     private bool _isHidden;
     private LevelOfDetail _levelOfDetail;
+    private bool _isPicked;
+    private ViewModel3DBase? _lod;
 
     protected ViewModel3DBase(ISceneViewModel3D scene, IIdeaStructuredLogger logger) : base(logger)
     {
@@ -24,6 +26,9 @@ public abstract class ViewModel3DBase : NotifyWithTracingBase
 
     /// <summary>The scene the object belongs to.</summary>
     public ISceneViewModel3D Scene { get; }
+
+    /// <summary>The scene view model at the root of the object, by which views tell their scenes' objects apart.</summary>
+    public SceneViewModel3DBase? Root => Scene as SceneViewModel3DBase;
 
     /// <summary>Identity of the object in its scene and in the renderers.</summary>
     public Guid UniqueIdentifier { get; init; } = Guid.NewGuid();
@@ -80,6 +85,23 @@ public abstract class ViewModel3DBase : NotifyWithTracingBase
     {
         get => _levelOfDetail;
         set => SetProperty(ref _levelOfDetail, value);
+    }
+
+    /// <summary>
+    /// The simplified stand-in drawn for the object at a lower level of detail, if it has one; renderers keep its
+    /// selection in step with the object's.
+    /// </summary>
+    public ViewModel3DBase? LOD
+    {
+        get => _lod;
+        set => SetProperty(ref _lod, value);
+    }
+
+    /// <summary>Picked while the scene collects objects in picking mode (<see cref="ISceneViewModel3D.IsPickingMode"/>).</summary>
+    public bool IsPicked
+    {
+        get => _isPicked;
+        set => SetProperty(ref _isPicked, value);
     }
 
     public virtual bool CanBeSelected => true;

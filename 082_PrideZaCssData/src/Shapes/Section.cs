@@ -25,9 +25,9 @@ public readonly ref struct CssStringFormat
 
 public static class UnitsStringFormats
 {
-    public static CssStringFormat Length(double value) => new CssStringFormat(value, CssStringFormat.UnitType.Length);
+    public static CssStringFormat Length(this double value) => new CssStringFormat(value, CssStringFormat.UnitType.Length);
 
-    public static CssStringFormat Angle(double value) => new CssStringFormat(value, CssStringFormat.UnitType.Angle);
+    public static CssStringFormat Angle(this double value) => new CssStringFormat(value, CssStringFormat.UnitType.Angle);
 }
 
 [InterpolatedStringHandler]

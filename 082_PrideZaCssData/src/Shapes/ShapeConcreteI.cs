@@ -1,7 +1,4 @@
 using PrideZa.Translation;
-using PrideZa.BasicTypes;
-using PrideZa.BasicTypes.Extensions;
-using PrideZa.Geometry;
 using System;
 
 namespace PrideZa.CssData.Shapes

@@ -1,3 +1,5 @@
+using ConModeler.ConnectionPlugIn;
+
 namespace CI.Connections.Data.Detailing
 {
 	/// <summary>One rule of detailing that an item does not meet: the value found and its limit.</summary>

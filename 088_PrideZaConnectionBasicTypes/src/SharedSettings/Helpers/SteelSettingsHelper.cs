@@ -73,9 +73,9 @@ namespace PrideZa.ConnectionBasicTypes.SharedSettings.Helpers
 				CodeType.Aisc360 => projectSettingsSerializerHelper.GetKeys<SteelUS>(), 
 				CodeType.CSA_S16 => projectSettingsSerializerHelper.GetKeys<SteelCAN>(), 
 				CodeType.AS4100 => projectSettingsSerializerHelper.GetKeys<SteelAUS>(), 
-				CodeType.GB50017 => projectSettingsSerializerHelper.GetKeys<SteelHKG>(), 
-				CodeType.GB50936 => projectSettingsSerializerHelper.GetKeys<SteelIND>(), 
-				CodeType.JGJ82 => projectSettingsSerializerHelper.GetKeys<SteelCHN>(), 
+				CodeType.HKG => projectSettingsSerializerHelper.GetKeys<SteelHKG>(), 
+				CodeType.IND => projectSettingsSerializerHelper.GetKeys<SteelIND>(), 
+				CodeType.GB50017 => projectSettingsSerializerHelper.GetKeys<SteelCHN>(), 
 				CodeType.SP16_13330_2010 => projectSettingsSerializerHelper.GetKeys<SteelRU>(), 
 				_ => throw new NotSupportedException("Invalid design code"), 
 			};
@@ -104,13 +104,13 @@ namespace PrideZa.ConnectionBasicTypes.SharedSettings.Helpers
 			case CodeType.SP16_13330_2010:
 				InitializeProjectSettings<SteelRU, Models.FactorySettings.SteelRUFactoryProvider>(projectSettingsProvider, projectSettings, materialDefaults);
 				break;
-			case CodeType.JGJ82:
+			case CodeType.GB50017:
 				InitializeProjectSettings<SteelCHN, Models.FactorySettings.SteelCHNFactoryProvider>(projectSettingsProvider, projectSettings, materialDefaults);
 				break;
-			case CodeType.GB50936:
+			case CodeType.IND:
 				InitializeProjectSettings<SteelIND, Models.FactorySettings.SteelINDFactoryProvider>(projectSettingsProvider, projectSettings, materialDefaults);
 				break;
-			case CodeType.GB50017:
+			case CodeType.HKG:
 				InitializeProjectSettings<SteelHKG, Models.FactorySettings.SteelHKGFactoryProvider>(projectSettingsProvider, projectSettings, materialDefaults);
 				break;
 			default:

@@ -1,7 +1,7 @@
 using System.Drawing;
 using PrideZa.Diagnostics.Core;
 
-namespace PrideZa.Common.Presentation3D.ViewModels.Settings;
+namespace PrideZa.Common.Presentation3D.ViewModels;
 
 /// <summary>
 /// Colors of the scene entities by kind, and of the selection and highlight - kept as colors so they stay

@@ -1,4 +1,4 @@
-namespace CI.Connections.Data.Detailing
+namespace ConModeler.ConnectionPlugIn
 {
 	/// <summary>The rule of detailing a check tests.</summary>
 	public enum DetailingCheckType
