@@ -1,4 +1,5 @@
 using PrideZa.BimApi;
+using PrideZa.BimApiLink;
 using PrideZa.BimApiLink.Hooks;
 using PrideZa.BimApiLink.Identifiers;
 using PrideZa.Plugin;

@@ -1,5 +1,6 @@
 using System.Collections;
 using PrideZa.BimApi;
+using PrideZa.BimApiLink;
 using PrideZa.BimApi.Results;
 using PrideZa.BimApiLink.Identifiers;
 using PrideZa.BimApiLink.Importers;

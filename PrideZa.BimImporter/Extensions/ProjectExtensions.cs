@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using PrideZa.BimImporter.Persistence;
+
 
 namespace PrideZa.BimImporter.Extensions
 {

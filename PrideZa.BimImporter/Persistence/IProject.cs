@@ -3,8 +3,9 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text.Json.Nodes;
 using PrideZa.BimApi;
+using PrideZa.BimImporter.Persistence;
 
-namespace PrideZa.BimImporter.Persistence
+namespace PrideZa.BimImporter
 {
 	/// <summary>The ids the exported models give the objects of the BIM API, kept across exports.</summary>
 	public interface IProject
@@ -135,7 +136,10 @@ namespace PrideZa.BimImporter.Persistence
 			}
 		}
 	}
+}
 
+namespace PrideZa.BimImporter.Persistence
+{
 	/// <summary>The folder a project keeps its data in is no longer where the host's model is.</summary>
 	public class ProjectBackUpFolderChangedException : Exception
 	{

@@ -172,6 +172,33 @@ public class Part036CrossSectionsTests
             new(0, 1, 0), new(2, 1, 0), lcs, new(0, 0, 0), new(0, 0, 0), EccentricityReference.Global, shape, InsertionPoints.CenterMiddle));
     }
 
+    [Fact]
+    public void Boxes_enclose_the_section_swept_along_the_member_and_out_of_its_end()
+    {
+        var lcs = new PrideZa.DataModel.Common.Geometry3D.LocalCoordinateSystem
+        {
+            Origin = new(0, 0, 0), XAxis = new(1, 0, 0), YAxis = new(0, 1, 0), ZAxis = new(0, 0, 1),
+        };
+        var tee = new SteelRolledT { Width = 0.2, Height = 0.2, FlangeThickness = 0.02, WebThickness = 0.02 };
+
+        // The centroid runs along x; the box's middle lies above it, halfway up the envelope.
+        Assert.True(MemberVolumeGeometry.TrySweptVolume(
+            new(0, 0, 0), new(4, 0, 0), lcs, new(0, 0, 0), new(0, 0, 0), EccentricityReference.Global, tee, InsertionPoints.CenterMiddle, out var swept));
+        AssertPoint((2, 0, 0.1 - (0.1084 / 0.76)), swept.Center);
+        Assert.Equal((2.0, 0.1, 0.1), (swept.HalfU, swept.HalfV, swept.HalfW));
+        Assert.False(MemberVolumeGeometry.TrySweptVolume(
+            new(0, 0, 0), new(0, 0, 0), lcs, new(0, 0, 0), new(0, 0, 0), EccentricityReference.Global, tee, InsertionPoints.CenterMiddle, out _));
+
+        // The end box reaches out of the end along its direction, the envelope plus the extension wide.
+        Assert.True(MemberVolumeGeometry.TryGetEnvelope(tee, out var envelope));
+        var box = default(PrideZa.DataModel.Common.Geometry3D.OrientedBox);
+        Assert.True(MemberVolumeGeometry.TryEndBox(new(4, 0, 0), new(2, 0, 0), lcs, ref envelope, 0.3, 0.03, ref box));
+        AssertPoint((4.15, 0, 0), box.Center);
+        Assert.Equal(0.15, box.HalfU, 9);
+        Assert.Equal(0.13, box.HalfV, 9);
+        Assert.False(MemberVolumeGeometry.TryEndBox(new(4, 0, 0), new(0, 1, 0), lcs, ref envelope, 0.3, 0.03, ref box));
+    }
+
     private static void AssertPoint((double X, double Y, double Z) expected, PrideZa.DataModel.Common.Geometry3D.Point3D? actual)
     {
         Assert.NotNull(actual);

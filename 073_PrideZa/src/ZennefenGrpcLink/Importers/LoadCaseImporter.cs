@@ -8,6 +8,7 @@ using PrideZa.BimApiLink.Identifiers;
 using PrideZa.BimApiLink.Importers;
 using PrideZa.Diagnostics;
 using LoadCaseType = SyneLin.OpenModel.Loading.LoadCaseType;
+using LoadCase = Zennefen.Api.Rfem.Loading.LoadCase;
 
 namespace PrideZa.ZennefenGrpcLink.Importers;
 

@@ -30,31 +30,37 @@ namespace PrideZa.ConnectionBasicTypes.SharedSettings.Models
 	{
 	}
 
+	/// <summary>The project's identification.</summary>
 	public class ProjectSettings
 	{
 		public ProjectIdentification ProjectIdentification { get; set; }
 	}
 
+	/// <summary>The options of the Elteza anchor design service.</summary>
 	public class EltezaSettings
 	{
 		public EltezaEmberSettings Ember { get; set; }
 	}
 
+	/// <summary>The default materials of new items.</summary>
 	public class MaterialsSettings
 	{
 		public MaterialDefaults MaterialDefaults { get; set; }
 	}
 
+	/// <summary>The calculation settings all codes share.</summary>
 	public class CalculationCommon
 	{
 		public AnalysisCommon Analysis { get; set; }
 	}
 
+	/// <summary>The design options.</summary>
 	public class DesignSettings
 	{
 		public DesignGeneral General { get; set; }
 	}
 
+	/// <summary>The analysis settings all codes share.</summary>
 	public class AnalysisCommon
 	{
 		public AnalysisGeneralCommon AnalysisGeneral { get; set; }
@@ -62,16 +68,19 @@ namespace PrideZa.ConnectionBasicTypes.SharedSettings.Models
 		public ConcreteBlockCommon ConcreteBlock { get; set; }
 	}
 
+	/// <summary>The general design options.</summary>
 	public class DesignGeneral
 	{
 		public DesignGeneralOptions General { get; set; }
 	}
 
+	/// <summary>The region of the Elteza catalogue.</summary>
 	public class EltezaEmberSettings
 	{
 		public Hierarchy.EltezaModels.EltezaRegion SelectedRegion { get; set; }
 	}
 
+	/// <summary>The default steel grades of the member and plate kinds (library items).</summary>
 	public class MaterialDefaults
 	{
 		public MprlItemIdentifier SteelGradeAngles { get; set; }
@@ -85,11 +94,13 @@ namespace PrideZa.ConnectionBasicTypes.SharedSettings.Models
 		public MprlItemIdentifier SteelGradePlates { get; set; }
 	}
 
+	/// <summary>The project's date.</summary>
 	public class ProjectIdentification
 	{
 		public DateTime ProjectDate { get; set; }
 	}
 
+	/// <summary>The material model, detailing and slip friction all codes share.</summary>
 	public class AnalysisGeneralCommon
 	{
 		public AnalysisMaterialModel AnalysisMaterialModel { get; set; }
@@ -99,6 +110,7 @@ namespace PrideZa.ConnectionBasicTypes.SharedSettings.Models
 		public double FrictionCoefficientInSlipResistance { get; set; }
 	}
 
+	/// <summary>The concrete block options all codes share.</summary>
 	public class ConcreteBlockCommon
 	{
 		public double AnchorLengthForStiffnessCalculation { get; set; }
@@ -106,6 +118,7 @@ namespace PrideZa.ConnectionBasicTypes.SharedSettings.Models
 		public double FrictionCoefficientConcrete { get; set; }
 	}
 
+	/// <summary>How weld sizes are given.</summary>
 	public class DesignGeneralOptions
 	{
 		public WeldSizeType WeldSizeIndicationMethod { get; set; }

@@ -13,6 +13,7 @@ namespace PrideZa.ConnectionBasicTypes.SharedSettings.Models
 		public CalculationAUS Calculation { get; set; }
 	}
 
+	/// <summary>The calculation settings of the code; the key prefix keeps them apart from the other codes'.</summary>
 	[KeyPrefix("AUS")]
 	public class CalculationAUS
 	{
@@ -21,6 +22,7 @@ namespace PrideZa.ConnectionBasicTypes.SharedSettings.Models
 		public ChecksAUS Checks { get; set; }
 	}
 
+	/// <summary>The settings of the analysis and the checks' factors.</summary>
 	public class AnalysisAUS
 	{
 		public AnalysisGeneralAUS AnalysisGeneral { get; set; }
@@ -30,6 +32,7 @@ namespace PrideZa.ConnectionBasicTypes.SharedSettings.Models
 		public ConcreteBlockAUS ConcreteBlock { get; set; }
 	}
 
+	/// <summary>The partial (safety or resistance) factors of the code.</summary>
 	public class CodeFactorsAUS
 	{
 		public double AnchorsConcreteFailureModes { get; set; }
@@ -49,6 +52,7 @@ namespace PrideZa.ConnectionBasicTypes.SharedSettings.Models
 		public double Welds { get; set; }
 	}
 
+	/// <summary>The concrete block and anchorage options.</summary>
 	public class ConcreteBlockAUS
 	{
 		public AnchorTensileCalculationAUS AnchorTensileCalculation { get; set; }
@@ -56,11 +60,13 @@ namespace PrideZa.ConnectionBasicTypes.SharedSettings.Models
 		public bool CrackedConcrete { get; set; }
 	}
 
+	/// <summary>General options of the analysis and the checks.</summary>
 	public class AnalysisGeneralAUS
 	{
 		public ConeBreakoutCheckType ConcreteBreakoutResistance { get; set; }
 	}
 
+	/// <summary>The detailing limits (multiples of the bolt or hole diameter) and the frame's bracing.</summary>
 	public class ChecksAUS
 	{
 		public double AnchorDetailingMinimumPitch { get; set; }

@@ -13,12 +13,14 @@ namespace PrideZa.ConnectionBasicTypes.SharedSettings.Models
 		public CalculationCAN Calculation { get; set; }
 	}
 
+	/// <summary>The calculation settings of the code; the key prefix keeps them apart from the other codes'.</summary>
 	[KeyPrefix("CAN")]
 	public class CalculationCAN
 	{
 		public AnalysisCAN Analysis { get; set; }
 	}
 
+	/// <summary>The settings of the analysis and the checks' factors.</summary>
 	public class AnalysisCAN
 	{
 		public AnalysisGeneralCAN AnalysisGeneral { get; set; }
@@ -26,6 +28,7 @@ namespace PrideZa.ConnectionBasicTypes.SharedSettings.Models
 		public CodeFactorsCAN CodeFactors { get; set; }
 	}
 
+	/// <summary>General options of the analysis and the checks.</summary>
 	public class AnalysisGeneralCAN
 	{
 		public bool BaseMetalCapacityAtFusionFace { get; set; }
@@ -33,6 +36,7 @@ namespace PrideZa.ConnectionBasicTypes.SharedSettings.Models
 		public ConeBreakoutCheckType ConcreteBreakoutResistance { get; set; }
 	}
 
+	/// <summary>The partial (safety or resistance) factors of the code.</summary>
 	public class CodeFactorsCAN
 	{
 		public double BoltsPhib { get; set; }

@@ -13,6 +13,7 @@ namespace PrideZa.ConnectionBasicTypes.SharedSettings.Models
 		public CalculationCHN Calculation { get; set; }
 	}
 
+	/// <summary>The calculation settings of the code; the key prefix keeps them apart from the other codes'.</summary>
 	[KeyPrefix("CHN")]
 	public class CalculationCHN
 	{
@@ -21,6 +22,7 @@ namespace PrideZa.ConnectionBasicTypes.SharedSettings.Models
 		public ChecksCHN Checks { get; set; }
 	}
 
+	/// <summary>The settings of the analysis and the checks' factors.</summary>
 	public class AnalysisCHN
 	{
 		public AnalysisGeneralCHN AnalysisGeneral { get; set; }
@@ -30,6 +32,7 @@ namespace PrideZa.ConnectionBasicTypes.SharedSettings.Models
 		public ConcreteBlockCHN ConcreteBlock { get; set; }
 	}
 
+	/// <summary>The partial (safety or resistance) factors of the code.</summary>
 	public class CodeFactorsCHN
 	{
 		public double GammaRcN { get; set; }
@@ -43,6 +46,7 @@ namespace PrideZa.ConnectionBasicTypes.SharedSettings.Models
 		public double GammaRsV { get; set; }
 	}
 
+	/// <summary>General options of the analysis and the checks.</summary>
 	public class AnalysisGeneralCHN
 	{
 		public ConeBreakoutCheckType ConcreteBreakoutResistance { get; set; }
@@ -50,6 +54,7 @@ namespace PrideZa.ConnectionBasicTypes.SharedSettings.Models
 		public WeldLoadTypeCHN WeldLoading { get; set; }
 	}
 
+	/// <summary>The concrete block and anchorage options.</summary>
 	public class ConcreteBlockCHN
 	{
 		public bool IsCrackedConcrete { get; set; }
@@ -57,6 +62,7 @@ namespace PrideZa.ConnectionBasicTypes.SharedSettings.Models
 		public bool IsReinforcedConcrete { get; set; }
 	}
 
+	/// <summary>The detailing limits (multiples of the bolt or hole diameter) and the frame's bracing.</summary>
 	public class ChecksCHN
 	{
 		public double BoltToEdgeDistanceParallelToLoad { get; set; }

@@ -13,6 +13,7 @@ namespace PrideZa.ConnectionBasicTypes.SharedSettings.Models
 		public CalculationEN Calculation { get; set; }
 	}
 
+	/// <summary>The calculation settings of the code; the key prefix keeps them apart from the other codes'.</summary>
 	[KeyPrefix("EN")]
 	public class CalculationEN
 	{
@@ -21,6 +22,7 @@ namespace PrideZa.ConnectionBasicTypes.SharedSettings.Models
 		public ChecksEN Checks { get; set; }
 	}
 
+	/// <summary>The settings of the analysis and the checks' factors.</summary>
 	public class AnalysisEN
 	{
 		public AnalysisGeneralEN AnalysisGeneral { get; set; }
@@ -30,6 +32,7 @@ namespace PrideZa.ConnectionBasicTypes.SharedSettings.Models
 		public ConcreteBlockEN ConcreteBlock { get; set; }
 	}
 
+	/// <summary>The detailing limits (multiples of the bolt or hole diameter) and the frame's bracing.</summary>
 	public class ChecksEN
 	{
 		public bool ApplyBetapInfluenceInFvRd { get; set; }
@@ -39,6 +42,7 @@ namespace PrideZa.ConnectionBasicTypes.SharedSettings.Models
 		public bool UseLimitedDeformationsDueToBearing { get; set; }
 	}
 
+	/// <summary>General options of the analysis and the checks.</summary>
 	public class AnalysisGeneralEN
 	{
 		public ConeBreakoutCheckType ConcreteBreakoutResistance { get; set; }
@@ -46,6 +50,7 @@ namespace PrideZa.ConnectionBasicTypes.SharedSettings.Models
 		public double PretensionForceFactorK { get; set; }
 	}
 
+	/// <summary>The partial (safety or resistance) factors of the code.</summary>
 	public class CodeFactorsEN
 	{
 		public double GammaC { get; set; }
@@ -63,6 +68,7 @@ namespace PrideZa.ConnectionBasicTypes.SharedSettings.Models
 		public double GammaMu { get; set; }
 	}
 
+	/// <summary>The concrete block and anchorage options.</summary>
 	public class ConcreteBlockEN
 	{
 		public double AlphaCc { get; set; }

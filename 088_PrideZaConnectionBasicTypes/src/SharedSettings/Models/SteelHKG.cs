@@ -13,6 +13,7 @@ namespace PrideZa.ConnectionBasicTypes.SharedSettings.Models
 		public CalculationHKG Calculation { get; set; }
 	}
 
+	/// <summary>The calculation settings of the code; the key prefix keeps them apart from the other codes'.</summary>
 	[KeyPrefix("HKG")]
 	public class CalculationHKG
 	{
@@ -21,6 +22,7 @@ namespace PrideZa.ConnectionBasicTypes.SharedSettings.Models
 		public ChecksHKG Checks { get; set; }
 	}
 
+	/// <summary>The settings of the analysis and the checks' factors.</summary>
 	public class AnalysisHKG
 	{
 		public AnalysisGeneralHKG AnalysisGeneral { get; set; }
@@ -28,6 +30,7 @@ namespace PrideZa.ConnectionBasicTypes.SharedSettings.Models
 		public CodeFactorsHKG CodeFactors { get; set; }
 	}
 
+	/// <summary>The partial (safety or resistance) factors of the code.</summary>
 	public class CodeFactorsHKG
 	{
 		public double GammaM { get; set; }
@@ -37,11 +40,13 @@ namespace PrideZa.ConnectionBasicTypes.SharedSettings.Models
 		public double GammaM2 { get; set; }
 	}
 
+	/// <summary>General options of the analysis and the checks.</summary>
 	public class AnalysisGeneralHKG
 	{
 		public WeldCheckMethodHK FilletWeldCheck { get; set; }
 	}
 
+	/// <summary>The detailing limits (multiples of the bolt or hole diameter) and the frame's bracing.</summary>
 	public class ChecksHKG
 	{
 		public bool BracedSystem { get; set; }

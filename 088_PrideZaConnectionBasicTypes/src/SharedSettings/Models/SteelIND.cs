@@ -13,6 +13,7 @@ namespace PrideZa.ConnectionBasicTypes.SharedSettings.Models
 		public CalculationIND Calculation { get; set; }
 	}
 
+	/// <summary>The calculation settings of the code; the key prefix keeps them apart from the other codes'.</summary>
 	[KeyPrefix("IND")]
 	public class CalculationIND
 	{
@@ -21,6 +22,7 @@ namespace PrideZa.ConnectionBasicTypes.SharedSettings.Models
 		public ChecksIND Checks { get; set; }
 	}
 
+	/// <summary>The settings of the analysis and the checks' factors.</summary>
 	public class AnalysisIND
 	{
 		public AnalysisGeneralIND AnalysisGeneral { get; set; }
@@ -30,6 +32,7 @@ namespace PrideZa.ConnectionBasicTypes.SharedSettings.Models
 		public ConcreteBlockIND ConcreteBlock { get; set; }
 	}
 
+	/// <summary>The partial (safety or resistance) factors of the code.</summary>
 	public class CodeFactorsIND
 	{
 		public double GammaC { get; set; }
@@ -47,6 +50,7 @@ namespace PrideZa.ConnectionBasicTypes.SharedSettings.Models
 		public double GammaMw { get; set; }
 	}
 
+	/// <summary>General options of the analysis and the checks.</summary>
 	public class AnalysisGeneralIND
 	{
 		public ConeBreakoutCheckType ConcreteBreakoutResistance { get; set; }
@@ -54,11 +58,13 @@ namespace PrideZa.ConnectionBasicTypes.SharedSettings.Models
 		public CrtCompCheckIS ConcreteInCompressionCheck { get; set; }
 	}
 
+	/// <summary>The concrete block and anchorage options.</summary>
 	public class ConcreteBlockIND
 	{
 		public bool IsCrackedConcrete { get; set; }
 	}
 
+	/// <summary>The detailing limits (multiples of the bolt or hole diameter) and the frame's bracing.</summary>
 	public class ChecksIND
 	{
 		public double BoltMaximumGripLength { get; set; }

@@ -13,6 +13,7 @@ namespace PrideZa.ConnectionBasicTypes.SharedSettings.Models
 		public CalculationRU Calculation { get; set; }
 	}
 
+	/// <summary>The calculation settings of the code; the key prefix keeps them apart from the other codes'.</summary>
 	[KeyPrefix("RU")]
 	public class CalculationRU
 	{
@@ -21,6 +22,7 @@ namespace PrideZa.ConnectionBasicTypes.SharedSettings.Models
 		public ChecksRU Checks { get; set; }
 	}
 
+	/// <summary>The settings of the analysis and the checks' factors.</summary>
 	public class AnalysisRU
 	{
 		public AnalysisGeneralRU AnalysisGeneral { get; set; }
@@ -30,6 +32,7 @@ namespace PrideZa.ConnectionBasicTypes.SharedSettings.Models
 		public ConcreteBlockRU ConcreteBlock { get; set; }
 	}
 
+	/// <summary>General options of the analysis and the checks.</summary>
 	public class AnalysisGeneralRU
 	{
 		public double FactorForAnchorLoadingType { get; set; }
@@ -39,6 +42,7 @@ namespace PrideZa.ConnectionBasicTypes.SharedSettings.Models
 		public PreloadedBoltsLoadTypeSNIP PreloadedBoltsLoadType { get; set; }
 	}
 
+	/// <summary>The partial (safety or resistance) factors of the code.</summary>
 	public class CodeFactorsRU
 	{
 		public double FactorForAnchorInstalationGammaNc { get; set; }
@@ -54,6 +58,7 @@ namespace PrideZa.ConnectionBasicTypes.SharedSettings.Models
 		public double ServiceFactorGammaC { get; set; }
 	}
 
+	/// <summary>The concrete block and anchorage options.</summary>
 	public class ConcreteBlockRU
 	{
 		public bool CrackedConcrete { get; set; }
@@ -61,6 +66,7 @@ namespace PrideZa.ConnectionBasicTypes.SharedSettings.Models
 		public double FactorForConcretePryoutFailure { get; set; }
 	}
 
+	/// <summary>The detailing limits (multiples of the bolt or hole diameter) and the frame's bracing.</summary>
 	public class ChecksRU
 	{
 		public bool BracedSystem { get; set; }

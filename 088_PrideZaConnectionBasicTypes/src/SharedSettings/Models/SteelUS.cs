@@ -15,6 +15,7 @@ namespace PrideZa.ConnectionBasicTypes.SharedSettings.Models
 		public SeismicityUS Seismicity { get; set; }
 	}
 
+	/// <summary>The calculation settings of the code; the key prefix keeps them apart from the other codes'.</summary>
 	[KeyPrefix("US")]
 	public class CalculationUS
 	{
@@ -23,6 +24,7 @@ namespace PrideZa.ConnectionBasicTypes.SharedSettings.Models
 		public ChecksUS Checks { get; set; }
 	}
 
+	/// <summary>The settings of the analysis and the checks' factors.</summary>
 	public class AnalysisUS
 	{
 		public AnalysisGeneralUS AnalysisGeneral { get; set; }
@@ -32,6 +34,7 @@ namespace PrideZa.ConnectionBasicTypes.SharedSettings.Models
 		public ConcreteBlockUS ConcreteBlock { get; set; }
 	}
 
+	/// <summary>General options of the analysis and the checks.</summary>
 	public class AnalysisGeneralUS
 	{
 		public bool BaseMetalCapacityAtFusionFace { get; set; }
@@ -41,6 +44,7 @@ namespace PrideZa.ConnectionBasicTypes.SharedSettings.Models
 		public bool DeformationAtBoltHoleAtServiceLoadIsDesignConsideration { get; set; }
 	}
 
+	/// <summary>The partial (safety or resistance) factors of the code.</summary>
 	public class CodeFactorsUS
 	{
 		public CodeFactorsASDUS ASD { get; set; }
@@ -48,6 +52,7 @@ namespace PrideZa.ConnectionBasicTypes.SharedSettings.Models
 		public CodeFactorsLRFDUS LRFD { get; set; }
 	}
 
+	/// <summary>The concrete block and anchorage options.</summary>
 	public class ConcreteBlockUS
 	{
 		public double ConcreteLoadedAreaStressCutOff { get; set; }
@@ -55,6 +60,7 @@ namespace PrideZa.ConnectionBasicTypes.SharedSettings.Models
 		public bool CrackedConcrete { get; set; }
 	}
 
+	/// <summary>The safety factors Ω of ASD.</summary>
 	public class CodeFactorsASDUS
 	{
 		public double BearingAtBoltHoles { get; set; }
@@ -70,6 +76,7 @@ namespace PrideZa.ConnectionBasicTypes.SharedSettings.Models
 		public double TensileAndShearStrengthBolts { get; set; }
 	}
 
+	/// <summary>The resistance factors φ of LRFD.</summary>
 	public class CodeFactorsLRFDUS
 	{
 		public double BearingAtBoltHoles { get; set; }
@@ -95,6 +102,7 @@ namespace PrideZa.ConnectionBasicTypes.SharedSettings.Models
 		public double TensileAndShearStrengthBolts { get; set; }
 	}
 
+	/// <summary>The detailing limits (multiples of the bolt or hole diameter) and the frame's bracing.</summary>
 	public class ChecksUS
 	{
 		public double AnchorDetailingMinimumPitch { get; set; }
@@ -102,6 +110,7 @@ namespace PrideZa.ConnectionBasicTypes.SharedSettings.Models
 		public double DistanceBetweenBolts { get; set; }
 	}
 
+	/// <summary>The seismic design options (AISC 341 and 358).</summary>
 	[KeyPrefix("US")]
 	public class SeismicityUS
 	{

@@ -222,8 +222,9 @@ namespace Parametric_FEM_Toolbox.UIWidgets
 				foreach ( IGH_Param output in GeometryParams( unit?.Outputs.Select( o => o.Parameter ) ) )
 				{
 					PropertyInfo property = GeometryProperty( gooType, output );
-					if ( property != null && IsSpecified( goo, property ) )
-						DA.SetData( output.Name, property.GetValue( goo ) );
+					object geometry = property?.GetValue( goo );
+					if ( geometry != null )
+						DA.SetData( output.Name, geometry );
 				}
 				return;
 			}
@@ -259,13 +260,6 @@ namespace Parametric_FEM_Toolbox.UIWidgets
 				: param is Param_Curve ? typeof( Rhino.Geometry.Curve )
 				: typeof( GH_Surface );
 			return gooType.GetProperties().FirstOrDefault( p => p.PropertyType == wanted && p.CanWrite );
-		}
-
-		private static bool IsSpecified( object goo, PropertyInfo property )
-		{
-			PropertyInfo flag = goo.GetType().GetProperty( property.Name + "Specified" );
-			object value = property.GetValue( goo );
-			return value != null;
 		}
 
 		private static bool GetGoo( IGH_DataAccess DA, string inputName, Type gooType, ref object goo )
