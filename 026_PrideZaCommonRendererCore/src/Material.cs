@@ -31,7 +31,7 @@ public sealed class Material
     /// <summary>Whether the light of the scene falls on the mesh.</summary>
     public bool IsLit { get; }
 
-    /// <summary>The colours a <see cref="MaterialColor.Bands"/> material takes; none for any other.</summary>
+    /// <summary>The colours a <see cref="MaterialColor.Texture1D"/> material takes; none for any other.</summary>
     public IReadOnlyList<Vector4> Bands { get; }
 
     /// <summary>What a vertex of a mesh drawn with this material carries besides its position.</summary>
@@ -47,17 +47,17 @@ public sealed class Material
     internal float HalfWidthPixels => Topology == MeshTopology.Lines
         ? BitConverter.ToSingle(_constants) / 2f : 0;
 
-    public static Material Lit { get; } = new(MeshTopology.Triangles, MaterialColor.Instance, isLit: true,
+    public static Material Lit { get; } = new(MeshTopology.Triangles, MaterialColor.InstanceColor, isLit: true,
         [], [], program: null, constants: []);
-    public static Material Unlit { get; } = new(MeshTopology.Triangles, MaterialColor.Instance, isLit: false,
+    public static Material Unlit { get; } = new(MeshTopology.Triangles, MaterialColor.InstanceColor, isLit: false,
         [], [], program: null, constants: []);
-    public static Material VertexColorLit { get; } = new(MeshTopology.Triangles, MaterialColor.Vertex, isLit: true,
+    public static Material VertexColorLit { get; } = new(MeshTopology.Triangles, MaterialColor.VertexStream, isLit: true,
         [], [VertexStream.ColorLayout], program: null, constants: []);
-    public static Material VertexColorUnlit { get; } = new(MeshTopology.Triangles, MaterialColor.Vertex, isLit: false,
+    public static Material VertexColorUnlit { get; } = new(MeshTopology.Triangles, MaterialColor.VertexStream, isLit: false,
         [], [VertexStream.ColorLayout], program: null, constants: []);
-    public static Material Text { get; } = new(MeshTopology.Triangles, MaterialColor.Glyphs, isLit: false,
+    public static Material Text { get; } = new(MeshTopology.Triangles, MaterialColor.Text, isLit: false,
         [], [GlyphLayout], program: null, constants: []);
-    public static Material RaisedText { get; } = new(MeshTopology.Triangles, MaterialColor.Glyphs, isLit: true,
+    public static Material RaisedText { get; } = new(MeshTopology.Triangles, MaterialColor.Text, isLit: true,
         [], [GlyphLayout], program: null, constants: []);
 
     private static readonly StreamLayout GlyphLayout = new("TEXCOORD", VertexFormat.Float3);
@@ -71,12 +71,12 @@ public sealed class Material
             throw new ArgumentException(
                 $"A Texture1D material needs 1 to {MaxBands} bands, not {bands.Count}.", nameof(bands));
         // The bands are copied, so later changes to the caller's list do not change the material.
-        return new(MeshTopology.Triangles, MaterialColor.Bands, isLit, [.. bands], [VertexStream.ValueLayout],
+        return new(MeshTopology.Triangles, MaterialColor.Texture1D, isLit, [.. bands], [VertexStream.ValueLayout],
             program: null, constants: []);
     }
 
     /// <summary>A line of a constant width in pixels.</summary>
-    public static Material Line(float widthPixels) => new(MeshTopology.Lines, MaterialColor.Instance,
+    public static Material Line(float widthPixels) => new(MeshTopology.Lines, MaterialColor.InstanceColor,
         isLit: false, [], [], program: null, LineConstants(widthPixels, []));
 
     /// <summary>A line of a constant width drawn with the <paramref name="dashes"/>: positive lengths are drawn, negative ones are gaps, at most <see cref="MaxDashes">eight</see> of them.</summary>
@@ -92,7 +92,7 @@ public sealed class Material
             throw new ArgumentException(
                 $"A line's dashes are 1 to {MaxDashes} finite lengths other than zero, at least one of them drawn.",
                 nameof(dashes));
-        return new(MeshTopology.Lines, MaterialColor.Instance, isLit: false, [], [],
+        return new(MeshTopology.Lines, MaterialColor.InstanceColor, isLit: false, [], [],
             program: null, LineConstants(widthPixels, dashes));
     }
 
@@ -107,7 +107,7 @@ public sealed class Material
                 nameof(constants));
         // A copy of the constants is kept, so the caller's buffer can be reused. The vertex
         // streams are taken from the program's own description.
-        return new(MeshTopology.Triangles, MaterialColor.Program, isLit: false, [],
+        return new(MeshTopology.Triangles, MaterialColor.Custom, isLit: false, [],
             program.Description.Streams, program, constants.ToArray());
     }
 

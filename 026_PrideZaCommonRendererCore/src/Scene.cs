@@ -232,7 +232,7 @@ public sealed class Scene
             }
             if (op.Kind != SceneTransaction.OperationKind.Remove
                 && op.Instance.Fades && !op.Instance.Transparent
-                && op.Instance.Material.Topology == MeshTopology.TriangleList)
+                && op.Instance.Material.Topology == MeshTopology.Triangles)
             {
                 throw new InvalidOperationException(
                     "An opaque instance of triangles cannot fade; only a transparent instance or a line blends.");

@@ -7,7 +7,7 @@ using PrideZa.BimApiLink.Identifiers;
 using PrideZa.BimApiLink.Plugin;
 using PrideZa.BimLinkHub.FeaLinkSupport;
 using PrideZa.Plugin;
-using Model = PrideZa.ZennefenGrpcLink.Importers.Model;
+using Model = PrideZa.ZennefenGrpcLink.Model;
 
 namespace PrideZa.ZennefenGrpcLink.ModelCoordinator;
 
