@@ -38,6 +38,49 @@ public sealed class LabelPlacement
     /// </summary>
     const float MarginPixels = 2f;
 
+    /// <summary>
+    /// Places the shown labels of <paramref name="labels"/> whose anchors are on screen in <paramref name="view"/>:
+    /// highest priority first, then those shown last time (<paramref name="state"/>), then the nearer ones, each box kept
+    /// only where it clears those kept before it. The kept ones are added to <paramref name="placed"/>, the highest ranked
+    /// last, and <paramref name="state"/> remembers them for the next placement.
+    /// </summary>
+    public void Place(SceneLabels labels, in LabelView view, LabelPlacementState state, PlacedLabels placed)
+    {
+        ArgumentNullException.ThrowIfNull(labels);
+        ArgumentNullException.ThrowIfNull(state);
+        ArgumentNullException.ThrowIfNull(placed);
+
+        _count = 0;
+        int lowest = int.MaxValue, highest = int.MinValue;
+        foreach (int slot in labels.Visible)
+        {
+            var label = labels[slot]!.Value;
+            if ((label.Categories.Bits & view.Filter.Bits) == 0) continue;
+            var clip = Vector4.Transform(new Vector4(SceneSpace.Point(label.Anchor, view.Origin), 1), view.ViewProjection);
+            // Behind the eye, or off the screen, the anchor has no label.
+            if (!(clip.W > 0)) continue;
+            var anchor = view.Size.PixelOf(clip);
+            if (!(anchor.X >= 0 && anchor.Y >= 0 && anchor.X <= view.Size.Width && anchor.Y <= view.Size.Height)) continue;
+
+            if (_count == _slots.Length) Grow();
+            var (min, size) = BoxOf(in label, anchor, in view);
+            int i = _count++;
+            // The depth runs from one at the near plane towards zero far away, so it is the nearness.
+            float nearness = clip.Z / clip.W;
+            _slots[i] = slot;
+            _boxes[i] = new Vector4(min, size.X, size.Y);
+            _anchors[i] = anchor;
+            _depths[i] = nearness;
+            _keys[i] = Farness(nearness);
+            _candidatePriorities[i] = label.Priority;
+            lowest = Math.Min(lowest, label.Priority);
+            highest = Math.Max(highest, label.Priority);
+        }
+
+        Order(labels, state, lowest, highest);
+        Keep(labels, in view, state, placed);
+    }
+
     // ----------------------------------------------------- helpers
 
     /// <summary>

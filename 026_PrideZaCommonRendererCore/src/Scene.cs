@@ -1,4 +1,5 @@
 using System.Numerics;
+using PrideZa.Geometry;
 
 namespace PrideZa.Common.Renderer.Core;
 
@@ -93,6 +94,42 @@ public sealed class Scene
                 bounds = bounds.Union(_slots[i].WorldBounds);
         }
         return bounds;
+    }
+
+    /// <summary>
+    /// How far the visible instances whose categories include any of <paramref name="categories"/> reach from
+    /// <paramref name="origin"/> along each of <paramref name="directions"/>, and the vertex that reaches that far, relative to
+    /// the origin: what <see cref="Camera.FitTo"/> fits. Negative infinity where nothing is visible. Instances whose bounds
+    /// cannot beat the reach found so far are skipped without reading their vertices.
+    /// </summary>
+    public void VisibleReachOf(CategoryMask categories, Point3D origin, ReadOnlySpan<Vector3> directions,
+        Span<float> reach, Span<Vector3> farthest)
+    {
+        reach[..directions.Length].Fill(float.NegativeInfinity);
+        farthest[..directions.Length].Clear();
+        using System.Threading.Lock.Scope _ = Gate.EnterScope();
+        for (int i = 0; i < _slots.Count; i++)
+        {
+            var slot = _slots[i];
+            if (slot.Handle is null || !slot.Instance.Visible
+                || (slot.Instance.Categories.Bits & categories.Bits) == 0
+                || !CanReachFarther(SceneSpace.Bounds(slot.WorldBounds, origin), directions, reach))
+                continue;
+            var world = SceneSpace.Transform(slot.Instance.Transform, origin);
+            foreach (var position in slot.Instance.Mesh.Data.Positions)
+            {
+                var point = Vector3.Transform(position, world);
+                for (int d = 0; d < directions.Length; d++)
+                {
+                    var along = Vector3.Dot(point, directions[d]);
+                    if (along > reach[d])
+                    {
+                        reach[d] = along;
+                        farthest[d] = point;
+                    }
+                }
+            }
+        }
     }
 
     /// <summary>True if the farthest corner of <paramref name="box"/> along some of <paramref name="directions"/> reaches farther than that direction's <paramref name="reach"/>; the farthest corner reaches <c>dot(center, n) + dot(half, |n|)</c>. False for an empty box.</summary>

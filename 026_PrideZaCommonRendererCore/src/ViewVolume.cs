@@ -59,7 +59,7 @@ internal readonly struct ViewVolume
     {
         ArgumentNullException.ThrowIfNull(camera);
         ArgumentNullException.ThrowIfNull(clipPlanes);
-        ClipPlanes.ThrowIfTooMany(clipPlanes.Count, nameof(clipPlanes));
+        PrideZa.Common.Renderer.Core.ClipPlanes.ThrowIfTooMany(clipPlanes.Count, nameof(clipPlanes));
 
         bool orthographic = camera.Projection == CameraProjection.Orthographic;
         Vector3 eye = SceneSpace.Point(camera.Eye, origin);

@@ -37,6 +37,12 @@ public readonly record struct WorldBounds(Point3D Min, Point3D Max)
             new Point3D(Math.Max(Max.X, other.Max.X), Math.Max(Max.Y, other.Max.Y), Math.Max(Max.Z, other.Max.Z)));
     }
 
+    /// <summary>The corner selected by the index's low three bits, each taking one axis from the minimum or maximum.</summary>
+    internal Point3D Corner(int index) => new(
+        (index & 1) == 0 ? Min.X : Max.X,
+        (index & 2) == 0 ? Min.Y : Max.Y,
+        (index & 4) == 0 ? Min.Z : Max.Z);
+
     /// <summary>
     /// The world box around a mesh's local <paramref name="local"/> box placed by <paramref name="transform"/>: the eight
     /// corners are transformed in double precision, so a far-off placement keeps its digits.

@@ -59,7 +59,7 @@ namespace PrideZa.BimApiLink.Results
 			}
 
 			var sections = Sections
-				.Select(s => (LoadCase: Resolved(s.LoadCase), s.Position, s.Forces))
+				.Select(s => (LoadCase: s.LoadCase == null ? null : Resolved(s.LoadCase), s.Position, s.Forces))
 				.Where(s => s.LoadCase != null)
 				.GroupBy(s => s.Position)
 				.OrderBy(g => g.Key)
@@ -117,7 +117,8 @@ namespace PrideZa.BimApiLink.Results
 			internal Sections(ResultsData<T> data, object loadCase)
 			{
 				_data = data;
-				_loadCase = loadCase ?? throw new ArgumentNullException(nameof(loadCase));
+				// A load case the link could not create stays null; its forces are left out of the model.
+				_loadCase = loadCase;
 			}
 
 			/// <param name="position">Relative, 0 at the start of the object and 1 at its end.</param>

@@ -15,6 +15,7 @@ using PrideZa.BimLinkHub;
 using PrideZa.BimLinkHub.Contracts;
 using PrideZa.BimLinkHub.LinkClient;
 using PrideZa.BimLinkHub.FeaLinkSupport;
+using FeaLinkSupport = PrideZa.BimLinkHub.FeaLinkSupport;
 using PrideZa.BimApiLink.Plugin;
 using PrideZa.ZennefenLinkContracts;
 using PrideZa.Diagnostics;
@@ -138,9 +139,9 @@ namespace PrideZa.ZennefenGrpcLink
             var builder = new ContainerBuilder();
             ConfigureServices(builder, relay);
             builder.RegisterType<ModelCoordinatorModel>();
-            // Registered with writeThrough: true, unlike the type registration in CreateBimLink.
+            // Registered with keepsInternalForces: true, unlike the type registration in CreateBimLink.
             // It is a single instance, so the importer hook and the plugin hook are one object.
-            builder.Register(c => new CacheHook(c.Resolve<IZennefenCache>(), writeThrough: true)).SingleInstance();
+            builder.Register(c => new CacheHook(c.Resolve<IZennefenCache>(), keepsInternalForces: true)).SingleInstance();
             // Here the container's services log through the session's plugin logger, whereas
             // CreateBimLink gives them a null logger.
             builder.RegisterInstance<IPluginLogger>(pluginLog).As<IPluginLogger>();

@@ -228,9 +228,4 @@ internal static class ElementForces
 			return onMember;
 		}
 	}
-
-	internal sealed record OnElement(
-		MemberSegment Segment,
-		double[] Positions,
-		float[] Sections);
 }

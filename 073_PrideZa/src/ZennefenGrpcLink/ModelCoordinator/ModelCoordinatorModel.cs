@@ -31,7 +31,7 @@ internal sealed class ModelCoordinatorModel(IZennefenCache zennefenCache) : Mode
         // The loadings come from prefetching the forces of the selected members. The prefetch
         // repeats on each call until it has filled them, and an empty list is returned while it
         // has not.
-        if (zennefenCache.GetPrefetchedLoadings() is null)
+        if (zennefenCache.GetPrefetchedLoadings() is not { Count: > 0 })
         {
             zennefenCache.PrefetchMembersInternalForcesData(
                 zennefenCache.GetSelectedMembers().Select(member => member.No).ToList(), null);

@@ -4,12 +4,13 @@ using PrideZa.BimApiLink.Identifiers;
 using PrideZa.BimApiLink.Importers;
 using PrideZa.Diagnostics;
 using PrideZa.Plugin;
+using PrideZa.ZennefenGrpcLink.Importers;
 using PrideZa.ZennefenGrpcLink.Utils;
 using SyneLin.OpenModel.Geometry3D;
 using SyneLin.OpenModel.Model;
 using Zennefen.Api.Rfem.StructureCore;
 
-namespace PrideZa.ZennefenGrpcLink.Importers;
+namespace PrideZa.ZennefenGrpcLink;
 
 /// <summary>
 /// Imports members from Zennefen RFEM model: one element between each two consecutive nodes of the
