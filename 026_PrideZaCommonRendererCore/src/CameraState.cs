@@ -28,7 +28,7 @@ public sealed record CameraState(
     float Yaw,
     float Pitch,
     float FieldOfView,
-    CameraProjection Projection
+    CameraProjection Projection = CameraProjection.Perspective
 ) {
     /// <summary>The unit vector the camera looks along, pointing from the eye at the target.</summary>
     public Vector3 Forward => -new Vector3(

@@ -11,4 +11,10 @@ public enum PointerButton
     Left,
     Middle,
     Right,
+
+    /// <summary>The WinForms control's name for <see cref="Left"/>.</summary>
+    Primary = Left,
+
+    /// <summary>The WinForms control's name for <see cref="Right"/>.</summary>
+    Secondary = Right,
 }

@@ -14,4 +14,7 @@ public enum RectangleMode
     /// </summary>
     Enclosed,
     Crossing,
+
+    /// <summary>The legacy viewport's name for <see cref="Crossing"/>.</summary>
+    Touched = Crossing,
 }

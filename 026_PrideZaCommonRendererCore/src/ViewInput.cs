@@ -41,6 +41,8 @@ public sealed class ViewInput
 	public View View { get; }
 	public LeftButtonMode LeftButton { get; set; }
 	public bool IsTurning => _turn is not null;
+	/// <summary>Whether a button is held, between a <see cref="Press"/> and its <see cref="Release"/> or <see cref="Cancel"/>.</summary>
+	public bool IsPressed => _button is not null;
 
 	public ViewInput(View view, Func<Vector2, Task<IReadOnlyList<PickHit>>> pick)
 	{

@@ -216,17 +216,19 @@ public abstract class DescribedRendererBase<TViewModel> : IDescribedRenderer whe
 			return;
 		}
 
-		Instance next = committed.Instance;
-		next.Mesh = committedMesh;
-		next.Transform = transform;
-		next.Color = part.Color;
-		next.Categories = part.Categories;
-		next.Material = part.Material;
-		next.MinimumPixelSize = part.Size.MinimumPixels;
-		next.FadeBelowPixelSize = part.Size.FadeBelowPixels;
-		next.PickId = PickIdOf(in part);
-		next.Visible = visible;
-		next.Transparent = part.Color.W < 1f;
+		Instance next = committed.Instance with
+		{
+			Mesh = committedMesh,
+			Transform = transform,
+			Color = part.Color,
+			Categories = part.Categories,
+			Material = part.Material,
+			MinimumPixelSize = part.Size.MinimumPixels,
+			FadeBelowPixelSize = part.Size.FadeBelowPixels,
+			PickId = PickIdOf(in part),
+			Visible = visible,
+			Transparent = part.Color.W < 1f,
+		};
 
 		if (next != committed.Instance)
 		{
@@ -268,15 +270,17 @@ public abstract class DescribedRendererBase<TViewModel> : IDescribedRenderer whe
 			? committed.Label.Text
 			: Shape(in label);
 
-		Label next = committed.Label;
-		next.Text = text;
-		next.Anchor = anchor;
-		next.Categories = label.Categories;
-		next.Style = label.Style;
-		next.Visible = label.Visible;
-		next.Priority = label.Priority;
-		next.Alignment = label.Alignment;
-		next.Offset = label.Offset;
+		Label next = committed.Label with
+		{
+			Text = text,
+			Anchor = anchor,
+			Categories = label.Categories,
+			Style = label.Style,
+			Visible = label.Visible,
+			Priority = label.Priority,
+			Alignment = label.Alignment,
+			Offset = label.Offset,
+		};
 
 		if (next != committed.Label)
 		{

@@ -6,6 +6,10 @@ public static class LineDashes
     private static readonly float[] Dashed = [-8, 8];
     private static readonly float[] Dotted = [1, -1];
     private static readonly float[] DashDot = [-3, 1, -4, 7, -1];
+    private static readonly float[] Solid = [1];
+    private static readonly float[] ShortDash = [4, -4];
+    private static readonly float[] Long = [16, -4];
+    private static readonly float[] Phantom = [12, -3, 2, -3, 2, -3];
 
     public static IReadOnlyList<float> Of(LineDash dash)
     {
@@ -15,6 +19,10 @@ public static class LineDashes
             LineDash.Dashed => Dashed,
             LineDash.Dotted => Dotted,
             LineDash.DashDot => DashDot,
+            LineDash.Solid => Solid,
+            LineDash.ShortDash => ShortDash,
+            LineDash.Long => Long,
+            LineDash.Phantom => Phantom,
             _ => throw new ArgumentOutOfRangeException(nameof(dash), dash, "Not a line's dashes.")
         };
     }

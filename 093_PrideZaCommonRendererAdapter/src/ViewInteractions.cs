@@ -5,7 +5,6 @@ using System.Linq;
 using PrideZa.Common.Presentation3D.Interactivity;
 using PrideZa.Common.Presentation3D.ViewModels;
 using PrideZa.Common.Renderer.Core;
-using PrideZa.NotificationBase.Vm;
 
 namespace PrideZa.Common.Renderer.Adapter
 {
