@@ -11,6 +11,7 @@ namespace PrideZa.WindowsTools
     public sealed class WindowsCredentialManager : IWindowsCredentialManager
     {
         private const int CRED_TYPE_GENERIC = 1;
+        private const uint CRED_PERSIST_LOCAL_MACHINE = 2;
 
         public string? LoadToken(string name)
         {
@@ -47,6 +48,38 @@ namespace PrideZa.WindowsTools
             return first == null || second == null ? null : first + second;
         }
 
+        /// <summary>Keeps the token as a generic credential of the current user; other systems have no store to keep it in.</summary>
+        public void SaveToken(string name, string token)
+        {
+            if (!OperatingSystem.IsWindows())
+            {
+                throw new PlatformNotSupportedException("The Windows credential store is not available on this system.");
+            }
+
+            IntPtr target = Marshal.StringToCoTaskMemUni(name);
+            IntPtr blob = Marshal.StringToCoTaskMemUni(token);
+            try
+            {
+                var credential = new NativeCredential
+                {
+                    Type = CRED_TYPE_GENERIC,
+                    TargetName = target,
+                    CredentialBlobSize = (uint)(token.Length * 2),
+                    CredentialBlob = blob,
+                    Persist = CRED_PERSIST_LOCAL_MACHINE,
+                };
+                if (!CredWrite(ref credential, 0))
+                {
+                    throw new System.ComponentModel.Win32Exception(Marshal.GetLastWin32Error(), $"The credential '{name}' cannot be kept.");
+                }
+            }
+            finally
+            {
+                Marshal.FreeCoTaskMem(target);
+                Marshal.FreeCoTaskMem(blob);
+            }
+        }
+
         [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Unicode)]
         private struct NativeCredential
         {
@@ -66,6 +99,9 @@ namespace PrideZa.WindowsTools
 
         [DllImport("advapi32.dll", EntryPoint = "CredReadW", CharSet = CharSet.Unicode, SetLastError = true)]
         private static extern bool CredRead(string target, int type, int reservedFlag, out IntPtr credentialPtr);
+
+        [DllImport("advapi32.dll", EntryPoint = "CredWriteW", CharSet = CharSet.Unicode, SetLastError = true)]
+        private static extern bool CredWrite(ref NativeCredential credential, int flags);
 
         [DllImport("advapi32.dll")]
         private static extern void CredFree(IntPtr buffer);

@@ -61,19 +61,19 @@ namespace PrideZa.ConnectionSharedSettings.UI.PropertyGridResources
             // custom setter writes all three.
             this.AddProperty(this.categoryMaterials_SectionMaterialDefaults_GroupMaterialDefaults, x => x.Materials.MaterialDefaults.SteelGradeOpenRolledSections, x => x.Materials.MaterialDefaults.SteelGradeOpenRolledSections.TableId, x => x.Materials.MaterialDefaults.SteelGradeOpenRolledSections.ItemId, x => x.Materials.MaterialDefaults.SteelGradeAngles.TableId, x => x.Materials.MaterialDefaults.SteelGradeAngles.ItemId, x => x.Materials.MaterialDefaults.SteelGradeChannels.TableId,  x => x.Materials.MaterialDefaults.SteelGradeChannels.ItemId)
                 .WithSetter((steel, value) => SetOpenRolledSections(steel, value))
-                .WithName(SteelCommon.Translations.SharedSettings.Resources.OpenRolledSections)
+                .WithName(Resources.OpenRolledSections)
                 .WithParameter(SharedSettingsPropertyParameters.CodeType, () => codeType)
                 .WithParameter(SharedSettingsPropertyParameters.MaterialType, MaterialType.Metal_ROLLED);
 
             // Plates and hollow sections keep the default setter, so each of these rows changes
             // only its own grade.
             this.AddProperty(this.categoryMaterials_SectionMaterialDefaults_GroupMaterialDefaults, x => x.Materials.MaterialDefaults.SteelGradePlates, x => x.Materials.MaterialDefaults.SteelGradePlates.TableId, x => x.Materials.MaterialDefaults.SteelGradePlates.ItemId)
-                .WithName(SteelCommon.Translations.SharedSettings.Resources.Plates)
+                .WithName(Resources.Plates)
                 .WithParameter(SharedSettingsPropertyParameters.CodeType, () => codeType)
                 .WithParameter(SharedSettingsPropertyParameters.MaterialType, MaterialType.Metal_ROLLED);
 
             this.AddProperty(this.categoryMaterials_SectionMaterialDefaults_GroupMaterialDefaults, x => x.Materials.MaterialDefaults.SteelGradeHollowStructuralSections, x => x.Materials.MaterialDefaults.SteelGradeHollowStructuralSections.TableId, x => x.Materials.MaterialDefaults.SteelGradeHollowStructuralSections.ItemId)
-                .WithName(SteelCommon.Translations.SharedSettings.Resources.HollowStructuralSections)
+                .WithName(Resources.HollowStructuralSections)
                 .WithParameter(SharedSettingsPropertyParameters.CodeType, () => codeType)
                 .WithParameter(SharedSettingsPropertyParameters.MaterialType, MaterialType.Metal_ROLLED);
         }
@@ -225,19 +225,19 @@ namespace PrideZa.ConnectionSharedSettings.UI.PropertyGridResources
             // three bolt diameters.
             AddProperty(categoryCalculation_SectionChecks_GroupChecks, x => x.Calculation.Checks.DistanceBetweenBolts)
                 .WithName(Resources.DistanceDiameterBetween + " " + ProjectSettingsLabelHelper.GetDistanceBetweenBoltsSymbol(codeType))
-                .WithTooltip(Resources.DistanceDiameterBetweenTT + " " + SteelCommon.Translations.SharedSettings.Resources.AsMultipleOfBoltDiameter);
+                .WithTooltip(Resources.DistanceDiameterBetweenTT + " " + Resources.AsMultipleOfBoltDiameter);
 
             // Edge distance is also expressed as a multiple of the bolt diameter, with its own
             // code-specific symbol appended to the label.
             AddProperty(categoryCalculation_SectionChecks_GroupChecks, x => x.Calculation.Checks.DistanceBetweenBoltsAndEdge)
                 .WithName(Resources.DistanceDiameterEdge + " " + ProjectSettingsLabelHelper.GetDistanceBetweenBoltAndEdgeSymbol(codeType))
-                .WithTooltip(Resources.DistanceDiameterEdgeTT + " " + SteelCommon.Translations.SharedSettings.Resources.AsMultipleOfBoltDiameter);
+                .WithTooltip(Resources.DistanceDiameterEdgeTT + " " + Resources.AsMultipleOfBoltDiameter);
 
             // Unlike the two bolt rows, this pitch is a multiple of the anchor diameter and its
             // label carries no code symbol.
             AddProperty(categoryCalculation_SectionChecks_GroupChecks, x => x.Calculation.Checks.AnchorDetailingMinimumPitch)
                 .WithName(Resources.DistanceDiameterBetweenBP)
-                .WithTooltip(Resources.DistanceDiameterBetweenBP_TT + " " + SteelCommon.Translations.SharedSettings.Resources.AsMultipleOfAnchorDiameter);
+                .WithTooltip(Resources.DistanceDiameterBetweenBP_TT + " " + Resources.AsMultipleOfAnchorDiameter);
         }
 
         private static ComboboxPropertyValue<object, string> CreateAnchorTensileCalculationCombo(AnchorTensileCalculationAUS type)

@@ -6,12 +6,14 @@
  * row and the whole concrete block group. The codeType set in the constructor is what the check
  * labels use to pick their symbols.
  */
+using CI.StructModel.Libraries.Material;
 using SyneLin.WsLibCssService;
 using PrideZa.ConnectionBasicTypes.Data;
 using PrideZa.ConnectionBasicTypes.SharedSettings.Models;
 using PrideZa.ConnectionSharedSettings.UI.Helpers;
 using PrideZa.PropertyGrid.Builder;
 using PrideZa.PropertyGrid.Common;
+using PrideZa.PropertyGrid.Toolkit.Units;
 using PrideZa.PropertyGrid.Toolkit.Validators;
 using PrideZa.PropertyGrid.Types;
 using PrideZa.SharedSettings;

@@ -19,7 +19,6 @@ using PrideZa.PropertyGrid.Types;
 using PrideZa.SteelCommon.Translations.SharedSettings;
 using PrideZa.SharedSettings;
 using PrideZa.SharedSettings.UI.Models;
-using PrideZa.SharedSettings.UI.Validators;
 using PrideZa.SharedSettings.UI.Extensions;
 
 namespace PrideZa.ConnectionSharedSettings.UI.PropertyGridResources;

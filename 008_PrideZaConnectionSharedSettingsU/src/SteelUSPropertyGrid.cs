@@ -2,7 +2,7 @@
  * Builds the US steel settings grid on top of the shared steel property grid, binding each row by
  * lambdas to a SteelUS model with translated names, tooltips and validators. Setup runs the base
  * setup, then adds the analysis section, then the checks section unless IsMember is set, then the
- * seismicity section when ProjectSettingsItems.ShowItem() returns false. Enum choices appear as
+ * seismicity section when ProjectSettingsItems.ShowItem() returns true. Enum choices appear as
  * combo boxes whose options are built here or in SteelPropertyGridHelper, and SetClassTypeComboBox
  * writes them back. One material row shows the plate grade, but its setter copies the chosen grade
  * into plates, angles and channels together.
@@ -23,7 +23,7 @@ using PrideZa.SharedSettings;
 using PrideZa.SharedSettings.UI.Extensions;
 using PrideZa.SharedSettings.UI.Models;
 using PrideZa.SteelCommon.Translations.SharedSettings;
-using SharedParameters = PrideZa.SharedSettings.UI.Parameters;
+using SharedParameters = PrideZa.SharedSettings.UI.Parameters.SharedSettingsPropertyParameters;
 using Resources = PrideZa.SteelCommon.Translations.SharedSettings.Resources;
 using PrideZa.ConnectionSharedSettings.UI.Helpers;
 
@@ -58,10 +58,9 @@ namespace PrideZa.ConnectionSharedSettings.UI.PropertyGridResources
 			{
 				BuildSectionChecks();
 			}
-			// Despite the variable name, the seismicity section is built only when ShowItem()
-			// returns false.
-			var shouldHideSeismic = ProjectSettingsItems.ShowItem();
-			if (!shouldHideSeismic)
+			// The seismicity section is built when ShowItem() says the optional items are shown.
+			var shouldShowSeismic = ProjectSettingsItems.ShowItem();
+			if (shouldShowSeismic)
 			{
 				BuildSectionSeismicity();
 			}

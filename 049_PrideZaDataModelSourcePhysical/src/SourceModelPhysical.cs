@@ -1,6 +1,5 @@
 using PrideZa.DataModel.Attributes;
 using PrideZa.DataModel.Collections;
-using PrideZa.DataModel.Extensions;
 using PrideZa.DataModel.Source.CrossSections;
 using PrideZa.DataModel.Source.Materials;
 using PrideZa.DataModel.Source.Physical.Entities;

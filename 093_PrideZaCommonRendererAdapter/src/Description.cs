@@ -511,7 +511,7 @@ public sealed class Description
 	/// <paramref name="sharedText"/> is <c>true</c>, one shaped copy of the text is shared.
 	/// </summary>
 	public void Label(int id, string text, TextFormat format, bool sharedText, Point3D relative,
-		LabelStyle style, CategoryMask categories, bool visible, int priority)
+		LabelStyle style, CategoryMask categories, bool visible, int priority = 0)
 	{
 		Label(id, text, format, sharedText, relative, style, categories,
 			visible, priority, LabelAlignment.Right, Vector2.Zero);

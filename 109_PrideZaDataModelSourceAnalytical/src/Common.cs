@@ -2,8 +2,6 @@ namespace PrideZa.DataModel.Source.Analytical.Entities;
 
 using System.Diagnostics.CodeAnalysis;
 using PrideZa.DataModel.Attributes;
-using PrideZa.DataModel.Attributes.PropertyValidation;
-using PrideZa.DataModel.Validation;
 using PrideZa.DataModel.Common;
 using PrideZa.DataModel.Common.Geometry3D;
 using PrideZa.DataModel.Common.Enums;

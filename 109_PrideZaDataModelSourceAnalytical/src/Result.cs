@@ -4,7 +4,6 @@ using System.Linq;
 using PrideZa.DataModel.Attributes;
 using PrideZa.DataModel.Collections;
 using PrideZa.DataModel.Common;
-using PrideZa.DataModel.Validation;
 
 namespace PrideZa.DataModel.Source.Analytical.Entities
 {
@@ -160,7 +159,7 @@ namespace PrideZa.DataModel.Source.Analytical.Entities
             EntityProperty property = EntityProperties.Find(this, nameof(Loadings));
             return EntityProperties
                 .GetCollectionEntries(this, ref property)
-                .Select(entry => entry.id);
+                .Select(entry => entry.Id);
         }
 
         private int IndexOfLoading(Guid loadingId)

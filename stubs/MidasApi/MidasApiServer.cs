@@ -40,6 +40,7 @@ public sealed class MidasApiServer : IAsyncDisposable
 
     private readonly WebApplication _app;
     private MidasModel _model;
+    private int _disposed;
 
     private MidasApiServer(WebApplication app, MidasModel model)
     {
@@ -167,6 +168,10 @@ public sealed class MidasApiServer : IAsyncDisposable
 
     public async ValueTask DisposeAsync()
     {
+        if (Interlocked.Exchange(ref _disposed, 1) == 1)
+        {
+            return;
+        }
         await _app.StopAsync();
         await _app.DisposeAsync();
     }

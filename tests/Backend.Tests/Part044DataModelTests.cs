@@ -2,8 +2,18 @@ using PrideZa.DataModel;
 using PrideZa.DataModel.Attributes;
 using PrideZa.DataModel.Collections;
 using PrideZa.DataModel.Common.Geometry3D;
+using PrideZa.DataModel.Connection.Services;
+using PrideZa.DataModel.CrossSections;
+using PrideZa.DataModel.CrossSections.Shapes.Concrete;
+using PrideZa.DataModel.Geometric;
+using PrideZa.DataModel.Materials.Steel;
+using PrideZa.DataModel.Materials.Welding;
 using PrideZa.DataModel.Notifications;
 using Xunit;
+using ConGeometry = PrideZa.DataModel.Connection.Geometry;
+using ConOperations = PrideZa.DataModel.Connection.Operations;
+using ConTargets = PrideZa.DataModel.Connection.Targets;
+using GeoEntities = PrideZa.DataModel.Geometric.Entities;
 
 namespace Backend.Tests;
 
@@ -555,6 +565,69 @@ public class Part044DataModelTests
         OrientedBox near = Turned(1.2), far = Turned(1.3);
         Assert.True(cube.Intersects(ref near));
         Assert.False(cube.Intersects(ref far));
+    }
+
+    [Fact]
+    public void Geometric_model_stores_a_connection_design_and_operations_list_their_plates()
+    {
+        var steel = new MaterialSteelEN { Name = "S355" };
+        var section = new SingleComponentCrossSection { Shape = new ConcreteRectangle { Width = 0.3, Height = 0.5 }, Material = steel };
+        var beam = new GeoEntities.Member { Name = "B1", Segments = EntityList.Create(new GeoEntities.MemberSegment { BeginCss = section, EndCss = section }) };
+        var connected = new GeoEntities.ConnectedMember { Member = beam, IsBearing = true };
+        var stiffener = new ConOperations.StiffeningPlateOperation
+        {
+            Name = "SP1",
+            PlateData = new ConGeometry.Plate { Material = steel, Thickness = 0.02 },
+            Weld = WeldData.NoWeld(),
+        };
+        var weld = new ConOperations.WeldOperation
+        {
+            Name = "W1",
+            MemberOrPlate = new ConTargets.MemberTarget { Member = connected },
+            SecondPlate = new ConTargets.PlateTarget { Operation = stiffener, PlateIndex = 1 },
+            FirstPlateEdgeIndex = [0],
+            Weld = WeldData.NoWeld(),
+        };
+        var connection = new GeoEntities.Connection
+        {
+            Name = "C1",
+            ReferencePoint = new Point3D(0, 0, 0),
+            Members = EntityList.Create(connected),
+            Design = new GeoEntities.ConnectionDesign
+            {
+                Operations = EntityList.Create(
+                    new GeoEntities.ConnectionDesignOperation { Operation = stiffener },
+                    new GeoEntities.ConnectionDesignOperation { Operation = weld }),
+            },
+        };
+        var model = new GeometricModel
+        {
+            Members = EntityList.Create(beam),
+            Connections = EntityList.Create(connection),
+            CrossSections = EntityList.Create<CrossSection>(section),
+            SteelMaterials = EntityList.Create<MaterialSteel>(steel),
+        };
+
+        var root = new DataModelRoot([model]);
+        var repository = root.GetRepository();
+        var read = repository.GetById<GeometricModel>(model.Id).Connections.Single();
+
+        // The connected member and the weld's plate target resolve to the entities the model holds.
+        Assert.Equal(section.Id, read.Members.Single().Member.Segments.Single().BeginCss.Id);
+        var readWeld = (ConOperations.WeldOperation)read.Design.Operations[1].Operation;
+        var plateOwner = ((ConTargets.PlateTarget)readWeld.SecondPlate).Operation;
+        var (index, plate) = plateOwner.Plates().Single();
+        Assert.Equal((1, 0.02, "S355"), (index, plate.Thickness, plate.Material.Name));
+
+        // Plate indices count from 1 in the operation's order, and a plate it lacks keeps its index free.
+        var shifted = new ConOperations.ShiftedEndPlateOperation
+        {
+            PlateData = new ConGeometry.Plate { Thickness = 0.015 },
+            BeamPlateData = new ConGeometry.Plate { Thickness = 0.01 },
+        };
+        Assert.Equal(new[] { 1, 3 }, shifted.Plates().Select(p => p.Index));
+        Assert.Empty(new ConOperations.OpeningOperation { StiffenerPlateData = new ConGeometry.Plate() }.Plates());
+        Assert.Empty(new ConOperations.WorkPlaneOperation().Plates());
     }
 
     private sealed class ToleranceComparer : IEqualityComparer<double>

@@ -1,7 +1,6 @@
 using System.CodeDom.Compiler;
 using System.Diagnostics.CodeAnalysis;
 using PrideZa.DataModel.Attributes;
-using PrideZa.DataModel.Geometry;
 
 namespace PrideZa.DataModel.Source.Physical.Entities;
 

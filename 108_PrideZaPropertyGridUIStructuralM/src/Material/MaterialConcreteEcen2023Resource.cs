@@ -156,14 +156,14 @@ namespace PrideZa.PropertyGrid.UI.StructuralModel.Material
                 .ShouldBePositive()
                 .MakeEditableWhen(x => !((IMatConcreteECEN)x).CalculateDependentValues);
 
-            // Unlike the other rows, this one passes strict: true to its positivity check, and it
+            // Unlike the other rows, this one passes allowZero: true to its positivity check, and it
             // is never locked.
             builder.AddProperty(x => x.StoneDiameter, "")
                 .WithGroup(group)
                 .WithName(() => Localization.ConcreteDescription_ExpAggregateSize_Aggregate_size)
                 .WithTooltip(() => Localization.ConcreteDescription_ExpAggregateSize_Largest_nominal_maximum_aggregate_size)
                 .WithUnit(PGUnitType.Length)
-                .ShouldBePositive(strict: true);
+                .ShouldBePositive(allowZero: true);
 
             // The getter wraps the enum in a combobox value. The setter casts the incoming value
             // to ComboboxPropertyValue and takes SelectedOption.Value back to the enum, then

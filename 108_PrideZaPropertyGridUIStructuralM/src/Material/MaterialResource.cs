@@ -10,9 +10,6 @@ using System.Linq;
 using System.Linq.Expressions;
 using CI.StructModel.Libraries.Material;
 using SyneLin.WsLibCssService.Properties;
-using PrideZa.BasicTypes;
-using PrideZa.BasicTypes.Extensions;
-using PrideZa.Mvvm.Collections;
 using PrideZa.PropertyGrid.Builder;
 using PrideZa.PropertyGrid.Common;
 using PrideZa.PropertyGrid.Creator;
@@ -21,7 +18,6 @@ using PrideZa.PropertyGrid.Toolkit.ConditionalEditability;
 using PrideZa.PropertyGrid.Toolkit.ConditionalVisibility;
 using PrideZa.PropertyGrid.Toolkit.Units;
 using PrideZa.PropertyGrid.Toolkit.Validators;
-using PrideZa.PropertyGrid.Toolkit.Values;
 using PropertyGrid.DescriptionTemplates;
 
 namespace PrideZa.PropertyGrid.UI.StructuralModel.Material;

@@ -12,7 +12,6 @@ using PrideZa.PropertyGrid.Creator;
 using PrideZa.PropertyGrid.Toolkit.ConditionalVisibility;
 using PrideZa.PropertyGrid.Toolkit.Units;
 using PrideZa.PropertyGrid.Toolkit.Validators;
-using PrideZa.PropertyGrid.UI.Core.Material;
 using PropertyGrid.DescriptionTemplates;
 
 namespace PrideZa.PropertyGrid.UI.StructuralModel.Material;

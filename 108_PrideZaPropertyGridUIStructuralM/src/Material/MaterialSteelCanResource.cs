@@ -12,7 +12,7 @@ using PrideZa.PropertyGrid.Common;
 using PrideZa.PropertyGrid.Creator;
 using PrideZa.PropertyGrid.Toolkit.Validators;
 using PrideZa.PropertyGrid.Toolkit.Units;
-using PropertyGrid.DescriptionTemplates;
+using global::PropertyGrid.DescriptionTemplates;
 
 internal class MaterialSteelCanResource : IPropertyGridResource<IMatSteelCAN>
 {

@@ -14,7 +14,7 @@ using PrideZa.PropertyGrid.Creator;
 using PrideZa.PropertyGrid.Toolkit.ConditionalVisibility;
 using PrideZa.PropertyGrid.Toolkit.Validators;
 using PrideZa.PropertyGrid.Toolkit.Units;
-using PropertyGrid.DescriptionTemplates;
+using global::PropertyGrid.DescriptionTemplates;
 
 internal class MaterialSteelEcenResource : IPropertyGridResource<IMatSteelECEN>
 {

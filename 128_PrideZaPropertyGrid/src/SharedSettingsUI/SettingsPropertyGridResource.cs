@@ -29,12 +29,13 @@ namespace PrideZa.SharedSettings.UI.Models
 		protected abstract void Setup(Builder<TRoot> builder);
 
 		/// <summary>
-		/// Adds the row of <paramref name="path"/> to <paramref name="group"/>.
+		/// Adds the row of <paramref name="path"/> to <paramref name="group"/>; a computed row names
+		/// the settings values it stands for in <paramref name="dependencies"/>.
 		/// </summary>
-		protected PropertyConfiguration<TRoot> AddProperty<TValue>(SharedSettingsGroup<TRoot> group, Expression<Func<TRoot, TValue>> path)
+		protected PropertyConfiguration<TRoot> AddProperty<TValue>(SharedSettingsGroup<TRoot> group, Expression<Func<TRoot, TValue>> path, params Expression<Func<TRoot, object>>[] dependencies)
 		{
 			Ensure.NotNull(group, nameof(group));
-			return group.AddProperty(path);
+			return group.AddProperty(path, dependencies);
 		}
 	}
 }

@@ -1,7 +1,7 @@
 namespace PrideZa.Common.Tools
 {
     /// <summary>
-    /// Reads tokens (API keys, URLs) that the integration tools keep in the Windows credential store
+    /// Reads and keeps the tokens (API keys, URLs) that the integration tools keep in the Windows credential store
     /// as generic credentials of the current user.
     /// </summary>
     public interface IWindowsCredentialManager
@@ -14,5 +14,8 @@ namespace PrideZa.Common.Tools
         /// and "<paramref name="name"/>_2"; null when either half is missing.
         /// </summary>
         string? LoadHalvedToken(string name);
+
+        /// <summary>Keeps <paramref name="token"/> under <paramref name="name"/>, replacing what was kept there.</summary>
+        void SaveToken(string name, string token);
     }
 }

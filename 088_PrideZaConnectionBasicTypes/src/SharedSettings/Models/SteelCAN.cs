@@ -18,6 +18,8 @@ namespace PrideZa.ConnectionBasicTypes.SharedSettings.Models
 	public class CalculationCAN
 	{
 		public AnalysisCAN Analysis { get; set; }
+
+		public ChecksCAN Checks { get; set; }
 	}
 
 	/// <summary>The settings of the analysis and the checks' factors.</summary>
@@ -26,6 +28,8 @@ namespace PrideZa.ConnectionBasicTypes.SharedSettings.Models
 		public AnalysisGeneralCAN AnalysisGeneral { get; set; }
 
 		public CodeFactorsCAN CodeFactors { get; set; }
+
+		public ConcreteBlockCAN ConcreteBlock { get; set; }
 	}
 
 	/// <summary>General options of the analysis and the checks.</summary>
@@ -44,5 +48,19 @@ namespace PrideZa.ConnectionBasicTypes.SharedSettings.Models
 		public double StructuralSteelPhi { get; set; }
 
 		public double WeldPhiw { get; set; }
+	}
+
+	/// <summary>The concrete block and anchorage options.</summary>
+	public class ConcreteBlockCAN
+	{
+		public bool CrackedConcrete { get; set; }
+	}
+
+	/// <summary>The detailing limits (multiples of the bolt or anchor diameter).</summary>
+	public class ChecksCAN
+	{
+		public double AnchorDetailingMinimumPitch { get; set; }
+
+		public double DistanceBetweenBolts { get; set; }
 	}
 }

@@ -235,7 +235,9 @@ namespace PrideZa.ConnectionBasicTypes.SharedSettings.Models.FactorySettings
 					{
 						AnalysisGeneral = new AnalysisGeneralCAN { BaseMetalCapacityAtFusionFace = true, ConcreteBreakoutResistance = ConeBreakoutCheckType.TensionConeAndShearEdgeFailure },
 						CodeFactors = new CodeFactorsCAN { BoltsPhib = 0.8, StructuralSteelPhi = 0.9, WeldPhiw = 0.67 },
+						ConcreteBlock = new ConcreteBlockCAN { CrackedConcrete = true },
 					},
+					Checks = new ChecksCAN { DistanceBetweenBolts = 2.7, AnchorDetailingMinimumPitch = 4.0 },
 				},
 			},
 			unitSystem,

@@ -1,0 +1,10 @@
+namespace PrideZa.DataModel.Connection.Geometry;
+
+public enum GeometricType
+{
+    Ended,
+
+    Continuous,
+
+    Centerline,
+}

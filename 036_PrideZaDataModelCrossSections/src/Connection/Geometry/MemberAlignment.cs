@@ -1,0 +1,12 @@
+namespace PrideZa.DataModel.Connection.Geometry;
+
+public enum MemberAlignment
+{
+    None,
+
+    Above,
+
+    Below,
+
+    OnPlate,
+}

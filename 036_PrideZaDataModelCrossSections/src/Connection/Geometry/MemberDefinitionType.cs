@@ -1,0 +1,16 @@
+namespace PrideZa.DataModel.Connection.Geometry;
+
+public enum MemberDefinitionType
+{
+    TwoPoints,
+
+    DirAndLength,
+
+    Projecting,
+
+    ByAngle,
+
+    ByStartOffset,
+
+    ByEndOffset,
+}

@@ -1,0 +1,24 @@
+using PrideZa.DataModel.Attributes;
+using PrideZa.DataModel.Connection.FastenerGeometries;
+using PrideZa.DataModel.Connection.Fasteners;
+
+namespace PrideZa.DataModel.Connection.Anchors;
+
+/// <summary>
+/// A bolted anchor of general shape.
+/// </summary>
+public record GeneralAnchor : Anchor
+{
+    public double AnchorLength { get; init; }
+
+    [Reference]
+    public AnchorAssembly? AnchorAssembly
+    {
+        get => GetRefNullable<AnchorAssembly>();
+        init => SetRef(value);
+    }
+
+    public IReadOnlyList<FastenerPositionWithSlottedHoles>? UserPositions { get; init; }
+
+    public IReadOnlyList<SlottedHole>? SlottedHoles { get; init; }
+}

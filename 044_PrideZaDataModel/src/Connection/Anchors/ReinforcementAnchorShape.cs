@@ -1,0 +1,10 @@
+namespace PrideZa.DataModel.Connection.Anchors;
+
+public enum ReinforcementAnchorShape
+{
+    Straight,
+
+    L,
+
+    U,
+}

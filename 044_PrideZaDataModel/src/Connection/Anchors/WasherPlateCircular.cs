@@ -1,0 +1,5 @@
+namespace PrideZa.DataModel.Connection.Anchors;
+
+public record WasherPlateCircular : WasherPlate
+{
+}

@@ -1,0 +1,18 @@
+namespace PrideZa.DataModel.Connection.PlateEditor;
+
+public enum HoleShape
+{
+    Round,
+
+    Rectangle,
+
+    Slot,
+
+    Polygon,
+
+    PolyLine,
+
+    CoachScrew,
+
+    Oval,
+}
