@@ -459,7 +459,7 @@ public sealed class DataModelShapeConverter : IDataModelShapeConverter
 			var endPoint = new Point2D(segment.EndPoint.X, segment.EndPoint.Y);
 			segments.Add(segment switch
 			{
-				DataModel.Common.Geometry2D.ArcSegment2D arc => CircularArcSegmentGeometry.Through(previous, new Point2D(arc.Point.X, arc.Point.Y), endPoint)
+				DataModel.Common.Geometry2D.ArcSegment2D arc => (Segment?)CircularArcSegmentGeometry.Through(previous, new Point2D(arc.Point.X, arc.Point.Y), endPoint)
 					?? new LineSegment(endPoint),
 				DataModel.Common.Geometry2D.LineSegment2D => new LineSegment(endPoint),
 				_ => throw UnsupportedSegment(segment.GetType()),

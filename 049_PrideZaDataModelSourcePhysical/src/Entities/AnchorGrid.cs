@@ -37,7 +37,7 @@ public record AnchorGrid : FastenerGrid
     [Aggregate]
     public BoltAssemblyBase? AnchorAssembly
     {
-        get => this.GetRef<BoltAssemblyBase>();
+        get => this.GetRefNullable<BoltAssemblyBase>();
         init => this.SetRef(value);
     }
 

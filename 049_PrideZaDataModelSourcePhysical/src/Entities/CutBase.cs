@@ -29,7 +29,7 @@ public abstract record CutBase : SourceComponent
     [Reference]
     public Entity? ModifiedObject
     {
-        get => this.GetRef<Entity>();
+        get => this.GetRefNullable<Entity>();
         init => this.SetRef(value);
     }
 

@@ -42,9 +42,9 @@ public record CutByMember : CutBase
 	/// Gets the member that cuts.
 	/// </summary>
 	[Reference]
-	public Entity? CuttingObject
+	public Member CuttingObject
 	{
-		get => GetRefNullable<Entity>();
+		get => GetRef<Member>();
 		init => SetRef(value);
 	}
 }
@@ -76,9 +76,9 @@ public record CutByPlate : CutBase
 	/// Gets the plate that cuts.
 	/// </summary>
 	[Reference]
-	public Entity? CuttingObject
+	public Plate CuttingObject
 	{
-		get => GetRefNullable<Entity>();
+		get => GetRef<Plate>();
 		init => SetRef(value);
 	}
 }
@@ -92,9 +92,9 @@ public record CutByWorkPlane : CutBase
 	/// Gets the plane that cuts.
 	/// </summary>
 	[Aggregate]
-	public Entity? CuttingObject
+	public WorkPlane CuttingObject
 	{
-		get => GetRefNullable<Entity>();
+		get => GetRef<WorkPlane>();
 		init => SetRef(value);
 	}
 }

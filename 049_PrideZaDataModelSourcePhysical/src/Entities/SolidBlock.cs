@@ -37,7 +37,7 @@ public abstract record SolidBlock : SourceComponent
 	{ 
 		// Reads the material under the key "Material", which must match the key the init accessor
 		// writes.
-		get => GetRef<MaterialBase?>("Material"); 
+		get => GetRefNullable<MaterialBase>("Material"); 
 		// Hands the value to SetRef under that same key instead of a backing field.
 		init => SetRef(value, "Material");
 	}

@@ -17,7 +17,11 @@ internal class Model(IZennefenCache zennefenCache) : IFeaModel
 	public IEnumerable<Identifier<IIdeaMember1D>> GetAllMembers() =>
 		zennefenCache.GetMembers().Select(x => new IntIdentifier<IIdeaMember1D>(x.No));
 
-	public SyneLin.OpenModel.OriginSettings GetOriginSettings() => new() { ProjectName = "TODO project" };
+	/// <summary>
+	/// The project is named after the model open in the Zennefen application.
+	/// </summary>
+	public SyneLin.OpenModel.OriginSettings GetOriginSettings() =>
+		new() { ProjectName = zennefenCache.ZennefenApp.GetModelMainParameters().ModelName };
 
 	/// <summary>
 	/// The current selection is read from the cache, with members and nodes keyed by their numbers.

@@ -10,7 +10,6 @@ using PrideZa.PropertyGrid.Common;
 using PrideZa.PropertyGrid.Toolkit.ConditionalVisibility;
 using PrideZa.PropertyGrid.Toolkit.Units;
 using PrideZa.PropertyGrid.Toolkit.Validators;
-using PrideZa.PropertyGrid.Toolkit.Visibility;
 using PrideZa.SharedSettings;
 using PrideZa.SharedSettings.UI.Extensions;
 using PrideZa.SharedSettings.UI.Models;

@@ -1,6 +1,5 @@
 using System;
 using System.Linq.Expressions;
-using SyneLin.WsBaseCore.Translation;
 using PrideZa.DetailSharedSettings.UI.Codes;
 using PrideZa.DetailSharedSettings.UI.Codes.Sections;
 using PrideZa.DetailSharedSettings.UI.Extensions;
@@ -9,7 +8,6 @@ using PrideZa.DetailSharedSettings.UI.Properties;
 using PrideZa.PropertyGrid;
 using PrideZa.PropertyGrid.Builder;
 using PrideZa.PropertyGrid.Common;
-using PrideZa.PropertyGrid.Shared;
 using PrideZa.PropertyGrid.Toolkit;
 using PrideZa.PropertyGrid.Toolkit.ConditionalVisibility;
 using PrideZa.PropertyGrid.Toolkit.Units;

@@ -3,8 +3,6 @@ namespace PrideZa.DataModel.Connection.Geometry;
 public enum GeometricType
 {
     Ended,
-
     Continuous,
-
     Centerline,
 }

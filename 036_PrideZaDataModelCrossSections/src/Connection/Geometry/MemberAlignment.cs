@@ -3,10 +3,7 @@ namespace PrideZa.DataModel.Connection.Geometry;
 public enum MemberAlignment
 {
     None,
-
     Above,
-
     Below,
-
     OnPlate,
 }

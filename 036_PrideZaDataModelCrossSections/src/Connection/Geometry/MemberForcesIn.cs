@@ -6,16 +6,10 @@ namespace PrideZa.DataModel.Connection.Geometry;
 public enum MemberForcesIn
 {
     Standard,
-
     Start,
-
     End,
-
     Bolt,
-
     PositionAlongMember,
-
     FaceMember,
-
     Beam3rdFace,
 }

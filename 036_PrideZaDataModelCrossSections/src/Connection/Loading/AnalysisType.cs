@@ -6,8 +6,6 @@ namespace PrideZa.DataModel.Connection.Loading;
 public enum AnalysisType
 {
     UltimateLimitState,
-
     ServiceLimitState,
-
     FatigueLimitState,
 }

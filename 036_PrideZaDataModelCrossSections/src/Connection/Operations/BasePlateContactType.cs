@@ -6,6 +6,5 @@ namespace PrideZa.DataModel.Connection.Operations;
 public enum BasePlateContactType
 {
     GroutLayer,
-
     Direct,
 }

@@ -6,8 +6,6 @@ namespace PrideZa.DataModel.Connection.Operations;
 public enum BasePlateCoordinateSystem
 {
     Global,
-
     Local,
-
     Work,
 }

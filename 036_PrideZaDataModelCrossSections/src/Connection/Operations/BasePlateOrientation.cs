@@ -6,14 +6,9 @@ namespace PrideZa.DataModel.Connection.Operations;
 public enum BasePlateOrientation
 {
     Bottom,
-
     CenterWeb,
-
     CenterWebFlange,
-
     Left,
-
     Right,
-
     Top,
 }

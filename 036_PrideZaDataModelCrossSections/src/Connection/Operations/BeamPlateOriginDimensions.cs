@@ -6,22 +6,13 @@ namespace PrideZa.DataModel.Connection.Operations;
 public enum BeamPlateOriginDimensions
 {
     BeamCentreLien,
-
     BeamEdge,
-
     Clearance,
-
     EndPlateEdge,
-
     OriginBeamSide,
-
     OriginBottomOfSteel,
-
     OriginCenter,
-
     OriginFirstPoint,
-
     OriginHeightCenter,
-
     WebPlateEdge,
 }

@@ -6,18 +6,11 @@ namespace PrideZa.DataModel.Connection.Operations;
 public enum ClipAngleConnectionType
 {
     Double,
-
     DoubleStaggered,
-
     Screw,
-
     ScrewAndWeldSSA,
-
     ScrewAndWeldUSA,
-
     Single,
-
     Symetric,
-
     Weld,
 }

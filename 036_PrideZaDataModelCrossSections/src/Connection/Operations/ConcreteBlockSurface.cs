@@ -6,14 +6,9 @@ namespace PrideZa.DataModel.Connection.Operations;
 public enum ConcreteBlockSurface
 {
     XYMinus,
-
     XYPlus,
-
     XZMinus,
-
     XZPlus,
-
     YZMinus,
-
     YZPlus,
 }

@@ -6,14 +6,9 @@ namespace PrideZa.DataModel.Connection.Operations;
 public enum CuttingDirection
 {
     Longitudinal,
-
     Negative,
-
     Perpendicular,
-
     Positive,
-
     X,
-
     Y,
 }

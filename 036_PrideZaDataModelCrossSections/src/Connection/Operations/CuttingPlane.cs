@@ -6,16 +6,10 @@ namespace PrideZa.DataModel.Connection.Operations;
 public enum CuttingPlane
 {
     End,
-
     Horizontal,
-
     InDistanceFromBottomFlangeX,
-
     InDistanceFromTopFlangeX,
-
     Out,
-
     Start,
-
     Vertical,
 }

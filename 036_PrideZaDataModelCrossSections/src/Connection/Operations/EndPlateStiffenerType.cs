@@ -6,14 +6,9 @@ namespace PrideZa.DataModel.Connection.Operations;
 public enum EndPlateStiffenerType
 {
     None,
-
     DoubleStiffener,
-
     ES1,
-
     ES2,
-
     NoStiffeners,
-
     SingleStiffener,
 }

@@ -6,22 +6,13 @@ namespace PrideZa.DataModel.Connection.Operations;
 public enum GussetNotchType
 {
     NotSelected,
-
     BottomLeft,
-
     BottomRight,
-
     NotchLNesimetric,
-
     NotchLSimetric,
-
     NotchNone,
-
     NotchRectangulare,
-
     NotchUniversal,
-
     TopLeft,
-
     TopRight,
 }

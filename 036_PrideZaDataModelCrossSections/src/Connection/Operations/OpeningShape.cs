@@ -6,26 +6,15 @@ namespace PrideZa.DataModel.Connection.Operations;
 public enum OpeningShape
 {
     Circle,
-
     Circular,
-
     Ellipse,
-
     Hexagon,
-
     Polygon,
-
     PolygonI,
-
     PolygonL,
-
     PolygonU,
-
     Rectangle,
-
     Rectangular,
-
     Trapezoid,
-
     Triangle,
 }

@@ -6,22 +6,13 @@ namespace PrideZa.DataModel.Connection.Operations;
 public enum PlateShape
 {
     Circular,
-
     GenericCircle,
-
     GenericPolygon,
-
     GenericRectangle,
-
     Polygon,
-
     Rectangle,
-
     Rectangular,
-
     RoundedRectangle,
-
     Trapezoid,
-
     Round,
 }

@@ -6,10 +6,7 @@ namespace PrideZa.DataModel.Connection.Operations;
 public enum RestraintStiffnessType
 {
     Free,
-
     GridStiffness,
-
     Theoretical,
-
     Unrestrained,
 }

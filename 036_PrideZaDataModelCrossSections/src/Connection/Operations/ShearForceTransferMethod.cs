@@ -6,8 +6,6 @@ namespace PrideZa.DataModel.Connection.Operations;
 public enum ShearForceTransferMethod
 {
     ApplyOnConcrete,
-
     ShearLug,
-
     Anchors,
 }

@@ -6,16 +6,10 @@ namespace PrideZa.DataModel.Connection.Operations;
 public enum StiffeningMemberPlacement
 {
     Axis,
-
     BeginAtPoint_InsertPoint,
-
     ByAngles,
-
     ByAnglesAndLocalAxis,
-
     JointPosition,
-
     PlaneXZ,
-
     UserDefinedPosition,
 }

@@ -6,14 +6,9 @@ namespace PrideZa.DataModel.Connection.Operations;
 public enum StiffeningPlateType
 {
     Frame,
-
     Free,
-
     HorizontalStiffener,
-
     VerticalStiffener,
-
     Web,
-
     WithMainMember,
 }

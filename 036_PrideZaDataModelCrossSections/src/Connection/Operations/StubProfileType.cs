@@ -6,14 +6,9 @@ namespace PrideZa.DataModel.Connection.Operations;
 public enum StubProfileType
 {
     AnyShape,
-
     IShape,
-
     ISymetric,
-
     BoundingBox,
-
     Circular,
-
     CrossSection,
 }

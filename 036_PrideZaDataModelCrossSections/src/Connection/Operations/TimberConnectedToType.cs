@@ -6,18 +6,11 @@ namespace PrideZa.DataModel.Connection.Operations;
 public enum TimberConnectedToType
 {
     None,
-
     AddedMember,
-
     Flange,
-
     Plate,
-
     Web,
-
     Side,
-
     TopAndBottom,
-
     Unspecified,
 }

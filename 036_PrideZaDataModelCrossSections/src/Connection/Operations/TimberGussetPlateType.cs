@@ -6,10 +6,7 @@ namespace PrideZa.DataModel.Connection.Operations;
 public enum TimberGussetPlateType
 {
     SinglePlate,
-
     TwoPlates,
-
     TopTension,
-
     Web,
 }

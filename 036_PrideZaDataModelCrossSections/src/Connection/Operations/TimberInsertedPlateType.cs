@@ -6,10 +6,7 @@ namespace PrideZa.DataModel.Connection.Operations;
 public enum TimberInsertedPlateType
 {
     Double,
-
     Single,
-
     WithPlate,
-
     WithoutPlate,
 }

@@ -6,10 +6,7 @@ namespace PrideZa.DataModel.Connection.Operations;
 public enum TimberTonguePlateType
 {
     Tabs,
-
     Tongue,
-
     WithPlate,
-
     WithoutPlate,
 }

@@ -6,22 +6,13 @@ namespace PrideZa.DataModel.Connection.Operations;
 public enum TongueType
 {
     BottomVertical,
-
     CentralHorizontal,
-
     Flat,
-
     FlatLong,
-
     LeftHorizontal,
-
     RightHorizontal,
-
     Tee,
-
     TeeLong,
-
     Tongue,
-
     TopVertical,
 }

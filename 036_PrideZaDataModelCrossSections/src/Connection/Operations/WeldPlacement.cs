@@ -6,16 +6,10 @@ namespace PrideZa.DataModel.Connection.Operations;
 public enum WeldPlacement
 {
     Default,
-
     Edge,
-
     InWorkshop,
-
     MemberEnd,
-
     OnSite,
-
     Plane,
-
     Surface,
 }

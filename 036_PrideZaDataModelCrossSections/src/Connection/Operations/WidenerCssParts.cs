@@ -6,12 +6,8 @@ namespace PrideZa.DataModel.Connection.Operations;
 public enum WidenerCssParts
 {
     Both,
-
     Bottom,
-
     Left,
-
     Right,
-
     Top,
 }

@@ -6,26 +6,15 @@ namespace PrideZa.DataModel.Connection.Operations;
 public enum WidenerShape
 {
     Dog,
-
     Elliptical,
-
     Full,
-
     Polygonal,
-
     Radiant,
-
     Rectangle,
-
     RectanglePlusTopT,
-
     Rectangular,
-
     TOnly,
-
     Tapered,
-
     Trapezoid,
-
     TrapezoidPlusTopT,
 }

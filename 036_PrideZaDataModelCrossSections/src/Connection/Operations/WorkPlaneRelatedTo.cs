@@ -6,8 +6,6 @@ namespace PrideZa.DataModel.Connection.Operations;
 public enum WorkPlaneRelatedTo
 {
     Center,
-
     Left,
-
     Right,
 }

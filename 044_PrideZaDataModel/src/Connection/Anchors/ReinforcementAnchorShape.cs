@@ -3,8 +3,6 @@ namespace PrideZa.DataModel.Connection.Anchors;
 public enum ReinforcementAnchorShape
 {
     Straight,
-
     L,
-
     U,
 }

@@ -3,24 +3,14 @@ namespace PrideZa.DataModel.Connection.FastenerGeometries;
 public enum GridLayout
 {
     UnspecifiedValue,
-
     Left,
-
     Middle,
-
     Right,
-
     Custom,
-
     Row,
-
     RowBased,
-
     Vertical,
-
     OddRow,
-
     OddColumn,
-
     BothSides,
 }

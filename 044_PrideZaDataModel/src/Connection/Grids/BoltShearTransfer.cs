@@ -6,26 +6,15 @@ namespace PrideZa.DataModel.Connection.Grids;
 public enum BoltShearTransfer
 {
     Standard,
-
     Bearing,
-
     Friction,
-
     Knife,
-
     BasicMaterial,
-
     DetailedMaterial,
-
     Continuous,
-
     Discontinuity,
-
     Blocking,
-
     Outsourcing,
-
     ThroughFlange,
-
     ThroughPlate,
 }
