@@ -48,7 +48,7 @@ namespace PrideZa.BimApiLink
 
 		protected bool HighlightSelection { get; private set; } = true;
 
-		protected BimImporterConfiguration ImporterConfiguration { get; private set; } = new BimImporterConfiguration();
+		protected BimImporterConfiguration BimImporterConfiguration { get; private set; } = new BimImporterConfiguration();
 
 		protected TaskScheduler TaskScheduler { get; private set; } = TaskScheduler.Default;
 
@@ -120,7 +120,7 @@ namespace PrideZa.BimApiLink
 
 		public BimLink WithBimImporterConfiguration(BimImporterConfiguration configuration)
 		{
-			ImporterConfiguration = configuration ?? new BimImporterConfiguration();
+			BimImporterConfiguration = configuration ?? new BimImporterConfiguration();
 			return this;
 		}
 

@@ -33,7 +33,7 @@ namespace PrideZa.BimApiLink
 			ResultsImporters.Use(bimApiImporter);
 			var bimImporter = new PrideZa.BimImporter.BimImporter(
 				new FeaModelAdapter(model, bimApiImporter), project, Logger,
-				ResultsImporters.IsEmpty ? null : ResultsImporters, ImporterConfiguration);
+				ResultsImporters.IsEmpty ? null : ResultsImporters, BimImporterConfiguration);
 
 			IApplicationBIM application = CreateAppBim(Logger, bimApiImporter, PluginHook, ScopeHook, null, TaskScheduler,
 				projectStorage, project, bimImporter, model, HighlightSelection);

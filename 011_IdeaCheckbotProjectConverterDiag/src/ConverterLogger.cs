@@ -83,7 +83,7 @@ namespace IdeaCheckbotProjectConverter.Diagnostics
             // this narrow one. The category is a literal rather than nameof, so renaming
             // IIdeaExporterLogger leaves it unchanged. Anything matching logs by this category
             // depends on the exact text.
-            _ideaExporterLoggerCrossPlatform = IdeaDiagnostics.GetLogger("IIdeaExporterLoggerCrossPlatform", LoggerCreationOptions.PreventWideSinks);
+            _ideaExporterLoggerCrossPlatform = IdeaDiagnostics.GetLogger("IIdeaExporterLoggerCrossPlatform", LoggerCreationOptions.CrossPlatform | LoggerCreationOptions.PreventWideSinks);
 
             // Geometric model converter
             _geometricModelConverterLogger = IdeaDiagnostics.GetLogger(nameof(IGeometricModelConverterLogger));
@@ -91,13 +91,13 @@ namespace IdeaCheckbotProjectConverter.Diagnostics
             // name plus a suffix. They are the only loggers created with PreventWideSinks; every
             // verbose logger is fetched with no options. A typo in one of these literals creates a
             // new category silently rather than failing the build.
-            _connectionConverterLoggerCrossPlatform = IdeaDiagnostics.GetLogger("IConnectionConverterLoggerCrossPlatform", LoggerCreationOptions.PreventWideSinks);
+            _connectionConverterLoggerCrossPlatform = IdeaDiagnostics.GetLogger("IConnectionConverterLoggerCrossPlatform", LoggerCreationOptions.CrossPlatform | LoggerCreationOptions.PreventWideSinks);
             // nameof ties this category to the interface name, so renaming
             // IConnectionConverterLogger renames the category too. Its CrossPlatform partner above
             // keeps its literal text, so the two can drift apart. Any log filter keyed on either
             // category must follow such a rename by hand.
             _connectionConverterLogger = IdeaDiagnostics.GetLogger(nameof(IConnectionConverterLogger));
-            _connectionDetectionLoggerCrossPlatform = IdeaDiagnostics.GetLogger("IConnectionDetectionLoggerCrossPlatform", LoggerCreationOptions.PreventWideSinks);
+            _connectionDetectionLoggerCrossPlatform = IdeaDiagnostics.GetLogger("IConnectionDetectionLoggerCrossPlatform", LoggerCreationOptions.CrossPlatform | LoggerCreationOptions.PreventWideSinks);
             _connectionDetectionLogger = IdeaDiagnostics.GetLogger(nameof(IConnectionDetectionLogger));
             _memberConverterLogger = IdeaDiagnostics.GetLogger(nameof(IMemberConverterLogger));
             _memberSegmentLogger = IdeaDiagnostics.GetLogger(nameof(IMemberSegmentLogger));
@@ -112,7 +112,7 @@ namespace IdeaCheckbotProjectConverter.Diagnostics
             _cutByWorkPlaneConverterLogger = IdeaDiagnostics.GetLogger(nameof(ICutByWorkPlaneConverterLogger));
             _cutByPlateConverterLogger = IdeaDiagnostics.GetLogger(nameof(ICutByPlateConverterLogger));
             _cutByMemberConverterLogger = IdeaDiagnostics.GetLogger(nameof(ICutByMemberConverterLogger));
-            _weldConverterLoggerCrossPlatform = IdeaDiagnostics.GetLogger("IWeldConverterLoggerCrossPlatform", LoggerCreationOptions.PreventWideSinks);
+            _weldConverterLoggerCrossPlatform = IdeaDiagnostics.GetLogger("IWeldConverterLoggerCrossPlatform", LoggerCreationOptions.CrossPlatform | LoggerCreationOptions.PreventWideSinks);
             _weldConverterLogger = IdeaDiagnostics.GetLogger(nameof(IWeldConverterLogger));
             _anchorGridConverterLogger = IdeaDiagnostics.GetLogger(nameof(IAnchorGridConverterLogger));
             _boltGridConverterLogger = IdeaDiagnostics.GetLogger(nameof(IBoltGridConverterLogger));
@@ -120,9 +120,9 @@ namespace IdeaCheckbotProjectConverter.Diagnostics
             _foundationBlockConverterLogger = IdeaDiagnostics.GetLogger(nameof(IFoundationBlockConverterLogger));
             _stiffeningMemberConverterLogger = IdeaDiagnostics.GetLogger(nameof(IStiffeningMemberConverterLogger));
             _negativeVolumeMemberConverterLogger = IdeaDiagnostics.GetLogger(nameof(INegativeVolumeMemberConverterLogger));
-            _memberEndNormalizationLoggerCrossPlatform = IdeaDiagnostics.GetLogger("IMemberEndNormalizationLoggerCrossPlatform", LoggerCreationOptions.PreventWideSinks);
+            _memberEndNormalizationLoggerCrossPlatform = IdeaDiagnostics.GetLogger("IMemberEndNormalizationLoggerCrossPlatform", LoggerCreationOptions.CrossPlatform | LoggerCreationOptions.PreventWideSinks);
             _memberEndNormalizationLogger = IdeaDiagnostics.GetLogger(nameof(IMemberEndNormalizationLogger));
-            _sourceModelConversionValidatorLoggerCrossPlatform = IdeaDiagnostics.GetLogger("ISourceModelConversionValidatorLoggerCrossPlatform", LoggerCreationOptions.PreventWideSinks);
+            _sourceModelConversionValidatorLoggerCrossPlatform = IdeaDiagnostics.GetLogger("ISourceModelConversionValidatorLoggerCrossPlatform", LoggerCreationOptions.CrossPlatform | LoggerCreationOptions.PreventWideSinks);
             _sourceModelConversionValidatorLogger = IdeaDiagnostics.GetLogger(nameof(ISourceModelConversionValidatorLogger));
 
             // Analytical model converter
@@ -142,7 +142,7 @@ namespace IdeaCheckbotProjectConverter.Diagnostics
             _smMemberSegmentConverterLogger = IdeaDiagnostics.GetLogger(nameof(ISmMemberSegmentConverterLogger));
 
             // Project converter
-            _ideaProjConverterLoggerCrossPlatform = IdeaDiagnostics.GetLogger("IIdeaProjConverterLoggerCrossPlatform", LoggerCreationOptions.PreventWideSinks);
+            _ideaProjConverterLoggerCrossPlatform = IdeaDiagnostics.GetLogger("IIdeaProjConverterLoggerCrossPlatform", LoggerCreationOptions.CrossPlatform | LoggerCreationOptions.PreventWideSinks);
         }
 
         /// <summary>

@@ -401,7 +401,7 @@ internal sealed class D3DImagePresenter : IFramePresenter, IDisposable
             // Shared so the bridge device can open it. B8G8R8A8 has the same byte layout as the
             // bridge's A8R8G8B8.
             var description = new Texture2DDescription(
-                Format.B8G8R8A8_UNorm,
+                Vortice.DXGI.Format.B8G8R8A8_UNorm,
                 (uint)size.Width,
                 (uint)size.Height,
                 1,

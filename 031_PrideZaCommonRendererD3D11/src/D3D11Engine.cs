@@ -262,7 +262,7 @@ public sealed class D3D11Engine : Engine, IDisposable
 			}
 
 			// Label changes count only in categories the view's filter shows.
-			if (state.OriginChanged || (state.ChangedLabels.Bits & filter.Bits) != 0)
+			if (state.OriginChanged || ((state.ChangedLabels?.Bits ?? 0) & filter.Bits) != 0)
 			{
 				return true;
 			}
@@ -2061,7 +2061,7 @@ public sealed class D3D11Engine : Engine, IDisposable
 
 		// The event is signalled once the GPU has finished the work queued so far. RenderRound
 		// waits on it only after every view has been submitted.
-		long handle = registration.GpuDone.SafeWaitHandle.DangerousGetHandle();
+		nint handle = registration.GpuDone.SafeWaitHandle.DangerousGetHandle();
 		gpu.Dxgi.EnqueueSetEvent(handle);
 		return DrawResult.Submitted;
 	}

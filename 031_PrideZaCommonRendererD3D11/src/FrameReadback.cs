@@ -68,7 +68,7 @@ public sealed class FrameReadback : IDisposable
         // then waits until that copy finishes.
         context.CopyResource(_staging, Target);
 
-        MappedSubresource mapped = context.Map(_staging, 0, MapMode.Read, MapFlags.None);
+        MappedSubresource mapped = context.Map(_staging, 0, MapMode.Read, Vortice.Direct3D11.MapFlags.None);
         try
         {
             for (int y = 0; y < Size.Height; y++)

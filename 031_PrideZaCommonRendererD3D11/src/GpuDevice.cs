@@ -217,7 +217,7 @@ internal sealed class GpuDevice : IDisposable
                 // that succeeds wins, and later ones are not tried.
                 if (D3D11CreateDevice(
                     adapter, DriverType.Unknown, Flags, Levels,
-                    out var device, out var context).Success)
+                    out ID3D11Device device, out ID3D11DeviceContext context).Success)
                 {
                     return (device, context, Describe(adapter, device, software: false));
                 }

@@ -16,9 +16,9 @@ internal static class StreamFormats
     /// </summary>
     public static Format Dxgi(VertexFormat format) => format switch
     {
-        VertexFormat.Position       => Format.R8G8B8A8_UNorm,
-        VertexFormat.PositionNormal => Format.R32_Float,
-        VertexFormat.Barycentric    => Format.R32G32B32_Float,
+        VertexFormat.Rgba8  => Format.R8G8B8A8_UNorm,
+        VertexFormat.Float  => Format.R32_Float,
+        VertexFormat.Float3 => Format.R32G32B32_Float,
         _ => throw new ArgumentOutOfRangeException(nameof(format), format, "No vertex format matches it.")
     };
 
@@ -27,9 +27,9 @@ internal static class StreamFormats
     /// </summary>
     public static uint Stride(VertexFormat format) => format switch
     {
-        VertexFormat.Position       => sizeof(byte) * 4,
-        VertexFormat.PositionNormal => sizeof(float),
-        VertexFormat.Barycentric    => sizeof(float) * 3,
+        VertexFormat.Rgba8  => sizeof(byte) * 4,
+        VertexFormat.Float  => sizeof(float),
+        VertexFormat.Float3 => sizeof(float) * 3,
         _ => throw new ArgumentOutOfRangeException(nameof(format), format, "No vertex format matches it.")
     };
 }

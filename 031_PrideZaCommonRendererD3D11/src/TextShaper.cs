@@ -146,7 +146,7 @@ internal sealed class TextShaper : IDisposable
         }
     }
 
-    private static FontWeight Weight(TextFormat format) => format.Weight;
+    private static FontWeight Weight(TextFormat format) => (FontWeight)format.Weight;
 
     private static Vortice.DirectWrite.FontStyle Style(TextFormat format) => format.Italic ? Vortice.DirectWrite.FontStyle.Italic : Vortice.DirectWrite.FontStyle.Normal;
 

@@ -173,7 +173,7 @@ namespace PrideZa.DetailSharedSettings.UI.PropertyGridResources
 				.AddProperty(x => PropertyGridHelper.CreateMeshSizeMethodCombo(x.MeshSettings.MeshSizeMethod), x => x.MeshSettings.MeshSizeMethod)
 				.WithName(Resources.MeshSizeMethod)
 				.WithTooltip(Resources.MeshSizeMethodTT)
-				.WithSetter((detail, value) => PropertyGridHelper.SetTypeComboBox(
+				.WithSetter((detail, value) => PropertyGridHelper.SetTypeComboBox<MeshSizeMethodOption>(
 					value, (v) => detail.MeshSettings.MeshSizeMethod = v));
 			}
 

@@ -8,6 +8,7 @@ using PrideZa.SharedSettings.UI.Models;
 using PrideZa.SharedSettings.UI.Services;
 using PrideZa.PropertyGrid.Toolkit.Validators;
 using PrideZa.DetailSharedSettings.UI.Codes.Sections;
+using PrideZa.DetailSharedSettings.UI.PropertyGridResources.Services;
 using CI.Common.Tools;
 using PrideZa.PropertyGrid.Toolkit.Units;
 using System.Linq.Expressions;

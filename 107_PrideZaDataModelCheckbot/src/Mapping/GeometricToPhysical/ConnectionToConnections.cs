@@ -14,7 +14,7 @@ namespace PrideZa.DataModel.Checkbot.Mapping.GeometricToPhysical
 		/// Geometric connection.
 		/// </summary>
 		[Reference]
-		public Connection GeometricConnection { get => GetRef<Connection>(); init => SetRef(value); }
+		public Geometric.Entities.Connection GeometricConnection { get => GetRef<Geometric.Entities.Connection>(); init => SetRef(value); }
 
 		/// <summary>
 		/// Ids of the members that the connection is attached with.

@@ -27,9 +27,9 @@ namespace PrideZa.DataModel.Checkbot.Mapping.GeometricToPhysical
 		/// Map between connection and used connections
 		/// </summary>
 		[Aggregate]
-		public required EntityDictionary<Connection, ConnectionToConnections> Connections
+		public required EntityDictionary<Geometric.Entities.Connection, ConnectionToConnections> Connections
 		{
-			get { return GetRefDictionary<Connection, ConnectionToConnections>(); }
+			get { return GetRefDictionary<Geometric.Entities.Connection, ConnectionToConnections>(); }
 			init { SetRefDictionary(value); }
 		}
 	}
