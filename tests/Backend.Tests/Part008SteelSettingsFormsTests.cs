@@ -102,6 +102,9 @@ namespace Backend.Tests
 			int grades = grid.Context.Properties.Keys.Count(x => x.Id.Contains("Materials.MaterialDefaults.SteelGrade"));
 			Assert.Equal(code is "US" or "AUS" ? 3 : 5, grades);
 
+			// Every default the form shows passes the form's own rules.
+			Assert.All(grid.Context.Properties.Where(x => !x.Value.IsReadOnly).ToList(), x => Assert.True(grid.SetValue(x.Key, x.Value.Value.BoxedValues.Single()), x.Key.Id));
+
 			// The slip friction coefficient must stay above zero; the default passes the rule.
 			Property friction = Find(grid, "AnalysisGeneral.FrictionCoefficientInSlipResistance");
 			double before = root.CalculationCommon.Analysis.AnalysisGeneral.FrictionCoefficientInSlipResistance;

@@ -69,7 +69,7 @@ namespace Backend.Tests
 
 			string file = ReadLog("p011-events.log");
 			Assert.Contains("[Debug] GeometricModelStarted", file);
-			Assert.Contains($"[Verbose] MemberSucceeded GeomMemberId={memberId} MemberName=B1 MemberSegmentCount=3", file);
+			Assert.Contains($"[Verbose] MemberSucceeded GeomMemberId=\"{memberId}\" MemberName=B1 MemberSegmentCount=3", file);
 			Assert.Contains("BoltGridStarted BoltGridName=BoltGrid 7", file);
 			// Key events go to the narrow cross-platform categories only, never to the file.
 			Assert.DoesNotContain("WeldSkippedDuplicate", file);

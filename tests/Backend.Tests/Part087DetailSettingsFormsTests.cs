@@ -87,6 +87,9 @@ namespace Backend.Tests
 			Assert.DoesNotContain(grid.Context.Properties.Keys, x => x.Id.EndsWith("AnalysisAndChecks.MaximumNumberOfIterations"));
 			Assert.DoesNotContain(grid.Context.Properties.Keys, x => x.Id.EndsWith("MeshSettings.MeshSizeMethod"));
 
+			// Every default the form shows passes the form's own rules.
+			Assert.All(grid.Context.Properties.Where(x => !x.Value.IsReadOnly).ToList(), x => Assert.True(grid.SetValue(x.Key, x.Value.Value.BoxedValues.Single()), x.Key.Id));
+
 			// A value out of the code's range is refused and the settings keep theirs.
 			Property levels = Find(grid, "TopologyOptimization.CalculatedVolumeLevels");
 			Assert.False(grid.SetValue(levels, 11));

@@ -97,15 +97,6 @@ public static class PropertyConfigurationExtension
     }
 
     /// <summary>
-    /// Every number in the text must lie in [min, max]; with <paramref name="validateProperty"/>
-    /// false the property's own value is not checked.
-    /// </summary>
-    public static PropertyConfiguration<TType> StringNumbersShouldBeInRange<TType>(this PropertyConfiguration<TType> configuration, double min, double max, Func<string, string> message, bool validateProperty)
-    {
-        return validateProperty ? configuration.StringNumbersShouldBeInRange(min, max, message) : configuration;
-    }
-
-    /// <summary>
     /// DelegateValidator passes its value, which may be null, straight to both delegates.
     /// </summary>
     public static PropertyConfiguration<TType> WithSimpleValueDelegateValidation<TType>(this PropertyConfiguration<TType> configuration, Func<object, bool> validationDelegate, Func<object, string> invalidMessageDelegate)

@@ -154,28 +154,27 @@ namespace PrideZa.DetailSharedSettings.UI.PropertyGridResources
 				.MakeHiddenWhen(x => x.AnalysisAndChecks.IrregularIncrements)
 				.ShouldBeInRangeInclusive(1, double.MaxValue);
 
-			// Every number in the string must lie in [0, 1], both ends included. validateProperty:
-			// true makes the check apply to this property itself.
+			// Every number in the string must lie in [0, 1], both ends included.
 			this.analysisAndChecksGroup
 				.AddProperty(p => p.AnalysisAndChecks.IrregularLoadPrestressingIncrements)
 				.WithName(Resources.Setup_IrregularLoadPrestressingIncrements)
 				.WithTooltip(Resources.Setup_IrregularLoadPrestressingIncrementsTT)
 				.MakeHiddenWhen(x => !x.AnalysisAndChecks.IrregularIncrements)
-				.StringNumbersShouldBeInRange(min: 0, max: 1, message: _ => string.Format(Resources.ValueMustBeInRange, 0, 1), validateProperty: true);
+				.StringNumbersShouldBeInRange(min: 0, max: 1, messageSource: _ => string.Format(Resources.ValueMustBeInRange, 0, 1));
 
 			this.analysisAndChecksGroup
 				.AddProperty(p => p.AnalysisAndChecks.IrregularLoadPermanentIncrements)
 				.WithName(Resources.Setup_IrregularLoadPermanentIncrements)
 				.WithTooltip(Resources.Setup_IrregularLoadPermanentIncrementsTT)
 				.MakeHiddenWhen(x => !x.AnalysisAndChecks.IrregularIncrements)
-				.StringNumbersShouldBeInRange(min: 0, max: 1, message: _ => string.Format(Resources.ValueMustBeInRange, 0, 1), validateProperty: true);
+				.StringNumbersShouldBeInRange(min: 0, max: 1, messageSource: _ => string.Format(Resources.ValueMustBeInRange, 0, 1));
 
 			this.analysisAndChecksGroup
 				.AddProperty(p => p.AnalysisAndChecks.IrregularLoadVariableIncrements)
 				.WithName(Resources.Setup_IrregularLoadImposedIncrements)
 				.WithTooltip(Resources.Setup_IrregularLoadImposedIncrementsTT)
 				.MakeHiddenWhen(x => !x.AnalysisAndChecks.IrregularIncrements)
-				.StringNumbersShouldBeInRange(min: 0, max: 1, message: _ => string.Format(Resources.ValueMustBeInRange, 0, 1), validateProperty: true);
+				.StringNumbersShouldBeInRange(min: 0, max: 1, messageSource: _ => string.Format(Resources.ValueMustBeInRange, 0, 1));
 
 			// Whole range 1 to 10 inclusive. Both 1 and 10 are accepted.
 			this.topologyOptimizationGroup

@@ -9,8 +9,8 @@ namespace PrideZa.ConnectionBasicTypes.SharedSettings.Models.FactorySettings
 {
 	/// <summary>
 	/// The factory defaults of the steel settings of each code: the partial factors and rules of
-	/// the code's standards. Values are in SI units in both unit systems; the imperial defaults
-	/// differ only where a length is a round number of inches.
+	/// the code's standards. Values are in SI units in both unit systems; the defaults hold no
+	/// length, so the imperial defaults equal the metric ones.
 	/// </summary>
 	internal static class SteelSettingsDefaults
 	{
@@ -47,8 +47,9 @@ namespace PrideZa.ConnectionBasicTypes.SharedSettings.Models.FactorySettings
 					{
 						FrictionCoefficientConcrete = concreteFriction,
 
-						// 8 in. in imperial units, 200 mm in metric.
-						AnchorLengthForStiffnessCalculation = unitSystem == UnitSystem.Imperial ? 0.2032 : 0.2,
+						// A multiple of the anchor diameter (the settings grids accept 1 to 20): the
+						// free length 8 d of EN 1993-1-8 table 6.11.
+						AnchorLengthForStiffnessCalculation = 8.0,
 					},
 				},
 			};
