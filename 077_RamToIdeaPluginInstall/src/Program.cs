@@ -26,7 +26,7 @@ namespace RamToIdeaPluginInstall
             const string exe = @"PrideZa.Ram25ToIdeaApp.exe";
             string filenameWithPath = Path.Combine("Ram25ToIdea", exe);
 
-            string netFolder = NetFolderHelper.FindNetFolder(Assembly.GetExecutingAssembly().Location, filenameWithPath, ideaLogger); 
+            string netFolder = NetFolderHelper.FindNetFolder(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), filenameWithPath, ideaLogger); 
 
             // store results here
             var results = new List<KeyValuePair<string, string>>();

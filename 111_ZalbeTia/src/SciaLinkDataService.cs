@@ -8,6 +8,9 @@ using PrideZa.BimImporter;
 using PrideZa.BimLinkHub.Contracts;
 using PrideZa.BimLinkHub.LinkClient;
 using PrideZa.Plugin;
+using CountryCode = SyneLin.OpenModel.CountryCode;
+using RequestedItemsType = PrideZa.Plugin.RequestedItemsType;
+using SkippedItem = PrideZa.Plugin.SkippedItem;
 
 namespace ZalbeTia;
 

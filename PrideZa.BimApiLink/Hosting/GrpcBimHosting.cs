@@ -27,6 +27,9 @@ namespace PrideZa.BimApiLink.Hosting
 
 		public IApplicationBIM Application { get; set; }
 
+		/// <summary>The data the link serves beside its model; null when it serves none.</summary>
+		public Plugin.IFeaDataStreams DataStreams { get; set; }
+
 		/// <summary>The port the service listens on, once it runs.</summary>
 		public int Port { get; private set; }
 
@@ -123,6 +126,29 @@ namespace PrideZa.BimApiLink.Hosting
 		{
 			Progress.Answer(request.QuestionId, request.Button);
 			return Task.FromResult(new Empty());
+		}
+
+		public override async Task GetDataStream(DataStreamRequest request, IServerStreamWriter<DataChunk> responseStream, ServerCallContext context)
+		{
+			var groups = request.Groups.Select(g => new BIMItemsGroup
+			{
+				Id = g.Id,
+				Type = (RequestedItemsType)g.Type,
+				Items = g.Items.Select(ItemOf).ToList(),
+			}).ToList();
+			using var data = new MemoryStream();
+			bool served = await Call(() => Task.FromResult(DataStreams?.TryWrite(request.Name, groups, data) == true));
+			if (!served)
+			{
+				throw new RpcException(new Status(StatusCode.NotFound, $"The link serves no data stream '{request.Name}'."));
+			}
+
+			// 64 KiB pieces, as the main application reads a model.
+			byte[] bytes = data.ToArray();
+			for (int offset = 0; offset < bytes.Length; offset += 64 * 1024)
+			{
+				await responseStream.WriteAsync(new DataChunk { Data = Google.Protobuf.ByteString.CopyFrom(bytes, offset, Math.Min(64 * 1024, bytes.Length - offset)) });
+			}
 		}
 
 		private static BIMItemId ItemOf(Item item) => new BIMItemId { Id = item.Id, Type = (BIMItemType)item.Type };

@@ -31,6 +31,14 @@ namespace PrideZa.BimApiLink
 
 		public IProgressMessaging InitGrpcClient(IPluginLogger logger) => HostingFor(logger).Progress;
 
+		/// <summary>As <see cref="InitGrpcClient(IPluginLogger)"/>; the main application also reads the link's data streams.</summary>
+		public IProgressMessaging InitGrpcClient(IPluginLogger logger, Plugin.IFeaDataStreams feaDataStreams)
+		{
+			GrpcBimHosting hosting = HostingFor(logger);
+			hosting.DataStreams = feaDataStreams;
+			return hosting.Progress;
+		}
+
 		public IBimHosting Create(IApplicationBIM application, IPluginLogger logger)
 		{
 			GrpcBimHosting hosting = HostingFor(logger);

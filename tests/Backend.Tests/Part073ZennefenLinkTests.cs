@@ -116,7 +116,7 @@ public class Part073ZennefenLinkTests : IDisposable
         string[] args = [host.Id.ToString(), "MC", "mc-1"];
         using (HostInstanceMutex.TryAcquire(PrideZaClient.ModelCoordinatorAppName(ZennefenProduct.Rfem), host.Id))
         {
-            await Task.Run(() => LinkProgram.RunAsync(ZennefenProduct.Rfem, args, dialogs));
+            await Task.Run(() => LinkProgram.RunAsync(ZennefenProduct.Rfem, args, dialogs)).ConfigureAwait(false);
         }
 
         Assert.Empty(dialogs.Asked);
