@@ -1,6 +1,9 @@
 namespace SyneLin.OpenModel
 {
-	/// <summary>Design code of a model. The short names are aliases of the long ones.</summary>
+	/// <summary>
+	/// Design code of a model. The short names are aliases of the long ones. The hub's codes are mapped onto these
+	/// by number (096 HubCountryCode: France 5, CEN 8, GB 9, the Dutch codes 10 to 12, Swedish EKS 13).
+	/// </summary>
 	public enum CountryCode
 	{
 		None = 0,
@@ -8,10 +11,17 @@ namespace SyneLin.OpenModel
 		American = 2,
 		Canada = 3,
 		Australia = 4,
-		RUS = 5,
-		CHN = 6,
-		India = 7,
-		HKG = 8,
+		France = 5,
+		RUS = 6,
+		CHN = 7,
+		CEN = 8,
+		GB = 9,
+		NL_PE = 10,
+		NL_RB = 11,
+		NL_WTB = 12,
+		SE_EKS = 13,
+		India = 14,
+		HKG = 15,
 		USA = American,
 		CAN = Canada,
 		AUS = Australia,

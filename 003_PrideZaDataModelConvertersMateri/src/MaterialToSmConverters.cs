@@ -45,6 +45,8 @@ public static class MaterialToSmConverters
 
 	private static readonly MaterialConcreteEnToSmConverter _concreteEn = new MaterialConcreteEnToSmConverter();
 
+	private static readonly MaterialConcreteEn2023ToSmConverter _concreteEn2023 = new MaterialConcreteEn2023ToSmConverter();
+
 	private static readonly MaterialConcreteUsaToSmConverter _concreteUsa = new MaterialConcreteUsaToSmConverter();
 
 	private static readonly MaterialConcreteAusToSmConverter _concreteAus = new MaterialConcreteAusToSmConverter();
@@ -159,11 +161,16 @@ public static class MaterialToSmConverters
 		{
 			return _steelInd.Convert(materialSteelIND);
 		}
-		// Concrete covers the same eight codes as steel.
+		// Concrete covers the same eight codes as steel, and EN also in its 2023 edition.
 		MaterialConcreteEN materialConcreteEN = material as MaterialConcreteEN;
 		if (materialConcreteEN != null)
 		{
 			return _concreteEn.Convert(materialConcreteEN);
+		}
+		MaterialConcreteEN2023 materialConcreteEN2023 = material as MaterialConcreteEN2023;
+		if (materialConcreteEN2023 != null)
+		{
+			return _concreteEn2023.Convert(materialConcreteEN2023);
 		}
 		MaterialConcreteUSA materialConcreteUSA = material as MaterialConcreteUSA;
 		if (materialConcreteUSA != null)

@@ -38,12 +38,12 @@ public class ConnectedMemberConverter
 		DetectedMember detectedMember,
 		Point3D connectionPoint)
 	{
-		// Any role outside these three throws, so new roles need a branch here.
+		// Any role outside these three kinds throws, so new roles need a branch here.
 		return detectedMember.Role switch
 		{
-			ConnectedElementRole.Connected
+			_ when detectedMember.IsStructural
 				=> ConvertToConnectedMember(ctx, member, detectedMember),
-			ConnectedElementRole.StiffeningMember
+			_ when detectedMember.IsStiffening
 				=> ConvertToStiffeningMemberOperation(ctx, member, connectionPoint),
 			ConnectedElementRole.NegativeVolumeMember
 				=> ConvertToNegativeVolumeMemberOperation(ctx, member, connectionPoint),
@@ -89,8 +89,8 @@ public class ConnectedMemberConverter
 		if (startingSegment == null)
 			throw new InvalidOperationException($"Member {member.Name} has no segments.");
 
-		var crosssection = ctx.Import<CrossSection>(startingSegment.StartCrossSection);
-		var placement = AddedMemberPlacement.Of(member, _positions.Current.Of, shape: ShapeOf(crosssection));
+		var crosssection = ctx.Import<CrossSections.CrossSection>(startingSegment.StartCrossSection);
+		var placement = AddedMemberPlacement.Of(member, _positions.Current.Of, resolvedShape: ShapeOf(crosssection));
 
 		var operation = new StiffeningMemberOperation
 		{
@@ -121,8 +121,8 @@ public class ConnectedMemberConverter
 		if (startingSegment == null)
 			throw new InvalidOperationException($"Member {member.Name} has no segments.");
 
-		var crosssection = ctx.Import<CrossSection>(startingSegment.StartCrossSection);
-		var placement = AddedMemberPlacement.Of(member, _positions.Current.Of, shape: ShapeOf(crosssection));
+		var crosssection = ctx.Import<CrossSections.CrossSection>(startingSegment.StartCrossSection);
+		var placement = AddedMemberPlacement.Of(member, _positions.Current.Of, resolvedShape: ShapeOf(crosssection));
 
 		var operation = new NegativeVolumeMemberOperation
 		{
@@ -144,7 +144,7 @@ public class ConnectedMemberConverter
 	/// Yields null for any cross-section that is not single-component, so placement is then
 	/// computed without a shape.
 	/// </summary>
-	private static Shape ShapeOf(CrossSection crossSection)
+	private static Shape ShapeOf(CrossSections.CrossSection crossSection)
 		=> (crossSection as SingleComponentCrossSection)?.Shape;
 
 	private static AddedMemberJointPositioning BuildAddedMemberPositioning(Member source,

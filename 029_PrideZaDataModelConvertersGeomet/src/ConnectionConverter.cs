@@ -15,6 +15,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using ConnectionEntity = PrideZa.DataModel.Geometric.Entities.Connection;
+using Member = PrideZa.DataModel.Source.Physical.Entities.Member;
 
 namespace PrideZa.DataModel.Converters.Geometric
 {

@@ -29,6 +29,8 @@ using PrideZa.DataModel.Source.Physical;
 using PrideZa.DataModel.Source.Physical.Entities;
 using PrideZa.DataModel.Source.Physical.Entities.Fasteners;
 using System.Diagnostics;
+using BoltAssembly = PrideZa.DataModel.Connection.Fasteners.BoltAssembly;
+using Pin = PrideZa.DataModel.Connection.Fasteners.Pin;
 
 namespace PrideZa.DataModel.Converters.Geometric;
 
@@ -92,13 +94,13 @@ public class GeometricModelConverter
             // different connections.
             var stiffeningMemberIds = mapping.Connections
                 .SelectMany(c => c.ConnectedMembers)
-                .Where(dm => dm.Role == ConnectedElementRole.Stiffening)
+                .Where(dm => dm.IsStiffening)
                 .Select(dm => dm.Member.Id)
                 .ToHashSet();
 
             var structuralMemberIds = mapping.Connections
                 .SelectMany(c => c.ConnectedMembers)
-                .Where(dm => dm.Role == ConnectedElementRole.Structural)
+                .Where(dm => dm.IsStructural)
                 .Select(dm => dm.Member.Id)
                 .ToHashSet();
 

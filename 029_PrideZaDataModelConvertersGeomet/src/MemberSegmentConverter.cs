@@ -35,8 +35,8 @@ public class MemberSegmentConverter(
 
         _logger.MemberSegmentStarted(sourceMemberSegment.Id);
 
-        CrossSection beginCss = ctx.Import<CrossSection>(sourceMemberSegment.StartCrossSection);
-        CrossSection endCss = ctx.Import<CrossSection>(sourceMemberSegment.EndCrossSection);
+        CrossSections.CrossSection beginCss = ctx.Import<CrossSections.CrossSection>(sourceMemberSegment.StartCrossSection);
+        CrossSections.CrossSection endCss = ctx.Import<CrossSections.CrossSection>(sourceMemberSegment.EndCrossSection);
 
         // If the additional data is missing or of another type, this is null. The segment then
         // keeps its own position and its untrimmed line.

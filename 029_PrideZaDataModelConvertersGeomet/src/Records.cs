@@ -12,7 +12,7 @@ namespace PrideZa.DataModel.Converters.Geometric;
 /// </summary>
 /// <param name="Mapping">Connection mapping.</param>
 /// <param name="Untransferred">Untransferred weld report.</param>
-public sealed record GeometricModelInput(ConnectionMapping Mapping, UntransferredWeldReport Untransferred);
+public sealed record GeometricModelInput(ConnectionMapping Mapping, UntransferredWeldReport Untransferred = null);
 
 /// <summary>
 /// Record used to encapsulate result of geometric conversion

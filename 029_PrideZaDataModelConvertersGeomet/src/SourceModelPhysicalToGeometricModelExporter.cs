@@ -19,6 +19,7 @@ using PrideZa.DataModel.Converters.Geometric.EndNormalization;
 using PrideZa.DataModel.Converters.Geometric.Position;
 using PrideZa.DataModel.Converters.Geometric.SourceModelConversionValidation;
 using Member = PrideZa.DataModel.Source.Physical.Entities.Member;
+using Pin = PrideZa.DataModel.Connection.Fasteners.Pin;
 
 namespace PrideZa.DataModel.Converters.Geometric
 {
@@ -421,7 +422,7 @@ namespace PrideZa.DataModel.Converters.Geometric
       // Geometric members are shared too, so single conversions connect to the bodies already
       // exported instead of creating new ones.
       return entity is DataModel.Geometric.Entities.Member
-        or CrossSection
+        or CrossSections.CrossSection
         or MaterialBase
         or BoltAssembly
         or AnchorAssembly

@@ -20,4 +20,5 @@ public enum UntransferredWeldReason
     UnsupportedType = 8,
     NoGeometry = 9,
     WithoutSize = 10,
+    NotWeldable = 11,
 }

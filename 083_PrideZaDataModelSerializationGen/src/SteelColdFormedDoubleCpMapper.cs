@@ -2,9 +2,10 @@ using System;
 using PrideZa.DataModel;
 using PrideZa.DataModel.CrossSections.Shapes;
 using PrideZa.DataModel.Serialization;
-using Dto = PrideZa.DataModel.Serialization.Dto.CrossSections.Shapes;
 namespace PrideZa.DataModel.Serialization.Generated
 {
+    // Inside the namespace, so it is found before the PrideZa.DataModel.Serialization.Dto namespace.
+    using Dto = PrideZa.DataModel.Serialization.Dto.CrossSections.Shapes;
     /// <summary>
     /// Mapper for <see cref="PrideZa.DataModel.CrossSections.Shapes.SteelColdFormedDoubleCp"/> / <see cref="PrideZa.DataModel.Serialization.Dto.CrossSections.Shapes.SteelColdFormedDoubleCpDto_v1"/>.
     /// </summary>

@@ -4,9 +4,10 @@ using PrideZa.DataModel;
 using PrideZa.DataModel.CrossSections.Shapes;
 using PrideZa.DataModel.CrossSections.Shapes.SteelRolled;
 using PrideZa.DataModel.Serialization;
-using Dto = PrideZa.DataModel.Serialization.Dto.CrossSections.Shapes;
 namespace PrideZa.DataModel.Serialization.Generated
 {
+    // Inside the namespace, so it is found before the PrideZa.DataModel.Serialization.Dto namespace.
+    using Dto = PrideZa.DataModel.Serialization.Dto.CrossSections.Shapes;
     /// <summary>
     /// Mapper for <see cref="PrideZa.DataModel.CrossSections.Shapes.SteelComposedBox2I"/> / <see cref="PrideZa.DataModel.Serialization.Dto.CrossSections.Shapes.SteelComposedBox2IDto_v1"/>.
     /// </summary>

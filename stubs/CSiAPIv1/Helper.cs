@@ -21,7 +21,7 @@ namespace CSiAPIv1
         public cOAPI GetObject(string typeName)
         {
             var entry = RunningObjectTable.Entries()
-                .Where(e => e.ProgId == typeName && IsRunning(e.Pid))
+                .Where(e => e.ProgId == typeName && IsRunning(e))
                 .OrderByDescending(e => e.Entered)
                 .FirstOrDefault();
             return entry is null
@@ -33,15 +33,17 @@ namespace CSiAPIv1
         public cOAPI GetObjectProcess(string typeName, int pid)
         {
             var entry = RunningObjectTable.Entries().FirstOrDefault(e => e.Pid == pid && e.ProgId == typeName);
-            return entry is null || !IsRunning(pid) ? null : new EtabsObject(EtabsModel.Read(entry.ModelFile));
+            return entry is null || !IsRunning(entry) ? null : new EtabsObject(EtabsModel.Read(entry.ModelFile));
         }
 
-        private static bool IsRunning(int pid)
+        /// <summary>Whether the process of the entry still runs: the one that entered it, not another that got its id since.</summary>
+        private static bool IsRunning(RunningObjectTable.Entry entry)
         {
             try
             {
-                using var process = Process.GetProcessById(pid);
-                return !process.HasExited;
+                using var process = Process.GetProcessById(entry.Pid);
+                // The start time is read from the system's clock ticks, so two readings may differ a little.
+                return !process.HasExited && Math.Abs(process.StartTime.ToUniversalTime().Ticks - entry.Started) < TimeSpan.TicksPerSecond;
             }
             catch (ArgumentException)
             {
@@ -50,7 +52,10 @@ namespace CSiAPIv1
         }
     }
 
-    /// <summary>The running instances, one file per process in the user's temporary folder: the ProgID and the model file.</summary>
+    /// <summary>
+    /// The running instances, one file per process in the user's temporary folder: the ProgID, the model file
+    /// and when the process started.
+    /// </summary>
     internal static class RunningObjectTable
     {
         public static string Folder => Path.Combine(Path.GetTempPath(), "CSiAPIv1", "running");
@@ -59,7 +64,8 @@ namespace CSiAPIv1
         {
             Directory.CreateDirectory(Folder);
             string entry = Path.Combine(Folder, pid.ToString());
-            File.WriteAllLines(entry, [progId, Path.GetFullPath(modelFile)]);
+            using var process = Process.GetCurrentProcess();
+            File.WriteAllLines(entry, [progId, Path.GetFullPath(modelFile), process.StartTime.ToUniversalTime().Ticks.ToString()]);
             return entry;
         }
 
@@ -83,13 +89,13 @@ namespace CSiAPIv1
                     continue;
                 }
 
-                if (int.TryParse(Path.GetFileName(file), out int pid) && lines.Length >= 2)
+                if (int.TryParse(Path.GetFileName(file), out int pid) && lines.Length >= 3 && long.TryParse(lines[2], out long started))
                 {
-                    yield return new Entry(pid, lines[0], lines[1], File.GetLastWriteTimeUtc(file));
+                    yield return new Entry(pid, lines[0], lines[1], started, File.GetLastWriteTimeUtc(file));
                 }
             }
         }
 
-        public sealed record Entry(int Pid, string ProgId, string ModelFile, DateTime Entered);
+        public sealed record Entry(int Pid, string ProgId, string ModelFile, long Started, DateTime Entered);
     }
 }

@@ -21,12 +21,11 @@ namespace CSiAPIv1.Host
 
             // Opened here first, so a model that cannot be read fails the start, not the links.
             EtabsModel model = EtabsModel.Read(modelFile);
-            string entry = RunningObjectTable.Enter(ProgId, Environment.ProcessId, model.File);
-            Console.WriteLine($"ETABS stand-in running '{model.File}' as process {Environment.ProcessId}");
-
             using var stopped = new ManualResetEventSlim();
             using var onInterrupt = PosixSignalRegistration.Create(PosixSignal.SIGINT, Stop);
             using var onTerminate = PosixSignalRegistration.Create(PosixSignal.SIGTERM, Stop);
+            string entry = RunningObjectTable.Enter(ProgId, Environment.ProcessId, model.File);
+            Console.WriteLine($"ETABS stand-in running '{model.File}' as process {Environment.ProcessId}");
             stopped.Wait();
             File.Delete(entry);
             return 0;

@@ -4,7 +4,7 @@
 //
 //   dotnet stubs/SciaEngineer/bin/Debug/net10.0/SciaEngineer.dll --plugin PATH/ZalbeTia.dll [--model PATH] [--mc MCID] [--select B1,B2]
 //
-// Or by setting: SCIAENGINEER_PLUGIN, SCIAENGINEER_MODEL (default models/frame.json beside the program),
+// Or by setting: SCIAENGINEER_PLUGIN, SCIAENGINEER_MODEL (default models/scia-frame.json beside the program),
 // SCIAENGINEER_MC. The selection defaults to the model file's.
 using System.Reflection;
 using System.Runtime.Loader;
@@ -20,7 +20,7 @@ public static class Program
     {
         string plugin = Environment.GetEnvironmentVariable("SCIAENGINEER_PLUGIN");
         string modelPath = Environment.GetEnvironmentVariable("SCIAENGINEER_MODEL")
-            ?? Path.Combine(AppContext.BaseDirectory, "models", "frame.json");
+            ?? Path.Combine(AppContext.BaseDirectory, "models", "scia-frame.json");
         string mcId = Environment.GetEnvironmentVariable("SCIAENGINEER_MC");
         string select = null;
         for (var i = 0; i + 1 < args.Length; i += 2)

@@ -27,8 +27,6 @@ namespace Tekla.Structures.Catalogs
 			PROFILE_D,
 		}
 
-		public string ProfileName { get; set; } = string.Empty;
-
 		public ProfileItemTypeEnum ProfileItemType { get; set; }
 
 		/// <summary>The profile's dimensions, each a <see cref="ProfileItemParameter"/> in millimetres.</summary>
@@ -48,7 +46,6 @@ namespace Tekla.Structures.Catalogs
 				return false;
 			}
 
-			ProfileName = entry.Name;
 			ProfileItemType = Enum.TryParse<ProfileItemTypeEnum>("PROFILE_" + entry.Type, out var type) ? type : ProfileItemTypeEnum.PROFILE_UNKNOWN;
 			aProfileItemParameters = new ArrayList();
 			foreach (var parameter in entry.Parameters)
@@ -70,7 +67,6 @@ namespace Tekla.Structures.Catalogs
 				return false;
 			}
 
-			ProfileName = name;
 			ProfileItemType = ProfileItemTypeEnum.PROFILE_PL;
 			aProfileItemParameters = new ArrayList
 			{
@@ -91,8 +87,6 @@ namespace Tekla.Structures.Catalogs
 			MISC_MATERIAL,
 		}
 
-		public string MaterialName { get; set; } = string.Empty;
-
 		public MaterialItemTypeEnum Type { get; set; }
 
 		/// <summary>False when the catalog has no such material.</summary>
@@ -104,7 +98,6 @@ namespace Tekla.Structures.Catalogs
 				return false;
 			}
 
-			MaterialName = name;
 			Type = Enum.Parse<MaterialItemTypeEnum>(type + "_MATERIAL");
 			return true;
 		}

@@ -23,7 +23,5 @@ namespace Tekla.Structures
 		public Guid GUID { get; set; }
 
 		public int ID { get; set; }
-
-		public bool IsValid() => GUID != Guid.Empty;
 	}
 }

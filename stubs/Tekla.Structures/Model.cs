@@ -80,17 +80,6 @@ namespace Tekla.Structures.Model
 			return false;
 		}
 
-		public bool GetReportProperty(string name, ref string value)
-		{
-			if (ReportProperties.TryGetValue(name, out var found) && found is string text)
-			{
-				value = text;
-				return true;
-			}
-
-			return false;
-		}
-
 		/// <summary>Adds the double properties the object has among the names; true when it has all.</summary>
 		public bool GetDoubleReportProperties(ArrayList names, ref Hashtable values) => Collect<double>(names, values);
 
@@ -292,16 +281,9 @@ namespace Tekla.Structures.Model
 		{
 		}
 
-		public ContourPoint(Point point, Chamfer chamfer) : base(point)
+		public ContourPoint(Point point) : base(point)
 		{
-			Chamfer = chamfer;
 		}
-
-		public Chamfer Chamfer { get; set; }
-	}
-
-	public class Chamfer
-	{
 	}
 
 	/// <summary>The sheets and bends of a bent plate, in order.</summary>

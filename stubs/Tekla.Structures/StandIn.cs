@@ -150,7 +150,7 @@ namespace Tekla.Structures.StandIn
 				part.Report();
 			}
 
-			state.Selected.AddRange(Array(root["selected"]).Select(g => Guid.Parse((string)g)));
+			state.Selected.AddRange(Array(root["selected"], n => Guid.Parse((string)n)));
 			return state;
 		}
 
@@ -298,7 +298,7 @@ namespace Tekla.Structures.StandIn
 			var contour = new Contour();
 			foreach (var point in Array(points, n => P(n)))
 			{
-				contour.ContourPoints.Add(new ContourPoint(point, null));
+				contour.ContourPoints.Add(new ContourPoint(point));
 			}
 
 			return contour;

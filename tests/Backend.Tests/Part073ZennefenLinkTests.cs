@@ -114,9 +114,10 @@ public class Part073ZennefenLinkTests : IDisposable
         // The stand-in runs under the process name of RFEM.
         using var host = ZennefenStandIn.Start(_folder, "right-key", ZennefenProduct.Rfem.ProcessName());
         string[] args = [host.Id.ToString(), "MC", "mc-1"];
+        // Each mutex is held without an await: on Linux a named mutex let go on another thread stays held.
         using (HostInstanceMutex.TryAcquire(PrideZaClient.ModelCoordinatorAppName(ZennefenProduct.Rfem), host.Id))
         {
-            await Task.Run(() => LinkProgram.RunAsync(ZennefenProduct.Rfem, args, dialogs)).ConfigureAwait(false);
+            Task.Run(() => LinkProgram.RunAsync(ZennefenProduct.Rfem, args, dialogs)).GetAwaiter().GetResult();
         }
 
         Assert.Empty(dialogs.Asked);
@@ -124,7 +125,7 @@ public class Part073ZennefenLinkTests : IDisposable
         // The link of another product for the same host does not hold the RFEM one back.
         using (HostInstanceMutex.TryAcquire(PrideZaClient.ModelCoordinatorAppName(ZennefenProduct.Rstab), host.Id))
         {
-            await Task.Run(() => LinkProgram.RunAsync(ZennefenProduct.Rfem, args, dialogs));
+            Task.Run(() => LinkProgram.RunAsync(ZennefenProduct.Rfem, args, dialogs)).GetAwaiter().GetResult();
         }
 
         Assert.Equal([true], dialogs.Asked);

@@ -34,8 +34,8 @@ public sealed class MaterialConcreteEn2023ToSmConverter
 		mat.Fctk_0_05 = source.Fctk_0_05;
 		mat.Fctk_0_95 = source.Fctk_0_95;
 		mat.StoneDiameter = source.StoneDiameter;
-		mat.AggregateType = source.AggregateType;
-		mat.StrengthDevelopmentClass = source.StrengthDevelopmentClass;
+		mat.AggregateType = (CI.StructModel.Libraries.Material.ECEN.ConcAggregateTypeEN2023)source.AggregateType;
+		mat.StrengthDevelopmentClass = (CI.StructModel.Libraries.Material.ECEN.StrengthDevelopmentClass)source.StrengthDevelopmentClass;
 		return mat;
 	}
 }

@@ -39,9 +39,9 @@ public sealed class MaterialConcreteEnToSmConverter
 		mat.Epscu3 = source.Epscu3;
 		mat.SilicaFume = source.SilicaFume;
 		mat.PlainConcreteDiagram = source.PlainConcreteDiagram;
-		mat.AggregateType = source.AggregateType;
-		mat.CementClass = source.CementClass;
-		mat.DiagramType = source.DiagramType;
+		mat.AggregateType = (CI.StructModel.Libraries.Material.ConcAggregateType)source.AggregateType;
+		mat.CementClass = (CI.StructModel.Libraries.Material.ConcCementClass)source.CementClass;
+		mat.DiagramType = (CI.StructModel.Libraries.Material.ConcDiagramType)source.DiagramType;
 		return mat;
 	}
 }

@@ -20,13 +20,13 @@ public sealed class MaterialReinforcementAusToSmConverter
 		smMaterial.ThermalConductivity = source.ThermalConductivity;
 		// Always flagged as not a default material, whatever the source held.
 		smMaterial.IsDefaultMaterial = false;
-		smMaterial.BarSurface = source.BarSurface;
+		smMaterial.BarSurface = (CI.StructModel.Libraries.Material.ReinfBarSurface)source.BarSurface;
 		smMaterial.Fsy = source.Fsy;
 		smMaterial.Fsu = source.Fsu;
 		smMaterial.EpsilonSy = source.EpsilonSy;
 		smMaterial.EpsilonSu = source.EpsilonSu;
-		smMaterial.DuctilityClass = source.DuctilityClass;
-		smMaterial.DiagramType = source.DiagramType;
+		smMaterial.DuctilityClass = (DuctilityClassAUS)source.DuctilityClass;
+		smMaterial.DiagramType = (CI.StructModel.Libraries.Material.ReinfDiagramType)source.DiagramType;
 
 		return smMaterial;
 	}

@@ -22,13 +22,13 @@ public sealed class MaterialReinforcementCanToSmConverter
 		
 		// Always marked non-default, whatever the source holds.
 		mat.IsDefaultMaterial = false;
-		mat.BarSurface = source.BarSurface;
+		mat.BarSurface = (CI.StructModel.Libraries.Material.ReinfBarSurface)source.BarSurface;
 		mat.Fsy = source.Fsy;
 		mat.Fsu = source.Fsu;
 		// The data model's EpsilonSu feeds the target's Epssu.
 		mat.Epssu = source.EpsilonSu;
-		mat.GradeType = source.GradeType;
-		mat.DiagramType = source.DiagramType;
+		mat.GradeType = (CI.StructModel.Libraries.Material.Canadian.ReinfGradeTypeCAN)source.GradeType;
+		mat.DiagramType = (CI.StructModel.Libraries.Material.ReinfDiagramType)source.DiagramType;
 		return mat;
 	}
 }

@@ -24,15 +24,15 @@ public sealed class MaterialReinforcementEnToSmConverter
 		// Copied from the source here, whereas most converters force this flag to false.
 		mat.IsDefaultMaterial = source.IsDefaultMaterial;
 		mat.G = source.G;
-		mat.BarSurface = source.BarSurface;
+		mat.BarSurface = (CI.StructModel.Libraries.Material.ReinfBarSurface)source.BarSurface;
 		mat.Fyk = source.Fyk;
 		mat.Ftk = source.Ftk;
 		mat.Epsuk = source.Epsuk;
 		mat.CoeffFtkByFyk = source.CoeffFtkByFyk;
-		mat.Class = source.Class;
-		mat.Type = source.Type;
-		mat.Fabrication = source.Fabrication;
-		mat.DiagramType = source.DiagramType;
+		mat.Class = (CI.StructModel.Libraries.Material.ReinfClass)source.Class;
+		mat.Type = (CI.StructModel.Libraries.Material.ReinfType)source.Type;
+		mat.Fabrication = (CI.StructModel.Libraries.Material.ReinfFabrication)source.Fabrication;
+		mat.DiagramType = (CI.StructModel.Libraries.Material.ReinfDiagramType)source.DiagramType;
 		return mat;
 	}
 }

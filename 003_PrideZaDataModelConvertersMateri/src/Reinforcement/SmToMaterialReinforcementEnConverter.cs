@@ -19,29 +19,31 @@ public sealed class SmToMaterialReinforcementEnConverter
 		PrideZa.DataModel.Common.Geometry2D.Polygon2D? polygon2D = source.UserDiagram is not null && source.UserDiagram.Count > 0
 			? new PrideZa.DataModel.Common.Geometry2D.Polygon2D { Points = source.UserDiagram.Select(p => new PrideZa.DataModel.Common.Geometry2D.Point2D(p.X, p.Y)).ToArray() }
 			: new PrideZa.DataModel.Common.Geometry2D.Polygon2D { Points = Array.Empty<PrideZa.DataModel.Common.Geometry2D.Point2D>() };
-		var mat = new PrideZa.DataModel.Materials.Reinforcement.MaterialReinforcementEN();
-		mat.Id = Guid.NewGuid();
-		mat.Name = source.Name;
-		mat.E = source.E;
-		mat.Poisson = source.Poisson;
-		mat.UnitMass = source.UnitMass;
-		mat.ThermalExpansion = source.ThermalExpansion;
-		mat.ThermalConductivity = source.ThermalConductivity;
-		mat.SpecificHeatCapacity = source.SpecificHeat;
-		mat.IsDefaultMaterial = source.IsDefaultMaterial;
-		// Always tagged Custom, whatever the source material was.
-		mat.Origin = PrideZa.DataModel.Common.EntityOrigin.Custom;
-		mat.G = source.G;
-		mat.BarSurface = source.BarSurface;
-		mat.Fyk = source.Fyk;
-		mat.Ftk = source.Ftk;
-		mat.Epsuk = source.Epsuk;
-		mat.CoeffFtkByFyk = source.CoeffFtkByFyk;
-		mat.Class = source.Class;
-		mat.Type = source.Type;
-		mat.Fabrication = source.Fabrication;
-		mat.DiagramType = source.DiagramType;
-		mat.UserDiagram = polygon2D;
+		var mat = new PrideZa.DataModel.Materials.Reinforcement.MaterialReinforcementEN
+		{
+			Id = Guid.NewGuid(),
+			Name = source.Name,
+			E = source.E,
+			Poisson = source.Poisson,
+			UnitMass = source.UnitMass,
+			ThermalExpansion = source.ThermalExpansion,
+			ThermalConductivity = source.ThermalConductivity,
+			SpecificHeatCapacity = source.SpecificHeat,
+			IsDefaultMaterial = source.IsDefaultMaterial,
+			// Always tagged Custom, whatever the source material was.
+			Origin = PrideZa.DataModel.Common.EntityOrigin.Custom,
+			G = source.G,
+			BarSurface = (PrideZa.DataModel.Materials.Reinforcement.BarSurface)source.BarSurface,
+			Fyk = source.Fyk,
+			Ftk = source.Ftk,
+			Epsuk = source.Epsuk,
+			CoeffFtkByFyk = source.CoeffFtkByFyk,
+			Class = (PrideZa.DataModel.Materials.Reinforcement.Class)source.Class,
+			Type = (PrideZa.DataModel.Materials.Reinforcement.ReinforcementType)source.Type,
+			Fabrication = (PrideZa.DataModel.Materials.Reinforcement.Fabrication)source.Fabrication,
+			DiagramType = (PrideZa.DataModel.Materials.Reinforcement.DiagramType)source.DiagramType,
+			UserDiagram = polygon2D,
+		};
 		return mat;
 	}
 }

@@ -21,7 +21,7 @@ public sealed class MaterialWeldingChnToSmConverter
 			ThermalExpansion = source.ThermalExpansion,
 			ThermalConductivity = source.ThermalConductivity,
 			IsDefaultMaterial = false,
-			Loading = source.Loading
+			Loading = (CI.StructModel.Libraries.Material.WeldLoadTypeCHN)source.Loading
 		};
 	}
 }

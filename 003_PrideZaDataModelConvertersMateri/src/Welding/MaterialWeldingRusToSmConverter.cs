@@ -5,7 +5,6 @@
  */
 using CI.StructModel.Libraries.Material;
 using CI.StructModel.Libraries.Material.RUS;
-using PrideZa.ConnectionBasicTypes.Data;
 using PrideZa.DataModel.Materials.Welding;
 
 namespace PrideZa.DataModel.Converters.Materials.Welding;

@@ -66,9 +66,9 @@ namespace CSiLink
         }
 
 		protected override ModelBIM ImportSelection(CountryCode countryCode, PrideZa.Plugin.RequestedItemsType requestedType) {
-			// The selection-only path is taken only when the flag is set and the request is a user
-			// selection; every other request goes through the base import.
-			ModelBIM modelBIM = _importSelectionOnly && requestedType == RequestedItemsType.UserSelection
+			// The selection-only path is taken only when the flag is set and the request is for the
+			// user's selection (its substructure); every other request goes through the base import.
+			ModelBIM modelBIM = _importSelectionOnly && requestedType == RequestedItemsType.Substructure
 				? SelectionOnlyImport.ImportSelectedMembers(_feaModel, _bimApiImporter, _bimImporter, countryCode,
 					_importerConfiguration?.SkippedItems, _logger)
 				: base.ImportSelection(countryCode, requestedType);

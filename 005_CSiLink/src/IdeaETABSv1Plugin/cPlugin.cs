@@ -20,7 +20,6 @@ using PrideZa.CSiLink.Importers;
 using PrideZa.CSiLink.Importers.Results;
 using PrideZa.CSiLink.Utils;
 using PrideZa.Diagnostics;
-using PrideZa.Diagnostics.Checks;
 using PrideZa.Diagnostics.PluginAdapter;
 using PrideZa.Diagnostics.UserEvents;
 using PrideZa.NetSetupHelper.Tools;
@@ -383,7 +382,6 @@ namespace IdeaETABSv1Plugin
 					container.Resolve<ResultsImporter>()))
 				.WithImporterHook(hook)
 				.WithPluginHook(hook)
-                .WithBimHostingFactory(grpcBimHostingFactory)
                 .Create(container.Resolve<Model>());
         }
 

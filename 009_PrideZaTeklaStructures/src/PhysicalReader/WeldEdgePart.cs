@@ -25,6 +25,7 @@ namespace PrideZa.TeklaStructures.PhysicalReader
 		Tie,
 		SegmentsDisagree,
 		NoChord,
-		LapJointUnknown
+		LapJointUnknown,
+		MissingSolid
 	}
 }

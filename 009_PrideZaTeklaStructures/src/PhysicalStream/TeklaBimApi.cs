@@ -436,12 +436,13 @@ namespace PrideZa.TeklaStructures.PhysicalStream
 
 		/// <summary>
 		/// Tekla coordinates are in millimetres. Every node goes through MillimetresToMetres, as
-		/// the bolt length does.
+		/// the bolt length does. Nodes at one position share their id, made of that position.
 		/// </summary>
 		private static IIdeaNode Node(TeklaPoint millimetres)
 		{
 			return new NodeObject
 			{
+				Id = TeklaIds.IdOf<IIdeaNode>(FormattableString.Invariant($"{millimetres.X};{millimetres.Y};{millimetres.Z}")),
 				Vector = new IdeaVector3D(TeklaUnits.MillimetresToMetres(millimetres.X), TeklaUnits.MillimetresToMetres(millimetres.Y), TeklaUnits.MillimetresToMetres(millimetres.Z))
 			};
 		}

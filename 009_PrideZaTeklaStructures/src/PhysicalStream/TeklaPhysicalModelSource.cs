@@ -145,8 +145,8 @@ namespace PrideZa.TeklaStructures.PhysicalStream
 
         private static bool IsLibrary(PhysicalKind kind)
         {
-            return kind == PhysicalKind.Material || kind == PhysicalKind.Profile
-                || kind == PhysicalKind.SurfaceTreatment || kind == PhysicalKind.Quality;
+            return kind == PhysicalKind.Material || kind == PhysicalKind.CrossSection
+                || kind == PhysicalKind.BoltAssembly;
         }
 
         private List<PhysicalItem> Read(IEnumerable<ModelObject> roots, System.Threading.CancellationToken ct)

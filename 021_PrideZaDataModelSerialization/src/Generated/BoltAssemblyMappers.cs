@@ -5,29 +5,14 @@ using System.Text.Json;
 using System.Text.Json.Serialization;
 using PrideZa.DataModel;
 using PrideZa.DataModel.Collections;
-using PrideZa.DataModel.Common.DesignRules;
 using PrideZa.DataModel.Common.Geometry3D;
-using PrideZa.DataModel.Common.TimberMaterial;
-using PrideZa.DataModel.Convert.Geometry;
 using PrideZa.DataModel.Serialization;
-using PrideZa.DataModel.Serialization.Dto.Common.DesignRules;
-using PrideZa.DataModel.Serialization.Dto.Common.FEA;
-using PrideZa.DataModel.Serialization.Dto.Common.Geometry3D;
-using PrideZa.DataModel.Serialization.Dto.Common.SectionValue;
-using PrideZa.DataModel.Serialization.Dto.Common.TimberMaterial;
-using PrideZa.DataModel.Serialization.Dto.Member;
 using PrideZa.DataModel.Serialization.Dto.Source.Physical.Entities;
 using PrideZa.DataModel.Serialization.Dto.Source.Physical.Entities.Fasteners;
-using PrideZa.DataModel.Serialization.Dto.Source.Physical.Entities.Members;
 using PrideZa.DataModel.Serialization.Json;
-using PrideZa.DataModel.Serialization.Json.Converters;
-using PrideZa.DataModel.Serialization.Json.TypeInfoResolvers;
-using PrideZa.DataModel.Serialization.Rfem;
 using PrideZa.DataModel.Source.Materials;
 using PrideZa.DataModel.Source.Physical.Entities;
 using PrideZa.DataModel.Source.Physical.Entities.Fasteners;
-using PrideZa.DataModel.Source.Physical.Entities.Members;
-using PrideZa.DataModel.Utils.Conversion;
 
 namespace PrideZa.DataModel.Serialization.Generated
 {
@@ -62,17 +47,15 @@ namespace PrideZa.DataModel.Serialization.Generated
         /// <inheritdoc />
         public global::PrideZa.DataModel.Source.Physical.Entities.Fasteners.BoltAssemblyCHNByName ToDomain(global::PrideZa.DataModel.Serialization.Dto.Source.Physical.Entities.Fasteners.BoltAssemblyCHNByNameDto_v1 source, IDtoRestoreContext context)
         {
-            // Only Id is set in the object initializer; the remaining members are assigned after
-            // construction.
             var entity = new global::PrideZa.DataModel.Source.Physical.Entities.Fasteners.BoltAssemblyCHNByName()
             {
                 Id = source.Id,
+                SourceIdToken = source.SourceIdToken,
+                // A null Name ends the restore with DtoFormatException naming this type id, so no
+                // partly filled entity is returned; SourceIdToken on the line above is copied without
+                // any check.
+                Name = source.Name ?? throw new DtoFormatException("'source-bolt-assembly-chn-by-name' is missing the required member 'Name'."),
             };
-            entity.SourceIdToken = source.SourceIdToken;
-            // A null Name ends the restore with DtoFormatException naming this type id, so no
-            // partly filled entity is returned; SourceIdToken on the line above is copied without
-            // any check.
-            entity.Name = source.Name ?? throw new DtoFormatException("'source-bolt-assembly-chn-by-name' is missing the required member 'Name'.");
             return entity;
         }
 
@@ -120,11 +103,11 @@ namespace PrideZa.DataModel.Serialization.Generated
             var entity = new global::PrideZa.DataModel.Source.Physical.Entities.Fasteners.BoltAssemblyENByName()
             {
                 Id = source.Id,
+                SourceIdToken = source.SourceIdToken,
+                // The type id in the message tells a failed load which of the by-name record kinds
+                // lacked its Name.
+                Name = source.Name ?? throw new DtoFormatException("'source-bolt-assembly-en-by-name' is missing the required member 'Name'."),
             };
-            entity.SourceIdToken = source.SourceIdToken;
-            // The type id in the message tells a failed load which of the by-name record kinds
-            // lacked its Name.
-            entity.Name = source.Name ?? throw new DtoFormatException("'source-bolt-assembly-en-by-name' is missing the required member 'Name'.");
             return entity;
         }
 
@@ -171,11 +154,11 @@ namespace PrideZa.DataModel.Serialization.Generated
             var entity = new global::PrideZa.DataModel.Source.Physical.Entities.Fasteners.BoltAssemblyHKGByName()
             {
                 Id = source.Id,
+                SourceIdToken = source.SourceIdToken,
+                // Name is the only required member here, and a null value throws with this mapper's
+                // type id in the message instead of producing an entity.
+                Name = source.Name ?? throw new DtoFormatException("'source-bolt-assembly-hkg-by-name' is missing the required member 'Name'."),
             };
-            entity.SourceIdToken = source.SourceIdToken;
-            // Name is the only required member here, and a null value throws with this mapper's
-            // type id in the message instead of producing an entity.
-            entity.Name = source.Name ?? throw new DtoFormatException("'source-bolt-assembly-hkg-by-name' is missing the required member 'Name'.");
             return entity;
         }
 
@@ -220,11 +203,11 @@ namespace PrideZa.DataModel.Serialization.Generated
             var entity = new global::PrideZa.DataModel.Source.Physical.Entities.Fasteners.BoltAssemblyINDByName()
             {
                 Id = source.Id,
+                SourceIdToken = source.SourceIdToken,
+                // Restoring stops at the first missing required member, and Name is the only one
+                // checked, so a record with Id and SourceIdToken but no Name is rejected.
+                Name = source.Name ?? throw new DtoFormatException("'source-bolt-assembly-ind-by-name' is missing the required member 'Name'."),
             };
-            entity.SourceIdToken = source.SourceIdToken;
-            // Restoring stops at the first missing required member, and Name is the only one
-            // checked, so a record with Id and SourceIdToken but no Name is rejected.
-            entity.Name = source.Name ?? throw new DtoFormatException("'source-bolt-assembly-ind-by-name' is missing the required member 'Name'.");
             return entity;
         }
 
@@ -283,22 +266,22 @@ namespace PrideZa.DataModel.Serialization.Generated
             var entity = new global::PrideZa.DataModel.Source.Physical.Entities.Fasteners.BoltAssembly()
             {
                 Id = source.Id,
+                SourceIdToken = source.SourceIdToken,
+                // Name is the only checked member of this record, and the numeric members below are
+                // copied without validation.
+                Name = source.Name ?? throw new DtoFormatException("'source-bolt-assembly' is missing the required member 'Name'."),
+                Diameter = source.Diameter,
+                Borehole = source.Borehole,
+                HeadDiameter = source.HeadDiameter,
+                DiagonalHeadDiameter = source.DiagonalHeadDiameter,
+                HeadHeight = source.HeadHeight,
+                GrossArea = source.GrossArea,
+                TensileStressArea = source.TensileStressArea,
+                NutThickness = source.NutThickness,
+                WasherThickness = source.WasherThickness,
+                WasherAtHead = source.WasherAtHead,
+                WasherAtNut = source.WasherAtNut,
             };
-            entity.SourceIdToken = source.SourceIdToken;
-            // Name is the only checked member of this record, and the numeric members below are
-            // copied without validation.
-            entity.Name = source.Name ?? throw new DtoFormatException("'source-bolt-assembly' is missing the required member 'Name'.");
-            entity.Diameter = source.Diameter;
-            entity.Borehole = source.Borehole;
-            entity.HeadDiameter = source.HeadDiameter;
-            entity.DiagonalHeadDiameter = source.DiagonalHeadDiameter;
-            entity.HeadHeight = source.HeadHeight;
-            entity.GrossArea = source.GrossArea;
-            entity.TensileStressArea = source.TensileStressArea;
-            entity.NutThickness = source.NutThickness;
-            entity.WasherThickness = source.WasherThickness;
-            entity.WasherAtHead = source.WasherAtHead;
-            entity.WasherAtNut = source.WasherAtNut;
             return entity;
         }
 
@@ -351,9 +334,9 @@ namespace PrideZa.DataModel.Serialization.Generated
             var entity = new global::PrideZa.DataModel.Source.Physical.Entities.Fasteners.BoltAssemblyRUSByName()
             {
                 Id = source.Id,
+                SourceIdToken = source.SourceIdToken,
+                Name = source.Name ?? throw new DtoFormatException("'source-bolt-assembly-rus-by-name' is missing the required member 'Name'."),
             };
-            entity.SourceIdToken = source.SourceIdToken;
-            entity.Name = source.Name ?? throw new DtoFormatException("'source-bolt-assembly-rus-by-name' is missing the required member 'Name'.");
             return entity;
         }
 
@@ -398,9 +381,9 @@ namespace PrideZa.DataModel.Serialization.Generated
             var entity = new global::PrideZa.DataModel.Source.Physical.Entities.Fasteners.BoltAssemblyUSAByName()
             {
                 Id = source.Id,
+                SourceIdToken = source.SourceIdToken,
+                Name = source.Name ?? throw new DtoFormatException("'source-bolt-assembly-usa-by-name' is missing the required member 'Name'."),
             };
-            entity.SourceIdToken = source.SourceIdToken;
-            entity.Name = source.Name ?? throw new DtoFormatException("'source-bolt-assembly-usa-by-name' is missing the required member 'Name'.");
             return entity;
         }
 
@@ -447,7 +430,7 @@ namespace PrideZa.DataModel.Serialization.Generated
             // used for each position below, so the capture context decides the geometry format,
             // not this mapper.
             __dto.LCS = context.ToValueDto(source.LCS);
-            System.Collections.Generic.List<global::PrideZa.DataModel.Serialization.Dto.Common.DesignRules.ValueDto> __listPositions = new System.Collections.Generic.List<global::PrideZa.DataModel.Serialization.Dto.Common.DesignRules.ValueDto>();
+            System.Collections.Generic.List<global::PrideZa.DataModel.Serialization.ValueDto> __listPositions = new System.Collections.Generic.List<global::PrideZa.DataModel.Serialization.ValueDto>();
             foreach (var __item in source.Positions)
             {
                 __listPositions.Add(context.ToValueDto(__item));
@@ -496,24 +479,22 @@ namespace PrideZa.DataModel.Serialization.Generated
                     __setMaterializedConnectedParts = __setMaterializedConnectedParts.AddReference(__itemId, typeof(global::PrideZa.DataModel.Entity));
                 }
             }
-            // Id, ShearInThread and BoltInteraction are set in the object initializer, and the
-            // remaining members follow once the entity exists.
             var entity = new global::PrideZa.DataModel.Source.Physical.Entities.BoltGrid()
             {
                 Id = source.Id,
                 ShearInThread = source.ShearInThread,
                 BoltInteraction = source.BoltInteraction,
+                SourceId = source.SourceId,
+                OriginalModelId = source.OriginalModelId,
+                // Name is checked before LCS is read, so a record that lacks both fails on Name first.
+                Name = source.Name ?? throw new DtoFormatException("'source-bolt-grid' is missing the required member 'Name'."),
+                // LCS is read through DtoRead.Value with the type id and member name, which is the
+                // counterpart of context.ToValueDto in ToDto.
+                LCS = DtoRead.Value<global::PrideZa.DataModel.Common.Geometry3D.LocalCoordinateSystem>(context, source.LCS, "source-bolt-grid", "LCS"),
+                Positions = __listMaterializedPositions,
+                ConnectedParts = __setMaterializedConnectedParts,
+                Length = source.Length,
             };
-            entity.SourceId = source.SourceId;
-            entity.OriginalModelId = source.OriginalModelId;
-            // Name is checked before LCS is read, so a record that lacks both fails on Name first.
-            entity.Name = source.Name ?? throw new DtoFormatException("'source-bolt-grid' is missing the required member 'Name'.");
-            // LCS is read through DtoRead.Value with the type id and member name, which is the
-            // counterpart of context.ToValueDto in ToDto.
-            entity.LCS = DtoRead.Value<global::PrideZa.DataModel.Common.Geometry3D.LocalCoordinateSystem>(context, source.LCS, "source-bolt-grid", "LCS");
-            entity.Positions = __listMaterializedPositions;
-            entity.ConnectedParts = __setMaterializedConnectedParts;
-            entity.Length = source.Length;
             return entity;
         }
 

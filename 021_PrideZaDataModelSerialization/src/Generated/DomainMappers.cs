@@ -28,11 +28,11 @@ namespace PrideZa.DataModel.Serialization.Generated
             return new PinUSAByNameDto_v1 {Id = ((Entity)source).Id, SourceIdToken = ((PinBase)source).SourceIdToken, Name = ((PinBase)source).Name, Material = ((Entity)((PinBase)source).Material)?.Id};
         }
         public PinUSAByName ToDomain(PinUSAByNameDto_v1 source, IDtoRestoreContext context) {
-            // Only Id is set in the initializer. The inherited members follow through PinBase
-            // casts, and Material stays unset until WireReferences runs.
-            PinUSAByName result = new PinUSAByName {Id = source.Id};
-            ((PinBase)result).SourceIdToken = source.SourceIdToken;
-            ((PinBase)result).Name = source.Name ?? throw new DtoFormatException("'source-pin-usa-by-name' is missing the required member 'Name'.");
+            // Material stays unset until WireReferences runs.
+            PinUSAByName result = new PinUSAByName {Id = source.Id,
+                SourceIdToken = source.SourceIdToken,
+                Name = source.Name ?? throw new DtoFormatException("'source-pin-usa-by-name' is missing the required member 'Name'."),
+            };
             return result;
         }
         public void WireReferences(PinUSAByName entity, PinUSAByNameDto_v1 source) {
@@ -60,18 +60,19 @@ namespace PrideZa.DataModel.Serialization.Generated
             return new PlateDto_v1 {Id = ((Entity)source).Id, OriginalModelId = ((SourceComponent)source).OriginalModelId, SourceId = ((SourceComponent)source).SourceId, Name = source.Name, Thickness = source.Thickness, Geometry = context.ToValueDto(source.Geometry), LCS = context.ToValueDto(source.LCS), ConnectedPlateType = source.ConnectedPlateType, Material = ((Entity)source.Material)?.Id};
         }
         public Plate ToDomain(PlateDto_v1 source, IDtoRestoreContext context) {
-            Plate result = new Plate {Id = source.Id};
-            ((SourceComponent)result).OriginalModelId = source.OriginalModelId;
-            ((SourceComponent)result).SourceId = source.SourceId;
-            // The name check runs before Geometry and LCS are read, so a record lacking both a
-            // name and valid geometry reports the missing name.
-            result.Name = source.Name ?? throw new DtoFormatException("'source-plate' is missing the required member 'Name'.");
-            result.Thickness = source.Thickness;
-            // The record type id and member name are passed to DtoRead.Value, so a failure while
-            // reading the region can name "source-plate" and "Geometry".
-            result.Geometry = DtoRead.Value<Region2D>(context, source.Geometry, "source-plate", "Geometry");
-            result.LCS = DtoRead.Value<LocalCoordinateSystem>(context, source.LCS, "source-plate", "LCS");
-            result.ConnectedPlateType = source.ConnectedPlateType;
+            Plate result = new Plate {Id = source.Id,
+                OriginalModelId = source.OriginalModelId,
+                SourceId = source.SourceId,
+                // The name check runs before Geometry and LCS are read, so a record lacking both a
+                // name and valid geometry reports the missing name.
+                Name = source.Name ?? throw new DtoFormatException("'source-plate' is missing the required member 'Name'."),
+                Thickness = source.Thickness,
+                // The record type id and member name are passed to DtoRead.Value, so a failure while
+                // reading the region can name "source-plate" and "Geometry".
+                Geometry = DtoRead.Value<Region2D>(context, source.Geometry, "source-plate", "Geometry"),
+                LCS = DtoRead.Value<LocalCoordinateSystem>(context, source.LCS, "source-plate", "LCS"),
+                ConnectedPlateType = source.ConnectedPlateType,
+            };
             return result;
         }
         public void WireReferences(Plate entity, PlateDto_v1 source) {
@@ -96,24 +97,24 @@ namespace PrideZa.DataModel.Serialization.Generated
             return new ReinforcementCastInPlaceDto_v1 {Id = ((Entity)source).Id, Shape = source.Shape, AnchorageType = source.AnchorageType, ShearInThread = source.ShearInThread, UserDiameterOfMandrel = source.UserDiameterOfMandrel, DiameterOfMandrel = source.DiameterOfMandrel, Rotation = source.Rotation, HookLength = source.HookLength, ProjectedDepth = ((AnchorAssemblyBase)source).ProjectedDepth, EmbedmentDepth = ((AnchorAssemblyBase)source).EmbedmentDepth, SourceIdToken = ((BoltAssemblyBase)source).SourceIdToken, Name = ((BoltAssemblyBase)source).Name, BoltGrade = ((Entity)((BoltAssembly)source).BoltGrade)?.Id, Diameter = ((BoltAssembly)source).Diameter, Borehole = ((BoltAssembly)source).Borehole, HeadDiameter = ((BoltAssembly)source).HeadDiameter, DiagonalHeadDiameter = ((BoltAssembly)source).DiagonalHeadDiameter, HeadHeight = ((BoltAssembly)source).HeadHeight, GrossArea = ((BoltAssembly)source).GrossArea, TensileStressArea = ((BoltAssembly)source).TensileStressArea, NutThickness = ((BoltAssembly)source).NutThickness, WasherThickness = ((BoltAssembly)source).WasherThickness, WasherAtHead = ((BoltAssembly)source).WasherAtHead, WasherAtNut = ((BoltAssembly)source).WasherAtNut};
         }
         public ReinforcementCastInPlace ToDomain(ReinforcementCastInPlaceDto_v1 source, IDtoRestoreContext context) {
-            // The reinforcement's own members are set in the initializer, and inherited ones are
-            // set afterwards through casts to each base type.
-            ReinforcementCastInPlace result = new ReinforcementCastInPlace {Id = source.Id, Shape = source.Shape, AnchorageType = source.AnchorageType, ShearInThread = source.ShearInThread, UserDiameterOfMandrel = source.UserDiameterOfMandrel, DiameterOfMandrel = source.DiameterOfMandrel, Rotation = source.Rotation, HookLength = source.HookLength};
-            ((AnchorAssemblyBase)result).ProjectedDepth = source.ProjectedDepth;
-            ((AnchorAssemblyBase)result).EmbedmentDepth = source.EmbedmentDepth;
-            ((BoltAssemblyBase)result).SourceIdToken = source.SourceIdToken;
-            ((BoltAssemblyBase)result).Name = source.Name ?? throw new DtoFormatException("'reinforcement-cast-in-place' is missing the required member 'Name'.");
-            ((BoltAssembly)result).Diameter = source.Diameter;
-            ((BoltAssembly)result).Borehole = source.Borehole;
-            ((BoltAssembly)result).HeadDiameter = source.HeadDiameter;
-            ((BoltAssembly)result).DiagonalHeadDiameter = source.DiagonalHeadDiameter;
-            ((BoltAssembly)result).HeadHeight = source.HeadHeight;
-            ((BoltAssembly)result).GrossArea = source.GrossArea;
-            ((BoltAssembly)result).TensileStressArea = source.TensileStressArea;
-            ((BoltAssembly)result).NutThickness = source.NutThickness;
-            ((BoltAssembly)result).WasherThickness = source.WasherThickness;
-            ((BoltAssembly)result).WasherAtHead = source.WasherAtHead;
-            ((BoltAssembly)result).WasherAtNut = source.WasherAtNut;
+            // The reinforcement's own members come first in the initializer, then the inherited ones.
+            ReinforcementCastInPlace result = new ReinforcementCastInPlace {Id = source.Id, Shape = source.Shape, AnchorageType = source.AnchorageType, ShearInThread = source.ShearInThread, UserDiameterOfMandrel = source.UserDiameterOfMandrel, DiameterOfMandrel = source.DiameterOfMandrel, Rotation = source.Rotation, HookLength = source.HookLength,
+                ProjectedDepth = source.ProjectedDepth,
+                EmbedmentDepth = source.EmbedmentDepth,
+                SourceIdToken = source.SourceIdToken,
+                Name = source.Name ?? throw new DtoFormatException("'reinforcement-cast-in-place' is missing the required member 'Name'."),
+                Diameter = source.Diameter,
+                Borehole = source.Borehole,
+                HeadDiameter = source.HeadDiameter,
+                DiagonalHeadDiameter = source.DiagonalHeadDiameter,
+                HeadHeight = source.HeadHeight,
+                GrossArea = source.GrossArea,
+                TensileStressArea = source.TensileStressArea,
+                NutThickness = source.NutThickness,
+                WasherThickness = source.WasherThickness,
+                WasherAtHead = source.WasherAtHead,
+                WasherAtNut = source.WasherAtNut,
+            };
             // BoltGrade is not set here. It is only restored by WireReferences.
             return result;
         }
@@ -138,24 +139,25 @@ namespace PrideZa.DataModel.Serialization.Generated
             return new ReinforcementPostInstalledDto_v1 {Id = ((Entity)source).Id, BondStrength = source.BondStrength, CutThreads = source.CutThreads, ProjectedDepth = ((AnchorAssemblyBase)source).ProjectedDepth, EmbedmentDepth = ((AnchorAssemblyBase)source).EmbedmentDepth, SourceIdToken = ((BoltAssemblyBase)source).SourceIdToken, Name = ((BoltAssemblyBase)source).Name, BoltGrade = ((Entity)((BoltAssembly)source).BoltGrade)?.Id, Diameter = ((BoltAssembly)source).Diameter, Borehole = ((BoltAssembly)source).Borehole, HeadDiameter = ((BoltAssembly)source).HeadDiameter, DiagonalHeadDiameter = ((BoltAssembly)source).DiagonalHeadDiameter, HeadHeight = ((BoltAssembly)source).HeadHeight, GrossArea = ((BoltAssembly)source).GrossArea, TensileStressArea = ((BoltAssembly)source).TensileStressArea, NutThickness = ((BoltAssembly)source).NutThickness, WasherThickness = ((BoltAssembly)source).WasherThickness, WasherAtHead = ((BoltAssembly)source).WasherAtHead, WasherAtNut = ((BoltAssembly)source).WasherAtNut};
         }
         public ReinforcementPostInstalled ToDomain(ReinforcementPostInstalledDto_v1 source, IDtoRestoreContext context) {
-            // BondStrength and CutThreads are the only members set through the derived type.
-            // Everything after this line goes through the base casts.
-            ReinforcementPostInstalled result = new ReinforcementPostInstalled {Id = source.Id, BondStrength = source.BondStrength, CutThreads = source.CutThreads};
-            ((AnchorAssemblyBase)result).ProjectedDepth = source.ProjectedDepth;
-            ((AnchorAssemblyBase)result).EmbedmentDepth = source.EmbedmentDepth;
-            ((BoltAssemblyBase)result).SourceIdToken = source.SourceIdToken;
-            ((BoltAssemblyBase)result).Name = source.Name ?? throw new DtoFormatException("'reinforcement-post-installed' is missing the required member 'Name'.");
-            ((BoltAssembly)result).Diameter = source.Diameter;
-            ((BoltAssembly)result).Borehole = source.Borehole;
-            ((BoltAssembly)result).HeadDiameter = source.HeadDiameter;
-            ((BoltAssembly)result).DiagonalHeadDiameter = source.DiagonalHeadDiameter;
-            ((BoltAssembly)result).HeadHeight = source.HeadHeight;
-            ((BoltAssembly)result).GrossArea = source.GrossArea;
-            ((BoltAssembly)result).TensileStressArea = source.TensileStressArea;
-            ((BoltAssembly)result).NutThickness = source.NutThickness;
-            ((BoltAssembly)result).WasherThickness = source.WasherThickness;
-            ((BoltAssembly)result).WasherAtHead = source.WasherAtHead;
-            ((BoltAssembly)result).WasherAtNut = source.WasherAtNut;
+            // BondStrength and CutThreads are the only members of the derived type; the inherited
+            // ones follow.
+            ReinforcementPostInstalled result = new ReinforcementPostInstalled {Id = source.Id, BondStrength = source.BondStrength, CutThreads = source.CutThreads,
+                ProjectedDepth = source.ProjectedDepth,
+                EmbedmentDepth = source.EmbedmentDepth,
+                SourceIdToken = source.SourceIdToken,
+                Name = source.Name ?? throw new DtoFormatException("'reinforcement-post-installed' is missing the required member 'Name'."),
+                Diameter = source.Diameter,
+                Borehole = source.Borehole,
+                HeadDiameter = source.HeadDiameter,
+                DiagonalHeadDiameter = source.DiagonalHeadDiameter,
+                HeadHeight = source.HeadHeight,
+                GrossArea = source.GrossArea,
+                TensileStressArea = source.TensileStressArea,
+                NutThickness = source.NutThickness,
+                WasherThickness = source.WasherThickness,
+                WasherAtHead = source.WasherAtHead,
+                WasherAtNut = source.WasherAtNut,
+            };
             return result;
         }
         public void WireReferences(ReinforcementPostInstalled entity, ReinforcementPostInstalledDto_v1 source) {
@@ -182,14 +184,15 @@ namespace PrideZa.DataModel.Serialization.Generated
             return new SolidBlockGeneralDto_v1 {Id = ((Entity)source).Id, Geometry = context.ToValueDto(source.Geometry), SourceId = ((SourceComponent)source).SourceId, OriginalModelId = ((SourceComponent)source).OriginalModelId, Name = ((SolidBlock)source).Name, Depth = ((SolidBlock)source).Depth, LCS = context.ToValueDto(((SolidBlock)source).LCS), Material = ((Entity)((SolidBlock)source).Material)?.Id};
         }
         public SolidBlockGeneral ToDomain(SolidBlockGeneralDto_v1 source, IDtoRestoreContext context) {
-            // Geometry is read inside the initializer, before the name check. An invalid geometry
+            // Geometry is read first in the initializer, before the name check. An invalid geometry
             // value is therefore reported ahead of a missing name.
-            SolidBlockGeneral result = new SolidBlockGeneral {Id = source.Id, Geometry = DtoRead.Value<Region2D>(context, source.Geometry, "solid-block-general", "Geometry")};
-            ((SourceComponent)result).SourceId = source.SourceId;
-            ((SourceComponent)result).OriginalModelId = source.OriginalModelId;
-            ((SolidBlock)result).Name = source.Name ?? throw new DtoFormatException("'solid-block-general' is missing the required member 'Name'.");
-            ((SolidBlock)result).Depth = source.Depth;
-            ((SolidBlock)result).LCS = DtoRead.Value<LocalCoordinateSystem>(context, source.LCS, "solid-block-general", "LCS");
+            SolidBlockGeneral result = new SolidBlockGeneral {Id = source.Id, Geometry = DtoRead.Value<Region2D>(context, source.Geometry, "solid-block-general", "Geometry"),
+                SourceId = source.SourceId,
+                OriginalModelId = source.OriginalModelId,
+                Name = source.Name ?? throw new DtoFormatException("'solid-block-general' is missing the required member 'Name'."),
+                Depth = source.Depth,
+                LCS = DtoRead.Value<LocalCoordinateSystem>(context, source.LCS, "solid-block-general", "LCS"),
+            };
             return result;
         }
         public void WireReferences(SolidBlockGeneral entity, SolidBlockGeneralDto_v1 source) {
@@ -215,12 +218,13 @@ namespace PrideZa.DataModel.Serialization.Generated
         public SolidBlockParametric ToDomain(SolidBlockParametricDto_v1 source, IDtoRestoreContext context) {
             // Width and Height are copied without range checks, so zero or negative sizes are
             // restored unchanged.
-            SolidBlockParametric result = new SolidBlockParametric {Id = source.Id, Width = source.Width, Height = source.Height};
-            ((SourceComponent)result).SourceId = source.SourceId;
-            ((SourceComponent)result).OriginalModelId = source.OriginalModelId;
-            ((SolidBlock)result).Name = source.Name ?? throw new DtoFormatException("'solid-block-parametric' is missing the required member 'Name'.");
-            ((SolidBlock)result).Depth = source.Depth;
-            ((SolidBlock)result).LCS = DtoRead.Value<LocalCoordinateSystem>(context, source.LCS, "solid-block-parametric", "LCS");
+            SolidBlockParametric result = new SolidBlockParametric {Id = source.Id, Width = source.Width, Height = source.Height,
+                SourceId = source.SourceId,
+                OriginalModelId = source.OriginalModelId,
+                Name = source.Name ?? throw new DtoFormatException("'solid-block-parametric' is missing the required member 'Name'."),
+                Depth = source.Depth,
+                LCS = DtoRead.Value<LocalCoordinateSystem>(context, source.LCS, "solid-block-parametric", "LCS"),
+            };
             return result;
         }
         public void WireReferences(SolidBlockParametric entity, SolidBlockParametricDto_v1 source) {

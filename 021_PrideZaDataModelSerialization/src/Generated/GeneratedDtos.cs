@@ -245,25 +245,23 @@ namespace PrideZa.DataModel.Serialization.Generated
                     connectedParts__6 = connectedParts__6.AddReference(id, typeof(Entity));
                 }
             }
-            // Only Id, ShearInThread and AnchoringLength are set in the initializer. Every other
-            // member is assigned below, and neither reference property is assigned anywhere in
-            // this method.
+            // Neither reference property is assigned anywhere in this method.
             var domain = new AnchorGrid {
                 Id = source.Id,
                 ShearInThread = source.ShearInThread,
                 AnchoringLength = source.AnchoringLength,
+                SourceId = source.SourceId,
+                OriginalModelId = source.OriginalModelId,
+                // Name is the only member checked for presence. A null Name throws DtoFormatException
+                // that names the type id, and no other member is checked this way.
+                Name = source.Name ?? throw new DtoFormatException("'source-anchor-grid' is missing the required member 'Name'."),
+                // LCS is read through the restore context as one value under the same type id, with
+                // "LCS" as the member name, unlike Positions, which is read element by element.
+                LCS = DtoRead.Value<LocalCoordinateSystem>(context, source.LCS, "source-anchor-grid", "LCS"),
+                Positions = positions__4,
+                ConnectedParts = connectedParts__6,
+                Length = source.Length,
             };
-            domain.SourceId = source.SourceId;
-            domain.OriginalModelId = source.OriginalModelId;
-            // Name is the only member checked for presence. A null Name throws DtoFormatException
-            // that names the type id, and no other member is checked this way.
-            domain.Name = source.Name ?? throw new DtoFormatException("'source-anchor-grid' is missing the required member 'Name'.");
-            // LCS is read through the restore context as one value under the same type id, with
-            // "LCS" as the member name, unlike Positions, which is read element by element.
-            domain.LCS = DtoRead.Value<LocalCoordinateSystem>(context, source.LCS, "source-anchor-grid", "LCS");
-            domain.Positions = positions__4;
-            domain.ConnectedParts = connectedParts__6;
-            domain.Length = source.Length;
             return domain;
         }
 
@@ -311,11 +309,11 @@ namespace PrideZa.DataModel.Serialization.Generated
         {
             var domain = new BoltAssemblyAUSByName {
                 Id = source.Id,
+                SourceIdToken = source.SourceIdToken,
+                // A null Name throws DtoFormatException naming "source-bolt-assembly-aus-by-name". No
+                // other member is validated.
+                Name = source.Name ?? throw new DtoFormatException("'source-bolt-assembly-aus-by-name' is missing the required member 'Name'."),
             };
-            domain.SourceIdToken = source.SourceIdToken;
-            // A null Name throws DtoFormatException naming "source-bolt-assembly-aus-by-name". No
-            // other member is validated.
-            domain.Name = source.Name ?? throw new DtoFormatException("'source-bolt-assembly-aus-by-name' is missing the required member 'Name'.");
             return domain;
         }
 
@@ -349,11 +347,11 @@ namespace PrideZa.DataModel.Serialization.Generated
         {
             var domain = new BoltAssemblyCANByName {
                 Id = source.Id,
+                SourceIdToken = source.SourceIdToken,
+                // A null Name is rejected the same way as in the AUS mapper, with this type's id in
+                // the message.
+                Name = source.Name ?? throw new DtoFormatException("'source-bolt-assembly-can-by-name' is missing the required member 'Name'."),
             };
-            domain.SourceIdToken = source.SourceIdToken;
-            // A null Name is rejected the same way as in the AUS mapper, with this type's id in
-            // the message.
-            domain.Name = source.Name ?? throw new DtoFormatException("'source-bolt-assembly-can-by-name' is missing the required member 'Name'.");
             return domain;
         }
 

@@ -25,11 +25,12 @@ namespace PrideZa.DataModel.Serialization.Generated
         }
         public PinAUSByName ToDomain(PinAUSByNameDto_v1 source, IDtoRestoreContext context)
         {
-            PinAUSByName result = new PinAUSByName() { Id = source.Id };
-            result.SourceIdToken = source.SourceIdToken;
-            // A null Name raises DtoFormatException. Material is not set here and is filled in
-            // only by WireReferences.
-            result.Name = source.Name ?? throw new DtoFormatException("'source-pin-aus-by-name' is missing the required member 'Name'.");
+            PinAUSByName result = new PinAUSByName() { Id = source.Id,
+                SourceIdToken = source.SourceIdToken,
+                // A null Name raises DtoFormatException. Material is not set here and is filled in
+                // only by WireReferences.
+                Name = source.Name ?? throw new DtoFormatException("'source-pin-aus-by-name' is missing the required member 'Name'."),
+            };
             return result;
         }
         public void WireReferences(PinAUSByName entity, PinAUSByNameDto_v1 source)

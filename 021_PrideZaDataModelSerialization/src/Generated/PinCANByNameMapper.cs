@@ -25,11 +25,12 @@ namespace PrideZa.DataModel.Serialization.Generated
         }
         public PinCANByName ToDomain(PinCANByNameDto_v1 source, IDtoRestoreContext context)
         {
-            PinCANByName result = new PinCANByName() { Id = source.Id };
-            result.SourceIdToken = source.SourceIdToken;
-            // A record without Name is rejected with DtoFormatException. Material is not restored
-            // in this method.
-            result.Name = source.Name ?? throw new DtoFormatException("'source-pin-can-by-name' is missing the required member 'Name'.");
+            PinCANByName result = new PinCANByName() { Id = source.Id,
+                SourceIdToken = source.SourceIdToken,
+                // A record without Name is rejected with DtoFormatException. Material is not restored
+                // in this method.
+                Name = source.Name ?? throw new DtoFormatException("'source-pin-can-by-name' is missing the required member 'Name'."),
+            };
             return result;
         }
         public void WireReferences(PinCANByName entity, PinCANByNameDto_v1 source)

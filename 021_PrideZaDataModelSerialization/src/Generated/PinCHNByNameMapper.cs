@@ -25,11 +25,12 @@ namespace PrideZa.DataModel.Serialization.Generated
         }
         public PinCHNByName ToDomain(PinCHNByNameDto_v1 source, IDtoRestoreContext context)
         {
-            PinCHNByName result = new PinCHNByName() { Id = source.Id };
-            result.SourceIdToken = source.SourceIdToken;
-            // Name is required and a null Name raises DtoFormatException. SourceIdToken is copied
-            // as given, even if null.
-            result.Name = source.Name ?? throw new DtoFormatException("'source-pin-chn-by-name' is missing the required member 'Name'.");
+            PinCHNByName result = new PinCHNByName() { Id = source.Id,
+                SourceIdToken = source.SourceIdToken,
+                // Name is required and a null Name raises DtoFormatException. SourceIdToken is copied
+                // as given, even if null.
+                Name = source.Name ?? throw new DtoFormatException("'source-pin-chn-by-name' is missing the required member 'Name'."),
+            };
             return result;
         }
         public void WireReferences(PinCHNByName entity, PinCHNByNameDto_v1 source)

@@ -25,11 +25,12 @@ namespace PrideZa.DataModel.Serialization.Generated
         }
         public PinENByName ToDomain(PinENByNameDto_v1 source, IDtoRestoreContext context)
         {
-            PinENByName result = new PinENByName() { Id = source.Id };
-            result.SourceIdToken = source.SourceIdToken;
-            // A missing Name stops the restore with DtoFormatException. The Material reference is
-            // left for WireReferences.
-            result.Name = source.Name ?? throw new DtoFormatException("'source-pin-en-by-name' is missing the required member 'Name'.");
+            PinENByName result = new PinENByName() { Id = source.Id,
+                SourceIdToken = source.SourceIdToken,
+                // A missing Name stops the restore with DtoFormatException. The Material reference is
+                // left for WireReferences.
+                Name = source.Name ?? throw new DtoFormatException("'source-pin-en-by-name' is missing the required member 'Name'."),
+            };
             return result;
         }
         public void WireReferences(PinENByName entity, PinENByNameDto_v1 source)

@@ -65,15 +65,16 @@ namespace PrideZa.DataModel.Serialization.Generated
                     __connectedParts = __connectedParts.AddReference(elementId, typeof(Entity));
                 }
             }
-            PinGrid result = new PinGrid() { Id = source.Id, IsReplaceable = source.IsReplaceable };
-            result.SourceId = source.SourceId;
-            result.OriginalModelId = source.OriginalModelId;
-            // A null Name raises DtoFormatException before LCS is read.
-            result.Name = source.Name ?? throw new DtoFormatException("'source-pin-grid' is missing the required member 'Name'.");
-            result.LCS = DtoRead.Value<LocalCoordinateSystem>(context, source.LCS, "source-pin-grid", "LCS");
-            result.Positions = __positions;
-            result.ConnectedParts = __connectedParts;
-            result.Length = source.Length;
+            PinGrid result = new PinGrid() { Id = source.Id, IsReplaceable = source.IsReplaceable,
+                SourceId = source.SourceId,
+                OriginalModelId = source.OriginalModelId,
+                // A null Name raises DtoFormatException before LCS is read.
+                Name = source.Name ?? throw new DtoFormatException("'source-pin-grid' is missing the required member 'Name'."),
+                LCS = DtoRead.Value<LocalCoordinateSystem>(context, source.LCS, "source-pin-grid", "LCS"),
+                Positions = __positions,
+                ConnectedParts = __connectedParts,
+                Length = source.Length,
+            };
             return result;
         }
         public void WireReferences(PinGrid entity, PinGridDto_v1 source)

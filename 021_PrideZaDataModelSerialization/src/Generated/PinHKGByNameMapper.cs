@@ -25,11 +25,12 @@ namespace PrideZa.DataModel.Serialization.Generated
         }
         public PinHKGByName ToDomain(PinHKGByNameDto_v1 source, IDtoRestoreContext context)
         {
-            PinHKGByName result = new PinHKGByName() { Id = source.Id };
-            result.SourceIdToken = source.SourceIdToken;
-            // Name must be present, and a null Name raises DtoFormatException. Material is set
-            // only later, by WireReferences.
-            result.Name = source.Name ?? throw new DtoFormatException("'source-pin-hkg-by-name' is missing the required member 'Name'.");
+            PinHKGByName result = new PinHKGByName() { Id = source.Id,
+                SourceIdToken = source.SourceIdToken,
+                // Name must be present, and a null Name raises DtoFormatException. Material is set
+                // only later, by WireReferences.
+                Name = source.Name ?? throw new DtoFormatException("'source-pin-hkg-by-name' is missing the required member 'Name'."),
+            };
             return result;
         }
         public void WireReferences(PinHKGByName entity, PinHKGByNameDto_v1 source)

@@ -25,11 +25,12 @@ namespace PrideZa.DataModel.Serialization.Generated
         }
         public PinINDByName ToDomain(PinINDByNameDto_v1 source, IDtoRestoreContext context)
         {
-            PinINDByName result = new PinINDByName() { Id = source.Id };
-            result.SourceIdToken = source.SourceIdToken;
-            // A null Name raises DtoFormatException. Nothing else is checked, and Material is not
-            // set here.
-            result.Name = source.Name ?? throw new DtoFormatException("'source-pin-ind-by-name' is missing the required member 'Name'.");
+            PinINDByName result = new PinINDByName() { Id = source.Id,
+                SourceIdToken = source.SourceIdToken,
+                // A null Name raises DtoFormatException. Nothing else is checked, and Material is not
+                // set here.
+                Name = source.Name ?? throw new DtoFormatException("'source-pin-ind-by-name' is missing the required member 'Name'."),
+            };
             return result;
         }
         public void WireReferences(PinINDByName entity, PinINDByNameDto_v1 source)

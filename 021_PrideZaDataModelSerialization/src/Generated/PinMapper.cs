@@ -31,18 +31,19 @@ namespace PrideZa.DataModel.Serialization.Generated
         }
         public Pin ToDomain(PinDto_v1 source, IDtoRestoreContext context)
         {
-            Pin result = new Pin() { Id = source.Id };
-            result.SourceIdToken = source.SourceIdToken;
-            // Only Name is checked, and a null Name raises DtoFormatException. The numeric members
-            // are copied with no range checks, and PinCapDiameter and PinCapThickness are copied
-            // whether or not HasPinCap is set.
-            result.Name = source.Name ?? throw new DtoFormatException("'source-pin' is missing the required member 'Name'.");
-            result.Diameter = source.Diameter;
-            result.HoleDiameter = source.HoleDiameter;
-            result.HasPinCap = source.HasPinCap;
-            result.PinCapDiameter = source.PinCapDiameter;
-            result.PinCapThickness = source.PinCapThickness;
-            result.PinOverlap = source.PinOverlap;
+            Pin result = new Pin() { Id = source.Id,
+                SourceIdToken = source.SourceIdToken,
+                // Only Name is checked, and a null Name raises DtoFormatException. The numeric members
+                // are copied with no range checks, and PinCapDiameter and PinCapThickness are copied
+                // whether or not HasPinCap is set.
+                Name = source.Name ?? throw new DtoFormatException("'source-pin' is missing the required member 'Name'."),
+                Diameter = source.Diameter,
+                HoleDiameter = source.HoleDiameter,
+                HasPinCap = source.HasPinCap,
+                PinCapDiameter = source.PinCapDiameter,
+                PinCapThickness = source.PinCapThickness,
+                PinOverlap = source.PinOverlap,
+            };
             return result;
         }
         public void WireReferences(Pin entity, PinDto_v1 source)

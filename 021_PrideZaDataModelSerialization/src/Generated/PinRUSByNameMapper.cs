@@ -25,11 +25,12 @@ namespace PrideZa.DataModel.Serialization.Generated
         }
         public PinRUSByName ToDomain(PinRUSByNameDto_v1 source, IDtoRestoreContext context)
         {
-            PinRUSByName result = new PinRUSByName() { Id = source.Id };
-            result.SourceIdToken = source.SourceIdToken;
-            // A record lacking Name fails with DtoFormatException. SourceIdToken is taken as it
-            // is.
-            result.Name = source.Name ?? throw new DtoFormatException("'source-pin-rus-by-name' is missing the required member 'Name'.");
+            PinRUSByName result = new PinRUSByName() { Id = source.Id,
+                SourceIdToken = source.SourceIdToken,
+                // A record lacking Name fails with DtoFormatException. SourceIdToken is taken as it
+                // is.
+                Name = source.Name ?? throw new DtoFormatException("'source-pin-rus-by-name' is missing the required member 'Name'."),
+            };
             return result;
         }
         public void WireReferences(PinRUSByName entity, PinRUSByNameDto_v1 source)

@@ -48,23 +48,23 @@ namespace PrideZa.DataModel.Serialization.Generated
             var entity = new ThreadedRod
             {
                 Id = source.Id,
-                ShearInThread = source.ShearInThread
+                ShearInThread = source.ShearInThread,
+                ProjectedDepth = source.ProjectedDepth,
+                EmbedmentDepth = source.EmbedmentDepth,
+                SourceIdToken = source.SourceIdToken,
+                Name = source.Name ?? throw new DtoFormatException("'source-threaded-rod' is missing the required member 'Name'."),
+                Diameter = source.Diameter,
+                Borehole = source.Borehole,
+                HeadDiameter = source.HeadDiameter,
+                DiagonalHeadDiameter = source.DiagonalHeadDiameter,
+                HeadHeight = source.HeadHeight,
+                GrossArea = source.GrossArea,
+                TensileStressArea = source.TensileStressArea,
+                NutThickness = source.NutThickness,
+                WasherThickness = source.WasherThickness,
+                WasherAtHead = source.WasherAtHead,
+                WasherAtNut = source.WasherAtNut,
             };
-            entity.ProjectedDepth = source.ProjectedDepth;
-            entity.EmbedmentDepth = source.EmbedmentDepth;
-            entity.SourceIdToken = source.SourceIdToken;
-            entity.Name = source.Name ?? throw new DtoFormatException("'source-threaded-rod' is missing the required member 'Name'.");
-            entity.Diameter = source.Diameter;
-            entity.Borehole = source.Borehole;
-            entity.HeadDiameter = source.HeadDiameter;
-            entity.DiagonalHeadDiameter = source.DiagonalHeadDiameter;
-            entity.HeadHeight = source.HeadHeight;
-            entity.GrossArea = source.GrossArea;
-            entity.TensileStressArea = source.TensileStressArea;
-            entity.NutThickness = source.NutThickness;
-            entity.WasherThickness = source.WasherThickness;
-            entity.WasherAtHead = source.WasherAtHead;
-            entity.WasherAtNut = source.WasherAtNut;
             return entity;
         }
 

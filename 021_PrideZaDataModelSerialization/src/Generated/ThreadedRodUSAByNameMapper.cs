@@ -33,11 +33,11 @@ namespace PrideZa.DataModel.Serialization.Generated
         {
             var entity = new ThreadedRodUSAByName
             {
-                Id = source.Id
+                Id = source.Id,
+                EmbedmentDepth = source.EmbedmentDepth,
+                SourceIdToken = source.SourceIdToken,
+                Name = source.Name ?? throw new DtoFormatException("'source-threaded-rod-usa-by-name' is missing the required member 'Name'."),
             };
-            entity.EmbedmentDepth = source.EmbedmentDepth;
-            entity.SourceIdToken = source.SourceIdToken;
-            entity.Name = source.Name ?? throw new DtoFormatException("'source-threaded-rod-usa-by-name' is missing the required member 'Name'.");
             return entity;
         }
 

@@ -35,13 +35,13 @@ namespace PrideZa.DataModel.Serialization.Generated
         {
             var entity = new WasherPlateAUSByName
             {
-                Id = source.Id
+                Id = source.Id,
+                WasherPlateShape = source.WasherPlateShape,
+                WasherSize = source.WasherSize,
+                EmbedmentDepth = source.EmbedmentDepth,
+                SourceIdToken = source.SourceIdToken,
+                Name = source.Name ?? throw new DtoFormatException("'washer-plate-aus-by-name' is missing the required member 'Name'."),
             };
-            entity.WasherPlateShape = source.WasherPlateShape;
-            entity.WasherSize = source.WasherSize;
-            entity.EmbedmentDepth = source.EmbedmentDepth;
-            entity.SourceIdToken = source.SourceIdToken;
-            entity.Name = source.Name ?? throw new DtoFormatException("'washer-plate-aus-by-name' is missing the required member 'Name'.");
             return entity;
         }
 

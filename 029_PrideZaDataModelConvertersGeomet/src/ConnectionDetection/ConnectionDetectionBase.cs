@@ -1254,7 +1254,7 @@ public abstract class ConnectionDetectionBase : IConnectionDetectionStrategy
 
 						Member? bearing = ConnectionDetectionBase.SelectBearing(bearingCandidates, joint, memberJoinCount, this.EndPositions);
 
-						List<DetectedMember> allMembers = memberList
+						List<DetectedMember> detectedMembers = memberList
 								.DistinctBy(x => x.Member.Id)
 								.Select(x => new DetectedMember
 								{
@@ -1266,13 +1266,13 @@ public abstract class ConnectionDetectionBase : IConnectionDetectionStrategy
 								.ToList();
 						if (this._logger != null)
 						{
-							foreach (DetectedMember dm in allMembers.Where(dm => dm.Role != ConnectedElementRole.Terminating))
+							foreach (DetectedMember dm in detectedMembers.Where(dm => dm.Role != ConnectedElementRole.Terminating))
 							{
 								this._logger.JointMemberNotStructural(JointLabel(joint.Location), dm.Member.Name, dm.Role.ToString(), dm.IsContinuous);
 							}
 						}
 
-						connections.Add(new JointResult(joint, allMembers));
+						connections.Add(new JointResult(joint, detectedMembers));
 				}
 
 				return connections;
@@ -2023,7 +2023,7 @@ public abstract class ConnectionDetectionBase : IConnectionDetectionStrategy
 						z += p.Z;
 				}
 				int n = points.Count;
-				return new Point3D { X = x / n, Y = y / n, Z = z / n };
+				return new Point3D(x / n, y / n, z / n);
 		}
 
 		private static Point3D Midpoint(Point3D a, Point3D b) => Geometry3DMath.Midpoint(a, b);

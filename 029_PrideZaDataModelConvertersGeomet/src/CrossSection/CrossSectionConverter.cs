@@ -230,13 +230,12 @@ namespace PrideZa.DataModel.Converters.Geometric.CrossSection
             // Every entity reached by the deep clone gets a fresh Guid, so the converted weld
             // material shares no Id with the source. The ! asserts that the clone is a
             // MaterialWelding, and with { } takes one more shallow copy.
+            // The clone's origin is set to designer instead of keeping the source origin.
             var result = (source.DeepCloneAggregates(
                 null,
                 static e => e with { Id = Guid.NewGuid() }) as MaterialWelding)!
-                with { };
+                with { Origin = Common.EntityOrigin.Designer };
 
-            // The clone's origin is set to designer instead of keeping the source origin.
-            result.Origin = Common.EntityOrigin.Designer;
             return result;
         }
     }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using PrideZa.DataModel.Common.Geometry3D;
 using PrideZa.DataModel.Geometric.Entities;
 using PrideZa.DataModel.Source.Physical.Entities;
+using Member = PrideZa.DataModel.Source.Physical.Entities.Member;
 
 namespace PrideZa.DataModel.Converters.Geometric.EndNormalization;
 

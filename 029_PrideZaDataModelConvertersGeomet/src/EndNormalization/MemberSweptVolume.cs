@@ -1,7 +1,6 @@
 using PrideZa.DataModel.Common.Geometry3D;
 using PrideZa.DataModel.CrossSections.Services;
 using PrideZa.DataModel.Source.CrossSections;
-using PrideZa.BasicTypes;
 using PrideZa.DataModel.CrossSections.Shapes;
 using PrideZa.DataModel.Source.Physical.Entities;
 using PrideZa.DataModel.Converters.Geometric.Position;

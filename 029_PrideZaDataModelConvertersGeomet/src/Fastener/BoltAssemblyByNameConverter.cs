@@ -18,6 +18,7 @@ using PrideZa.DataModel.Source.Materials;
 using System;
 using System.Linq;
 using BoltAssembly = PrideZa.DataModel.Connection.Fasteners.BoltAssembly;
+using MaterialBase = PrideZa.DataModel.Source.Materials.MaterialBase;
 
 namespace PrideZa.DataModel.Converters.Geometric.Fastener
 {

@@ -6,7 +6,6 @@
  * point. A ConnectionScopedContext passed as additionalData supplies both the connection point and
  * the member geometric entities; without one, the origin and a null lookup are used.
  */
-using PrideZa.Converters.Logging;
 using PrideZa.DataModel.Connection;
 using PrideZa.DataModel.Connection.FastenerGeometries;
 using PrideZa.DataModel.Connection.Fasteners;
@@ -14,7 +13,6 @@ using PrideZa.DataModel.Connection.Grids;
 using PrideZa.DataModel.Connection.Operations;
 using PrideZa.DataModel.Converters.Geometric.Diagnostics.Operation;
 using PrideZa.DataModel.Converters.Geometric.Operations.Common;
-using PrideZa.DataModel.Geometric.Elements;
 using PrideZa.DataModel.Source.Physical.Entities;
 using System.Collections.Generic;
 using System.Collections.Immutable;

@@ -6,7 +6,6 @@
  * is treated as a member and yields a CutOperation with separate web and flange welds, plus plane,
  * direction and extension settings.
  */
-using PrideZa.Converters.Logging;
 using PrideZa.DataModel.Connection.Operations;
 using PrideZa.DataModel.Connection.Targets;
 using PrideZa.DataModel.Converters.Geometric.Diagnostics.Operation;

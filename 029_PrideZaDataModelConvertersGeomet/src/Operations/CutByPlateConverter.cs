@@ -6,7 +6,6 @@
  * scoped member-entity lookup like the other cut converters. The member branch fixes the cutting
  * plane to Out instead of reading it from the source.
  */
-using PrideZa.Converters.Logging;
 using PrideZa.DataModel.Connection.Operations;
 using PrideZa.DataModel.Connection.Targets;
 using PrideZa.DataModel.Converters.Geometric.Diagnostics.Operation;

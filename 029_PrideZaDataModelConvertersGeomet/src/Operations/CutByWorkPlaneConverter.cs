@@ -6,7 +6,6 @@
  * the target. Method, plane and welds are fixed, and only direction, offset and extension come
  * from the source.
  */
-using PrideZa.Converters.Logging;
 using PrideZa.DataModel.Connection.Geometry;
 using PrideZa.DataModel.Connection.Operations;
 using PrideZa.DataModel.Connection.Targets;
@@ -14,6 +13,7 @@ using PrideZa.DataModel.Converters.Geometric.Diagnostics.Operation;
 using PrideZa.DataModel.Converters.Geometric.Operations.Common;
 using PrideZa.DataModel.Source.Physical.Entities;
 using System.Collections.Generic;
+using Member = PrideZa.DataModel.Source.Physical.Entities.Member;
 
 namespace PrideZa.DataModel.Converters.Geometric.Operations;
 

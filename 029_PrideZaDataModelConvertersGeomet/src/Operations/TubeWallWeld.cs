@@ -118,7 +118,7 @@ namespace PrideZa.DataModel.Converters.Geometric.Operations
 
 				// For an edge 200 mm long to count as along the axis, it must advance at least
 				// 199.2 mm in the axis direction.
-				if (!edge.IsArc
+				if (!edge.Straight
 					// Close to the anchor, and running along the axis.
 					|| LineProjection.DistanceToSegment(planePoint, edge.Start, edge.End) > maximumOffset
 					|| Math.Abs(Geometry3DMath.Dot(Geometry3DMath.Subtract(edge.End, edge.Start), axisDirection)) < length * ParallelCosine)
@@ -170,8 +170,8 @@ namespace PrideZa.DataModel.Converters.Geometric.Operations
 			foreach (var segment in member.MemberSegments)
 			{
 				var axis = MemberSweptVolume.CentroidAxis(segment);
-				double candidate = LineProjection.DistanceToSegment(anchor, axis.Start, axis.End);
-				if (candidate < distance && LineProjection.ProjectOntoLine(anchor, axis.Start, axis.End) != null)
+				double candidate = LineProjection.DistanceToSegment(anchor, axis.Begin, axis.End);
+				if (candidate < distance && LineProjection.ProjectOntoLine(anchor, axis.Begin, axis.End) != null)
 				{
 					distance = candidate;
 					nearest = axis;

@@ -1,7 +1,5 @@
 using System;
 using PrideZa.DataModel.Converters.Geometric.Diagnostics.Operation;
-using PrideZa.DataModel.ConnectionEntities;
-using PrideZa.DataModel.ConnectionEntities.ConnectionCore;
 using PrideZa.DataModel.Materials.Welding;
 using PrideZa.DataModel.Source.Physical.Entities;
 using PrideZa.DataModel.Source.Materials;

@@ -66,7 +66,7 @@ internal static class WeldEdgeSurfaceOrder
 		// is non-negative.
 		if (member != null && plate != null
 			&& (ComputeWeldMemberPlateIndex(member, weld, geometryFactory, false) < 0
-				|| ReadMemberCutAgainstPlate(member, plate, weld, connectionCuts, logger, connectionName) == WeldMemberCut.AgainstPlate))
+				|| ReadMemberCutAgainstPlate(member, plate, weld, connectionCuts, logger, connectionName) == WeldMemberCut.Bites))
 		{
 			return (member, plate);
 		}
@@ -138,7 +138,7 @@ internal static class WeldEdgeSurfaceOrder
 	private static WeldMemberCut ReadMemberCutAgainstPlate(Member member, Plate plate, Weld weld, IReadOnlyList<CutByWorkPlane> connectionCuts, IConnectionConverterLogger logger, string connectionName)
 	{
 		WeldMemberCutResult result = ClassifyWeldMemberCut(member, plate, weld, connectionCuts);
-		if (result.Cut != WeldMemberCut.Unknown)
+		if (result.Cut != WeldMemberCut.None)
 		{
 			logger.WeldMemberCutResolved(connectionName, weld.Name, result.Cut.ToString(), result.ToString());
 		}
@@ -291,7 +291,7 @@ internal static class WeldEdgeSurfaceOrder
 				continue;
 			}
 
-			(Point3D Other, Point3D Attach) candidateEnd = Geometry3DMath.Distance(candidateChord.Value.A, end) <= SpliceGapMetres ? (candidateChord.Value.B, candidateChord.Value.A) : (candidateChord.Value.A, candidateChord.Value.B);
+			(Point3D Other, Point3D Attach) candidateEnd = Geometry3DMath.Distance(candidateChord.Value.Begin, end) <= SpliceGapMetres ? (candidateChord.Value.End, candidateChord.Value.Begin) : (candidateChord.Value.Begin, candidateChord.Value.End);
 			if (Geometry3DMath.Distance(candidateEnd.Attach, end) > SpliceGapMetres)
 			{
 				continue;

@@ -2,7 +2,6 @@ using System;
 using System.Buffers;
 using System.Collections.Generic;
 using System.Linq;
-using PrideZa.BasicTypes.Extensions;
 using PrideZa.DataModel.Common.Enums;
 using PrideZa.DataModel.Common.Geometry3D;
 using PrideZa.DataModel.Converters.Geometric.Operations.Common;

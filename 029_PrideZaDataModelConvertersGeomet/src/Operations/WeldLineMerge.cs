@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using PrideZa.BasicTypes.Extensions;
 using PrideZa.DataModel.Common.Enums;
 using PrideZa.DataModel.Common.Geometry3D;
 using PrideZa.DataModel.Converters.Geometric.Diagnostics;

@@ -12,6 +12,7 @@ using PrideZa.DataModel.Source.CrossSections.Services;
 using PrideZa.DataModel.Source.Physical.Entities;
 using ConnectionEntity = PrideZa.DataModel.Entity;
 using PrideZa.DataModel.Common.Geometry3D;
+using Member = PrideZa.DataModel.Source.Physical.Entities.Member;
 
 namespace PrideZa.DataModel.Converters.Geometric.Operations;
 

@@ -97,7 +97,7 @@ internal static class WeldPlacementResolver
                             OperationConverterHelpers.IsPlateAcrossMemberAxis(ep, surfaceMember) &&
                             !OperationConverterHelpers.IsPlateInsideMemberLength(ep, surfaceMember));
                     // MemberEnd needs both an edge contact and a passing caps-section check.
-                    placement = contact.Contact == WeldMemberContact.Edge && capsSection
+                    placement = contact.Contact == WeldMemberContact.MemberEnd && capsSection
                         ? WeldPlacement.MemberEnd
                         : WeldPlacement.Default;
                     // capsSection is logged as "n/a" when the contact is not at the reached end,

@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using PrideZa.DataModel.Geometric.Entities;
 using PrideZa.DataModel.Source.Physical.Entities;
+using Member = PrideZa.DataModel.Source.Physical.Entities.Member;
+using MemberSegment = PrideZa.DataModel.Source.Physical.Entities.MemberSegment;
 
 namespace PrideZa.DataModel.Converters.Geometric.Position;
 

@@ -8,7 +8,7 @@ namespace PrideZa.DataModel.Converters.Geometric.SourceModelConversionValidation
 /// Mapping result for a cross-section from the source model to 3D model.
 /// </summary>
 public record CrossSectionMapping(
-    CrossSection SourceCrossSection,
+    Source.CrossSections.CrossSection SourceCrossSection,
     bool DefinedByShape,
     TargetCrossSection CustomTarget,
     string UpdatedName,

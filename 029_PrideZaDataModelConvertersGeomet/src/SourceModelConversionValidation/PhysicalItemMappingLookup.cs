@@ -168,7 +168,7 @@ public sealed class PhysicalItemMappingLookup : IPhysicalItemMappingLookup
     }
 
     /// <inheritdoc/>
-    public bool TryGetCrossSectionMapping(CrossSection sourceCrossSection, out CrossSectionMapping mapping)
+    public bool TryGetCrossSectionMapping(Source.CrossSections.CrossSection sourceCrossSection, out CrossSectionMapping mapping)
     {
         ArgumentNullException.ThrowIfNull(sourceCrossSection, nameof(sourceCrossSection));
         if (_crossSections.TryGetValue(sourceCrossSection.Id, out var found))

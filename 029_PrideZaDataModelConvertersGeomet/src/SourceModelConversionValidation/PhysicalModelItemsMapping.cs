@@ -8,7 +8,6 @@ using System;
 using System.Collections.Generic;
 using PrideZa.DataModel.Source.CrossSections;
 using PrideZa.DataModel.Source.Materials;
-using PrideZa.DataModel.Source.PhysicalModel;
 using SyneLin.MprlModel;
 
 namespace PrideZa.DataModel.Converters.Geometric.SourceModelConversionValidation;

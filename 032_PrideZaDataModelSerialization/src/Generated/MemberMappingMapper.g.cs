@@ -5,7 +5,6 @@ using PrideZa.DataModel;
 using PrideZa.DataModel.Collections;
 using PrideZa.DataModel.Geometric.Entities;
 using PrideZa.DataModel.Serialization;
-using PrideZa.DataModel.Serialization.Dto.Base;
 using PrideZa.DataModel.Serialization.Dto.Checkbot.Mapping.GeometricToAnalytical;
 
 namespace PrideZa.DataModel.Serialization.Generated

@@ -4,7 +4,6 @@ using PrideZa.DataModel;
 using PrideZa.DataModel.Geometric;
 using PrideZa.DataModel.Geometric.Entities;
 using PrideZa.DataModel.Serialization;
-using PrideZa.DataModel.Serialization.Dto.Base;
 using PrideZa.DataModel.Serialization.Dto.Checkbot;
 
 namespace PrideZa.DataModel.Serialization.Generated

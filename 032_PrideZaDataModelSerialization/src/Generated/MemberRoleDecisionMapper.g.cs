@@ -2,7 +2,6 @@
 using System;
 using System.Collections.Generic;
 using PrideZa.DataModel.Serialization;
-using PrideZa.DataModel.Serialization.Dto.Base;
 using PrideZa.DataModel.Serialization.Dto.Checkbot;
 
 namespace PrideZa.DataModel.Serialization.Generated

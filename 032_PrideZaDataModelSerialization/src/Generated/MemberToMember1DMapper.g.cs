@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using PrideZa.DataModel;
 using PrideZa.DataModel.Collections;
 using PrideZa.DataModel.Serialization;
-using PrideZa.DataModel.Serialization.Dto.Base;
 using PrideZa.DataModel.Serialization.Dto.Checkbot.Mapping.PhysicalToAnalytical;
 using PrideZa.DataModel.Source.Physical.Entities;
 

@@ -5,7 +5,6 @@ using PrideZa.DataModel;
 using PrideZa.DataModel.Collections;
 using PrideZa.DataModel.Geometric.Entities;
 using PrideZa.DataModel.Serialization;
-using PrideZa.DataModel.Serialization.Dto.Base;
 using PrideZa.DataModel.Serialization.Dto.Checkbot.Mapping.GeometricToPhysical;
 using PrideZa.DataModel.Source.Physical.Entities;
 

@@ -1,7 +1,6 @@
 #nullable enable
 using System;
 using PrideZa.DataModel.Serialization;
-using PrideZa.DataModel.Serialization.Dto.Base;
 using PrideZa.DataModel.Serialization.Dto.Checkbot;
 
 namespace PrideZa.DataModel.Serialization.Generated

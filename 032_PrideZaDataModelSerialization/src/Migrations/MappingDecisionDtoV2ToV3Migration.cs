@@ -25,7 +25,7 @@ internal sealed class MappingDecisionDtoV2ToV3Migration : IDtoMigration
         MappingDecisionDto_v2 s = (MappingDecisionDto_v2)source;
 
         // v2 and v3 declare the same five members with the same types, so nothing changes. End,
-        // Subjects and Metrics keep their v1 DTO types.
+        // Subjects and Metrics keep their types.
         return new MappingDecisionDto_v3
         {
             Kind = s.Kind,

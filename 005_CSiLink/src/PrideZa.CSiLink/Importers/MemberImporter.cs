@@ -3,7 +3,6 @@ using PrideZa.BimApi;
 using PrideZa.BimApiLink.BimApi;
 using PrideZa.BimApiLink.Identifiers;
 using PrideZa.BimApiLink.Importers;
-using PrideZa.CSiLink.BimApi;
 using PrideZa.CSiLink.Utils;
 using PrideZa.Diagnostics;
 using SyneLin.OpenModel.Geometry3D;
@@ -45,7 +44,7 @@ namespace PrideZa.CSiLink.Importers
 			}
 
 			var (ecc1, ecc2, insertionPoint, eccReference) = _eccentricityHelper.GetEccentricity(id);
-			var member = new Member1D(id)
+			var member = new BimApi.Member1D(id)
 			{
 				Name = id,
 				Type = Member1DType.Beam,

@@ -15,6 +15,7 @@ using PrideZa.DataModel.Materials.BoltGrade;
 using PrideZa.DataModel.Materials;
 using System;
 using Diner = CI;
+using MaterialBoltGradeRUS = PrideZa.DataModel.Materials.BoltGrade.MaterialBoltGradeRUS;
 
 namespace PrideZa.DataModel.Converters.Geometric.Material.BoltGrade
 {

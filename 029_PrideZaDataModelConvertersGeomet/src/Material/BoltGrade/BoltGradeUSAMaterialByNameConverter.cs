@@ -16,6 +16,7 @@ using PrideZa.DataModel.Materials.BoltGrade;
 using PrideZa.DataModel.Materials;
 using System;
 using Diner = CI;
+using MaterialBoltGradeUSA = PrideZa.DataModel.Materials.BoltGrade.MaterialBoltGradeUSA;
 
 namespace PrideZa.DataModel.Converters.Geometric.Material.BoltGrade
 {

@@ -46,7 +46,7 @@ namespace PrideZa.DataModel.Converters.Geometric.Material.Welding
 				ThermalConductivity = source.ThermalConductivity,
 				IsDefaultMaterial = source.IsDefaultMaterial,
 				Fu = source.Rwun,
-				WeldingType = source.WeldingType,
+				WeldingType = Enum.Parse<PrideZa.DataModel.Materials.Welding.WeldingTypeRUS>(source.WeldingType),
 				FlatPosition = source.FlatPosition
 			};
 

@@ -15,6 +15,7 @@ using PrideZa.DataModel.Converters.Geometric.Diagnostics;
 using PrideZa.DataModel.Converters.Geometric.SourceModelConversionValidation;
 using PrideZa.DataModel.Materials.Welding;
 using PrideZa.DataModel.Source.Materials.Welding;
+using MaterialWeldingAUS = PrideZa.DataModel.Materials.Welding.MaterialWeldingAUS;
 
 namespace PrideZa.DataModel.Converters.Geometric.Material.Welding
 {

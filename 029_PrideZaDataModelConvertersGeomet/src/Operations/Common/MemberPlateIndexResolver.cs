@@ -37,11 +37,11 @@ namespace PrideZa.DataModel.Converters.Geometric.Operations.Common
         {
             ArgumentNullException.ThrowIfNull(sourceMember);
 
-            // A main member falls back to index 0 through defaultIndex. The stiffening path
+            // A main member falls back to index 0 through fallbackIndex. The stiffening path
             // supplies no default of its own.
             if (!asStiffeningMember)
             {
-                return OperationConverterHelpers.ComputeMainMemberPlateIndex(sourceMember, fastenerLcs, defaultIndex: 0);
+                return OperationConverterHelpers.ComputeMainMemberPlateIndex(sourceMember, fastenerLcs, fallbackIndex: 0);
             }
 
             return OperationConverterHelpers.ComputeStiffeningMemberPlateIndex(sourceMember, fastenerLcs);

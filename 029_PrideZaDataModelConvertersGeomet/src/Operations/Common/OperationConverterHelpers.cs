@@ -2,7 +2,6 @@ using PrideZa.DataModel.Common.Geometry3D;
 using PrideZa.DataModel.Connection.Geometry;
 using PrideZa.DataModel.Connection.Operations;
 using PrideZa.DataModel.Connection.Targets;
-using PrideZa.DataModel.Converters.Geometric.Entities;
 using PrideZa.DataModel.CrossSections;
 using PrideZa.DataModel.CrossSections.Services;
 using PrideZa.DataModel.CrossSections.Shapes;
@@ -21,7 +20,9 @@ using PrideZa.DataModel.CrossSections.Shapes.SteelWelded;
 using PrideZa.DataModel.Source.CrossSections;
 using PrideZa.DataModel.Source.Materials;
 using PrideZa.DataModel.Common.Enums;
-using PrideZa.Geometry;
+using Member = PrideZa.DataModel.Source.Physical.Entities.Member;
+using MemberSegment = PrideZa.DataModel.Source.Physical.Entities.MemberSegment;
+using Plate = PrideZa.DataModel.Source.Physical.Entities.Plate;
 
 namespace PrideZa.DataModel.Converters.Geometric.Operations.Common
 {

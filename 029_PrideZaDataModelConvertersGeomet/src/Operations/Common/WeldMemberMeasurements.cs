@@ -1,5 +1,4 @@
 using PrideZa.DataModel.Common.Geometry3D;
-using PrideZa.DataModel.Converters.Geometric.Operations.Conn;
 using PrideZa.DataModel.Source.Physical.Entities;
 
 namespace PrideZa.DataModel.Converters.Geometric.Operations.Common
@@ -28,7 +27,7 @@ namespace PrideZa.DataModel.Converters.Geometric.Operations.Common
     /// <summary>
     /// Result of the cut evaluation on a weld's partner plate, with the measured values.
     /// </summary>
-    internal readonly record struct WeldMemberCutResult(
+    internal record struct WeldMemberCutResult(
         WeldMemberCut Cut,
         string        CutName,
         double        PlateFromCut,

@@ -17,8 +17,12 @@ namespace PrideZa.BimLinkHub.FeaLinkSupport
         private const uint MB_SETFOREGROUND = 0x00010000;
         private const uint MB_TOPMOST = 0x00040000;
 
-        [DllImport("user32.dll", CharSet = CharSet.Unicode, SetLastError = true)]
-        private static extern int MessageBox(IntPtr hWnd, string text, string caption, uint type);
+        [DllImport("user32.dll", EntryPoint = "MessageBox", CharSet = CharSet.Unicode, SetLastError = true)]
+        private static extern int User32MessageBox(IntPtr hWnd, string text, string caption, uint type);
+
+        // Off Windows there is no user32 to show the box: the message is not shown (it is logged by the caller).
+        private static int MessageBox(IntPtr hWnd, string text, string caption, uint type) =>
+            OperatingSystem.IsWindows() ? User32MessageBox(hWnd, text, caption, type) : 0;
 
         /// <summary>
         /// Warnings and errors have no owner, so they always get the topmost and foreground flags

@@ -5,8 +5,8 @@ namespace CI.StructModel.Libraries.Material.HKG
 	/// </summary>
 	public interface IWeldingMaterialHKG : IWeldingMaterial
 	{
-		/// <summary>The EN (EN ISO 2560) electrode class the weld metal corresponds to.</summary>
-		string EcenElectrode { get; set; }
+		/// <summary>Whether the electrode is one to EN standards (EN ISO 2560).</summary>
+		bool EcenElectrode { get; set; }
 	}
 
 	/// <summary>
@@ -15,6 +15,6 @@ namespace CI.StructModel.Libraries.Material.HKG
 	public class WeldingMaterialHKG : WeldingMaterialBase, IWeldingMaterialHKG
 	{
 		/// <inheritdoc/>
-		public string EcenElectrode { get; set; }
+		public bool EcenElectrode { get; set; }
 	}
 }

@@ -1,3 +1,4 @@
+using PrideZa.DataModel.Checkbot.Mapping.GeometricToAnalytical;
 using PrideZa.Dto.Abstraction;
 
 namespace PrideZa.DataModel.Serialization.Dto.Checkbot.Mapping.GeometricToAnalytical;
@@ -8,24 +9,28 @@ namespace PrideZa.DataModel.Serialization.Dto.Checkbot.Mapping.GeometricToAnalyt
 /// </summary>
 [VersionedDto("mapping-decision", 2)]
 public class MappingDecisionDto_v2
-    : IVersionedDto
+    : ValueDto
 {
-    /// <summary>Variant discriminator. Omitted when <see cref="Generated.MappingDecisionKind.MemberMapping"/> (the default).</summary>
+    public override string TypeId => "mapping-decision";
+
+    public override int Version => 2;
+
+    /// <summary>Variant discriminator. Omitted when <see cref="MappingDecisionKind.MemberMapping"/> (the default).</summary>
     [DtoOptionalProperty(DefaultValueMode.IgnoreOnRead)]
-    public Generated.MappingDecisionKind Kind { get; set; } = Generated.MappingDecisionKind.MemberMapping;
+    public MappingDecisionKind Kind { get; set; } = MappingDecisionKind.MemberMapping;
 
     /// <summary>Pipeline stage the decision was made in. Omitted when empty — legacy decisions have no stage.</summary>
     [DtoOptionalProperty(DefaultValueMode.IgnoreOnWrite)]
     public string? Stage { get; set; }
 
     /// <summary>
-    /// Endpoint prediction side — set only when <see cref="Kind"/> is <see cref="Generated.MappingDecisionKind.EndpointPrediction"/>.
+    /// Endpoint prediction side — set only when <see cref="Kind"/> is <see cref="MappingDecisionKind.EndpointPrediction"/>.
     /// </summary>
-    public MappingDecisionEndpointDto_v1? End { get; set; }
+    public MappingDecisionEnd? End { get; set; }
 
-    /// <summary>Decision subject.</summary>
-    public MappingDecisionSubjectDto_v1? Subjects { get; set; }
+    /// <summary>Decision subjects, in order.</summary>
+    public List<ValueDto>? Subjects { get; set; }
 
     /// <summary>Decision-time measurements.</summary>
-    public MappingDecisionMetricDto_v1? Metrics { get; set; }
+    public List<ValueDto>? Metrics { get; set; }
 }

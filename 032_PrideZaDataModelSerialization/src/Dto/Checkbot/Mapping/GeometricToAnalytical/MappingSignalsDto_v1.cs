@@ -1,3 +1,4 @@
+using PrideZa.DataModel.Checkbot.Mapping.GeometricToAnalytical;
 using PrideZa.Dto.Abstraction;
 
 namespace PrideZa.DataModel.Serialization.Dto.Checkbot.Mapping.GeometricToAnalytical;
@@ -5,8 +6,12 @@ namespace PrideZa.DataModel.Serialization.Dto.Checkbot.Mapping.GeometricToAnalyt
 /// <summary>DTO for <c>MappingSignals</c>. Flat scalar shape mirroring the domain POCO.</summary>
 [VersionedDto("mapping-signals", 1)]
 public class MappingSignalsDto_v1
-    : IVersionedDto
+    : ValueDto
 {
+    public override string TypeId => "mapping-signals";
+
+    public override int Version => 1;
+
     /// <summary>Start node existed and was valid (non-null and not MemberEnd).</summary>
     [DtoOptionalProperty(DefaultValueMode.IgnoreOnWrite)]
     public bool StartNodeFound { get; set; }
@@ -43,10 +48,10 @@ public class MappingSignalsDto_v1
     public double Coverage { get; set; }
     /// <summary>Classified <c>ConnectivityEndNodeType</c> at the traced start node; informational signal.</summary>
     [DtoOptionalProperty(DefaultValueMode.IgnoreOnWrite)]
-    public Generated.AnalyticalEndpointCandidateConnectivity StartEndType { get; set; }
+    public AnalyticalEndpointCandidateConnectivity StartEndType { get; set; }
     /// <summary>Classified <c>ConnectivityEndNodeType</c> at the traced end node; informational signal.</summary>
     [DtoOptionalProperty(DefaultValueMode.IgnoreOnWrite)]
-    public Generated.AnalyticalEndpointCandidateConnectivity EndEndType { get; set; }
+    public AnalyticalEndpointCandidateConnectivity EndEndType { get; set; }
     /// <summary>Longest unmapped element extending continuously past the traced start end node; 0 if none.</summary>
     [DtoOptionalProperty(DefaultValueMode.IgnoreOnWrite)]
     public double OverhangLength { get; set; }

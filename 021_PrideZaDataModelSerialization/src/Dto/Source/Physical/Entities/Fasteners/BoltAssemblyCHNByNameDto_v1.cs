@@ -1,0 +1,14 @@
+namespace PrideZa.DataModel.Serialization.Dto.Source.Physical.Entities.Fasteners;
+
+/// <summary>
+/// Stored bolt assembly chosen by name from the fastener library.
+/// </summary>
+internal sealed class BoltAssemblyCHNByNameDto_v1 : EntityDto
+{
+    public override string TypeId => "source-bolt-assembly-chn-by-name";
+    public override int Version => 1;
+
+    public string SourceIdToken { get; set; }
+
+    public string Name { get; set; }
+}

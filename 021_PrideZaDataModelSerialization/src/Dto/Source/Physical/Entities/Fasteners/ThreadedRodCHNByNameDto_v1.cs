@@ -1,0 +1,16 @@
+namespace PrideZa.DataModel.Serialization.Dto.Source.Physical.Entities.Fasteners;
+
+/// <summary>
+/// Stored threaded rod anchor chosen by name, with its embedment depth.
+/// </summary>
+internal sealed class ThreadedRodCHNByNameDto_v1 : EntityDto
+{
+    public override string TypeId => "source-threaded-rod-chn-by-name";
+    public override int Version => 1;
+
+    public double EmbedmentDepth { get; set; }
+
+    public string SourceIdToken { get; set; }
+
+    public string Name { get; set; }
+}

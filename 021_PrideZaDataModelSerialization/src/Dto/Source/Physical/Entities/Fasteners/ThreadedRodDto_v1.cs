@@ -1,0 +1,44 @@
+namespace PrideZa.DataModel.Serialization.Dto.Source.Physical.Entities.Fasteners;
+
+/// <summary>
+/// Stored record of a threaded rod anchor given by its dimensions. BoltGrade is the Guid of the grade, or null.
+/// </summary>
+internal sealed class ThreadedRodDto_v1 : EntityDto
+{
+    public override string TypeId => "source-threaded-rod";
+    public override int Version => 1;
+
+    public bool ShearInThread { get; set; }
+
+    public double ProjectedDepth { get; set; }
+
+    public double EmbedmentDepth { get; set; }
+
+    public string SourceIdToken { get; set; }
+
+    public string Name { get; set; }
+
+    public Guid? BoltGrade { get; set; }
+
+    public double Diameter { get; set; }
+
+    public double Borehole { get; set; }
+
+    public double HeadDiameter { get; set; }
+
+    public double DiagonalHeadDiameter { get; set; }
+
+    public double HeadHeight { get; set; }
+
+    public double GrossArea { get; set; }
+
+    public double TensileStressArea { get; set; }
+
+    public double NutThickness { get; set; }
+
+    public double WasherThickness { get; set; }
+
+    public bool WasherAtHead { get; set; }
+
+    public bool WasherAtNut { get; set; }
+}

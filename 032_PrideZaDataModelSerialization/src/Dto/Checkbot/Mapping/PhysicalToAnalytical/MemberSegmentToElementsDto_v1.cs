@@ -1,0 +1,21 @@
+/*
+ * Record for one physical member segment and the analytical element references generated for it,
+ * version 1.
+ */
+#nullable enable
+
+using System;
+using System.Collections.Generic;
+
+namespace PrideZa.DataModel.Serialization.Dto.Checkbot.Mapping.PhysicalToAnalytical;
+
+internal sealed class MemberSegmentToElementsDto_v1 : EntityDto
+{
+    public override string TypeId => "physical-to-analytical-member-segment-to-elements";
+
+    public override int Version => 1;
+
+    public Guid? Segment { get; set; }
+
+    public List<Guid>? Elements { get; set; }
+}

@@ -1,0 +1,13 @@
+namespace PrideZa.DataModel.Serialization.Dto.CrossSections.Shapes.Concrete;
+
+internal sealed class ConcreteTDto_v1 : EntityDto
+{
+    public override string TypeId => "concrete-t";
+
+    public override int Version => 1;
+
+    public double Width { get; set; }
+    public double Height { get; set; }
+    public double FlangeWidth { get; set; }
+    public double WebWidth { get; set; }
+}

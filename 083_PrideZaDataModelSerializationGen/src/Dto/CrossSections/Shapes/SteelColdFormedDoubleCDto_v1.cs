@@ -1,0 +1,15 @@
+namespace PrideZa.DataModel.Serialization.Dto.CrossSections.Shapes;
+
+internal sealed class SteelColdFormedDoubleCDto_v1 : EntityDto
+{
+    public override string TypeId => "steel-cold-formed-double-c";
+
+    public override int Version => 1;
+
+    public double Width { get; set; }
+    public double Height { get; set; }
+    public double Thickness { get; set; }
+    public double Radius { get; set; }
+    public double Lip { get; set; }
+    public double Distance { get; set; }
+}

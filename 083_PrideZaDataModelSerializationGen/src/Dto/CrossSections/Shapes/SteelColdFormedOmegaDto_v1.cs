@@ -1,0 +1,15 @@
+namespace PrideZa.DataModel.Serialization.Dto.CrossSections.Shapes;
+
+internal sealed class SteelColdFormedOmegaDto_v1 : EntityDto
+{
+    public override string TypeId => "steel-cold-formed-omega";
+
+    public override int Version => 1;
+
+    public double Width { get; set; }
+    public double Height { get; set; }
+    public double FlangeWidth { get; set; }
+    public double Thickness { get; set; }
+    public double Radius { get; set; }
+    public bool MirrorY { get; set; }
+}

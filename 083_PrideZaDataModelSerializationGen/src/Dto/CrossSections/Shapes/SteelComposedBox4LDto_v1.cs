@@ -1,0 +1,11 @@
+namespace PrideZa.DataModel.Serialization.Dto.CrossSections.Shapes;
+
+internal sealed class SteelComposedBox4LDto_v1 : EntityDto
+{
+    public override string TypeId => "steel-composed-box-4l";
+
+    public override int Version => 1;
+
+    /// <summary>Recorded <c>Subshape</c> reference.</summary>
+    public Guid? Subshape { get; set; }
+}

@@ -1,0 +1,17 @@
+namespace PrideZa.DataModel.Serialization.Dto.CrossSections.Shapes.SteelRolled;
+
+internal sealed class SteelRolledChannelDto_v1 : EntityDto
+{
+    public override string TypeId => "steel-rolled-channel";
+
+    public override int Version => 1;
+
+    public double Height { get; set; }
+    public double Width { get; set; }
+    public double WebThickness { get; set; }
+    public double FlangeThickness { get; set; }
+    public double WebFlangeRadius { get; set; }
+    public double FlangeEdgeRadius { get; set; }
+    public double FlangeTaper { get; set; }
+    public bool MirrorZ { get; set; }
+}

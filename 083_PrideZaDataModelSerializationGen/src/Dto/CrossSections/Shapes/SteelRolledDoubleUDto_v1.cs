@@ -1,0 +1,13 @@
+namespace PrideZa.DataModel.Serialization.Dto.CrossSections.Shapes;
+
+internal sealed class SteelRolledDoubleUDto_v1 : EntityDto
+{
+    public override string TypeId => "steel-rolled-double-u";
+
+    public override int Version => 1;
+
+    public double Distance { get; set; }
+    public bool OpenSideInward { get; set; }
+    /// <summary>Recorded <c>Subshape</c> reference.</summary>
+    public Guid? Subshape { get; set; }
+}
