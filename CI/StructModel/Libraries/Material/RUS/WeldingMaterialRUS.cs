@@ -10,6 +10,9 @@ namespace CI.StructModel.Libraries.Material.RUS
 
 		/// <summary>Whether the weld is made in the flat position.</summary>
 		bool FlatPosition { get; set; }
+
+		/// <summary>The weld position as the SNIP weld limit takes it: true for the flat position.</summary>
+		bool GetWeldPosition();
 	}
 
 	/// <summary>
@@ -22,5 +25,8 @@ namespace CI.StructModel.Libraries.Material.RUS
 
 		/// <inheritdoc/>
 		public bool FlatPosition { get; set; }
+
+		/// <inheritdoc/>
+		public bool GetWeldPosition() => FlatPosition;
 	}
 }
