@@ -13,9 +13,10 @@ namespace SyneLin.Connections.Data
 		Concave,
 		Convex,
 		ParallelFlank,
-		Intermittent,
+		/// <summary>A flag OR-ed onto the base code of an intermittent weld (117 WeldTypeCodes.Of).</summary>
+		Intermittent = 0x1000,
 		/// <summary>Butt weld (full section of the thinner part).</summary>
-		Butt,
+		Butt = ParallelFlank + 1,
 		/// <summary>Partial joint penetration groove weld, front side.</summary>
 		PJP,
 		/// <summary>Partial joint penetration groove weld, rear side.</summary>

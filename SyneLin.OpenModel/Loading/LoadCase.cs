@@ -33,6 +33,8 @@ namespace SyneLin.OpenModel.Loading
 	{
 		public string Name { get; set; }
 		public string Description { get; set; }
+		public CombinationType TypeOfCombination { get; set; }
+		public CombinationCalculationType CalculationType { get; set; }
 		public List<CombiItem> Items { get; set; } = new List<CombiItem>();
 	}
 
@@ -43,16 +45,52 @@ namespace SyneLin.OpenModel.Loading
 		public double Coeff { get; set; }
 	}
 
-	/// <summary>A load at a point.</summary>
+	/// <summary>A force and moment at a point (<see cref="ReferencePoint"/>, a <see cref="Geometry3D.Point3D"/>).</summary>
 	public class LoadInPoint : OpenElementId
 	{
 		public string Name { get; set; }
+		public ReferenceElement ReferencePoint { get; set; }
+		public LoadCoordSystem CoordSystem { get; set; }
+		public double Fx { get; set; }
+		public double Fy { get; set; }
+		public double Fz { get; set; }
+		public double Mx { get; set; }
+		public double My { get; set; }
+		public double Mz { get; set; }
 	}
 
-	/// <summary>A load on a surface.</summary>
+	/// <summary>A pressure on a surface (<see cref="Region"/>, a <see cref="Geometry3D.Region3D"/>).</summary>
 	public class LoadOnSurface : OpenElementId
 	{
 		public string Name { get; set; }
+		public ReferenceElement Region { get; set; }
+		public LoadCoordSystem CoordSystem { get; set; }
+		public double Fx { get; set; }
+		public double Fy { get; set; }
+		public double Fz { get; set; }
+	}
+
+	/// <summary>The axes the components of a load are given in.</summary>
+	public enum LoadCoordSystem
+	{
+		Global,
+		Local,
+	}
+
+	/// <summary>The limit state a load combination is for.</summary>
+	public enum CombinationType
+	{
+		Ultimate,
+		Serviceability,
+		Accidental,
+		Seismic,
+	}
+
+	/// <summary>Whether a combination sums its load cases or takes their envelope.</summary>
+	public enum CombinationCalculationType
+	{
+		Linear,
+		Envelope,
 	}
 
 	public enum LoadCaseType

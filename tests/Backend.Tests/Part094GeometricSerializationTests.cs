@@ -16,17 +16,14 @@ using PrideZa.DataModel.Materials.Welding;
 using PrideZa.DataModel.Serialization;
 using PrideZa.DataModel.Serialization.Serialization;
 using PrideZa.DataModel.Serialization.Slices;
+using PrideZa.ModelCoordinator.Serialization.Host;
 using Xunit;
 
 namespace Backend.Tests;
 
 public class Part094GeometricSerializationTests
 {
-    private static ModelSerializer Serializer() => new(
-    [
-        new CommonSerializationSlice(), new GeometricSerializationSlice(), new CrossSectionsSerializationSlice(),
-        new CrossSectionsShapesSerializationSlice(), new MaterialsSerializationSlice(), new ConnectionSerializationSlice(),
-    ]);
+    private static ModelSerializer Serializer() => new(SerializedModel.Slices());
 
     /// <summary>A geometric model of one member meeting itself in one designed connection, with a group and an
     /// unassigned weld.</summary>

@@ -4,6 +4,9 @@ using PrideZa.DataModel.Source.Materials.Welding;
 
 namespace PrideZa.DataModel.Converters.Source.AnalyticalToPhysical
 {
+    // Inside the namespace, so that it wins over the namespace ...Converters.Source.CrossSection.
+    using CrossSection = PrideZa.DataModel.Source.CrossSections.CrossSection;
+
     /// <summary>
     /// Body copy of a cross-section; the copy is given an Id of its own. The materials the copy refers to
     /// are copied as well.

@@ -8,6 +8,9 @@ using PrideZa.DataModel.Converters.Source.Physical;
 
 namespace PrideZa.DataModel.Converters.Source.AnalyticalToPhysical
 {
+    // Inside the namespace, so that it wins over the namespace ...Converters.Source.CrossSection.
+    using CrossSection = PrideZa.DataModel.Source.CrossSections.CrossSection;
+
     /// <summary>
     /// Converts a 1D member of a source joint into a member, with every element of it converted into a member segment.
     /// The <see langword="int"/> passed as <see langword="additionalData"/> gives the id the member is to keep.

@@ -1,6 +1,6 @@
 /*
- * Converts a bolt shear type by numeric cast, relying on both enums giving each member the same
- * underlying number.
+ * Converts a bolt shear type by name: a friction (slip-resistant) grid takes its shear in slip
+ * resistant planes, every other kind in bearing shear planes.
  */
 using System;
 using Entities = PrideZa.DataModel.Source.Physical.Entities;
@@ -12,6 +12,6 @@ public class BoltInteractionConverter : ISourceModelConverter<RsParams.BoltShear
 {
     public Entities.BoltShearType Convert(RsParams.BoltShearType source)
     {
-        return (Entities.BoltShearType)source;
+        return source == RsParams.BoltShearType.FRICTION ? Entities.BoltShearType.BoltShearPlaneSlip : Entities.BoltShearType.BoltShearPlane;
     }
 }

@@ -16,7 +16,7 @@ namespace PrideZa.DataModel.Converters.Source.Geometry3D;
 /// <summary>
 /// Converter of <see cref="CoordSystem"/> to <see cref="LocalCoordinateSystem"/>.
 /// </summary>
-public class LocalCoordinateSystemConverter : ISourceModelConverter<CoordSystem, Common.Geometry3D.LocalCoordinateSystem>
+public class LocalCoordinateSystemConverter : ISourceModelConverter<CoordSystem, LocalCoordinateSystem>
 {
 	private readonly Vector3DConverter _vector3DConverter;
 	private readonly Point3DConverter _point3DConverter;

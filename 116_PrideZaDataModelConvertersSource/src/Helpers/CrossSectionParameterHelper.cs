@@ -46,6 +46,25 @@ public static partial class CrossSectionParameterHelper
 	}
 
 	/// <summary>
+	/// The first parameter of the name, which must be of type <typeparamref name="T"/>.
+	/// </summary>
+	private static T GetParam<T>(CrossSectionParameter css, string name)
+		where T : Parameter
+	{
+		return GetParam(css, name) as T
+			?? throw new InvalidOperationException($"Cross-section parameter '{name}' is not a {typeof(T).Name}");
+	}
+
+	/// <summary>
+	/// The first parameter of the name when it is of type <typeparamref name="T"/>, otherwise null.
+	/// </summary>
+	private static T? GetParamOrDefault<T>(CrossSectionParameter css, string name)
+		where T : Parameter
+	{
+		return GetParamOrDefault(css, name) as T;
+	}
+
+	/// <summary>
 	/// Retrieves the double value of a named parameter, or 0 if absent.
 	/// </summary>
 	public static double GetParamDoubleOrDefault(this CrossSectionParameter css, string name)

@@ -15,7 +15,6 @@ using PrideZa.DataModel.Source.Materials;
 using PrideZa.DataModel.Source.Physical;
 using PrideZa.DataModel.Source.Physical.Entities;
 using MemberSegment = PrideZa.DataModel.Source.Physical.Entities.MemberSegment;
-using CrossSection = PrideZa.DataModel.Source.CrossSections.CrossSection;
 using OpenCrossSection = SyneLin.OpenModel.CrossSection.CrossSection;
 using Segment3D = PrideZa.DataModel.Common.Geometry3D.Segment3D;
 using OpenSegment3D = SyneLin.OpenModel.Geometry3D.Segment3D;
@@ -26,6 +25,9 @@ using static PrideZa.DataModel.Converters.Source.Helpers.DiagnosticIdHelper;
 
 namespace PrideZa.DataModel.Converters.Source.Physical
 {
+	// Inside the namespace, so that it wins over the namespace ...Converters.Source.CrossSection.
+	using CrossSection = PrideZa.DataModel.Source.CrossSections.CrossSection;
+
 	/// <summary>
 	/// Converts one Element1D of a member into a MemberSegment. additionalData must be the Member1D
 	/// that owns the segment, because the cross-section, insertion point and eccentricities are

@@ -111,7 +111,7 @@ namespace PrideZa.DataModel.Converters.Source.Physical
 					ctx.AddConversionNote(new ConversionNote(
 						ConversionNoteKind.PlateSteelReplaced,
 						ConversionNote.ItemOf(source.Name, source.Id),
-						details: steel.Name));
+						UsedInstead: steel.Name));
 				}
 			}
 

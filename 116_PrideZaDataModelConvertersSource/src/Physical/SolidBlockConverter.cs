@@ -148,10 +148,10 @@ namespace PrideZa.DataModel.Converters.Source.Physical
 			{
 				return new LocalCoordinateSystem
 				{
-					Origin = new Point3D { X = 0, Y = 0, Z = 0 },
-					XAxis = new Vector3D { X = 1, Y = 0, Z = 0 },
-					YAxis = new Vector3D { X = 0, Y = 1, Z = 0 },
-					ZAxis = new Vector3D { X = 0, Y = 0, Z = 1 }
+					Origin = new Point3D(0, 0, 0),
+					XAxis = new Vector3D(1, 0, 0),
+					YAxis = new Vector3D(0, 1, 0),
+					ZAxis = new Vector3D(0, 0, 1)
 				};
 			}
 		}
