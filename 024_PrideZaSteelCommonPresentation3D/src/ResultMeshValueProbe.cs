@@ -96,6 +96,44 @@ public sealed class ResultMeshValueProbe
         boxMax = new Point3D(maxX + maxDistance, maxY + maxDistance, maxZ + maxDistance);
     }
 
+    /// <summary>
+    /// Value at <paramref name="point"/>, interpolated on the nearest triangle that lies within that triangle's
+    /// tolerance; false when the point is outside the grown box or near no triangle.
+    /// </summary>
+    public bool TryGetValue(Point3D point, out double value)
+    {
+        value = 0;
+
+        if (point.X < boxMin.X || point.Y < boxMin.Y || point.Z < boxMin.Z
+            || point.X > boxMax.X || point.Y > boxMax.Y || point.Z > boxMax.Z)
+        {
+            return false;
+        }
+
+        double bestDistance = double.MaxValue;
+        bool found = false;
+
+        for (int index = 0; index < tolerances.Length; index++)
+        {
+            int first = index * 3;
+            Point3D a = vertices[first];
+            Point3D b = vertices[first + 1];
+            Point3D c = vertices[first + 2];
+            (double w0, double w1, double w2) = ClosestPointWeights(point, a, b, c);
+            Point3D closest = a + ((b - a) * w1) + ((c - a) * w2);
+            double distance = Point3D.Distance(point, closest);
+
+            if (distance <= tolerances[index] && distance < bestDistance)
+            {
+                bestDistance = distance;
+                value = (w0 * values[first]) + (w1 * values[first + 1]) + (w2 * values[first + 2]);
+                found = true;
+            }
+        }
+
+        return found;
+    }
+
     private static void AddTriangle(List<Point3D> vertexList, List<double> valueList, Point3D a, double valueA, Point3D b, double valueB, Point3D c, double valueC)
     {
         vertexList.Add(a);

@@ -168,10 +168,3 @@ namespace CI.StructModel.Conversion.ExpandedImport
 	{
 	}
 }
-
-namespace CI.Services.Prestress
-{
-	internal static class NamespaceAnchor
-	{
-	}
-}

@@ -31,7 +31,8 @@ public class Part051SerializedModelTests
 
     /// <summary>
     /// A check model over the geometric model of the geometric slice's tests and its two sources: an analytical model
-    /// of one member on one element with results, and a physical model of one member on a plate cross-section.
+    /// of one member on one element with results and a load combination, and a physical model of one member on a
+    /// plate cross-section.
     /// </summary>
     private static CheckModel Model()
     {
@@ -83,7 +84,7 @@ public class Part051SerializedModelTests
             Members2D = EntityDictionary<int, Member2D>.Empty,
             LoadGroups = EntityDictionary<int, LoadGroup>.Empty,
             LoadCases = EntityDictionary.Create(1, loadCase),
-            LoadCombinations = EntityDictionary<int, LoadCombination>.Empty,
+            LoadCombinations = EntityDictionary.Create(1, new LoadCombination { Name = "CO1", Items = EntityList.Create(new LoadCombiItem { LoadCase = loadCase, Coeff = 1.35 }) }),
         };
         var segment = new PhysicalSegment
         {

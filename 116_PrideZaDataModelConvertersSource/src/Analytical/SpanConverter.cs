@@ -9,6 +9,9 @@ using StaticSpan = PrideZa.DataModel.Source.Analytical.Entities.Span;
 
 namespace PrideZa.DataModel.Converters.Source.Analytical
 {
+    // Inside the namespace, so that it wins over the namespace ...Converters.Source.CrossSection.
+    using CrossSection = PrideZa.DataModel.Source.CrossSections.CrossSection;
+
     /// <summary>
     /// Converts span elements.
     /// </summary>

@@ -8,6 +8,9 @@ using AnalyticalLineElement = PrideZa.DataModel.Source.Analytical.Entities.LineE
 
 namespace PrideZa.DataModel.Converters.Source.AnalyticalToPhysical
 {
+    // Inside the namespace, so that it wins over the namespace ...Converters.Source.CrossSection.
+    using CrossSection = PrideZa.DataModel.Source.CrossSections.CrossSection;
+
     /// <summary>
     /// Converts a 1D element of a source member into a member segment. This converter requires an instance of
     /// <see cref="MemberSegmentSource"/> as <see langword="additionalData"/> of the conversion to know the member

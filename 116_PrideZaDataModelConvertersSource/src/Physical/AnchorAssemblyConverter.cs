@@ -277,7 +277,7 @@ namespace PrideZa.DataModel.Converters.Source.Physical
 		{
 			// Only a Material element is imported; any other element skips the import and throws
 			// below.
-			if (reference.Element is Material material)
+			if (reference.Element is SyneLin.OpenModel.Material.Material material)
 			{
 				// The import runs through the shared context, so grade conversion follows whatever
 				// material converter the context provides.
@@ -287,7 +287,7 @@ namespace PrideZa.DataModel.Converters.Source.Physical
 				return materialBase switch
 				{
 					_ when materialBase == null
-							|| (materialBase is not BoltGradeMaterialByName && materialBase is not MaterialBoltGrade)
+							|| (materialBase is not BoltGradeMaterialByName && materialBase is not PrideZa.DataModel.Source.Materials.BoltGrade.MaterialBoltGrade)
 						=> throw new InvalidCastException($"Material is not a BoltGrade but {materialBase?.GetType().Name ?? "null"}."),
 					_ => materialBase
 				};

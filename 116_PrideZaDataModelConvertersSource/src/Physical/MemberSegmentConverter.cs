@@ -60,7 +60,7 @@ namespace PrideZa.DataModel.Converters.Source.Physical
 
 		protected override Modelegy.Entity ConvertInternal(IConverterContext<OpenElementId, Modelegy.Entity> ctx, OpenElementId obj, object? additionalData = null)
 		{
-			var originalId = GetDiagnosticId(obj);
+			var originalId = obj.GetDiagnosticId();
 			// Start is logged before the inputs are checked, so a failed conversion leaves a start
 			// entry with no matching success entry.
 			_logger.MemberSegmentConversionStarted(originalId);

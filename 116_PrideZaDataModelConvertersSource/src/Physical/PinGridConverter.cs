@@ -45,7 +45,7 @@ namespace PrideZa.DataModel.Converters.Source.Physical
 
 		protected override Modelegy.Entity ConvertInternal(IConverterContext<OpenElementId, Modelegy.Entity> ctx, OpenElementId obj, object? additionalData = null)
 		{
-			var originalId = GetDiagnosticId(obj);
+			var originalId = obj.GetDiagnosticId();
 			_logger.PinGridConversionStarted(originalId);
 
 			OpenPinGrid source = (OpenPinGrid)(object)obj;

@@ -64,7 +64,7 @@ namespace PrideZa.DataModel.Converters.Source.Physical
 			var concrete = model.MatConcrete.Find(m => m.Id == obj.Material?.Id);
 			if (concrete == null)
 			{
-				concrete = obj.Material?.Element as MatConcrete;
+				concrete = obj.Material?.Element as SyneLin.OpenModel.Material.MatConcrete;
 			}
 
 			// The log id is built before any fallback, so a block whose material did not resolve

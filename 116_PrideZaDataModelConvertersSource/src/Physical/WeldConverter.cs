@@ -356,7 +356,7 @@ namespace PrideZa.DataModel.Converters.Source.Physical
                 }
             }
 
-            foreach (var grid in connectionData.BoltGrids ?? Enumerable.Empty<BoltGrid>())
+            foreach (var grid in connectionData.BoltGrids ?? Enumerable.Empty<SyneLin.OpenModel.Connection.BoltGrid>())
             {
                 if (Refers(grid.ConnectedParts))
                 {
@@ -364,7 +364,7 @@ namespace PrideZa.DataModel.Converters.Source.Physical
                 }
             }
 
-            foreach (var grid in connectionData.AnchorGrids ?? Enumerable.Empty<AnchorGrid>())
+            foreach (var grid in connectionData.AnchorGrids ?? Enumerable.Empty<SyneLin.OpenModel.Connection.AnchorGrid>())
             {
                 if (Refers(grid.ConnectedParts))
                 {
@@ -372,7 +372,7 @@ namespace PrideZa.DataModel.Converters.Source.Physical
                 }
             }
 
-            foreach (var grid in connectionData.PinGrids ?? Enumerable.Empty<PinGrid>())
+            foreach (var grid in connectionData.PinGrids ?? Enumerable.Empty<SyneLin.OpenModel.Connection.PinGrid>())
             {
                 if (Refers(grid.ConnectedParts))
                 {

@@ -74,9 +74,9 @@ namespace PrideZa.DataModel.Converters.Source.Material.BoltGrade
             };
             // Ps, Pbb and Pt are set only on this full-copy path; a by-name reference does not
             // carry them.
-            materialBoltGradeHkg.Ps = boltGradeMaterial.Ps;
-            materialBoltGradeHkg.Pbb = boltGradeMaterial.Pbb;
-            materialBoltGradeHkg.Pt = boltGradeMaterial.Pt;
+            materialBoltGradeHkg = materialBoltGradeHkg with { Ps = boltGradeMaterial.Ps };
+            materialBoltGradeHkg = materialBoltGradeHkg with { Pbb = boltGradeMaterial.Pbb };
+            materialBoltGradeHkg = materialBoltGradeHkg with { Pt = boltGradeMaterial.Pt };
             // Logs Fub ahead of Fyb, as the other branch and converters do.
             _logger.Properties(materialBoltGradeHkg.Name, materialBoltGradeHkg.Fub, materialBoltGradeHkg.Fyb);
             _logger.MaterialSucceeded(materialBoltGradeHkg.Id);

@@ -33,30 +33,34 @@ public sealed class MaterialConcreteAUSConverter : ModelItemConverter<MatConcret
         // The library path keeps only Name and the source Id, and no strength is read.
         if (matConcreteAUS.LoadFromLibrary)
         {
-            ConcreteAUSMaterialByName concreteAUSMaterialByName = new ConcreteAUSMaterialByName();
-            concreteAUSMaterialByName.Name = matConcreteAUS.Name;
-            concreteAUSMaterialByName.OriginalId = matConcreteAUS.Id;
+            ConcreteAUSMaterialByName concreteAUSMaterialByName = new ConcreteAUSMaterialByName
+            {
+                Name = matConcreteAUS.Name,
+                OriginalId = matConcreteAUS.Id,
+            };
             ConcreteAUSMaterialByName concreteAUSMaterialByName2 = concreteAUSMaterialByName;
             _logger.MaterialSucceeded(concreteAUSMaterialByName2.Id);
             return concreteAUSMaterialByName2;
         }
-        MaterialConcreteAUS materialConcreteAUS = new MaterialConcreteAUS();
-        materialConcreteAUS.OriginalId = matConcreteAUS.Id;
-        materialConcreteAUS.Name = matConcreteAUS.Name;
-        materialConcreteAUS.E = matConcreteAUS.E;
-        materialConcreteAUS.Poisson = matConcreteAUS.Poisson;
-        materialConcreteAUS.UnitMass = matConcreteAUS.UnitMass;
-        materialConcreteAUS.SpecificHeatCapacity = matConcreteAUS.SpecificHeat;
-        materialConcreteAUS.ThermalExpansion = matConcreteAUS.ThermalExpansion;
-        materialConcreteAUS.ThermalConductivity = matConcreteAUS.ThermalConductivity;
-        materialConcreteAUS.IsDefaultMaterial = matConcreteAUS.IsDefaultMaterial;
-        // Fc has no source field of its own and takes Fcc, so both target fields hold the same
-        // number; for example, a source Fcc of 40 gives Fc = 40 and Fcc = 40.
-        materialConcreteAUS.Fc = matConcreteAUS.Fcc;
-        materialConcreteAUS.Fcc = matConcreteAUS.Fcc;
-        materialConcreteAUS.Fcm = matConcreteAUS.Fcm;
-        // Fcm and EpsilonCp are copied as given rather than derived from Fcc.
-        materialConcreteAUS.EpsilonCp = matConcreteAUS.EpsilonCp;
+        MaterialConcreteAUS materialConcreteAUS = new MaterialConcreteAUS
+        {
+            OriginalId = matConcreteAUS.Id,
+            Name = matConcreteAUS.Name,
+            E = matConcreteAUS.E,
+            Poisson = matConcreteAUS.Poisson,
+            UnitMass = matConcreteAUS.UnitMass,
+            SpecificHeatCapacity = matConcreteAUS.SpecificHeat,
+            ThermalExpansion = matConcreteAUS.ThermalExpansion,
+            ThermalConductivity = matConcreteAUS.ThermalConductivity,
+            IsDefaultMaterial = matConcreteAUS.IsDefaultMaterial,
+            // Fc has no source field of its own and takes Fcc, so both target fields hold the same
+            // number; for example, a source Fcc of 40 gives Fc = 40 and Fcc = 40.
+            Fc = matConcreteAUS.Fcc,
+            Fcc = matConcreteAUS.Fcc,
+            Fcm = matConcreteAUS.Fcm,
+            // Fcm and EpsilonCp are copied as given rather than derived from Fcc.
+            EpsilonCp = matConcreteAUS.EpsilonCp,
+        };
         MaterialConcreteAUS materialConcreteAUS2 = materialConcreteAUS;
         // Fc fills both strength slots of the log entry.
         _logger.Properties(materialConcreteAUS2.Name, materialConcreteAUS2.Fc, materialConcreteAUS2.Fc);

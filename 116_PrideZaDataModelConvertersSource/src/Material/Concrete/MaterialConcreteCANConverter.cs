@@ -32,34 +32,38 @@ public sealed class MaterialConcreteCANConverter : ModelItemConverter<MatConcret
         // The library path sets only Name and OriginalId.
         if (matConcreteCAN.LoadFromLibrary)
         {
-            ConcreteCANMaterialByName concreteCANMaterialByName = new ConcreteCANMaterialByName();
-            concreteCANMaterialByName.Name = matConcreteCAN.Name;
-            concreteCANMaterialByName.OriginalId = matConcreteCAN.Id;
+            ConcreteCANMaterialByName concreteCANMaterialByName = new ConcreteCANMaterialByName
+            {
+                Name = matConcreteCAN.Name,
+                OriginalId = matConcreteCAN.Id,
+            };
             ConcreteCANMaterialByName concreteCANMaterialByName2 = concreteCANMaterialByName;
             _logger.MaterialSucceeded(concreteCANMaterialByName2.Id);
             return concreteCANMaterialByName2;
         }
-        MaterialConcreteCAN materialConcreteCAN = new MaterialConcreteCAN();
-        materialConcreteCAN.OriginalId = matConcreteCAN.Id;
-        materialConcreteCAN.Name = matConcreteCAN.Name;
-        materialConcreteCAN.E = matConcreteCAN.E;
-        materialConcreteCAN.Poisson = matConcreteCAN.Poisson;
-        materialConcreteCAN.UnitMass = matConcreteCAN.UnitMass;
-        materialConcreteCAN.SpecificHeatCapacity = matConcreteCAN.SpecificHeat;
-        materialConcreteCAN.ThermalExpansion = matConcreteCAN.ThermalExpansion;
-        materialConcreteCAN.ThermalConductivity = matConcreteCAN.ThermalConductivity;
-        materialConcreteCAN.IsDefaultMaterial = matConcreteCAN.IsDefaultMaterial;
-        // Fc is taken from the source Fcc, while Fr, Fct, Epscp and Epscu each come from their own
-        // source fields. For example, a source Fcc of 35 becomes Fc = 35, and the target gets no
-        // separate Fcc field.
-        materialConcreteCAN.Fc = matConcreteCAN.Fcc;
-        materialConcreteCAN.Fr = matConcreteCAN.Fr;
-        materialConcreteCAN.Fct = matConcreteCAN.Fct;
-        materialConcreteCAN.Epscp = matConcreteCAN.Epscp;
-        materialConcreteCAN.Epscu = matConcreteCAN.Epscu;
-        // The CalculateDependentValues flag is copied as given, and this converter computes no
-        // dependent value itself whichever way the flag is set.
-        materialConcreteCAN.CalculateDependentValues = matConcreteCAN.CalculateDependentValues;
+        MaterialConcreteCAN materialConcreteCAN = new MaterialConcreteCAN
+        {
+            OriginalId = matConcreteCAN.Id,
+            Name = matConcreteCAN.Name,
+            E = matConcreteCAN.E,
+            Poisson = matConcreteCAN.Poisson,
+            UnitMass = matConcreteCAN.UnitMass,
+            SpecificHeatCapacity = matConcreteCAN.SpecificHeat,
+            ThermalExpansion = matConcreteCAN.ThermalExpansion,
+            ThermalConductivity = matConcreteCAN.ThermalConductivity,
+            IsDefaultMaterial = matConcreteCAN.IsDefaultMaterial,
+            // Fc is taken from the source Fcc, while Fr, Fct, Epscp and Epscu each come from their own
+            // source fields. For example, a source Fcc of 35 becomes Fc = 35, and the target gets no
+            // separate Fcc field.
+            Fc = matConcreteCAN.Fcc,
+            Fr = matConcreteCAN.Fr,
+            Fct = matConcreteCAN.Fct,
+            Epscp = matConcreteCAN.Epscp,
+            Epscu = matConcreteCAN.Epscu,
+            // The CalculateDependentValues flag is copied as given, and this converter computes no
+            // dependent value itself whichever way the flag is set.
+            CalculateDependentValues = matConcreteCAN.CalculateDependentValues,
+        };
         MaterialConcreteCAN materialConcreteCAN2 = materialConcreteCAN;
         // Fc is logged in both strength slots.
         _logger.Properties(materialConcreteCAN2.Name, materialConcreteCAN2.Fc, materialConcreteCAN2.Fc);

@@ -34,27 +34,31 @@ public sealed class MaterialConcreteCHNConverter : ModelItemConverter<MatConcret
         // The library path carries only Name and the source Id, and it logs the new entity's Id.
         if (matConcreteCHN.LoadFromLibrary)
         {
-            ConcreteCHNMaterialByName concreteCHNMaterialByName = new ConcreteCHNMaterialByName();
-            concreteCHNMaterialByName.Name = matConcreteCHN.Name;
-            concreteCHNMaterialByName.OriginalId = matConcreteCHN.Id;
+            ConcreteCHNMaterialByName concreteCHNMaterialByName = new ConcreteCHNMaterialByName
+            {
+                Name = matConcreteCHN.Name,
+                OriginalId = matConcreteCHN.Id,
+            };
             ConcreteCHNMaterialByName concreteCHNMaterialByName2 = concreteCHNMaterialByName;
             _logger.MaterialSucceeded(concreteCHNMaterialByName2.Id);
             return concreteCHNMaterialByName2;
         }
-        MaterialConcreteCHN materialConcreteCHN = new MaterialConcreteCHN();
-        materialConcreteCHN.OriginalId = matConcreteCHN.Id;
-        materialConcreteCHN.Name = matConcreteCHN.Name;
-        materialConcreteCHN.E = matConcreteCHN.E;
-        materialConcreteCHN.Poisson = matConcreteCHN.Poisson;
-        materialConcreteCHN.UnitMass = matConcreteCHN.UnitMass;
-        materialConcreteCHN.SpecificHeatCapacity = matConcreteCHN.SpecificHeat;
-        materialConcreteCHN.ThermalExpansion = matConcreteCHN.ThermalExpansion;
-        materialConcreteCHN.ThermalConductivity = matConcreteCHN.ThermalConductivity;
-        materialConcreteCHN.IsDefaultMaterial = matConcreteCHN.IsDefaultMaterial;
-        // Fc and Fck both come from the source Fck, so a source Fck of 30 gives Fc = 30 and Fck =
-        // 30; no other strength or strain value is set.
-        materialConcreteCHN.Fc = matConcreteCHN.Fck;
-        materialConcreteCHN.Fck = matConcreteCHN.Fck;
+        MaterialConcreteCHN materialConcreteCHN = new MaterialConcreteCHN
+        {
+            OriginalId = matConcreteCHN.Id,
+            Name = matConcreteCHN.Name,
+            E = matConcreteCHN.E,
+            Poisson = matConcreteCHN.Poisson,
+            UnitMass = matConcreteCHN.UnitMass,
+            SpecificHeatCapacity = matConcreteCHN.SpecificHeat,
+            ThermalExpansion = matConcreteCHN.ThermalExpansion,
+            ThermalConductivity = matConcreteCHN.ThermalConductivity,
+            IsDefaultMaterial = matConcreteCHN.IsDefaultMaterial,
+            // Fc and Fck both come from the source Fck, so a source Fck of 30 gives Fc = 30 and Fck =
+            // 30; no other strength or strain value is set.
+            Fc = matConcreteCHN.Fck,
+            Fck = matConcreteCHN.Fck,
+        };
         MaterialConcreteCHN materialConcreteCHN2 = materialConcreteCHN;
         // Fc, which equals Fck here, is logged in both strength slots before the success message.
         _logger.Properties(materialConcreteCHN2.Name, materialConcreteCHN2.Fc, materialConcreteCHN2.Fc);

@@ -50,50 +50,54 @@ public sealed class MaterialConcreteENConverter : ModelItemConverter<MatConcrete
         // result.
         if (matConcreteEc.LoadFromLibrary)
         {
-            ConcreteENMaterialByName concreteENMaterialByName = new ConcreteENMaterialByName();
-            concreteENMaterialByName.Name = matConcreteEc.Name;
-            concreteENMaterialByName.OriginalId = matConcreteEc.Id;
+            ConcreteENMaterialByName concreteENMaterialByName = new ConcreteENMaterialByName
+            {
+                Name = matConcreteEc.Name,
+                OriginalId = matConcreteEc.Id,
+            };
             ConcreteENMaterialByName concreteENMaterialByName2 = concreteENMaterialByName;
             _logger.MaterialSucceeded(concreteENMaterialByName2.Id);
             return concreteENMaterialByName2;
         }
-        MaterialConcreteEN materialConcreteEN = new MaterialConcreteEN();
-        materialConcreteEN.OriginalId = matConcreteEc.Id;
-        materialConcreteEN.Name = matConcreteEc.Name;
-        materialConcreteEN.E = matConcreteEc.E;
-        materialConcreteEN.Poisson = matConcreteEc.Poisson;
-        materialConcreteEN.UnitMass = matConcreteEc.UnitMass;
-        materialConcreteEN.SpecificHeatCapacity = matConcreteEc.SpecificHeat;
-        materialConcreteEN.ThermalExpansion = matConcreteEc.ThermalExpansion;
-        materialConcreteEN.ThermalConductivity = matConcreteEc.ThermalConductivity;
-        materialConcreteEN.IsDefaultMaterial = matConcreteEc.IsDefaultMaterial;
-        // NFactor and the CalculateDependentValues flag are copied as given, and nothing here
-        // derives Fcm, Fctm or the strains from Fck, whatever the flag says.
-        materialConcreteEN.NFactor = matConcreteEc.NFactor;
-        materialConcreteEN.CalculateDependentValues = matConcreteEc.CalculateDependentValues;
-        // The strain values Epsc1 to Epsc3 and Epscu1 to Epscu3 map to target fields with the same
-        // numbers.
-        materialConcreteEN.Epsc1 = matConcreteEc.Epsc1;
-        materialConcreteEN.Epsc2 = matConcreteEc.Epsc2;
-        materialConcreteEN.Epsc3 = matConcreteEc.Epsc3;
-        materialConcreteEN.Epscu1 = matConcreteEc.Epscu1;
-        materialConcreteEN.Epscu2 = matConcreteEc.Epscu2;
-        materialConcreteEN.Epscu3 = matConcreteEc.Epscu3;
-        materialConcreteEN.Fck = matConcreteEc.Fck;
-        materialConcreteEN.Fcm = matConcreteEc.Fcm;
-        materialConcreteEN.Fctm = matConcreteEc.Fctm;
-        materialConcreteEN.Fctk_0_05 = matConcreteEc.Fctk_0_05;
-        materialConcreteEN.Fctk_0_95 = matConcreteEc.Fctk_0_95;
-        materialConcreteEN.StoneDiameter = matConcreteEc.StoneDiameter;
-        // Each helper is called once per material, only after all the numeric fields above are
-        // set, and its result is stored exactly as returned.
-        materialConcreteEN.AggregateType = _aggregateTypeConverter.Convert(matConcreteEc.AggregateType);
-        materialConcreteEN.CementClass = _cementClassConverter.Convert(matConcreteEc.CementClass);
-        materialConcreteEN.SilicaFume = matConcreteEc.SilicaFume;
-        // PlainConcreteDiagram is copied directly, while DiagramType, the next value, goes through
-        // the helper.
-        materialConcreteEN.PlainConcreteDiagram = matConcreteEc.PlainConcreteDiagram;
-        materialConcreteEN.DiagramType = _diagramTypeConverter.Convert(matConcreteEc.DiagramType);
+        MaterialConcreteEN materialConcreteEN = new MaterialConcreteEN
+        {
+            OriginalId = matConcreteEc.Id,
+            Name = matConcreteEc.Name,
+            E = matConcreteEc.E,
+            Poisson = matConcreteEc.Poisson,
+            UnitMass = matConcreteEc.UnitMass,
+            SpecificHeatCapacity = matConcreteEc.SpecificHeat,
+            ThermalExpansion = matConcreteEc.ThermalExpansion,
+            ThermalConductivity = matConcreteEc.ThermalConductivity,
+            IsDefaultMaterial = matConcreteEc.IsDefaultMaterial,
+            // NFactor and the CalculateDependentValues flag are copied as given, and nothing here
+            // derives Fcm, Fctm or the strains from Fck, whatever the flag says.
+            NFactor = matConcreteEc.NFactor,
+            CalculateDependentValues = matConcreteEc.CalculateDependentValues,
+            // The strain values Epsc1 to Epsc3 and Epscu1 to Epscu3 map to target fields with the same
+            // numbers.
+            Epsc1 = matConcreteEc.Epsc1,
+            Epsc2 = matConcreteEc.Epsc2,
+            Epsc3 = matConcreteEc.Epsc3,
+            Epscu1 = matConcreteEc.Epscu1,
+            Epscu2 = matConcreteEc.Epscu2,
+            Epscu3 = matConcreteEc.Epscu3,
+            Fck = matConcreteEc.Fck,
+            Fcm = matConcreteEc.Fcm,
+            Fctm = matConcreteEc.Fctm,
+            Fctk_0_05 = matConcreteEc.Fctk_0_05,
+            Fctk_0_95 = matConcreteEc.Fctk_0_95,
+            StoneDiameter = matConcreteEc.StoneDiameter,
+            // Each helper is called once per material, only after all the numeric fields above are
+            // set, and its result is stored exactly as returned.
+            AggregateType = _aggregateTypeConverter.Convert(matConcreteEc.AggregateType),
+            CementClass = _cementClassConverter.Convert(matConcreteEc.CementClass),
+            SilicaFume = matConcreteEc.SilicaFume,
+            // PlainConcreteDiagram is copied directly, while DiagramType, the next value, goes through
+            // the helper.
+            PlainConcreteDiagram = matConcreteEc.PlainConcreteDiagram,
+            DiagramType = _diagramTypeConverter.Convert(matConcreteEc.DiagramType),
+        };
         MaterialConcreteEN materialConcreteEN2 = materialConcreteEN;
         // Fck fills both strength slots in the log, and Fcm and Fctm are not logged.
         _logger.Properties(materialConcreteEN2.Name, materialConcreteEN2.Fck, materialConcreteEN2.Fck);

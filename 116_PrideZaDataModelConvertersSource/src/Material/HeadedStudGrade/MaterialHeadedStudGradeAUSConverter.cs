@@ -38,9 +38,11 @@ public sealed class MaterialHeadedStudGradeAUSConverter : ModelItemConverter<Syn
 		MaterialBase byNameMaterial;
 		if (materialHeadedStudGradeAUS.LoadFromLibrary)
 		{
-			HeadedStudGradeAUSMaterialByName headedStudGradeAUSMaterialByName = new HeadedStudGradeAUSMaterialByName();
-			headedStudGradeAUSMaterialByName.Name = ((SyneLin.OpenModel.Material.Material)materialHeadedStudGradeAUS).Name;
-			headedStudGradeAUSMaterialByName.OriginalId = ((OpenElementId)materialHeadedStudGradeAUS).Id;
+			HeadedStudGradeAUSMaterialByName headedStudGradeAUSMaterialByName = new HeadedStudGradeAUSMaterialByName
+			{
+				Name = ((SyneLin.OpenModel.Material.Material)materialHeadedStudGradeAUS).Name,
+				OriginalId = ((OpenElementId)materialHeadedStudGradeAUS).Id,
+			};
 			byNameMaterial = headedStudGradeAUSMaterialByName;
 			// The by-name object holds no strength values, so 0.0 is logged in both value
 			// positions.

@@ -39,9 +39,11 @@ public sealed class MaterialHeadedStudGradeCANConverter : ModelItemConverter<Syn
 		MaterialBase byNameMaterial;
 		if (materialHeadedStudGradeCAN.LoadFromLibrary)
 		{
-			HeadedStudGradeCANMaterialByName headedStudGradeCANMaterialByName = new HeadedStudGradeCANMaterialByName();
-			headedStudGradeCANMaterialByName.Name = ((SyneLin.OpenModel.Material.Material)materialHeadedStudGradeCAN).Name;
-			headedStudGradeCANMaterialByName.OriginalId = ((OpenElementId)materialHeadedStudGradeCAN).Id;
+			HeadedStudGradeCANMaterialByName headedStudGradeCANMaterialByName = new HeadedStudGradeCANMaterialByName
+			{
+				Name = ((SyneLin.OpenModel.Material.Material)materialHeadedStudGradeCAN).Name,
+				OriginalId = ((OpenElementId)materialHeadedStudGradeCAN).Id,
+			};
 			byNameMaterial = headedStudGradeCANMaterialByName;
 			// The library path has no strength data to report, so both logged values are 0.0.
 			_logger.Properties(byNameMaterial.Name, 0.0, 0.0);

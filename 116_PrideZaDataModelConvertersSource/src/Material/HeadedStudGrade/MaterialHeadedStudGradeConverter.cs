@@ -46,9 +46,11 @@ public sealed class MaterialHeadedStudGradeENConverter : ModelItemConverter<Mate
         // strengths and the thermal values on the source are not read at all.
         if (materialHeadedStudGradeEc2.LoadFromLibrary)
         {
-            HeadedStudGradeENMaterialByName headedStudGradeENMaterialByName = new HeadedStudGradeENMaterialByName();
-            headedStudGradeENMaterialByName.Name = materialHeadedStudGradeEc2.Name;
-            headedStudGradeENMaterialByName.OriginalId = materialHeadedStudGradeEc2.Id;
+            HeadedStudGradeENMaterialByName headedStudGradeENMaterialByName = new HeadedStudGradeENMaterialByName
+            {
+                Name = materialHeadedStudGradeEc2.Name,
+                OriginalId = materialHeadedStudGradeEc2.Id,
+            };
             HeadedStudGradeENMaterialByName headedStudGradeENMaterialByName2 = headedStudGradeENMaterialByName;
             // Logs the Id of the new entity, while the source Id stays in OriginalId.
             _logger.MaterialSucceeded(headedStudGradeENMaterialByName2.Id);
@@ -57,19 +59,21 @@ public sealed class MaterialHeadedStudGradeENConverter : ModelItemConverter<Mate
         // Every parametric value is copied one to one with no unit change or range check, so a
         // zero or negative source value passes through unchanged. The only renamings are
         // SpecificHeat to SpecificHeatCapacity and lower-case fyb and fub to Fyb and Fub.
-        MaterialHeadedStudGradeEN materialHeadedStudGradeEN = new MaterialHeadedStudGradeEN();
-        materialHeadedStudGradeEN.OriginalId = materialHeadedStudGradeEc2.Id;
-        materialHeadedStudGradeEN.Name = materialHeadedStudGradeEc2.Name;
-        materialHeadedStudGradeEN.E = materialHeadedStudGradeEc2.E;
-        materialHeadedStudGradeEN.Poisson = materialHeadedStudGradeEc2.Poisson;
-        materialHeadedStudGradeEN.UnitMass = materialHeadedStudGradeEc2.UnitMass;
-        materialHeadedStudGradeEN.SpecificHeatCapacity = materialHeadedStudGradeEc2.SpecificHeat;
-        materialHeadedStudGradeEN.ThermalExpansion = materialHeadedStudGradeEc2.ThermalExpansion;
-        materialHeadedStudGradeEN.ThermalConductivity = materialHeadedStudGradeEc2.ThermalConductivity;
-        materialHeadedStudGradeEN.IsDefaultMaterial = materialHeadedStudGradeEc2.IsDefaultMaterial;
-        materialHeadedStudGradeEN.Fyb = materialHeadedStudGradeEc2.fyb;
-        materialHeadedStudGradeEN.Fub = materialHeadedStudGradeEc2.fub;
-        materialHeadedStudGradeEN.Elongation = materialHeadedStudGradeEc2.Elongation;
+        MaterialHeadedStudGradeEN materialHeadedStudGradeEN = new MaterialHeadedStudGradeEN
+        {
+            OriginalId = materialHeadedStudGradeEc2.Id,
+            Name = materialHeadedStudGradeEc2.Name,
+            E = materialHeadedStudGradeEc2.E,
+            Poisson = materialHeadedStudGradeEc2.Poisson,
+            UnitMass = materialHeadedStudGradeEc2.UnitMass,
+            SpecificHeatCapacity = materialHeadedStudGradeEc2.SpecificHeat,
+            ThermalExpansion = materialHeadedStudGradeEc2.ThermalExpansion,
+            ThermalConductivity = materialHeadedStudGradeEc2.ThermalConductivity,
+            IsDefaultMaterial = materialHeadedStudGradeEc2.IsDefaultMaterial,
+            Fyb = materialHeadedStudGradeEc2.fyb,
+            Fub = materialHeadedStudGradeEc2.fub,
+            Elongation = materialHeadedStudGradeEc2.Elongation,
+        };
         MaterialHeadedStudGradeEN materialHeadedStudGradeEN2 = materialHeadedStudGradeEN;
         // Logs the name with Fub in the first strength slot and Fyb in the second, before the
         // success message.
@@ -102,28 +106,32 @@ public sealed class MaterialHeadedStudGradeUSAConverter : ModelItemConverter<Mat
         // On the library path the USA by-name entity gets only Name and OriginalId.
         if (materialHeadedStudGradeAISC.LoadFromLibrary)
         {
-            HeadedStudGradeUSAMaterialByName headedStudGradeUSAMaterialByName = new HeadedStudGradeUSAMaterialByName();
-            headedStudGradeUSAMaterialByName.Name = materialHeadedStudGradeAISC.Name;
-            headedStudGradeUSAMaterialByName.OriginalId = materialHeadedStudGradeAISC.Id;
+            HeadedStudGradeUSAMaterialByName headedStudGradeUSAMaterialByName = new HeadedStudGradeUSAMaterialByName
+            {
+                Name = materialHeadedStudGradeAISC.Name,
+                OriginalId = materialHeadedStudGradeAISC.Id,
+            };
             HeadedStudGradeUSAMaterialByName headedStudGradeUSAMaterialByName2 = headedStudGradeUSAMaterialByName;
             _logger.MaterialSucceeded(headedStudGradeUSAMaterialByName2.Id);
             return headedStudGradeUSAMaterialByName2;
         }
         // Copies field for field exactly like the Ec2 branch, including the fyb and fub renaming,
         // and a field added to one stud converter is not picked up by the other.
-        MaterialHeadedStudGradeUSA materialHeadedStudGradeUSA = new MaterialHeadedStudGradeUSA();
-        materialHeadedStudGradeUSA.OriginalId = materialHeadedStudGradeAISC.Id;
-        materialHeadedStudGradeUSA.Name = materialHeadedStudGradeAISC.Name;
-        materialHeadedStudGradeUSA.E = materialHeadedStudGradeAISC.E;
-        materialHeadedStudGradeUSA.Poisson = materialHeadedStudGradeAISC.Poisson;
-        materialHeadedStudGradeUSA.UnitMass = materialHeadedStudGradeAISC.UnitMass;
-        materialHeadedStudGradeUSA.SpecificHeatCapacity = materialHeadedStudGradeAISC.SpecificHeat;
-        materialHeadedStudGradeUSA.ThermalExpansion = materialHeadedStudGradeAISC.ThermalExpansion;
-        materialHeadedStudGradeUSA.ThermalConductivity = materialHeadedStudGradeAISC.ThermalConductivity;
-        materialHeadedStudGradeUSA.IsDefaultMaterial = materialHeadedStudGradeAISC.IsDefaultMaterial;
-        materialHeadedStudGradeUSA.Fyb = materialHeadedStudGradeAISC.fyb;
-        materialHeadedStudGradeUSA.Fub = materialHeadedStudGradeAISC.fub;
-        materialHeadedStudGradeUSA.Elongation = materialHeadedStudGradeAISC.Elongation;
+        MaterialHeadedStudGradeUSA materialHeadedStudGradeUSA = new MaterialHeadedStudGradeUSA
+        {
+            OriginalId = materialHeadedStudGradeAISC.Id,
+            Name = materialHeadedStudGradeAISC.Name,
+            E = materialHeadedStudGradeAISC.E,
+            Poisson = materialHeadedStudGradeAISC.Poisson,
+            UnitMass = materialHeadedStudGradeAISC.UnitMass,
+            SpecificHeatCapacity = materialHeadedStudGradeAISC.SpecificHeat,
+            ThermalExpansion = materialHeadedStudGradeAISC.ThermalExpansion,
+            ThermalConductivity = materialHeadedStudGradeAISC.ThermalConductivity,
+            IsDefaultMaterial = materialHeadedStudGradeAISC.IsDefaultMaterial,
+            Fyb = materialHeadedStudGradeAISC.fyb,
+            Fub = materialHeadedStudGradeAISC.fub,
+            Elongation = materialHeadedStudGradeAISC.Elongation,
+        };
         MaterialHeadedStudGradeUSA materialHeadedStudGradeUSA2 = materialHeadedStudGradeUSA;
         // Uses the same log order as above: Fub first, then Fyb.
         _logger.Properties(materialHeadedStudGradeUSA2.Name, materialHeadedStudGradeUSA2.Fub, materialHeadedStudGradeUSA2.Fyb);

@@ -56,9 +56,11 @@ public sealed class MaterialPrestressSteelENConverter : ModelItemConverter<MatPr
 		// Properties entry.
 		if (matPrestressSteelEc.LoadFromLibrary)
 		{
-			PrestressSteelENMaterialByName prestressSteelENMaterialByName = new PrestressSteelENMaterialByName();
-			prestressSteelENMaterialByName.Name = ((SyneLin.OpenModel.Material.Material)matPrestressSteelEc).Name;
-			prestressSteelENMaterialByName.OriginalId = ((OpenElementId)matPrestressSteelEc).Id;
+			PrestressSteelENMaterialByName prestressSteelENMaterialByName = new PrestressSteelENMaterialByName
+			{
+				Name = ((SyneLin.OpenModel.Material.Material)matPrestressSteelEc).Name,
+				OriginalId = ((OpenElementId)matPrestressSteelEc).Id,
+			};
 			byNameMaterial = prestressSteelENMaterialByName;
 			_logger.MaterialSucceeded(byNameMaterial.Id);
 			return byNameMaterial;

@@ -46,9 +46,11 @@ public sealed class MaterialReinforcementUSAConverter : ModelItemConverter<MatRe
 		MaterialBase byNameMaterial;
 		if (matReinforcementACI.LoadFromLibrary)
 		{
-			ReinforcementUSAMaterialByName reinforcementUSAMaterialByName = new ReinforcementUSAMaterialByName();
-			reinforcementUSAMaterialByName.Name = ((SyneLin.OpenModel.Material.Material)matReinforcementACI).Name;
-			reinforcementUSAMaterialByName.OriginalId = ((OpenElementId)matReinforcementACI).Id;
+			ReinforcementUSAMaterialByName reinforcementUSAMaterialByName = new ReinforcementUSAMaterialByName
+			{
+				Name = ((SyneLin.OpenModel.Material.Material)matReinforcementACI).Name,
+				OriginalId = ((OpenElementId)matReinforcementACI).Id,
+			};
 			byNameMaterial = reinforcementUSAMaterialByName;
 			_logger.MaterialSucceeded(byNameMaterial.Id);
 			return byNameMaterial;

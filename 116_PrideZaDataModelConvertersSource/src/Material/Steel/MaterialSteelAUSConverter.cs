@@ -47,32 +47,36 @@ namespace PrideZa.DataModel.Converters.Source.Material.Steel
       // The library path never calls the strength converter and logs no Properties entry.
       if (source.LoadFromLibrary)
       {
-        SteelAUSMaterialByName steelAUSMaterialByName = new SteelAUSMaterialByName();
-        ((MaterialBase)steelAUSMaterialByName).Name = source.Name;
-        ((MaterialBase)steelAUSMaterialByName).OriginalId = source.Id;
+        SteelAUSMaterialByName steelAUSMaterialByName = new SteelAUSMaterialByName
+        {
+          Name = source.Name,
+          OriginalId = source.Id,
+        };
         result = steelAUSMaterialByName;
         _logger.MaterialSucceeded(result.Id);
         return result;
       }
       
-      MaterialSteelAUS materialSteelAUS = new MaterialSteelAUS();
-      ((MaterialBase)materialSteelAUS).OriginalId = source.Id;
-      ((MaterialBase)materialSteelAUS).Name = source.Name;
-      ((MaterialParametricBase)materialSteelAUS).E = source.E;
-      ((MaterialParametricBase)materialSteelAUS).Poisson = source.Poisson;
-      ((MaterialParametricBase)materialSteelAUS).UnitMass = source.UnitMass;
-      ((MaterialParametricBase)materialSteelAUS).SpecificHeatCapacity = source.SpecificHeat;
-      ((MaterialParametricBase)materialSteelAUS).ThermalExpansion = source.ThermalExpansion;
-      ((MaterialParametricBase)materialSteelAUS).ThermalConductivity = source.ThermalConductivity;
-      ((MaterialParametricBase)materialSteelAUS).IsDefaultMaterial = source.IsDefaultMaterial;
-      ((MaterialSteel)materialSteelAUS).Fy = source.fy;
-      ((MaterialSteel)materialSteelAUS).Fu = source.fu;
-      // PhiOMFy and PhiOMFu are copied unchanged, after the shared Fy and Fu.
-      materialSteelAUS.PhiOMFy = source.PhiOMFy;
-      materialSteelAUS.PhiOMFu = source.PhiOMFu;
-      // This is the only value that is converted rather than copied; if Convert throws, nothing is
-      // returned and MaterialSucceeded is never logged.
-      materialSteelAUS.MaterialStrength = _materialStrengthConverter.Convert(source.MaterialStrength);
+      MaterialSteelAUS materialSteelAUS = new MaterialSteelAUS
+      {
+        OriginalId = source.Id,
+        Name = source.Name,
+        E = source.E,
+        Poisson = source.Poisson,
+        UnitMass = source.UnitMass,
+        SpecificHeatCapacity = source.SpecificHeat,
+        ThermalExpansion = source.ThermalExpansion,
+        ThermalConductivity = source.ThermalConductivity,
+        IsDefaultMaterial = source.IsDefaultMaterial,
+        Fy = source.fy,
+        Fu = source.fu,
+        // PhiOMFy and PhiOMFu are copied unchanged, after the shared Fy and Fu.
+        PhiOMFy = source.PhiOMFy,
+        PhiOMFu = source.PhiOMFu,
+        // This is the only value that is converted rather than copied; if Convert throws, nothing is
+        // returned and MaterialSucceeded is never logged.
+        MaterialStrength = _materialStrengthConverter.Convert(source.MaterialStrength),
+      };
       var result2 = materialSteelAUS;
       // Steel fills both strength slots, with Fu before Fy.
       _logger.Properties(result2.Name, result2.Fu, result2.Fy);

@@ -41,26 +41,30 @@ namespace PrideZa.DataModel.Converters.Source.Material.Steel
       // The library path returns after logging success, with no Properties entry.
       if (source.LoadFromLibrary)
       {
-        SteelCANMaterialByName steelCANMaterialByName = new SteelCANMaterialByName();
-        ((MaterialBase)steelCANMaterialByName).Name = source.Name;
-        ((MaterialBase)steelCANMaterialByName).OriginalId = source.Id;
+        SteelCANMaterialByName steelCANMaterialByName = new SteelCANMaterialByName
+        {
+          Name = source.Name,
+          OriginalId = source.Id,
+        };
         result = steelCANMaterialByName;
         _logger.MaterialSucceeded(result.Id);
         return result;
       }
 
-      MaterialSteelCAN materialSteelCAN = new MaterialSteelCAN();
-      ((MaterialBase)materialSteelCAN).OriginalId = source.Id;
-      ((MaterialBase)materialSteelCAN).Name = source.Name;
-      ((MaterialParametricBase)materialSteelCAN).E = source.E;
-      ((MaterialParametricBase)materialSteelCAN).Poisson = source.Poisson;
-      ((MaterialParametricBase)materialSteelCAN).UnitMass = source.UnitMass;
-      ((MaterialParametricBase)materialSteelCAN).SpecificHeatCapacity = source.SpecificHeat;
-      ((MaterialParametricBase)materialSteelCAN).ThermalExpansion = source.ThermalExpansion;
-      ((MaterialParametricBase)materialSteelCAN).ThermalConductivity = source.ThermalConductivity;
-      ((MaterialParametricBase)materialSteelCAN).IsDefaultMaterial = source.IsDefaultMaterial;
-      ((MaterialSteel)materialSteelCAN).Fy = source.fy;
-      ((MaterialSteel)materialSteelCAN).Fu = source.fu;
+      MaterialSteelCAN materialSteelCAN = new MaterialSteelCAN
+      {
+        OriginalId = source.Id,
+        Name = source.Name,
+        E = source.E,
+        Poisson = source.Poisson,
+        UnitMass = source.UnitMass,
+        SpecificHeatCapacity = source.SpecificHeat,
+        ThermalExpansion = source.ThermalExpansion,
+        ThermalConductivity = source.ThermalConductivity,
+        IsDefaultMaterial = source.IsDefaultMaterial,
+        Fy = source.fy,
+        Fu = source.fu,
+      };
       // Unlike the AUS converter, no capacity factors or strength record are set; only Fy and Fu.
       var result2 = materialSteelCAN;
       // The argument order is name, Fu, then Fy, the same as the other steel converter.

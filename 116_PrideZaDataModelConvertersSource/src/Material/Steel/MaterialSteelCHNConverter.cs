@@ -69,9 +69,9 @@ public sealed class MaterialSteelCHNConverter : ModelItemConverter<OpenMaterial.
         };
         // These steps run after the initializer and before logging, so an exception from the
         // strength conversion means MaterialSucceeded is never logged for this material.
-        result2.PhiOMFu = source.PhiOMFu;
-        result2.PhiOMFy = source.PhiOMFy;
-        result2.MaterialStrength = materialStrengthConverter.Convert(source.MaterialStrength);
+        result2 = result2 with { PhiOMFu = source.PhiOMFu };
+        result2 = result2 with { PhiOMFy = source.PhiOMFy };
+        result2 = result2 with { MaterialStrength = materialStrengthConverter.Convert(source.MaterialStrength) };
 
         // Fu is passed before Fy: a source with fy 235 and fu 360 logs (Name, 360, 235).
         _logger.Properties(result2.Name, result2.Fu, result2.Fy);

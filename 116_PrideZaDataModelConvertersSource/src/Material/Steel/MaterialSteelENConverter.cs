@@ -69,12 +69,12 @@ public sealed class MaterialSteelENConverter : ModelItemConverter<OpenMaterial.M
             Fu = source.fu
         };
         // fy40 and fu40 are copied without change and without any check against fy and fu.
-        result2.Fy40 = source.fy40;
-        result2.Fu40 = source.fu40;
+        result2 = result2 with { Fy40 = source.fy40 };
+        result2 = result2 with { Fu40 = source.fu40 };
         // Both helper conversions come after every plain copy, so if either throws, the entity is
         // dropped and MaterialSucceeded is not logged.
-        result2.StressStrainDiagramType = steelDiagramTypeConverter.Convert(source.DiagramType);
-        result2.MaterialStrength = materialStrengthConverter.Convert(source.MaterialStrength);
+        result2 = result2 with { StressStrainDiagramType = steelDiagramTypeConverter.Convert(source.DiagramType) };
+        result2 = result2 with { MaterialStrength = materialStrengthConverter.Convert(source.MaterialStrength) };
 
         // The logger gets Fu before Fy, for example (Name, 360, 235) for fy 235 and fu 360.
         _logger.Properties(result2.Name, result2.Fu, result2.Fy);

@@ -68,10 +68,10 @@ public sealed class MaterialSteelHKGConverter : ModelItemConverter<OpenMaterial.
         };
         // The two GammaOV factors are copied with no range check; the source values pass through
         // unchanged.
-        result2.GammaOVfu = source.GammaOVfu;
-        result2.GammaOVfy = source.GammaOVfy;
+        result2 = result2 with { GammaOVfu = source.GammaOVfu };
+        result2 = result2 with { GammaOVfy = source.GammaOVfy };
         // If the strength conversion throws, the method exits before MaterialSucceeded is logged.
-        result2.MaterialStrength = materialStrengthConverter.Convert(source.MaterialStrength);
+        result2 = result2 with { MaterialStrength = materialStrengthConverter.Convert(source.MaterialStrength) };
 
         // The order of arguments is Fu then Fy, so fy 235 and fu 360 are logged as (Name, 360,
         // 235).

@@ -68,11 +68,11 @@ public sealed class MaterialSteelINDConverter : ModelItemConverter<OpenMaterial.
         };
         // The factors are copied exactly as given, and the initializer values set above are not
         // touched.
-        result2.GammaOVfu = source.GammaOVfu;
-        result2.GammaOVfy = source.GammaOVfy;
+        result2 = result2 with { GammaOVfu = source.GammaOVfu };
+        result2 = result2 with { GammaOVfy = source.GammaOVfy };
         // This is the only call that can fail after construction, and if it throws,
         // MaterialSucceeded is not logged for this material.
-        result2.MaterialStrength = materialStrengthConverter.Convert(source.MaterialStrength);
+        result2 = result2 with { MaterialStrength = materialStrengthConverter.Convert(source.MaterialStrength) };
 
         // Fu is logged before Fy, so fy 235 and fu 360 appear as (Name, 360, 235).
         _logger.Properties(result2.Name, result2.Fu, result2.Fy);

@@ -64,7 +64,7 @@ public sealed class MaterialSteelRUSConverter : ModelItemConverter<OpenMaterial.
             Fu = source.fu
         };
         // GammaM is the only code-specific value copied, and it is passed through unchanged.
-        result2.GammaM = source.GammaM;
+        result2 = result2 with { GammaM = source.GammaM };
 
         // The Fu argument comes before Fy, so fy 235 and fu 360 are logged as (Name, 360, 235).
         _logger.Properties(result2.Name, result2.Fu, result2.Fy);

@@ -63,8 +63,8 @@ public sealed class MaterialSteelUSAConverter : ModelItemConverter<OpenMaterial.
             Fu = source.fu
         };
         // fy40 and fu40 are copied directly, with no check against fy and fu.
-        result2.Fy40 = source.fy40;
-        result2.Fu40 = source.fu40;
+        result2 = result2 with { Fy40 = source.fy40 };
+        result2 = result2 with { Fu40 = source.fu40 };
 
         // Properties receives Fu before Fy: fy 235 and fu 360 give (Name, 360, 235).
         _logger.Properties(result2.Name, result2.Fu, result2.Fy);

@@ -42,29 +42,33 @@ namespace PrideZa.DataModel.Converters.Source.Material.Welding
       // The library path copies no physical values and logs no Properties entry.
       if (source.LoadFromLibrary)
       {
-        WeldingHKGMaterialByName weldingHKGMaterialByName = new WeldingHKGMaterialByName();
-        ((MaterialBase)weldingHKGMaterialByName).Name = source.Name;
-        ((MaterialBase)weldingHKGMaterialByName).OriginalId = source.Id;
+        WeldingHKGMaterialByName weldingHKGMaterialByName = new WeldingHKGMaterialByName
+        {
+          Name = source.Name,
+          OriginalId = source.Id,
+        };
         result = weldingHKGMaterialByName;
         // This logs the new entity's Id, not source.Id.
         _logger.MaterialSucceeded(result.Id);
         return result;
       }
       
-      MaterialWeldingHKG materialWeldingHKG = new MaterialWeldingHKG();
-      ((MaterialBase)materialWeldingHKG).OriginalId = source.Id;
-      ((MaterialBase)materialWeldingHKG).Name = source.Name;
-      ((MaterialParametricBase)materialWeldingHKG).E = source.E;
-      ((MaterialParametricBase)materialWeldingHKG).Poisson = source.Poisson;
-      ((MaterialParametricBase)materialWeldingHKG).UnitMass = source.UnitMass;
-      ((MaterialParametricBase)materialWeldingHKG).SpecificHeatCapacity = source.SpecificHeat;
-      ((MaterialParametricBase)materialWeldingHKG).ThermalExpansion = source.ThermalExpansion;
-      ((MaterialParametricBase)materialWeldingHKG).ThermalConductivity = source.ThermalConductivity;
-      ((MaterialParametricBase)materialWeldingHKG).IsDefaultMaterial = source.IsDefaultMaterial;
-      ((MaterialWelding)materialWeldingHKG).Fu = source.Ue;
-      // Fu above is taken from source.Ue, and the electrode setting moves from EcenElectrode into
-      // a property with a different name.
-      materialWeldingHKG.EnElectrode = source.EcenElectrode;
+      MaterialWeldingHKG materialWeldingHKG = new MaterialWeldingHKG
+      {
+        OriginalId = source.Id,
+        Name = source.Name,
+        E = source.E,
+        Poisson = source.Poisson,
+        UnitMass = source.UnitMass,
+        SpecificHeatCapacity = source.SpecificHeat,
+        ThermalExpansion = source.ThermalExpansion,
+        ThermalConductivity = source.ThermalConductivity,
+        IsDefaultMaterial = source.IsDefaultMaterial,
+        Fu = source.Ue,
+        // Fu above is taken from source.Ue, and the electrode setting moves from EcenElectrode into
+        // a property with a different name.
+        EnElectrode = source.EcenElectrode,
+      };
       var result2 = materialWeldingHKG;
       // The third argument is fixed at zero because this record has no yield strength; the steel
       // converters pass Fy in that slot.

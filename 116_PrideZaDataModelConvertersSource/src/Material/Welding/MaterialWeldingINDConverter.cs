@@ -41,25 +41,29 @@ namespace PrideZa.DataModel.Converters.Source.Material.Welding
       // The library path returns early after logging success and logs no Properties entry.
       if (source.LoadFromLibrary)
       {
-        WeldingINDMaterialByName weldingINDMaterialByName = new WeldingINDMaterialByName();
-        ((MaterialBase)weldingINDMaterialByName).Name = source.Name;
-        ((MaterialBase)weldingINDMaterialByName).OriginalId = source.Id;
+        WeldingINDMaterialByName weldingINDMaterialByName = new WeldingINDMaterialByName
+        {
+          Name = source.Name,
+          OriginalId = source.Id,
+        };
         result = weldingINDMaterialByName;
         _logger.MaterialSucceeded(result.Id);
         return result;
       }
 
-      MaterialWeldingIND materialWeldingIND = new MaterialWeldingIND();
-      ((MaterialBase)materialWeldingIND).OriginalId = source.Id;
-      ((MaterialBase)materialWeldingIND).Name = source.Name;
-      ((MaterialParametricBase)materialWeldingIND).E = source.E;
-      ((MaterialParametricBase)materialWeldingIND).Poisson = source.Poisson;
-      ((MaterialParametricBase)materialWeldingIND).UnitMass = source.UnitMass;
-      ((MaterialParametricBase)materialWeldingIND).SpecificHeatCapacity = source.SpecificHeat;
-      ((MaterialParametricBase)materialWeldingIND).ThermalExpansion = source.ThermalExpansion;
-      ((MaterialParametricBase)materialWeldingIND).ThermalConductivity = source.ThermalConductivity;
-      ((MaterialParametricBase)materialWeldingIND).IsDefaultMaterial = source.IsDefaultMaterial;
-      ((MaterialWelding)materialWeldingIND).Fu = source.fu;
+      MaterialWeldingIND materialWeldingIND = new MaterialWeldingIND
+      {
+        OriginalId = source.Id,
+        Name = source.Name,
+        E = source.E,
+        Poisson = source.Poisson,
+        UnitMass = source.UnitMass,
+        SpecificHeatCapacity = source.SpecificHeat,
+        ThermalExpansion = source.ThermalExpansion,
+        ThermalConductivity = source.ThermalConductivity,
+        IsDefaultMaterial = source.IsDefaultMaterial,
+        Fu = source.fu,
+      };
       // Fu is the only strength value on this record; no electrode or weld-type fields are set for
       // this code.
       var result2 = materialWeldingIND;

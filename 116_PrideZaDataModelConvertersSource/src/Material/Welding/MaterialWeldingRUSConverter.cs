@@ -42,31 +42,35 @@ namespace PrideZa.DataModel.Converters.Source.Material.Welding
       // The library path logs only start and success, with no Properties entry.
       if (source.LoadFromLibrary)
       {
-        WeldingRUSMaterialByName weldingRUSMaterialByName = new WeldingRUSMaterialByName();
-        ((MaterialBase)weldingRUSMaterialByName).Name = source.Name;
-        ((MaterialBase)weldingRUSMaterialByName).OriginalId = source.Id;
+        WeldingRUSMaterialByName weldingRUSMaterialByName = new WeldingRUSMaterialByName
+        {
+          Name = source.Name,
+          OriginalId = source.Id,
+        };
         result = weldingRUSMaterialByName;
         _logger.MaterialSucceeded(result.Id);
         return result;
       }
 
-      MaterialWeldingRUS materialWeldingRUS = new MaterialWeldingRUS();
-      ((MaterialBase)materialWeldingRUS).OriginalId = source.Id;
-      ((MaterialBase)materialWeldingRUS).Name = source.Name;
-      ((MaterialParametricBase)materialWeldingRUS).E = source.E;
-      ((MaterialParametricBase)materialWeldingRUS).Poisson = source.Poisson;
-      ((MaterialParametricBase)materialWeldingRUS).UnitMass = source.UnitMass;
-      ((MaterialParametricBase)materialWeldingRUS).SpecificHeatCapacity = source.SpecificHeat;
-      ((MaterialParametricBase)materialWeldingRUS).ThermalExpansion = source.ThermalExpansion;
-      ((MaterialParametricBase)materialWeldingRUS).ThermalConductivity = source.ThermalConductivity;
-      ((MaterialParametricBase)materialWeldingRUS).IsDefaultMaterial = source.IsDefaultMaterial;
-      ((MaterialWelding)materialWeldingRUS).Fu = source.Rwun;
-      // Rwun is written twice, once into the shared MaterialWelding.Fu above and once into the
-      // RUS-specific Rwun, so after conversion the two always hold the same value.
-      materialWeldingRUS.Rwun = source.Rwun;
-      // WeldingType and FlatPosition are passed through unchanged, without any check.
-      materialWeldingRUS.WeldingType = source.WeldingType;
-      materialWeldingRUS.FlatPosition = source.FlatPosition;
+      MaterialWeldingRUS materialWeldingRUS = new MaterialWeldingRUS
+      {
+        OriginalId = source.Id,
+        Name = source.Name,
+        E = source.E,
+        Poisson = source.Poisson,
+        UnitMass = source.UnitMass,
+        SpecificHeatCapacity = source.SpecificHeat,
+        ThermalExpansion = source.ThermalExpansion,
+        ThermalConductivity = source.ThermalConductivity,
+        IsDefaultMaterial = source.IsDefaultMaterial,
+        Fu = source.Rwun,
+        // Rwun is written twice, once into the shared MaterialWelding.Fu above and once into the
+        // RUS-specific Rwun, so after conversion the two always hold the same value.
+        Rwun = source.Rwun,
+        // WeldingType and FlatPosition are passed through unchanged, without any check.
+        WeldingType = source.WeldingType,
+        FlatPosition = source.FlatPosition,
+      };
       var result2 = materialWeldingRUS;
       // The third argument is zero because this weld record has no yield strength.
       _logger.Properties(result2.Name, result2.Fu, 0d);

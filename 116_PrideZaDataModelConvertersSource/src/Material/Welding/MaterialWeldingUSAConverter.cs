@@ -42,9 +42,11 @@ namespace PrideZa.DataModel.Converters.Source.Material.Welding
       WeldingUSAMaterialByName result;
       if (source.LoadFromLibrary)
       {
-        WeldingUSAMaterialByName weldingUSAMaterialByName = new WeldingUSAMaterialByName();
-        ((MaterialBase)weldingUSAMaterialByName).Name = source.Name;
-        ((MaterialBase)weldingUSAMaterialByName).OriginalId = source.Id;
+        WeldingUSAMaterialByName weldingUSAMaterialByName = new WeldingUSAMaterialByName
+        {
+          Name = source.Name,
+          OriginalId = source.Id,
+        };
         result = weldingUSAMaterialByName;
         // Both strength slots are zero because the library item supplies no strength values.
         _logger.Properties(result.Name, 0d, 0d);
@@ -52,17 +54,19 @@ namespace PrideZa.DataModel.Converters.Source.Material.Welding
         return result;
       }
 
-      MaterialWeldingUSA materialWeldingUSA = new MaterialWeldingUSA();
-      ((MaterialBase)materialWeldingUSA).OriginalId = source.Id;
-      ((MaterialBase)materialWeldingUSA).Name = source.Name;
-      ((MaterialParametricBase)materialWeldingUSA).E = source.E;
-      ((MaterialParametricBase)materialWeldingUSA).Poisson = source.Poisson;
-      ((MaterialParametricBase)materialWeldingUSA).UnitMass = source.UnitMass;
-      ((MaterialParametricBase)materialWeldingUSA).SpecificHeatCapacity = source.SpecificHeat;
-      ((MaterialParametricBase)materialWeldingUSA).ThermalExpansion = source.ThermalExpansion;
-      ((MaterialParametricBase)materialWeldingUSA).ThermalConductivity = source.ThermalConductivity;
-      ((MaterialParametricBase)materialWeldingUSA).IsDefaultMaterial = source.IsDefaultMaterial;
-      ((MaterialWelding)materialWeldingUSA).Fu = source.Fexx;
+      MaterialWeldingUSA materialWeldingUSA = new MaterialWeldingUSA
+      {
+        OriginalId = source.Id,
+        Name = source.Name,
+        E = source.E,
+        Poisson = source.Poisson,
+        UnitMass = source.UnitMass,
+        SpecificHeatCapacity = source.SpecificHeat,
+        ThermalExpansion = source.ThermalExpansion,
+        ThermalConductivity = source.ThermalConductivity,
+        IsDefaultMaterial = source.IsDefaultMaterial,
+        Fu = source.Fexx,
+      };
       var result2 = materialWeldingUSA;
       // Fu holds Fexx, the only strength this source supplies, and the third slot stays zero
       // because a weld has no yield strength.

@@ -16,6 +16,7 @@ internal static class SourceAnalyticalDtos
         new MemberwiseEntityMapper<Element2D, Element2DDto_v1>(),
         new MemberwiseEntityMapper<LineElement, LineElementDto_v1>(),
         new MemberwiseEntityMapper<LoadCase, LoadCaseDto_v1>(),
+        new MemberwiseEntityMapper<LoadCombiItem, LoadCombiItemDto_v1>(),
         new MemberwiseEntityMapper<LoadCombination, LoadCombinationDto_v1>(),
         new MemberwiseEntityMapper<LoadGroup, LoadGroupDto_v1>(),
         new MemberwiseEntityMapper<LoadInPoint, LoadInPointDto_v1>(),

@@ -22,6 +22,17 @@ internal sealed class LoadCaseDto_v1 : EntityDto
     public List<Guid> LoadsOnSurface { get; set; }
 }
 
+internal sealed class LoadCombiItemDto_v1 : EntityDto
+{
+    public override string TypeId => "source-analytical-load-combi-item";
+
+    public override int Version => 1;
+
+    /// <summary>Recorded <c>LoadCase</c> reference.</summary>
+    public Guid? LoadCase { get; set; }
+    public double Coeff { get; set; }
+}
+
 internal sealed class LoadCombinationDto_v1 : EntityDto
 {
     public override string TypeId => "source-analytical-load-combination";
@@ -29,6 +40,11 @@ internal sealed class LoadCombinationDto_v1 : EntityDto
     public override int Version => 1;
 
     public string SourceIdToken { get; set; }
+    public string Name { get; set; }
+    public string Description { get; set; }
+    public LoadCombinationType TypeOfCombination { get; set; }
+    public LoadCombinationCalcType CalculationType { get; set; }
+    public List<Guid> Items { get; set; }
 }
 
 internal sealed class LoadGroupDto_v1 : EntityDto
@@ -36,6 +52,10 @@ internal sealed class LoadGroupDto_v1 : EntityDto
     public override string TypeId => "source-analytical-load-group";
 
     public override int Version => 1;
+
+    public string Name { get; set; }
+    public LoadGroupType GroupType { get; set; }
+    public LoadGroupRelation Relation { get; set; }
 }
 
 internal sealed class LoadInPointDto_v1 : EntityDto
@@ -43,6 +63,16 @@ internal sealed class LoadInPointDto_v1 : EntityDto
     public override string TypeId => "source-analytical-load-in-point";
 
     public override int Version => 1;
+
+    public string Name { get; set; }
+    public ValueDto Position { get; set; }
+    public LoadCoordSystem CoordSystem { get; set; }
+    public double Fx { get; set; }
+    public double Fy { get; set; }
+    public double Fz { get; set; }
+    public double Mx { get; set; }
+    public double My { get; set; }
+    public double Mz { get; set; }
 }
 
 internal sealed class LoadOnSurfaceDto_v1 : EntityDto
@@ -50,6 +80,13 @@ internal sealed class LoadOnSurfaceDto_v1 : EntityDto
     public override string TypeId => "source-analytical-load-on-surface";
 
     public override int Version => 1;
+
+    public string Name { get; set; }
+    public ValueDto Region { get; set; }
+    public LoadCoordSystem CoordSystem { get; set; }
+    public double Fx { get; set; }
+    public double Fy { get; set; }
+    public double Fz { get; set; }
 }
 
 internal sealed class SourceModelAnalyticalDto_v1 : EntityDto
