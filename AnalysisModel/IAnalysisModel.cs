@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace AnalysisModel
 {
 	/// <summary>
@@ -6,5 +8,13 @@ namespace AnalysisModel
 	/// </summary>
 	public interface IAnalysisModel
 	{
+		/// <summary>The nodes of the finite-element mesh by their ids.</summary>
+		IReadOnlyDictionary<int, IFemNode> Nodes { get; }
+
+		/// <summary>
+		/// The finite elements a 2D element (a plate) of the structural model is meshed into, by the 2D
+		/// element's id; empty when it has none.
+		/// </summary>
+		IReadOnlyList<IFemElement2D> GetElements2D(int element2DId);
 	}
 }

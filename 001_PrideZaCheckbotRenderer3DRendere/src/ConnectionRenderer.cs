@@ -75,7 +75,7 @@ public class ConnectionRenderer : RendererEyeshotBase<ConnectionViewModel3D>
             GetMeshColorBasedOnCalcStatus(),
             updateItem,
             null,
-            layer: ViewModel.Layer.Name,
+            layerName: ViewModel.Layer.Name,
             true,
             visible: ViewModel.Scene.ConnectionsVisible && ViewModel.Layer.Visible,
             0.5f,
@@ -98,7 +98,7 @@ public class ConnectionRenderer : RendererEyeshotBase<ConnectionViewModel3D>
             _sphereColor,
             updateItem,
             null,
-            layer: ViewModel.Layer.Name,
+            layerName: ViewModel.Layer.Name,
             true,
             visible: ViewModel.IsSelected && ViewModel.Layer.Visible && ViewModel.Scene.ConnectionsVisible,
             0.5f,
@@ -110,7 +110,7 @@ public class ConnectionRenderer : RendererEyeshotBase<ConnectionViewModel3D>
         // resize.
         var origin = new Point3D(0, 0, ViewModel.Size);
         _label = AddFastLabel(ViewModel.Name, origin, null, null, GetLabelVisibility(), "Times New Roman", 10,
-            context: ContentAlignment.MiddleCenter);
+            alignment: ContentAlignment.MiddleCenter);
     }
 
     protected override void OnLayerVisibilityChanged(NotifyWithTracingBase sender, PropertyChangedEventArgsExt ext)

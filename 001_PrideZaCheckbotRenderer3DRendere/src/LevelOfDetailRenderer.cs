@@ -60,8 +60,8 @@ public class LevelOfDetailRenderer : RendererEyeshotBase<LevelOfDetailViewModel>
     {
         // The unit box spans -0.5 to 0.5, so scaling by Diameter on each axis gives a cell of that
         // width; Diameter 4 gives edges from -2 to 2. It starts hidden until OnSelected runs.
-        _lodReference = AddReference("lod_box_wireframe", CreateEntities, true,  GetColorBasedOnLod(ViewModel), updateItem, null, layer: ViewModel.Layer.Name, false, false, GetLineThickness(), ViewModel.Diameter, ViewModel.Diameter, ViewModel.Diameter);
-        _label = AddFastLabel(GetLabelText(), new PrideZa.Geometry.Point3D(0, 0, 0), null, null, ViewModel.IsSelected && ViewModel.Layer.Visible , context: ContentAlignment.MiddleCenter);
+        _lodReference = AddReference("lod_box_wireframe", CreateEntities, true,  GetColorBasedOnLod(ViewModel), updateItem, null, layerName: ViewModel.Layer.Name, false, false, GetLineThickness(), ViewModel.Diameter, ViewModel.Diameter, ViewModel.Diameter);
+        _label = AddFastLabel(GetLabelText(), new PrideZa.Geometry.Point3D(0, 0, 0), null, null, ViewModel.IsSelected && ViewModel.Layer.Visible , alignment: ContentAlignment.MiddleCenter);
     }
 
     private void OnSelected()

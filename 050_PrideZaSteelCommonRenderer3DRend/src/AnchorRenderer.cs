@@ -226,7 +226,7 @@ public sealed class AnchorRenderer : RendererEyeshotBase<AnchorViewModel3D>
 		if (AddReference(
 			cacheKey,
 			factory,
-			forceGenerate: true,
+			applyParentColor: true,
 			GetColor(),
 			updateItem,
 			plane,

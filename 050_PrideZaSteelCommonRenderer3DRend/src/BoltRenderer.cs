@@ -14,6 +14,8 @@ using PrideZa.Common.Presentation3D.ViewModels;
 using PrideZa.Common.Presentation3D.ViewModels.Settings;
 using PrideZa.SteelCommon.Presentation3D.ViewModels;
 using PrideZa.Geometry;
+using Point3D = PrideZa.Geometry.Point3D;
+using Vector3D = devDept.Geometry.Vector3D;
 
 namespace PrideZa.SteelCommon.Renderer3D.Renderers;
 

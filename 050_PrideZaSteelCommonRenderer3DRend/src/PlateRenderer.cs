@@ -91,12 +91,14 @@ public sealed class PlateRenderer : RendererEyeshotBase<PlateViewModel3D>
         plateReference = (BlockWithEdgeReference)AddReference(
             GetCacheKey(),
             CreatePlateEntity,
-            transparencySensitive: true,
+            applyParentColor: true,
             GetColor(),
             updateItem,
+            relativeLcs: null,
             layerName: ViewModel.Layer.Name,
+            selectable: true,
             visible: GetVisibility(),
-            referenceFactory: (originalKey, blockName) => new BlockWithEdgeReference(
+            blockReferenceFactoryMethod: (originalKey, blockName) => new BlockWithEdgeReference(
                 originalKey,
                 ViewModel,
                 blockName));
@@ -115,7 +117,7 @@ public sealed class PlateRenderer : RendererEyeshotBase<PlateViewModel3D>
             label = AddFastLabel(
                 ViewModel.Name,
                 GetLabelPosition(),
-                backgroundColor: SteelComponentLabelStyle.PlateLabelBackground,
+                backgroundFillColor: SteelComponentLabelStyle.PlateLabelBackground,
                 visible: GetLabelVisibility());
         }
     }

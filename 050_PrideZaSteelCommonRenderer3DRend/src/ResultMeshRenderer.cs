@@ -51,13 +51,15 @@ public sealed class ResultMeshRenderer : RendererEyeshotBase<ResultMeshViewModel
         meshReference = (BlockWithEdgeReference)AddReference(
             $"STEELRESMESH_{ViewModel.UniqueIdentifier}",
             CreateMeshEntities,
-            transparencySensitive: false,
+            applyParentColor: false,
             Color.White,
             updateItem,
+            relativeLcs: null,
             layerName: ViewModel.Layer.Name,
+            selectable: true,
             visible: ViewModel.Layer.Visible && !ViewModel.IsHidden,
-            lineWeight: ViewModel.MeshLineWeight ?? DefaultMeshLineWeight,
-            referenceFactory: (originalKey, blockName) => new BlockWithEdgeReference(
+            lineThickness: ViewModel.MeshLineWeight ?? DefaultMeshLineWeight,
+            blockReferenceFactoryMethod: (originalKey, blockName) => new BlockWithEdgeReference(
                 originalKey,
                 ViewModel,
                 blockName));

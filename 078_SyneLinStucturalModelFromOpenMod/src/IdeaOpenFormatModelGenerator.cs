@@ -217,10 +217,8 @@ namespace SyneLin.StucturalModelFromOpenModel
     {
       ideaLogger.LogDebug("public bool Import(OpenModel.OpenModel ideaOpenModel, OpenModel.Result.OpenModelResult ideaOpenModelResult, ref IServiceInputParam serviceInputParam)");
 
-      // This clears the field, so the check below rejects only a null serviceInputParam. The
-      // conversion then runs without a manager.
-      mprl = null;
-
+      // Without a project, the conversion opens a new one with the library of an earlier file
+      // import; with neither it has nothing to work on.
       if (serviceInputParam == null && mprl == null)
       {
         ideaLogger.LogWarning("method:Import(); Invalid input arguments");
@@ -405,7 +403,10 @@ namespace SyneLin.StucturalModelFromOpenModel
           projMetadata.Code = CI.CountryCode.DEFAULT;
         }
         else
-          projMetadata.Code = IIOMSettings.CountryCode;
+          // The two enumerations number the codes differently, so the code is taken by name; the
+          // open model's national Eurocode variants (France, CEN, GB, NL_*, SE_EKS) have none of
+          // their own and design by Eurocode.
+          projMetadata.Code = Enum.TryParse(IIOMSettings.CountryCode.ToString(), out CI.CountryCode code) ? code : CI.CountryCode.ECEN;
         serviceInputParam.StructuralModel.SetDesignCode(projMetadata.Code, mprl, new CI.StructModel.CodeEditions.CodeEditionData());
       }
       else if (ccFromSettings != CI.CountryCode.NONE)

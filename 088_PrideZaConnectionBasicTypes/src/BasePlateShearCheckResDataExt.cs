@@ -29,11 +29,15 @@ namespace PrideZa.ConnectionBasicTypes
 
 		public double Ny { get; set; }
 
+		public double OmegaC { get; set; }
+
 		public double Pa { get; set; }
 
 		public double Pbr { get; set; }
 
 		public double PhiBr { get; set; }
+
+		public double PhiC { get; set; }
 
 		public double PhiS { get; set; }
 

@@ -41,7 +41,11 @@ namespace PrideZa.ConnectionBasicTypes
 
 		public double Nsd { get; set; }
 
+		public double OmegaCrt { get; set; }
+
 		public double PhiB_SNIP { get; set; }
+
+		public double PhiCrt { get; set; }
 
 		public double Psi_SNIP { get; set; }
 

@@ -71,8 +71,8 @@ namespace CI.Geometry3D
 		public static Vector3D Rotate(Vector3D vector, Vector3D axis, double angle)
 			=> Matrix44.Rotate(vector, axis.Normalize, angle);
 
-		/// <summary>Unit vector from the start point to the end point of a straight segment.</summary>
-		public static Vector3D GetDirection(ILineSegment3D segment)
+		/// <summary>Unit vector from the start point to the end point of a segment (the chord of an arc).</summary>
+		public static Vector3D GetDirection(ISegment3D segment)
 			=> Subtract(segment.EndPoint, segment.StartPoint).Normalize;
 
 		/// <summary>The X axis of the segment's coordinate system at its start (see <see cref="GetTransformation(ISegment3D)"/>).</summary>

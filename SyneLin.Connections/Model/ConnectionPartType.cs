@@ -47,6 +47,31 @@ namespace SyneLin.Connections.Model
 		/// <summary>A part that exists only while an operation is edited.</summary>
 		Temporary,
 		TemporaryPart,
+		Rib,
+		BottomStiffener,
+		InsertedPlate,
+		ConnectionTonguePlate,
+		ConnectionLid,
+		ConnectionLidInsertedPlate,
+
+		/// <summary>A fin plate; it keeps its code 512, by which the fin plate operation finds it.</summary>
+		FinPlate = 512,
+	}
+
+	/// <summary>
+	/// The part types of plates by the names the plate operations give them.
+	/// </summary>
+	public static class PartType
+	{
+		public const ConnectionPartType BottomStiffener = ConnectionPartType.BottomStiffener;
+
+		public const ConnectionPartType InsertedPlate = ConnectionPartType.InsertedPlate;
+
+		public const ConnectionPartType ConnectionTonguePlate = ConnectionPartType.ConnectionTonguePlate;
+
+		public const ConnectionPartType ConnectionLid = ConnectionPartType.ConnectionLid;
+
+		public const ConnectionPartType ConnectionLidInsertedPlate = ConnectionPartType.ConnectionLidInsertedPlate;
 	}
 
 	/// <summary>The kind of a member; the flags combine.</summary>

@@ -79,8 +79,8 @@ namespace SyneLin.Connections.Model
 		/// <summary>The connector grids that pass through the plate, set when the model is built.</summary>
 		public IList<IFastenerGrid> FastenerGrids { get; }
 
-		/// <summary>The middle plane: a <see cref="CI.Geometry3D.Plane"/> through the LCS origin with the LCS Z axis as normal.</summary>
-		public object CenterPlane => new Plane(LCS.Origin, LCS.AxisZ);
+		/// <summary>The middle plane: a <see cref="CI.Geometry3D.Plane3D"/> through the LCS origin with the LCS Z axis as normal.</summary>
+		public object CenterPlane => new Plane3D(LCS.Origin, LCS.AxisZ);
 
 		/// <summary>The plate as one 2D element of its thickness and material.</summary>
 		public IList<IElement2D> Elements2D => new List<IElement2D>

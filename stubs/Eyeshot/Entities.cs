@@ -47,6 +47,8 @@ namespace devDept.Eyeshot.Entities
             RegenNeeded = false;
         }
 
+        public void Regen(double chordalError) => Regen(new RegenParams(chordalError));
+
         public bool RegenNeeded { get; set; } = true;
 
         public virtual object Clone() => MemberwiseClone();
@@ -222,7 +224,9 @@ namespace devDept.Eyeshot.Entities
             return contours.Count == 0 ? null : new Brep(Mesh.Extrude(contours, vector));
         }
 
-        public Mesh ExtrudeAsMesh(Vector3D vector, double tolerance, Mesh.natureType nature)
+        public Mesh ExtrudeAsMesh(Vector3D vector, double tolerance, Mesh.natureType nature) => ExtrudeAsMesh(vector, tolerance, 0, nature);
+
+        public Mesh ExtrudeAsMesh(Vector3D vector, double chordalError, double angularTolerance, Mesh.natureType nature)
         {
             var contours = ContourList.Select(c => c.Vertices).Where(v => v.Length >= 3).ToList();
             var mesh = Mesh.Extrude(contours, vector);
@@ -245,7 +249,7 @@ namespace devDept.Eyeshot.Entities
 
         public override void TransformBy(Transformation transformation) => Boundary.TransformBy(transformation);
 
-        public Mesh ConvertToMesh(double tolerance = 0, double angularTolerance = 0, Mesh.natureType nature = Mesh.natureType.Plain)
+        public Mesh ConvertToMesh(double tolerance = 0, double angularTolerance = 0, Mesh.natureType nature = Mesh.natureType.Plain, bool weldVertices = false)
         {
             var mesh = (Mesh)Boundary.Clone();
             mesh.NatureType = nature;
@@ -292,6 +296,13 @@ namespace devDept.Eyeshot.Entities
             NatureType = nature;
         }
 
+        public Mesh(natureType nature) : this(Array.Empty<Point3D>(), Array.Empty<IndexTriangle>(), nature) { }
+
+        public Mesh(IList<Point3D> vertices, IList<IndexTriangle> triangles, natureType nature = natureType.Plain)
+            : this(vertices.ToArray(), triangles.ToArray(), nature)
+        {
+        }
+
         public Mesh(int vertexCount, int triangleCount, natureType nature)
             : this(new Point3D[vertexCount], new IndexTriangle[triangleCount], nature)
         {
@@ -302,6 +313,8 @@ namespace devDept.Eyeshot.Entities
         public natureType NatureType { get; set; }
         public edgeStyleType EdgeStyle { get; set; } = edgeStyleType.Sharp;
         public bool LightWeight { get; set; }
+        /// <summary>Largest angle (radians) between neighbouring faces that is still shaded smooth.</summary>
+        public double SmoothingAngle { get; set; } = Math.PI / 6;
         /// <summary>Per-vertex colours of a multicolour mesh.</summary>
         public Color[] VertexColors { get; set; }
 

@@ -207,13 +207,6 @@ namespace devDept.Eyeshot
         Face,
     }
 
-    public enum MouseButton
-    {
-        None,
-        Left,
-        Middle,
-        Right,
-    }
 
     public enum ModifierKey
     {

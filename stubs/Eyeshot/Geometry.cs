@@ -112,6 +112,17 @@ namespace devDept.Geometry
         public static Vector3D operator /(Vector3D v, double s) => new Vector3D(v.X / s, v.Y / s, v.Z / s);
     }
 
+    /// <summary>A point carrying the colour a multicolour mesh shows at it.</summary>
+    public class PointRGB : Point3D
+    {
+        public PointRGB(double x, double y, double z, System.Drawing.Color color) : base(x, y, z)
+        {
+            Color = color;
+        }
+
+        public System.Drawing.Color Color { get; set; }
+    }
+
     /// <summary>A plane through <see cref="Origin"/> with unit normal <see cref="AxisZ"/>.</summary>
     public class Plane
     {

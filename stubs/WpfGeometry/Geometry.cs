@@ -107,7 +107,7 @@ namespace System.Windows
 		public override int GetHashCode() => X.GetHashCode() ^ Y.GetHashCode();
 	}
 
-	/// <summary>An axis-aligned rectangle; <see cref="Empty"/> holds no point and grows by <see cref="Union(Point)"/>.</summary>
+	/// <summary>An axis-aligned rectangle; <see cref="Empty"/> holds no point and grows by <see cref="Union(Point)"/> and <see cref="Union(Rect)"/>.</summary>
 	public struct Rect
 	{
 		private double _x;
@@ -143,6 +143,14 @@ namespace System.Windows
 
 		public double Bottom => IsEmpty ? double.NegativeInfinity : _y + _height;
 
+		public Point TopLeft => new Point(Left, Top);
+
+		public Point TopRight => new Point(Right, Top);
+
+		public Point BottomLeft => new Point(Left, Bottom);
+
+		public Point BottomRight => new Point(Right, Bottom);
+
 		public void Union(Point point)
 		{
 			if (IsEmpty)
@@ -154,6 +162,17 @@ namespace System.Windows
 			double left = Math.Min(_x, point.X), top = Math.Min(_y, point.Y);
 			double right = Math.Max(_x + _width, point.X), bottom = Math.Max(_y + _height, point.Y);
 			this = new Rect(left, top, right - left, bottom - top);
+		}
+
+		public void Union(Rect rect)
+		{
+			if (rect.IsEmpty)
+			{
+				return;
+			}
+
+			Union(new Point(rect.X, rect.Y));
+			Union(new Point(rect.X + rect.Width, rect.Y + rect.Height));
 		}
 	}
 }

@@ -6,8 +6,9 @@ using SyneLin.Connections.Model;
 namespace Backend.Tests.ConnectionCheckModel;
 
 /// <summary>
-/// A small connection model for the code check calculators (006, 058, 124, 127): bolts and anchors
-/// with their properties, the plates of a grid, grids and the connector data the calculators read.
+/// A small connection model for the code check calculators (006, 058, 112, 124, 127): bolts and anchors
+/// with their properties, the plates of a grid, grids (bolts, anchors, pins), welds and the connector
+/// data the calculators read.
 /// </summary>
 internal sealed class TestConnectorProperties : IConnectorProperties
 {
@@ -23,7 +24,7 @@ internal sealed class TestConnectorProperties : IConnectorProperties
     public double E => 210e9;
     public double Elongation => 0.12;
     public IMaterial Material => null;
-    public double HeadDiameter => 0;
+    public double HeadDiameter { get; set; }
     public double DiagonalHeadDiameter => 0;
     public double HeadThickness => 0;
     public double NutDiameter => 0;
@@ -92,6 +93,28 @@ internal sealed class TestAnchorGrid : TestConnectorGrid, IOpenAnchorGrid
     public IShearIron ShearIron => null;
     public double AnchorHookLength => 0;
     public double AnchorWasherPlateSize => 0;
+}
+
+internal sealed class TestPinGrid : TestConnectorGrid, IOpenPinGrid
+{
+    public bool IsReplaceablePin { get; set; }
+}
+
+internal sealed class TestWeldMaterial : IOpenWeldMaterial
+{
+    public string Name => "weld";
+    public IMaterial WeldingMaterial { get; set; }
+    public IList<IMaterial> BaseMaterials { get; set; } = new List<IMaterial>();
+    public IList<double> BaseThicknesses { get; set; } = new List<double>();
+}
+
+internal sealed class TestWeld : IOpenWeld
+{
+    public int UniqueId { get; set; }
+    public string Name => "W" + UniqueId;
+    public WeldTypeCode WeldType { get; set; } = WeldTypeCode.Fillet;
+    public double Thickness { get; set; }
+    public IOpenWeldMaterial Material { get; set; }
 }
 
 internal sealed class TestConnectorData : IConnectorData

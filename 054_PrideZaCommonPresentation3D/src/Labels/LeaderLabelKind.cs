@@ -29,5 +29,10 @@ namespace PrideZa.Common.Presentation3D.Labels
         /// Filled wedge (bevel weld).
         /// </summary>
         Bevel,
+
+        /// <summary>The same symbols under the names the Eyeshot leader layout (084) draws them by: a field weld
+        /// as the two triangles, a site weld as the open wedge.</summary>
+        Field = DoubleFillet,
+        Site = Bevel,
     }
 }

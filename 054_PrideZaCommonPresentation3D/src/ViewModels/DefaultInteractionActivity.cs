@@ -9,6 +9,14 @@ namespace PrideZa.Common.Presentation3D.ViewModels
 		Pan,
 		Rotate,
 		Zoom,
-		ZoomInRegion
+		ZoomInRegion,
+
+		// The same activities under the names the Eyeshot renderer core (084) uses; hovering with no navigation
+		// activity highlights.
+		Highlight = NoActivity,
+		PAN = Pan,
+		ROTATE = Rotate,
+		ZOOM = Zoom,
+		ZOOM_IN_REGION = ZoomInRegion
 	}
 }

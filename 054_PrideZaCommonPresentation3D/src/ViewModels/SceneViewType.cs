@@ -8,5 +8,8 @@ namespace PrideZa.Common.Presentation3D.ViewModels
 		Solid,
 		Transparent,
 		Wireframe,
+		// The connection views shown from the front and as a section (050's plate renderer fades plates in them).
+		Front,
+		Section,
 	}
 }

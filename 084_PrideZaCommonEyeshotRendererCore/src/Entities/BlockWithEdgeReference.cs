@@ -15,4 +15,9 @@ public class BlockWithEdgeReference : IdeaBlockReference
 	}
 
 	public Color EdgeColor { get; set; } = Color.Black;
+
+	/// <summary>Edges drawn in their plain colour, not shaded by the scene's lights.</summary>
+	public bool UnlitEdges { get; set; }
+
+	public float EdgeLineWeight { get; set; } = 1;
 }

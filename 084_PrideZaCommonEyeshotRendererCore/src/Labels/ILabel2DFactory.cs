@@ -24,7 +24,17 @@ public interface ILabel3DManager
 	void RemoveLabel(Label3D label);
 	void HideOccludedLabels();
 	void HideOffScreenLabels();
+	/// <summary>
+	/// Returns two diagonal corners of the box of each visible label, as world points
+	/// on the view-aligned plane passing through the label position.
+	/// </summary>
 	public System.Collections.Generic.IReadOnlyList<devDept.Geometry.Point3D> GetLabelBoxCorners();
+
+	/// <summary>
+	/// Fills the array with the labels to draw, replacing it when its shape must change. A
+	/// manager with no labels leaves a 0 by 0 array.
+	/// </summary>
+	void UpdateScreenPositions(ref Label3D[,] array);
 }
 
 /// <summary>

@@ -7,5 +7,13 @@ public enum IdeaLineType
 {
 	continuous,
 	dotDash,
-	dashed
+	dashed,
+
+	// The same line types under the names the steel (050) and stability (095) renderers use: solid lines are
+	// continuous, point and dot lines take the dotted dash-dot pattern, IFC-based lines the dashed one.
+	Continuous = continuous,
+	Solid = continuous,
+	Point = dotDash,
+	Dot = dotDash,
+	IfcBased = dashed
 }

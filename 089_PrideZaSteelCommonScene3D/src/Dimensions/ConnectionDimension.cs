@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using CI.Geometry3D;
 
 namespace PrideZa.SteelCommon.Scene3D.Dimensions;
@@ -30,4 +31,14 @@ public abstract class ConnectionDimension
 	/// </summary>
 	/// <value>Extension line offset.</value>
 	public double ExtensionLineOffset { get; set; }
+
+	/// <summary>
+	/// True to place the dimension line on the negative side of the LCS Y axis.
+	/// </summary>
+	public bool OppositeSide { get; set; }
+
+	/// <summary>
+	/// Points the dimension line must be kept clear of; null counts as none.
+	/// </summary>
+	public IList<IPoint3D>? CollisionPoints { get; set; }
 }

@@ -1,3 +1,12 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows;
+using CI.Geometry3D;
+using SyneLin.Connections;
+using SyneLin.Connections.Data;
+using SyneLin.Connections.Model;
+
 namespace PrideZa.SteelCommon.Scene3D.Dimensions;
 
 public sealed partial class DimensionSceneGeometry

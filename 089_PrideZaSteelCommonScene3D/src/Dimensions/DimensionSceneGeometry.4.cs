@@ -365,7 +365,7 @@ public sealed partial class DimensionSceneGeometry
                     // pl is added before the plate ends are appended. It is the same list object,
                     // so the dimension still gets them and the chain runs from the bolts out to
                     // both plate edges.
-                    var pl = GetDimensionLinePointsFromBegin(plateOnRight: true, ((SyneLin.Connections.Model.IContact)p1).LCS, fastening).ToList();
+                    var pl = GetDimensionLinePointsFromBegin(true, ((SyneLin.Connections.Model.IContact)p1).LCS, fastening).ToList();
                     if (pl.Count > 1)
                     {
                         dimensionPointPolylines.Add(pl);
@@ -379,7 +379,7 @@ public sealed partial class DimensionSceneGeometry
                 var p2 = model.GetFastenerGridsOnPlate(endPlate)?.FirstOrDefault(x => ((SyneLin.Connections.Model.IConnectionPart)x).OperationId == operationId);
                 if (p2 != null)
                 {
-                    var pl = GetDimensionLinePointsFromBegin(plateOnRight: false, ((SyneLin.Connections.Model.IContact)p2).LCS, fastening).ToList();
+                    var pl = GetDimensionLinePointsFromBegin(false, ((SyneLin.Connections.Model.IContact)p2).LCS, fastening).ToList();
                     if (pl.Count > 1)
                     {
                         dimensionPointPolylinesH.Add(pl);

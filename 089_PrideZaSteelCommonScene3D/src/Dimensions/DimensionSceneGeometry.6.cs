@@ -82,7 +82,7 @@ namespace PrideZa.SteelCommon.Scene3D.Dimensions
 			// because it cannot measure anything.
 			if (tong.ConnectionType == Data.ConnectionType.Anchored && fastenerGrid != null)
 			{
-                IList<IPoint3D> dimensionLinePointsForAnchoringAroundPoint = GetDimensionLinePointsForAnchoringAroundPoint(isHorizontal: false, fastenerGrid.LCS, tong.Fastening);
+                IList<IPoint3D> dimensionLinePointsForAnchoringAroundPoint = GetDimensionLinePointsForAnchoringAroundPoint(false, fastenerGrid.LCS, tong.Fastening);
                 if (dimensionLinePointsForAnchoringAroundPoint.Count > 1)
                 {
                     list3.Add(dimensionLinePointsForAnchoringAroundPoint);
@@ -107,7 +107,7 @@ namespace PrideZa.SteelCommon.Scene3D.Dimensions
             List<IList<IPoint3D>> list5 = new List<IList<IPoint3D>>();
             if (tong.ConnectionType == Data.ConnectionType.Anchored && fastenerGrid != null)
             {
-				IList<IPoint3D> dimensionLinePointsForAnchoringAroundPoint = GetDimensionLinePointsForAnchoringAroundPoint(isHorizontal: true, fastenerGrid.LCS, tong.Fastening);
+				IList<IPoint3D> dimensionLinePointsForAnchoringAroundPoint = GetDimensionLinePointsForAnchoringAroundPoint(true, fastenerGrid.LCS, tong.Fastening);
                 if (dimensionLinePointsForAnchoringAroundPoint.Count > 1)
                 {
                     list5.Add(dimensionLinePointsForAnchoringAroundPoint);

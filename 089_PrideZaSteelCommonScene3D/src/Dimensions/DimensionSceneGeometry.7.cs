@@ -46,7 +46,7 @@ public sealed partial class DimensionSceneGeometry
         extremePointsX.Add(plate.LCS.TransformToGCS(new Point3D(box.MinimumValue.X + rib.ShapeParam2, box.MinimumValue.Y, box.MinimumValue.Z)));
         List<IPoint3D> polyline = new List<IPoint3D>();
         // Collision points use the current outline, while the sizes come from OriginalGeometry.
-        GeomOperation.ConvertPolylineToPointList(plate.Geometry.Outline, polyline, flatten: false, 15.0);
+        GeomOperation.ConvertPolylineToPointList(plate.Geometry.Outline, polyline, false, 15.0);
         List<IList<IPoint3D>> pointsX = new List<IList<IPoint3D>>();
         // Polygon ribs get an extra chain for the ShapeParam2 length along plate X, ahead of the
         // overall extent chain, which is always added.

@@ -10,6 +10,14 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Data = global::SyneLin.Connections.Data;
+using ArcSegment3D = CI.Geometry3D.ArcSegment3D;
+using BoundingBox3D = CI.Geometry3D.BoundingBox3D;
+using LineSegment3D = CI.Geometry3D.LineSegment3D;
+using Matrix44 = CI.Geometry3D.Matrix44;
+using Point3D = CI.Geometry3D.Point3D;
+using PolyLine3D = CI.Geometry3D.PolyLine3D;
+using Region3D = CI.Geometry3D.Region3D;
+using Vector3D = CI.Geometry3D.Vector3D;
 
 /// <summary>
 /// DimensionSceneGeometry

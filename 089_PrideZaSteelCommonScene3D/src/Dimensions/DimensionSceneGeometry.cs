@@ -316,7 +316,7 @@ namespace PrideZa.SteelCommon.Scene3D.Dimensions
                 {
                     // if there is no ID in Parameters, algorithm crashed with assert
                     if (!model.Parameters.ContainsKey(id))
-                        return;
+                        continue;
                     object param = model.Parameters[id];
 
                     // These checks are not exclusive: a parameter that implements several

@@ -23,6 +23,9 @@ namespace CI.StructModel.Structure
 		/// <summary>Whether the cross-sections are mirrored about the local Z axis.</summary>
 		bool MirrorZ { get; set; }
 
+		/// <summary>How the member lies (beam or column), for the design of its member data.</summary>
+		Member1DType Member1DType { get; set; }
+
 		/// <summary>The local coordinate system of the member at a relative position (0..1) along its axis.</summary>
 		IMatrix44 GetLcsOnPosition(double relativePosition);
 	}
@@ -56,6 +59,9 @@ namespace CI.StructModel.Structure
 		/// <inheritdoc/>
 		public bool MirrorZ { get; set; }
 
+		/// <inheritdoc/>
+		public Member1DType Member1DType { get; set; }
+
 		/// <summary>
 		/// The coordinate system of the element at the position (its own local system, or the one
 		/// along the segment when it has none), placed at the point of the axis there.
@@ -77,6 +83,21 @@ namespace CI.StructModel.Structure
 			lcs.Origin = axis.GetPointOnPolyLine(relativePosition);
 			return lcs;
 		}
+	}
+
+	/// <summary>
+	/// How a one-dimensional member lies.
+	/// </summary>
+	public enum Member1DType
+	{
+		/// <summary>Not classified.</summary>
+		General,
+
+		/// <summary>Horizontal (or nearly so): a beam.</summary>
+		Horizontal,
+
+		/// <summary>Vertical (or nearly so): a column.</summary>
+		Vertical,
 	}
 
 	/// <summary>

@@ -24,6 +24,9 @@ namespace CI.StructModel.Structure
 
 		/// <summary>The connection points of the substructure.</summary>
 		IList<IConnectionPoint> ConnectionPoints { get; }
+
+		/// <summary>The design members that meet the substructure's connections without being analysed.</summary>
+		IList<IDesignMember> NearMembers { get; }
 	}
 
 	/// <summary>
@@ -36,6 +39,9 @@ namespace CI.StructModel.Structure
 
 		/// <summary>The connections along the member, from its start to its end.</summary>
 		IList<IConnectionPoint> SortedConnections { get; }
+
+		/// <summary>The beam or column data the member is designed by; null when it has none.</summary>
+		IMemberData MemberData { get; set; }
 	}
 
 	/// <summary>
@@ -45,6 +51,9 @@ namespace CI.StructModel.Structure
 	{
 		/// <summary>The members connected at the point.</summary>
 		IList<IConnectedMember> ConnectedMembers { get; }
+
+		/// <summary>The node the connection lies at.</summary>
+		Geometry3D.IPoint3D Node { get; set; }
 	}
 
 	/// <summary>
@@ -54,6 +63,12 @@ namespace CI.StructModel.Structure
 	{
 		/// <summary>The design member.</summary>
 		IDesignMember DesignMember { get; }
+
+		/// <summary>The member of the model; null when only the design member is known.</summary>
+		IMember1D Member { get; }
+
+		/// <summary>Whether the member runs through the connection rather than ending in it.</summary>
+		bool IsContinuous { get; }
 	}
 
 	/// <summary>A substructure.</summary>
@@ -71,6 +86,9 @@ namespace CI.StructModel.Structure
 
 		/// <inheritdoc/>
 		public IList<IConnectionPoint> ConnectionPoints { get; } = new List<IConnectionPoint>();
+
+		/// <inheritdoc/>
+		public IList<IDesignMember> NearMembers { get; } = new List<IDesignMember>();
 	}
 
 	/// <summary>A design member of a substructure with the connections along it.</summary>
@@ -87,6 +105,9 @@ namespace CI.StructModel.Structure
 
 		/// <inheritdoc/>
 		public IList<IConnectionPoint> SortedConnections { get; } = new List<IConnectionPoint>();
+
+		/// <inheritdoc/>
+		public IMemberData MemberData { get; set; }
 	}
 
 	/// <summary>A connection point.</summary>
@@ -94,6 +115,9 @@ namespace CI.StructModel.Structure
 	{
 		/// <inheritdoc/>
 		public IList<IConnectedMember> ConnectedMembers { get; } = new List<IConnectedMember>();
+
+		/// <inheritdoc/>
+		public Geometry3D.IPoint3D Node { get; set; }
 	}
 
 	/// <summary>A member connected at a connection point.</summary>
@@ -105,7 +129,21 @@ namespace CI.StructModel.Structure
 			DesignMember = designMember;
 		}
 
+		/// <summary>The member <paramref name="member"/> of the design member <paramref name="designMember"/>.</summary>
+		public ConnectedMember(IMember1D member, IDesignMember designMember, bool isContinuous)
+		{
+			Member = member;
+			DesignMember = designMember;
+			IsContinuous = isContinuous;
+		}
+
 		/// <inheritdoc/>
 		public IDesignMember DesignMember { get; }
+
+		/// <inheritdoc/>
+		public IMember1D Member { get; }
+
+		/// <inheritdoc/>
+		public bool IsContinuous { get; }
 	}
 }

@@ -9,5 +9,11 @@ namespace PrideZa.Common.Presentation3D.ViewModels.Settings
         x4 = 4,
         x8 = 8,
         x16 = 16,
+
+        // The same counts under the names the steel scene preferences (089) use.
+        X2 = x2,
+        X4 = x4,
+        X8 = x8,
+        X16 = x16,
     }
 }

@@ -7,6 +7,9 @@ namespace PrideZa.Common.Presentation3D.ViewModels.Settings
     {
         None,
         Solid,
-        LinearGradient
+        LinearGradient,
+
+        /// <summary>The top-to-bottom gradient under the name the steel scene palette (089) uses.</summary>
+        VerticalGradient = LinearGradient,
     }
 }

@@ -9,6 +9,11 @@ namespace PrideZa.Common.Presentation3D.ViewModels.Settings
 		/// OpenGL is value 0, so it is the default for unset fields.
 		/// </summary>
 		OpenGL,
-		Direct3D
+		Direct3D,
+
+		/// <summary>Direct3D under the name the steel scene preferences (089) use.</summary>
+		Direct3D11 = Direct3D,
+
+		Vulkan,
 	}
 }

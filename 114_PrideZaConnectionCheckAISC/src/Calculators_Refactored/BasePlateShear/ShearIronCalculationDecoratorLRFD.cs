@@ -171,8 +171,8 @@ namespace PrideZa.ConnectionCheckAISC.Calculators_Refactored.BasePlateShear
             {
                 Vector3D segmentVector = AnalyticGeometryCalculator.GetVectorFromSegment(segment);
 
-                Vector3D segmentNormal;
-                CI.Geometry3D.GeomOperation.GetNormal(anchorGrid.ConcreteBlock.Geometry.Outline, out segmentNormal);
+                Vector3D segmentNormal = new Vector3D();
+                CI.Geometry3D.GeomOperation.GetNormal(anchorGrid.ConcreteBlock.Geometry.Outline, ref segmentNormal);
                 Vector3D loadNormalLine = segmentVector * segmentNormal;
 
                 // Only concrete edges that the lug force points toward can break out.

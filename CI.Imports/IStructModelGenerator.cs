@@ -1,12 +1,14 @@
 using System.Globalization;
 using CI.Services.Common;
+using SyneLin.MPRL;
 
 namespace CI.Imports
 {
 	/// <summary>
 	/// A generator of a structural model from another program's model, as the import framework
-	/// creates and calls it (078's open-model generator). The library manager is passed as the
-	/// generator's own library type (SyneLin.MPRL.IMprlManager), which this assembly can't name.
+	/// creates and calls it (078's open-model generator): the framework creates it (by reflection,
+	/// or with a model factory), and its Import makes the project of the model in a working
+	/// directory.
 	/// </summary>
 	public interface IStructModelGenerator
 	{
@@ -30,6 +32,19 @@ namespace CI.Imports
 
 		/// <summary>Prepares the generator with a parameter of the host.</summary>
 		void Initialize(object param);
+
+		/// <summary>
+		/// Makes the project of a model in <paramref name="workingPath"/> from the generator's own
+		/// source, with the library <paramref name="mprl"/> and the generator's settings.
+		/// </summary>
+		IImportResult Import(string workingPath, IMprlManager mprl, object importSettingParam, out IServiceInputParam serviceInputParam);
+
+		/// <summary>
+		/// Makes the model of the file <paramref name="sourceFilePath"/> in the project
+		/// <paramref name="serviceInputParam"/> (a new one in <paramref name="workingPath"/> when null),
+		/// with the library <paramref name="mprl"/> and the generator's settings.
+		/// </summary>
+		IImportResult Import(string workingPath, string sourceFilePath, IMprlManager mprl, object importSettingParam, ref IServiceInputParam serviceInputParam);
 	}
 
 	/// <summary>
