@@ -19,7 +19,7 @@ public sealed class PolyLine3D
 	public int Count => _segments.Length;
 
 	/// <summary>The start of the first segment; the origin for a chain without segments.</summary>
-	internal Point3D StartPoint => _segments.Length == 0 ? default : _segments[0].StartPoint;
+	public Point3D StartPoint => _segments.Length == 0 ? default : _segments[0].StartPoint;
 
 	/// <summary>The end of the last segment; the origin for a chain without segments.</summary>
 	public Point3D EndPoint => _segments.Length == 0 ? default : _segments[^1].EndPoint;

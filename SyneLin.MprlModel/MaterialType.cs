@@ -18,5 +18,7 @@ namespace SyneLin.MprlModel
 		Bolt,
 		Welding,
 		BoltGrade,
+		// Material of no listed kind (010: headed studs are made of it).
+		Other,
 	}
 }

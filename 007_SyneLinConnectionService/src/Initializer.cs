@@ -32,7 +32,7 @@ namespace SyneLin.ConnectionService
         /// <param name="app">A GUI application. By default it is null.</param>
         /// <param name="mprlDbType">A type of database server storing materials. By default it is LocalEmbededResource.</param>
         /// <param name="useRemoteSolver">Indicates if remote calculation FE model should be used.</param>
-        public static void Init(string tempDir = null, Application app = null, StorageManager.StorageType mprlDbType = StorageManager.StorageType.LocalEmbededResource, bool useRemoteSolver = false, bool createDispatcherPool = true)
+        public static void Init(string tempDir = null, Application app = null, StorageType mprlDbType = StorageType.LocalEmbededResource, bool useRemoteSolver = false, bool createDispatcherPool = true)
         {
             ideaLogger.LogDebug($"Init(tempDir = {(tempDir == null ? "null" : $"'{tempDir}'")}, app = {(app == null ? "null" : "valid")}, useRemoteSolver = {useRemoteSolver}).");
 

@@ -21,6 +21,12 @@ public enum LeftButtonMode
     /// <summary>The left button does nothing.</summary>
     None,
 
+    /// <summary>Dragging up zooms in about the middle of the view, dragging down zooms out.</summary>
+    DollyZoomAtCenter,
+
+    /// <summary>A drag turns the view about its target, as a turntable.</summary>
+    OrbitWithLayoutTurntable,
+
     /// <summary>The toolbar's name for <see cref="Select"/>.</summary>
     Selection = Select,
 

@@ -60,7 +60,8 @@ public sealed class Material
     public static Material RaisedText { get; } = new(MeshTopology.Triangles, MaterialColor.Text, isLit: true,
         [], [GlyphLayout], program: null, constants: []);
 
-    private static readonly StreamLayout GlyphLayout = new("TEXCOORD", VertexFormat.Float3);
+    // A property, not a field: Text and RaisedText above are initialised first and would read the field unset.
+    private static StreamLayout GlyphLayout => new("TEXCOORD", VertexFormat.Float3);
 
     /// <summary>A material whose colour is picked from <paramref name="bands"/> by a value carried at each vertex.</summary>
     public static Material Texture1D(IReadOnlyList<Vector4> bands, bool isLit)

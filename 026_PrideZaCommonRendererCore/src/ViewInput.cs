@@ -81,6 +81,8 @@ public sealed class ViewInput
 				LeftButtonMode.Zoom => Drag.Zoom,
 				LeftButtonMode.ZoomToRectangle => Drag.ZoomToRectangle,
 				LeftButtonMode.None => Drag.None,
+				LeftButtonMode.DollyZoomAtCenter => Drag.ZoomAtCenter,
+				LeftButtonMode.OrbitWithLayoutTurntable => Drag.Turntable,
 				_ => Drag.Select,
 			},
 			PointerButton.Middle => control ? Drag.Orbit : Drag.Pan,
@@ -126,6 +128,12 @@ public sealed class ViewInput
 			case Drag.Zoom:
 				// Dragging 20 pixels upward is one zoom step, anchored at the press point.
 				View.Camera.ZoomAtCursor(-step.Y / ZoomPixelsPerStep, _pressedAt, View.PixelSize, View.Camera.State.Distance);
+				break;
+			case Drag.ZoomAtCenter:
+				View.Camera.ZoomAtCursor(-step.Y / ZoomPixelsPerStep, new Vector2(View.PixelSize.Width, View.PixelSize.Height) / 2f, View.PixelSize, View.Camera.State.Distance);
+				break;
+			case Drag.Turntable:
+				View.Camera.Orbit(step.X, step.Y);
 				break;
 			case Drag.Select:
 			case Drag.ZoomToRectangle:
@@ -338,5 +346,7 @@ public sealed class ViewInput
 		Turn,
 		Zoom,
 		ZoomToRectangle,
+		ZoomAtCenter,
+		Turntable,
 	}
 }

@@ -12,6 +12,8 @@ using PhysicalMember = PrideZa.DataModel.Source.Physical.Entities.Member;
 
 namespace PrideZa.DataModel.Converters.OpenModel;
 
+using Connection = PrideZa.DataModel.Geometric.Entities.Connection;
+
 /// <summary>
 /// Provides a factory method to create a mapping between geometric elements and source physical elements
 /// </summary>
@@ -80,7 +82,7 @@ public class MappingGeomToPhysicalFactory
 					// The projected point is tried first. The unprojected point is used only if
 					// the projected one has no match.
 					var connectionRef = AtPoint(connectionPointMapping, detectedConnection.ConnectionPoint) ??
-						(detectedConnection.UnprojectedPoint.HasValue ? AtPoint(connectionPointMapping, detectedConnection.UnprojectedPoint.Value) : null);
+						(detectedConnection.UnprojectedPoint is { } unprojectedPoint ? AtPoint(connectionPointMapping, unprojectedPoint) : null);
 					if (connectionRef != null)
 					{
 						var connectionData = connectionRef.Value;
@@ -95,7 +97,7 @@ public class MappingGeomToPhysicalFactory
 						GeometricConnection = geometricConnection,
 						MemberIds = detectedConnection.ConnectedMembers.Select(m => m.Member.Id).ToList(),
 						StructuralMemberIds = detectedConnection.ConnectedMembers
-							.Where(m => m.Role == ConnectedElementRole.StructuralMember)
+							.Where(m => m.IsStructural)
 							.Select(m => m.Member.Id).ToList(),
 						ManufacturingComponentIds = detectedConnection.ManufacturingComponents.Select(c => c.Id).ToList(),
 						OriginalConnectionPointId = connectionPointId,

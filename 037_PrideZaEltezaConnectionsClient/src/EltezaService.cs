@@ -1005,6 +1005,9 @@ internal sealed class EltezaService : IEltezaService
             ? millimetres / 1000d
             : 0d;
 
+    /// <summary>The code lists held for one culture.</summary>
+    private sealed record CachedCodeLists(System.Globalization.CultureInfo CultureInfo, EltezaCodeLists CodeLists);
+
     private static System.Globalization.CultureInfo ToEltezaCultureInfo(System.Globalization.CultureInfo cultureInfo)
     {
         // Only the bare "en" is mapped, to "en-US". Every other culture is passed through

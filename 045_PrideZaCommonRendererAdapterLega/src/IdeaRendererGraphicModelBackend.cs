@@ -23,6 +23,8 @@ using Point = System.Windows.Point;
 using TextAlignment = CI.GraphicModel.TextAlignment;
 using Vector3D = CI.Geometry3D.Vector3D;
 using Plane = CI.Geometry3D.Plane;
+using LineSegment3D = CI.Geometry3D.LineSegment3D;
+using Region3D = CI.Geometry3D.Region3D;
 
 namespace PrideZa.Common.Renderer.Adapter.Legacy
 {
@@ -309,13 +311,13 @@ namespace PrideZa.Common.Renderer.Adapter.Legacy
             var parts = new List<Common.MeshGeometry.Solid>();
 
             if (cylRadius != 0 && cylLength != 0)
-                parts.Add(RendererPrimitives.Cylinder(cylRadius, cylLength, n));
+                parts.Add(RendererPrimitives.Cylinder(cylRadius, cylLength, n, 0));
 
             // The cone is shifted by cylLength so its base sits on the end of the shaft and its
             // tip is at cylLength + coneLength. For example, cylLength 4 and coneLength 1 put the
             // tip at 5. With no shaft the shift is 0 and the cone starts at the origin.
             if (coneRadius != 0 && coneLength != 0)
-                parts.Add(RendererPrimitives.Cone(coneRadius, 0, coneLength, n).Transformed(Geometry.Matrix44.Translation(0, 0, cylLength)));
+                parts.Add(RendererPrimitives.Cone(coneRadius, 0, coneLength, n, 0).Transformed(Geometry.Matrix44.Translation(0, 0, cylLength)));
 
             // If both parts have a zero size, the result is an empty mesh rather than null.
             if (parts.Count == 0) return MeshEntity.Empty();
@@ -326,7 +328,7 @@ namespace PrideZa.Common.Renderer.Adapter.Legacy
         {
             // Any zero dimension gives an empty mesh rather than null.
             if (width == 0 || depth == 0 || height == 0) return MeshEntity.Empty();
-            return MeshEntity.Of(RendererPrimitives.Box(new Geometry.Point3D(0, 0, 0), new Geometry.Point3D(width, depth, height)));
+            return MeshEntity.Of(RendererPrimitives.Box(new Geometry.Point3D(0, 0, 0), new Geometry.Point3D(width, depth, height), 0));
         }
 
         public IMesh CreateCone(double baseRadius, double topRadius, double height, int slices)
@@ -335,14 +337,14 @@ namespace PrideZa.Common.Renderer.Adapter.Legacy
             // radii give an empty mesh.
             if (height == 0) return MeshEntity.Empty();
             if (baseRadius == 0 && topRadius == 0) return MeshEntity.Empty();
-            return MeshEntity.Of(RendererPrimitives.Cone(baseRadius, topRadius, height, slices));
+            return MeshEntity.Of(RendererPrimitives.Cone(baseRadius, topRadius, height, slices, 0));
         }
 
         public IMesh CreateCylinder(double radius, double height, int slices)
         {
             // A zero radius or height gives an empty mesh.
             if (radius == 0 || height == 0) return MeshEntity.Empty();
-            return MeshEntity.Of(RendererPrimitives.Cylinder(radius, height, slices));
+            return MeshEntity.Of(RendererPrimitives.Cylinder(radius, height, slices, 0));
         }
 
         public IMesh CreateSpring(double radius, double wireRadius, int sides, int rings, double pitch, double turns, bool reverseTwist)
@@ -364,7 +366,7 @@ namespace PrideZa.Common.Renderer.Adapter.Legacy
         {
             if (radius == 0) return MeshEntity.Empty();
             // stacks is not passed on, so the sphere's resolution comes from slices alone.
-            return MeshEntity.Of(RendererPrimitives.Sphere(radius, slices));
+            return MeshEntity.Of(RendererPrimitives.Sphere(radius, slices, 0));
         }
 
         public IPlane CreatePlane()

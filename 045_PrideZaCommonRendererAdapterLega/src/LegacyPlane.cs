@@ -42,6 +42,7 @@ namespace PrideZa.Common.Renderer.Adapter.Legacy
         /// </summary>
         public CI.Geometry3D.IPoint3D Origin
         {
+            get => new CI.Geometry3D.Point3D(_origin.X, _origin.Y, _origin.Z);
             set => throw Unsupported.Member(nameof(Origin));
         }
 

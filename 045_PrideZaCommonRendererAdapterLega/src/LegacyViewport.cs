@@ -2,7 +2,6 @@ using System.Drawing;
 using System.Numerics;
 using System.Windows.Forms;
 
-using CI.EyeshotAdapter;
 using CI.GraphicModel;
 using CI.GraphicModel.GraphicEntities;
 using CI.Geometry3D;

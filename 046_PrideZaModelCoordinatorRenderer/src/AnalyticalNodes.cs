@@ -37,7 +37,7 @@ internal static class AnalyticalNodes
 		description.Label(
 			NameLabel, name,
 			SceneLabels.Node,
-			popForeground: false,
+			sharedText: false,
 			NamePlace, SceneLabels.NodeStyle,
 			SceneCategories.Analytical,
 			visible: settings.NodeLabelsVisible && !node.IsHidden && node.Layer.Visible,

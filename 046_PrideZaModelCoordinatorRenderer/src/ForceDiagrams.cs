@@ -216,7 +216,7 @@ namespace PrideZa.ModelCoordinator.Renderer
 			/// </summary>
 			private void Label(InternalForceViewModel forces, ForceElementViewModel section, Point3D at)
 				=> description.Label(_nextLabel++, forces.LabelOf(section), SceneLabels.Forces, false, at,
-					SceneLabels.ForcesStyle, categories);
+					SceneLabels.ForcesStyle, categories, true);
 		}
 	}
 }

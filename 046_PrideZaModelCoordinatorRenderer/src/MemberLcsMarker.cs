@@ -91,8 +91,8 @@ namespace PrideZa.ModelCoordinator.Renderer
 			// A thin shaft and a head wide enough to point at.
 			var parts = new[]
 			{
-				Primitives.Cylinder(scale, shaft, 3),
-				Primitives.Cone(scale * 10, 0, head, 3).Transformed(
+				Primitives.Cylinder(scale, shaft, 3, 0u),
+				Primitives.Cone(scale * 10, 0, head, 3, 0u).Transformed(
 					Matrix44.Translation(0, 0, shaft)),
 			};
 			var solid = Solid.Merge(parts);

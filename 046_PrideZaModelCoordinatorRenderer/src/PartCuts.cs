@@ -320,8 +320,8 @@ internal static class PartCuts
 				Polygon2D outline = MemberSegmentMeshes.Turned(
 					Polygon2D.FromRegion(new Region2D(region.Outline), 0.3490658503988659),
 					segment.MirrorY,
-					isLeftSection: false,
-					crossSectionRotation: section.CrossSectionRotation);
+					mirrorZ: false,
+					rotation: section.CrossSectionRotation);
 
 				// The direction stays in the cutter's own components, reordered as Y, Z, X to
 				// match the axes passed after it. The section's plane is then the cutter's Y-Z

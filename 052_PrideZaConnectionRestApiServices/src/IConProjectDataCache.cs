@@ -8,8 +8,6 @@
 using SyneLin.OpenModel;
 using PrideZa.Api.Connection.Model;
 using PrideZa.ConnectionChecks.ConnectionPlugIn.Service;
-using PrideZa.ConnectionChecks.OpenApi.Services;
-using PrideZa.ConnectionChecks.Services;
 using PrideZa.ConnectionRestApi.Helpers;
 
 namespace PrideZa.ConnectionRestApi.Services;

@@ -11,7 +11,6 @@ using CI.ArchiveTools;
 using CI.Common.BlobStorage;
 using CI.Common.Tools;
 using SyneLin.MPRL;
-using PrideZa.Common;
 using PrideZa.ConnectionChecks.ConnectionPlugIn.Service;
 using PrideZa.ConnectionChecks.Extensions;
 using PrideZa.ConnectionRestApi.Helpers;

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
+using System.Threading.Tasks;
 using System.Windows;
 using CI.Geometry2D;
 using SyneLin.GcssModeler;
@@ -269,28 +270,35 @@ namespace SyneLin.WsLibCssClient2
 				return result;
 			}
 
+			// The dialog is modal: the choice is kept when it closes and resolved afterwards, so the
+			// result is set before this method returns. The resolver runs off the UI thread, as waiting
+			// on it here would otherwise block its continuations.
+			CssRefNamed selectedValueRef = null;
 			_cssShapeDialogService.ShowShapeDialog(
 				cssDialogShapesLibrary,
 				shape.Value,
-				async selectedValueRef =>
+				selected =>
 				{
-					if (selectedValueRef != null)
-					{
-						var commonShape = await _cssRefResolver.ResolveAsync(selectedValueRef.Ref);
-
-						if (commonShape.HasValue
-							&& commonShape.Value.Shape is ShapeSteelGcss gcssShape)
-						{
-							result = new GcssShapeControlValue
-							{
-								DialogInputs = shape.DialogInputs,
-								Value = selectedValueRef,
-								ShapeData = gcssShape.Data,
-								DefaultMaterialId = GetDefaultMaterial(MaterialType.cmmSteel).Id
-							};
-						}
-					}
+					selectedValueRef = selected;
+					return Task.CompletedTask;
 				});
+
+			if (selectedValueRef != null)
+			{
+				var commonShape = Task.Run(() => _cssRefResolver.ResolveAsync(selectedValueRef.Ref)).GetAwaiter().GetResult();
+
+				if (commonShape.HasValue
+					&& commonShape.Value.Shape is ShapeSteelGcss gcssShape)
+				{
+					result = new GcssShapeControlValue
+					{
+						DialogInputs = shape.DialogInputs,
+						Value = selectedValueRef,
+						ShapeData = gcssShape.Data,
+						DefaultMaterialId = GetDefaultMaterial(MaterialType.cmmSteel).Id
+					};
+				}
+			}
 
 			return result;
 		}

@@ -4,7 +4,6 @@ using System.Collections.ObjectModel;
 using System.Globalization;
 using System.Linq;
 using System.Threading.Tasks;
-using PrideZa.BasicTypes.Types;
 using PrideZa.CssData;
 using PrideZa.CssData.Materials;
 using PrideZa.CssData.Shapes;

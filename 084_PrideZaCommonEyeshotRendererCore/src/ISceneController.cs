@@ -61,6 +61,12 @@ public interface ISceneController
 
 	void InitializeRenderer();
 
+	/// <summary>Applies the presentation settings to the scene control (hosts call it once the control is sized).</summary>
+	void InitializeRenderSettings();
+
+	/// <summary>Raised after the scene control has been rebuilt, so hosts re-apply what they set on it.</summary>
+	event Action SceneControlRebuilt;
+
 	SceneUpdateTransaction CreateUpdateTransaction();
 }
 

@@ -12,7 +12,8 @@ using PrideZa.Diagnostics;
 using System.Windows;
 using CI;
 using PrideZa.CssData.Shapes;
-using PrideZa.CssData.Data.CssRef;
+using PrideZa.CssData.Data;
+using static PrideZa.CssData.Data.CssRef;
 using PrideZa.CssShapes.Services;
 using PrideZa.CssShapes.Conversion;
 using PrideZa.UserMprl.StructModelAdapter.Conversion;
@@ -894,7 +895,7 @@ public class CssDefaultsService : ICssDefaultsService
 		{
 		case CountryCode.None:
 		case CountryCode.ECEN:
-			return ("T(IPE360)", new Guid("3b31b695-ca01-43b8-be4d-c5bd727a91d9"));
+			return ("IPE240", new Guid("3b31b695-ca01-43b8-be4d-c5bd727a91d9"));
 		case CountryCode.India:
 			return ("ISMB 250", new Guid("52615f72-5fa5-4497-9825-91733eada961"));
 		case CountryCode.American:

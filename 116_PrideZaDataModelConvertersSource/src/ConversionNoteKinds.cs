@@ -19,6 +19,9 @@ public enum ConversionNoteKind
 
 	/// <summary>A member's taper could not be laid onto its segment; <see cref="ConversionNote.UsedInstead"/> names the cross-section used.</summary>
 	TaperNotLaid,
+
+	/// <summary>Results of an element or loading that is not in the converted model were left out; <see cref="ConversionNote.Item"/> names it.</summary>
+	ResultsSkipped,
 }
 
 /// <summary>

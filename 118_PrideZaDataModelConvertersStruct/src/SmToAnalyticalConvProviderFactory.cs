@@ -35,7 +35,9 @@ namespace PrideZa.DataModel.Converters.StructuralModel
       PolyLine2DConverter polyLine2DConverter = new PolyLine2DConverter(new Segment2DConverter());
       EccentricityReferenceConverter eccentricityConverter = new EccentricityReferenceConverter();
       InsertionPointsConverter insertionPointsConverter = new InsertionPointsConverter();
-      new SpanConverter(new AlignmentConverter(), (IAnalyticalConvertersLoggers) logger);
+      // TaperConverter imports each span through the context, so the span converter is registered
+      // below rather than handed to it.
+      SpanConverter spanConverter = new SpanConverter(new AlignmentConverter(), (IAnalyticalConvertersLoggers) logger);
       TaperConverter taperConverter = new TaperConverter(logger);
       Element1DConverter element1DConverter = new Element1DConverter(lcsConverter, (IAnalyticalConvertersLoggers) logger);
       Member1DConverter member1DConverter = new Member1DConverter(vectorConverter, eccentricityConverter, insertionPointsConverter, taperConverter, (IAnalyticalConvertersLoggers) logger);
@@ -63,6 +65,7 @@ namespace PrideZa.DataModel.Converters.StructuralModel
       System.Collections.Generic.List<IAbstractConverter<IModelItem, Entity>> converterList = new System.Collections.Generic.List<IAbstractConverter<IModelItem, Entity>>();
       converterList.Add((IAbstractConverter<IModelItem, Entity>) member1DConverter);
       converterList.Add((IAbstractConverter<IModelItem, Entity>) element1DConverter);
+      converterList.Add((IAbstractConverter<IModelItem, Entity>) spanConverter);
       converterList.Add((IAbstractConverter<IModelItem, Entity>) element2DConverter);
       converterList.Add((IAbstractConverter<IModelItem, Entity>) nodeConverter);
       converterList.Add((IAbstractConverter<IModelItem, Entity>) member2DConverter);

@@ -17,7 +17,7 @@ public readonly record struct OffscreenGraphics(RendererType Renderer, bool Wind
         presentationSettings.Renderer = Renderer;
         presentationSettings.AntiAliasing = false;
         presentationSettings.HardwareAcceleration = true;
-        presentationSettings.Rendered.Shadows = ShadowMode.NoShadows;
+        presentationSettings.Rendered.Shadows = ShadowMode.None;
         presentationSettings.Rendered.AmbientOcclusion = false;
         presentationSettings.Rendered.EnvironmentMapping = false;
     }

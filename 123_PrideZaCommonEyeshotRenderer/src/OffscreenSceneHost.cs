@@ -325,7 +325,7 @@ public sealed class OffscreenSceneHost<TController> : IDisposable
         viewport.Height = viewportSize.Height;
         // Applies the corrected size before render settings are initialized.
         hostWindow.UpdateLayout();
-        controller.PresentationSettings.Background.BackgroundStyle = BackgroundStyle.GradientTopBottom;
+        controller.PresentationSettings.Background.BackgroundStyle = BackgroundStyle.LinearGradient;
         controller.PresentationSettings.Background.TopColor = Color.White;
         controller.InitializeRenderSettings();
         // No simplification and no distance threshold in captures; set after InitializeRenderSettings().

@@ -50,6 +50,12 @@ namespace CI.Geometry3D
 			AxisZ = z;
 		}
 
+		/// <summary>A system at (0,0,0) with the given axes, taken as they are.</summary>
+		public Matrix44(Vector3D axisX, Vector3D axisY, Vector3D axisZ)
+			: this(new Point3D(), axisX, axisY, axisZ)
+		{
+		}
+
 		/// <summary>A system with the given origin and axes, taken as they are.</summary>
 		public Matrix44(IPoint3D origin, Vector3D axisX, Vector3D axisY, Vector3D axisZ)
 		{

@@ -25,6 +25,18 @@ namespace CI.GiCL2D
 
 		public double Height { get; }
 
+		/// <summary>The smallest x.</summary>
+		public double Left => X;
+
+		/// <summary>The greatest x.</summary>
+		public double Right => X + Width;
+
+		/// <summary>The smallest y (the scene's y axis points up).</summary>
+		public double Bottom => Y;
+
+		/// <summary>The greatest y.</summary>
+		public double Top => Y + Height;
+
 		/// <summary>The same rectangle as WPF gives it.</summary>
 		public static explicit operator Rect2D(Rect rect) => new Rect2D(rect.X, rect.Y, rect.Width, rect.Height);
 	}

@@ -42,5 +42,8 @@ namespace SyneLin.Connections.Data
 		StraightAnchor,
 		WasherPlateOrHookAnchor,
 		HeadedStudAnchor,
+		// The names 010 reads them by.
+		Standard = Straight,
+		GeneralAnchor = General,
 	}
 }

@@ -17,6 +17,66 @@ namespace SyneLin.Connections.Data
 		ReflectingBoltCircle = 32,
 		ReflectingReinforcement = 64,
 		PrecambredWebsCenterline = 128,
+		// Further codes that the stored commands use (072 reads and writes them). Their values keep clear of
+		// the low bits above, which are tested as flags.
+		AbsoluteValue = 1 << 8,
+		AutoBoltBoundaryCrossSection = 2 << 8,
+		AutoBoltBoundaryGrid = 3 << 8,
+		AutoConcreteBlockCylindrical = 4 << 8,
+		AutoConcreteBlockRectangular = 5 << 8,
+		BoltGridSetback = 6 << 8,
+		CenterlineOfWeb = 7 << 8,
+		CentroidDimensions = 8 << 8,
+		Circle = 9 << 8,
+		CircleProfile = 10 << 8,
+		CircularHollowSectionProfile = 11 << 8,
+		EdgeOfFlange = 12 << 8,
+		EdgeOfWeb = 13 << 8,
+		ExtendToAll = 14 << 8,
+		ExtendToBeamFlanges = 15 << 8,
+		ExtendToBolt = 16 << 8,
+		ExtendToColumnWeb = 17 << 8,
+		ExtremeDimensions = 18 << 8,
+		FitAroundRects = 19 << 8,
+		FromDimensionOfBeamFlangeCenterOfMass = 20 << 8,
+		FromDimensionOfBeamWebCenterOfMass = 21 << 8,
+		FromDimensionsOfBeamFlange = 22 << 8,
+		FromDimensionsOfBeamProfile = 23 << 8,
+		FromDimensionsOfBeamWeb = 24 << 8,
+		FromDimensionsOfMemberAxes = 25 << 8,
+		FromOrigin = 26 << 8,
+		FullPlateDimensions = 27 << 8,
+		InnerEdgeOfFlange = 28 << 8,
+		Innerradius = 29 << 8,
+		MemberLeftBottom = 30 << 8,
+		MemberLeftTop = 31 << 8,
+		MemberRightBottom = 32 << 8,
+		MemberRightTop = 33 << 8,
+		Origin = 34 << 8,
+		OuterEdgeOfProfile = 35 << 8,
+		OuterRadius = 36 << 8,
+		PLATE_BEAM = 37 << 8,
+		PLATE_BEAM_CENTRE = 38 << 8,
+		PLATE_CLEARENCE = 39 << 8,
+		PLATE_OTHER = 40 << 8,
+		PLATE_PLATE = 41 << 8,
+		Radius = 42 << 8,
+		Rectangle = 43 << 8,
+		RestOfMember = 44 << 8,
+		RestOfMemberWithoutRadius = 45 << 8,
+		Rotated = 46 << 8,
+		SMT_USE_BOTTOM_OF_STEEL = 47 << 8,
+		SMT_USE_CENTER = 48 << 8,
+		SMT_USE_END_PLATE_DIMS = 49 << 8,
+		SMT_USE_LEFT_RIGHT = 50 << 8,
+		SMT_USE_TOP_BOTTOM = 51 << 8,
+		Screening = 52 << 8,
+		StiffenerAxes = 53 << 8,
+		StiffenerFitted = 54 << 8,
+		StiffenerOverrideFlangeWidth = 55 << 8,
+		TailorParameter = 56 << 8,
+		TemplateDimensions = 57 << 8,
+		Width = 58 << 8,
 	}
 
 	/// <summary>How an operation joins its parts.</summary>
@@ -28,6 +88,33 @@ namespace SyneLin.Connections.Data
 		Anchored,
 		Symmetrical,
 		TwoSided,
+		// Further codes that the stored commands use (072 reads and writes them).
+		ABand,
+		AddedMember,
+		Anchor,
+		BOLTED,
+		Bolts,
+		BottomSplice,
+		CBand,
+		Cylindrical,
+		ExistingMember,
+		FILLET_WELD,
+		FULL_STRENGTH,
+		FilletWelds,
+		Group,
+		InsideWeld,
+		MemberPlate,
+		MemberPlateBolted,
+		Moment,
+		NON_FULL_STRENGTH,
+		NonSymmetric,
+		Rectangular,
+		Single,
+		Stiffened,
+		Symmetric,
+		TopSplice,
+		Unstiffened,
+		Weld,
 	}
 
 	/// <summary>How the fasteners of a grid are placed: one unique layout or split per part.</summary>
@@ -36,6 +123,13 @@ namespace SyneLin.Connections.Data
 		NoUnique,
 		Unique,
 		Shear,
+		// Further codes that the stored commands use (072 reads and writes them).
+		BottomPlate,
+		Member,
+		NONE,
+		PLATE_WELD,
+		Plate,
+		TopPlate,
 	}
 
 	/// <summary>Symmetry of the rows or columns of a fastener grid about its origin.</summary>
@@ -44,6 +138,9 @@ namespace SyneLin.Connections.Data
 		NonSymmetry,
 		Quater,
 		Total,
+		// Further codes that the stored commands use (072 reads and writes them).
+		ON,
+		Symmetry,
 	}
 
 	/// <summary>Where an operation's part lies.</summary>
@@ -56,6 +153,37 @@ namespace SyneLin.Connections.Data
 		TEE,
 		PlateTopSide,
 		PlateBottomSide,
+		// Further codes that the stored commands use (072 reads and writes them).
+		At_base,
+		At_centre,
+		At_top,
+		BOTTOM,
+		BetweenFlanges,
+		BottomLeft,
+		BottomRight,
+		Center,
+		CenterH,
+		CenterV,
+		Custom,
+		Fill,
+		LEFT_OUTER,
+		Left,
+		LeftCorner,
+		Location_L,
+		Location_LR,
+		Location_N,
+		Location_R,
+		Lower,
+		Mid,
+		Middle,
+		None,
+		RIGHT_OUTER,
+		Radial,
+		Right,
+		TOP,
+		TopRight,
+		Up,
+		Upper,
 	}
 
 	/// <summary>Kind of cleat connection.</summary>
@@ -66,6 +194,15 @@ namespace SyneLin.Connections.Data
 		BoltedMulti,
 		FinPlateWeldMulti,
 		FinPlateWeldMultiType2,
+		// Further codes that the stored commands use (072 reads and writes them).
+		Double,
+		DoubleStaggered,
+		Screw,
+		ScrewAndWeldSSA,
+		ScrewAndWeldUSA,
+		Single,
+		Symetric,
+		Weld,
 	}
 
 	/// <summary>Kind of fastener of a connector grid.</summary>
@@ -74,6 +211,14 @@ namespace SyneLin.Connections.Data
 		Bolt,
 		Anchor,
 		Timber,
+		// Further codes that the stored commands use (072 reads and writes them).
+		AddPinGrid,
+		Contact,
+		HoldingDownFastenerGrid,
+		Normal,
+		Pin,
+		// The kind 010 reads for a grid that names none.
+		FastenerBase,
 	}
 
 	/// <summary>What a base plate is anchored to.</summary>
@@ -82,6 +227,12 @@ namespace SyneLin.Connections.Data
 		Foundation,
 		ConcreteBlock,
 		Member,
+		// Further codes that the stored commands use (072 reads and writes them).
+		Imported,
+		Node,
+		OPERATION,
+		Operation,
+		Plate,
 	}
 
 	/// <summary>Shape of the tongue of a tongue plate.</summary>
@@ -90,6 +241,17 @@ namespace SyneLin.Connections.Data
 		Standard,
 		FullWidth,
 		FullWidthCoped,
+		// Further codes that the stored commands use (072 reads and writes them).
+		Down,
+		Flat,
+		FlatLong,
+		Left,
+		Middle,
+		Right,
+		Tee,
+		TeeLong,
+		Tongue,
+		Up,
 	}
 
 	/// <summary>What the position of a general plate is measured from.</summary>
@@ -98,6 +260,20 @@ namespace SyneLin.Connections.Data
 		Member,
 		WeldGroup,
 		WeldGroupWithEdges,
+		// Further codes that the stored commands use (072 reads and writes them).
+		AddedPlate,
+		CS_LCS,
+		ConcreteBlock,
+		CoordinateSystem,
+		Joint,
+		MemberLCS,
+		OnConcreteBlock,
+		OnPlate,
+		Plate,
+		ToCoordinate,
+		ToJoint,
+		ToMember,
+		ToMemberLCS,
 	}
 
 	/// <summary>Shape of an operation's plate.</summary>
@@ -111,6 +287,38 @@ namespace SyneLin.Connections.Data
 		StripOnlyMeso,
 		StripOnlyAtso,
 		HeadedStud,
+		// Further codes that the stored commands use (072 reads and writes them).
+		C1,
+		C2,
+		Circle,
+		Ellipse,
+		FULL,
+		Hexagon,
+		M1,
+		PARTIAL_DOG_BONE_RHS,
+		PARTIAL_TRAPEZIUM,
+		PolygonI,
+		PolygonL,
+		PolygonOutline,
+		PolygonU,
+		RadiusLike,
+		Rect,
+		Rectangle,
+		RegularPolygon,
+		RightTriangle,
+		Round,
+		RoundedRectangle,
+		SortOfPoint,
+		T3,
+		TAPERED,
+		TapperCut,
+		TapperLinear,
+		ThreePointChamfer,
+		Trapezoid,
+		Triangle,
+		TriangleCenterBottom,
+		Triangular,
+		TwoStraightEdges,
 	}
 
 	/// <summary>Shape of an opening; the number is the shape's code.</summary>
@@ -131,6 +339,28 @@ namespace SyneLin.Connections.Data
 		Right,
 		Top,
 		Bottom,
+		Start,
+		End,
+		Front,
+		Back,
+		Both,
+		Middle,
+		Line,
+		Rectangular,
+		PlateSideWeb,
+		PlateSideUpperFlange,
+		PlateSideBottomFlange,
+		PlateSideBoth,
+
+		// The same sides under the names the member and fastener commands store.
+		LEFT = Left,
+		RIGHT = Right,
+		TOP = Top,
+		BOTTOM = Bottom,
+		START = Start,
+		END = End,
+		FRONT = Front,
+		BACK = Back,
 	}
 
 	/// <summary>

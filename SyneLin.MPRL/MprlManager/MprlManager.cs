@@ -45,6 +45,12 @@ namespace SyneLin.MprlManager
 			_tables = tables?.ToList() ?? throw new ArgumentNullException(nameof(tables));
 		}
 
+		/// <summary>The library over the tables of the storage <paramref name="storageType"/>, as they are at each lookup.</summary>
+		public MprlManager(SyneLin.MprlModel.StorageManager.StorageType storageType)
+		{
+			_tables = MprlStorages.Tables(storageType);
+		}
+
 		/// <inheritdoc />
 		public IMprlElement GetMprlElement(string name, Guid id, IMprlFilter filter, string[] tableNames = null)
 		{

@@ -146,6 +146,9 @@ namespace devDept.Eyeshot
         /// <paramref name="plane"/>; false when the ray runs parallel to it.
         /// </summary>
         bool ScreenToPlane(Point screenPoint, Plane plane, ref Point3D worldPoint);
+
+        /// <summary>The axis triad drawn in the viewport's corner.</summary>
+        devDept.Eyeshot.Control.CoordinateSystemIcon CoordinateSystemIcon { get; }
     }
 
     /// <summary>A workspace's entities, blocks and layers.</summary>

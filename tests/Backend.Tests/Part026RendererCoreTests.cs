@@ -236,6 +236,31 @@ public class Part026RendererCoreTests
     }
 
     [Fact]
+    public void Legacy_drag_modes_zoom_about_the_middle_and_turn_about_the_target()
+    {
+        var view = new View(TwoBoxes(), new Camera(TopDown())) { PixelSize = Size };
+        var input = new ViewInput(view, _ => Task.FromResult<IReadOnlyList<PickHit>>([])) { LeftButton = LeftButtonMode.DollyZoomAtCenter };
+        var start = view.Camera.State;
+
+        // Dragging up from near a corner still zooms in about the middle, so the target stays put.
+        input.Press(PointerButton.Left, new Vector2(30, 300), control: false, clickCount: 1);
+        input.Move(new Vector2(30, 260));
+        Assert.Null(input.Release(PointerButton.Left, new Vector2(30, 260)));
+        Assert.True(view.Camera.State.Distance < start.Distance);
+        Assert.Equal(start.Target, view.Camera.State.Target);
+
+        // A turntable drag turns about the target without moving it or the distance.
+        var zoomed = view.Camera.State;
+        input.LeftButton = LeftButtonMode.OrbitWithLayoutTurntable;
+        input.Press(PointerButton.Left, new Vector2(100, 100), control: false, clickCount: 1);
+        input.Move(new Vector2(150, 100));
+        input.Release(PointerButton.Left, new Vector2(150, 100));
+        Assert.NotEqual(zoomed.Yaw, view.Camera.State.Yaw);
+        Assert.Equal(zoomed.Target, view.Camera.State.Target);
+        Assert.Equal(zoomed.Distance, view.Camera.State.Distance);
+    }
+
+    [Fact]
     public void Mesh_keys_hash_the_quantized_content_and_kind()
     {
         static MeshKey Key(string kind, double length, int id)

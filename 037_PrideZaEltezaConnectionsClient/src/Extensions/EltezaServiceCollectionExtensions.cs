@@ -29,30 +29,35 @@ public static class EltezaServiceCollectionExtensions
 	/// </returns>
 	public static IServiceCollection AddEltezaIntegration(this IServiceCollection serviceCollection, bool runAgainstDocker)
 	{
-		// Only the typed client depends on this flag. The anonymous connector, the services and
-		// the code-list sources below are registered in both cases.
+		// The service always needs the typed client; the flag picks its fallback address (the
+		// IDEA_ELTEZA_URL environment variable wins over both) and how it identifies the user.
+		string fallbackUrl = runAgainstDocker
+			? "http://localhost:63970/external/api/embercalculationintegration/"
+			: "https://staging.connector.example/external/api/embercalculationintegration/";
+		IHttpClientBuilder apiClient = serviceCollection
+			.AddHttpClientWithBaseAddressByEnvironmentType<IEltezaApiClient, EltezaApiClient>((ideaCurrentUserInformationGetter) =>
+				{
+					return ideaCurrentUserInformationGetter.GetEltezaUrlEnvironmentValue();
+				}, fallbackUrl, fallbackUrl, (provider, client) =>
+				{
+					ideaLogger.LogDebug($"Base address for the Elteza service is '{client.BaseAddress}'.");
+				})
+			.AddCorrelationIdEnricher()
+			.AddRequestLogger("con.elteza.httprequest")
+			.ConfigurePrimaryHttpMessageHandlerWithProxy();
 		if (runAgainstDocker)
 		{
-			serviceCollection
-				.AddHttpClientWithBaseAddressByEnvironmentType<IEltezaApiClient, EltezaApiClient>((ideaCurrentUserInformationGetter) =>
-					{
-						// The two literal addresses below are identical, so a Docker run targets
-						// the same local endpoint whichever one is used.
-						return ideaCurrentUserInformationGetter.GetEltezaUrlEnvironmentValue();
-					}, "http://localhost:63970/external/api/embercalculationintegration/", "http://localhost:63970/external/api/embercalculationintegration/", (provider, client) =>
-					{
-						ideaLogger.LogDebug($"Base address for the Elteza service is '{client.BaseAddress}'.");
-					})
-				.AddCorrelationIdEnricher()
-				.AddRequestLogger("con.elteza.httprequest")
-				.ConfigurePrimaryHttpMessageHandlerWithProxy()
-				.ConfigureHttpClient((client) =>
+			apiClient.ConfigureHttpClient((client) =>
 				{
 					// Fixed identity headers go on every request. This client has no
 					// authentication handler and no retry policy.
 					client.DefaultRequestHeaders.Add("HC-UID", "test-user-id");
 					client.DefaultRequestHeaders.Add("HC-User", "test-user-name");
 				});
+		}
+		else
+		{
+			apiClient.AddAuthenticationHttpMessageHandler();
 		}
 
 		serviceCollection

@@ -14,7 +14,7 @@ namespace PrideZa.Elteza.ConnectionsClient.Mappers
 	internal static class EltezaCalculateMapper
 	{
 		/// <summary>The four failure-mode groups, or <c>null</c> when Elteza sent none.</summary>
-		public static EltezaFailureModes? ToFailureModes(CalculateResponseDto response)
+		public static EltezaFailureModes? ToFailureModes(this CalculateResponseDto response)
 		{
 			if (response.FailureModes is null)
 				return null;
@@ -23,7 +23,7 @@ namespace PrideZa.Elteza.ConnectionsClient.Mappers
 		}
 
 		/// <summary>The scope checks Elteza returned.</summary>
-		public static IReadOnlyList<EltezaScopeCheck> ToScopeChecks(CalculateResponseDto response)
+		public static IReadOnlyList<EltezaScopeCheck> ToScopeChecks(this CalculateResponseDto response)
 			=> response.ScopeChecks.Select(EltezaDtoMapper.ToDomain).ToList();
 
 		/// <summary>The four failure-mode groups, or <c>null</c> when Elteza sent none.</summary>
@@ -102,14 +102,14 @@ namespace PrideZa.Elteza.ConnectionsClient.Mappers
 		}
 
 		/// <summary>The anchor-geometry block plus the <c>Properties</c> resource of one calculate response.</summary>
-		public static EltezaDesignResult ToDesignResult(CalculateResponseDto dto)
+		public static EltezaDesignResult ToDesignResult(this CalculateResponseDto dto)
 			=> ToDesignResult(dto.AnchorData, dto.Properties);
 
 		/// <summary>
 		/// The anchor geometry plus a <c>Properties</c> resource. Anchor geometry is strict
 		/// (a missing value throws); the individual Elteza properties are tolerant.
 		/// </summary>
-		public static EltezaDesignResult ToDesignResult(AnchorDataDto? anchorData, IEnumerable<UiPropertyDto> properties)
+		public static EltezaDesignResult ToDesignResult(this AnchorDataDto? anchorData, IEnumerable<UiPropertyDto> properties)
 			=> new EltezaDesignResult { Anchor = ToAnchorData(anchorData), Properties = ToUiProperties(properties) };
 
 		private static EltezaAnchorData ToAnchorData(AnchorDataDto? dto)
@@ -163,7 +163,7 @@ namespace PrideZa.Elteza.ConnectionsClient.Mappers
 			=> new System.InvalidOperationException($"Elteza sent no anchor data value '{propertyName}'.");
 
 		/// <summary>The single property with the given wire id, or <c>null</c> when Elteza did not send it.</summary>
-		public static SingleUiPropertyDto? FindProperty(IEnumerable<UiPropertyDto> properties, EltezaPropertyKey key)
+		public static SingleUiPropertyDto? FindProperty(this IEnumerable<UiPropertyDto> properties, EltezaPropertyKey key)
 			=> properties.OfType<SingleUiPropertyDto>().FirstOrDefault(p => p.Id == key.ToString());
 
 		/// <summary>Maps all Elteza UI properties, in document order. Unknown ids get the default key.</summary>
@@ -197,7 +197,7 @@ namespace PrideZa.Elteza.ConnectionsClient.Mappers
 		/// <summary>
 		/// Maps the <c>ReportSections</c> resource. Empty when Elteza sent none.
 		/// </summary>
-		public static EltezaReportSections ToReportSections(Dictionary<string, List<string>>? sections)
+		public static EltezaReportSections ToReportSections(this Dictionary<string, List<string>>? sections)
 		{
 			// A missing resource yields an empty result instead of null, so callers can enumerate
 			// without a check.

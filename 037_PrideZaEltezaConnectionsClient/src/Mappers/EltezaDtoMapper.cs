@@ -49,7 +49,7 @@ namespace PrideZa.Elteza.ConnectionsClient.Mappers
 		/// <summary>
 		/// The selected ids are copied as-is, with no check against the code lists.
 		/// </summary>
-		public static NewDesignRequestDto ToNewDesignRequestDto(DesignData design) => new NewDesignRequestDto
+		public static NewDesignRequestDto ToNewDesignRequestDto(this DesignData design) => new NewDesignRequestDto
 		{
 			DesignData = new DesignDataDto
 			{

@@ -12,6 +12,12 @@ namespace PrideZa.Common.Renderer.Adapter.Legacy.Entities
 	{
 		private string _name;
 
+		public BlockEntity(string name)
+		{
+			_name = name;
+			Entities = new List<IEntity>();
+		}
+
 		/// <summary>
 		/// The setter always throws.
 		/// </summary>

@@ -8,6 +8,8 @@ namespace PrideZa.Common.Renderer.Adapter.Legacy.Entities
 	/// </summary>
 	internal sealed class BrepEntity : TriangleEntity, IBrep
 	{
+		public BrepEntity(PrideZa.Common.MeshGeometry.Solid solid) : base(solid) { }
+
 		/// <summary>
 		/// Only the triangle geometry is carried, and every BREP member throws
 		/// NotSupportedException.

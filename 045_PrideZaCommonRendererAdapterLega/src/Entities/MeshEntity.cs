@@ -4,6 +4,7 @@ using CI.GraphicModel;
 using PrideZa.Geometry;
 using System;
 using CI.GraphicModel.GraphicEntities;
+using Matrix44 = PrideZa.Geometry.Matrix44;
 
 namespace PrideZa.Common.Renderer.Adapter.Legacy.Entities;
 

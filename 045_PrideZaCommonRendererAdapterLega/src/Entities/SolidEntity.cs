@@ -9,6 +9,8 @@ namespace PrideZa.Common.Renderer.Adapter.Legacy.Entities;
 /// </summary>
 internal sealed class SolidEntity : TriangleEntity, ISolid
 {
+	public SolidEntity(PrideZa.Common.MeshGeometry.Solid solid) : base(solid) { }
+
 	public bool EdgeSelectable
 	{
 		get => throw Unsupported.Member(nameof(EdgeSelectable));

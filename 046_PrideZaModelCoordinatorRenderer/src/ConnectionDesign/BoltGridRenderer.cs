@@ -141,7 +141,7 @@ public sealed class BoltGridRenderer(AdapterContext context, ChangeList changes,
                 // comes from the text, so every bolt with the same marking shares one mesh.
                 description.Part(at + 5, marking.Key, marking.Data, static data => data,
                                  label with { Origin = at2 }, paint, SceneCategories.Physical, Material.RaisedText, fastener,
-                                 selectable: true, visible);
+                                 pickable: true, visible);
             }
         }
     }
@@ -155,7 +155,7 @@ public sealed class BoltGridRenderer(AdapterContext context, ChangeList changes,
         // If the build returned null, the cache stays null and the next call tries again.
         if (_marking?.Text != text)
         {
-            _marking = Context.Engine.BuildTextMesh(Context.SharedText(text, MarkingFormat), digitSize: 1,
+            _marking = Context.Engine.BuildTextMesh(Context.SharedText(text, MarkingFormat), height: 1,
                                                     anchor: TextAnchor.Bottom)
                 is { } data
                     ? new MarkingMesh(text, data)
@@ -210,7 +210,7 @@ public sealed class BoltGridRenderer(AdapterContext context, ChangeList changes,
     private float MinimumPixels(MarkingMesh marking, CoordinateSystem frame)
     {
         var lcs = ViewModel.LCS;
-        var axes = Geometry.Matrix44.FromAxes(lcs.ToGlobal(frame.AxisX), lcs.ToGlobal(frame.AxisY), lcs.ToGlobal(frame.AxisZ));
+        var axes = Geometry.Matrix44.FromAxes(new Geometry.Point3D(0, 0, 0), lcs.ToGlobal(frame.AxisX), lcs.ToGlobal(frame.AxisY), lcs.ToGlobal(frame.AxisZ));
 
         // The pixel floor grows with the mark's diagonal in the world, measured against the letter
         // height.
@@ -222,7 +222,7 @@ public sealed class BoltGridRenderer(AdapterContext context, ChangeList changes,
                       Numerics.Vector4 color, bool wanted) =>
         description.Part(id, Cylinders.Key(cylinder), cylinder, Cylinders.Build,
                          QuarterTurned with { Origin = new(at.X, at.Y, at.Z + along) }, color, SceneCategories.Physical, Material.Lit,
-                         SizeOnScreen.Default, selectable: true, visible: wanted);
+                         SizeOnScreen.Default, pickable: true, wanted: wanted);
 
     /// <summary>The rasterized bolt-diameter marking.</summary>
     private sealed class MarkingMesh

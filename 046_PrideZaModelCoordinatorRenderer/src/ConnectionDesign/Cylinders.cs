@@ -54,7 +54,7 @@ internal static class Cylinders
             SceneCategories.Physical,
             Material.Lit,
             SizeOnScreen.Default,
-            shadow: true,
+            pickable: true,
             wanted);
     }
 

@@ -1,3 +1,4 @@
+using System.Drawing;
 using System.Numerics;
 using PrideZa.Common.MeshGeometry;
 using PrideZa.Common.Presentation3D.Styles;
@@ -63,7 +64,7 @@ public sealed class PlateRenderer : DescribedRendererBase<PlateViewModel3D>
                 SceneCategories.Physical,
                 Material.Lit,
                 SizeOnScreen.Default,
-                shadow: true,
+                pickable: true,
                 wanted: settings.ConnectionDesignVisible);
         }
 
@@ -78,11 +79,11 @@ public sealed class PlateRenderer : DescribedRendererBase<PlateViewModel3D>
                     NameLabel,
                     ViewModel.Name,
                     SceneLabels.Plate,
-                    pointAtModel: false,
+                    sharedText: false,
                     new Point3D(0, 0, thickness / 2),
                     SceneLabels.PlateStyle,
                     SceneCategories.Physical,
-                    wanted: labelled && settings.PlateLabelsVisible);
+                    visible: labelled && settings.PlateLabelsVisible);
                 break;
 
             // Placed in the outline's middle at z = 0, which is the plate's mid-plane.
@@ -91,11 +92,11 @@ public sealed class PlateRenderer : DescribedRendererBase<PlateViewModel3D>
                     NameLabel,
                     ViewModel.Name,
                     SceneLabels.Member,
-                    pointAtModel: false,
+                    sharedText: false,
                     MiddleOfOutline(),
                     SceneLabels.MemberStyle,
                     SceneCategories.Physical,
-                    wanted: labelled && settings.MemberLabelsVisible);
+                    visible: labelled && settings.MemberLabelsVisible);
                 break;
 
             // Other label kinds describe no label.

@@ -101,7 +101,7 @@ namespace PrideZa.ModelCoordinator.Renderer.Design
 				Material.Lit,
 				SizeOnScreen.Default,
 				pickable: true,
-				shownIf: boxesVisible);
+				wanted: boxesVisible);
 
 			description.Part(
 				EdgesPart,
@@ -117,7 +117,7 @@ namespace PrideZa.ModelCoordinator.Renderer.Design
 					ViewModel.FadeAlpha)),
 				SizeOnScreen.Default,
 				pickable: true,
-				shownIf: boxesVisible);
+				wanted: boxesVisible);
 
 			Balls.Describe(
 				description,
@@ -139,15 +139,15 @@ namespace PrideZa.ModelCoordinator.Renderer.Design
 				NameLabel,
 				running ? $"{ViewModel.Name}   {ViewModel.CalculationProgressPercent}%" : ViewModel.Name,
 				SceneLabels.Member,
-				pickable: false,
-				anchor: new Point3D(0, 0, size),
+				sharedText: false,
+				relative: new Point3D(0, 0, size),
 				style: SceneLabels.ConnectionStyle(ViewModel.CalculationStatus),
-				category: SceneCategories.Physical,
-				shownIf: named
+				categories: SceneCategories.Physical,
+				visible: named
 					&& (settings.ConnectionLabelsVisible
 						|| running
 						|| ViewModel.KeepLabelVisibleAfterCalculation),
-				drawOrder: 0);
+				priority: 0);
 
 			// A bubble is described only when the view model carries one.
 			if (ViewModel.SuggestionBubble is SuggestionBubble bubble)
@@ -156,14 +156,14 @@ namespace PrideZa.ModelCoordinator.Renderer.Design
 					BubbleLabel,
 					bubble.Text,
 					SceneLabels.SuggestionBubble,
-					pickable: false,
-					anchor: bubble.Offset,
+					sharedText: false,
+					relative: bubble.Offset,
 					style: SceneLabels.SuggestionBubbleStyle(bubble),
-					category: SceneCategories.Physical,
-					shownIf: named && connectionsVisible,
-					drawOrder: 1,
+					categories: SceneCategories.Physical,
+					visible: named && connectionsVisible,
+					priority: 1,
 					alignment: SceneLabels.SuggestionBubbleAlignment(bubble.Side),
-					screenOffset: bubble.ScreenOffset);
+					offset: bubble.ScreenOffset);
 			}
 		}
 
@@ -174,7 +174,7 @@ namespace PrideZa.ModelCoordinator.Renderer.Design
 		{
 			return Meshes.ToMeshData(Primitives.Box(
 				new Point3D(-0.5, -0.5, -0.5),
-				new Point3D(0.5, 0.5, 0.5)));
+				new Point3D(0.5, 0.5, 0.5), 0u));
 		}
 
 		/// <summary>

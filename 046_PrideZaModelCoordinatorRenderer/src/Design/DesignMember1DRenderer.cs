@@ -44,7 +44,7 @@ public sealed class DesignMember1DRenderer
 		PaletteSettingViewModel palette = description.Reads(Context.Presentation.PaletteSettings);
 
 		var segments = ViewModel.Segments.Select(PhysicalSegment.Of).ToArray();
-		var accent = MemberColors.Of(ViewModel, palette, dragging: false,
+		var accent = MemberColors.Of(ViewModel, palette, sceneDisabled: false,
 			DisabledSceneColors.Member,
 			DesignMemberColors.Body(ViewModel.SuggestionColor, palette.Members));
 		PhysicalMemberSolids.Describe(description, segments, ViewModel.Cuts, ViewModel.LCS, ViewModel.Name,
@@ -70,13 +70,13 @@ public sealed class DesignMember1DRenderer
 		description.Label(NameLabel, ViewModel.Name, SceneLabels.Member, false,
 			Polylines.Along(line, 0.4),
 			SceneLabels.MemberStyle, SceneCategories.Physical,
-			labelSettings.MemberLabelsVisible && !ViewModel.IsHidden, anchorIndex: 0);
+			labelSettings.MemberLabelsVisible && !ViewModel.IsHidden, priority: 0);
 		SuggestionBubble? bubble = ViewModel.SuggestionBubble;
 		if (bubble is not null)
 			description.Label(BubbleLabel, bubble.Text, SceneLabels.SuggestionBubble, false, bubble.Offset,
 				SceneLabels.SuggestionBubbleStyle(bubble), SceneCategories.Physical,
-				scene.Members1DVisible && !ViewModel.IsHidden, anchorIndex: FirstLetterLabel,
+				scene.Members1DVisible && !ViewModel.IsHidden, priority: FirstLetterLabel,
 				alignment: SceneLabels.SuggestionBubbleAlignment(bubble.Side),
-				screenOffset: bubble.ScreenOffset);
+				offset: bubble.ScreenOffset);
 	}
 }

@@ -18,10 +18,10 @@ public sealed class DesignScene : ViewModelScene
 		Common.Presentation3D.ViewModels.Settings.PresentationSettingsViewModel presentation,
 		ICustomRendererLogger? logger)
 		: base(engine, changes, presentation,
-			roots: null,
+			selection: null,
 			logger,
-			(design, new ModelCoordinatorDesignIsolationHandler(logger)),
-			(SceneCategories.Physical, design),
+			[(design, new ModelCoordinatorDesignIsolationHandler(logger))],
+			[(SceneCategories.Physical, [design])],
 			(model, context, e) => model switch
 			{
 			   DesignMember1DViewModel3D member   => new DesignMember1DRenderer(context, e,

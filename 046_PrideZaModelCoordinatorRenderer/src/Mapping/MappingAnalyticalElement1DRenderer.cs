@@ -91,7 +91,7 @@ public sealed class MappingAnalyticalElement1DRenderer
             NameLabel,
             ViewModel.Name,
             SceneLabels.Member,
-            background: false,
+            sharedText: false,
             Polylines.Along(referenceLine, 0.4),
             SceneLabels.MemberStyle,
             SceneCategories.Analytical,

@@ -38,7 +38,7 @@ public sealed class MappingConnectionReadPointRenderer
             description, BallPart, radius: 0.05,
             ColorVectors.Of(BallColor(palette)), SceneCategories.Physical, visible);
         description.Label(
-            NameLabel, ViewModel.Label, SceneLabels.Member, background: false,
+            NameLabel, ViewModel.Label, SceneLabels.Member, sharedText: false,
             NamePlace, SceneLabels.MemberStyle, SceneCategories.Physical,
             visible && !ViewModel.IsHidden);
     }

@@ -88,9 +88,9 @@ namespace PrideZa.ModelCoordinator.Renderer.Mapping
 					start.CrossSectionRotation,
 					end.CrossSectionRotation,
 					ViewModel.MirrorY,
-					reverse: false,
-					direction: to - from,
-					cuts: System.Array.Empty<PartCut>());
+					MirrorZ: false,
+					Sweep: to - from,
+					Cuts: System.Array.Empty<PartCut>());
 
 				MemberSegmentMeshes.Describe(
 					description,
@@ -147,12 +147,12 @@ namespace PrideZa.ModelCoordinator.Renderer.Mapping
 				NameLabel,
 				ViewModel.Name,
 				SceneLabels.Member,
-				pickable: false,
-				anchor: Polylines.Along(meshed, 0.4),
+				sharedText: false,
+				relative: Polylines.Along(meshed, 0.4),
 				style: SceneLabels.MemberStyle,
-				category: SceneCategories.Physical,
-				shownIf: settings.MemberLabelsVisible && !ViewModel.IsHidden,
-				drawOrder: 0);
+				categories: SceneCategories.Physical,
+				visible: settings.MemberLabelsVisible && !ViewModel.IsHidden,
+				priority: 0);
 
 			// End labels appear only while the segment is shown as mapped and not hidden.
 			bool lettersWanted = ViewModel.ShowMapped && !ViewModel.IsHidden;
@@ -165,12 +165,12 @@ namespace PrideZa.ModelCoordinator.Renderer.Mapping
 					End1Label,
 					Resources.Mc_Mapping_End1,
 					SceneLabels.Member,
-					pickable: true,
-					anchor: line.StartPoint,
+					sharedText: true,
+					relative: line.StartPoint,
 					style: SceneLabels.MemberStyle,
-					category: SceneCategories.Physical,
-					shownIf: lettersWanted,
-					drawOrder: 0);
+					categories: SceneCategories.Physical,
+					visible: lettersWanted,
+					priority: 0);
 			}
 
 			if (ViewModel.IsMemberEnd)
@@ -179,12 +179,12 @@ namespace PrideZa.ModelCoordinator.Renderer.Mapping
 					End2Label,
 					Resources.Mc_Mapping_End2,
 					SceneLabels.Member,
-					pickable: true,
-					anchor: line.EndPoint,
+					sharedText: true,
+					relative: line.EndPoint,
 					style: SceneLabels.MemberStyle,
-					category: SceneCategories.Physical,
-					shownIf: lettersWanted,
-					drawOrder: 0);
+					categories: SceneCategories.Physical,
+					visible: lettersWanted,
+					priority: 0);
 			}
 		}
 
@@ -235,9 +235,9 @@ namespace PrideZa.ModelCoordinator.Renderer.Mapping
 				rotation,
 				rotation,
 				ViewModel.MirrorY,
-				reverse: false,
-				direction: to - from,
-				cuts: System.Array.Empty<PartCut>());
+				MirrorZ: false,
+				Sweep: to - from,
+				Cuts: System.Array.Empty<PartCut>());
 
 			// A stub that grew is drawn in the added-material colour, with ShowMapped forced
 			// false. Any other stub keeps the member colour while the member is pointed at, and

@@ -1,6 +1,11 @@
+using PrideZa.Common.Presentation3D.Interactivity;
 using PrideZa.Common.Presentation3D.ViewModels;
+using PrideZa.Common.Presentation3D.ViewModels.Settings;
 using PrideZa.Common.Renderer.Adapter;
+using PrideZa.Common.Renderer.Core;
+using PrideZa.ModelCoordinator.Presentation3D.ViewModels;
 using PrideZa.ModelCoordinator.Presentation3D.ViewModels.Mapping;
+using PrideZa.ModelCoordinator.Presentation3D.Scenes;
 
 namespace PrideZa.ModelCoordinator.Renderer.Mapping
 {
@@ -17,6 +22,21 @@ namespace PrideZa.ModelCoordinator.Renderer.Mapping
 			"MappingCamerasSynchronized",
 			settings => settings.MappingCamerasSynchronized,
 			(settings, synchronized) => settings.MappingCamerasSynchronized = synchronized);
+
+		/// <summary>The mapping's CAD and analytical scene view models, each with the isolation handler its caller gives.</summary>
+		public MappingScene(
+			Engine engine,
+			ChangeList changes,
+			ModelCoordinatorSceneViewModel3DBase cad,
+			ModelCoordinatorSceneViewModel3DBase analytical,
+			IsolationHandler cadIsolation,
+			IsolationHandler analyticalIsolation,
+			PresentationSettingsViewModel presentation,
+			ISceneSelection selection,
+			ICustomRendererLogger logger)
+			: base(engine, changes, cad, analytical, cadIsolation, analyticalIsolation, presentation, selection, logger, Sync, CreateRenderer)
+		{
+		}
 
 		/// <summary>
 		/// Switch arms are tried in order, so a view model deriving from an earlier arm's type gets

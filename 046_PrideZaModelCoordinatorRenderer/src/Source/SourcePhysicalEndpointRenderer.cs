@@ -1,7 +1,6 @@
 using PrideZa.Common.Presentation3D.ViewModels;
 using PrideZa.Common.Renderer.Adapter;
 using PrideZa.ModelCoordinator.Presentation3D.ViewModels.Source;
-using PrideZa.ModelCoordinator.Presentation3D.ViewModels.Source.Caches;
 
 namespace PrideZa.ModelCoordinator.Renderer.Source;
 

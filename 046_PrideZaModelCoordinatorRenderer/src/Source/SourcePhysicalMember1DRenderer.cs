@@ -8,9 +8,6 @@ using PrideZa.ModelCoordinator.Presentation3D.Styles;
 using PrideZa.ModelCoordinator.Presentation3D.ViewModels;
 using PrideZa.ModelCoordinator.Presentation3D.ViewModels.ConnectionDesign.Cuts;
 using PrideZa.ModelCoordinator.Presentation3D.ViewModels.Source;
-using PrideZa.ModelCoordinator.Presentation3D.ViewModels.Source.Caches;
-using PrideZa.ModelCoordinator.Renderer.Source.View.Physical;
-using PrideZa.ModelCoordinator.Renderer.Source.View.Physical.Caching;
 
 namespace PrideZa.ModelCoordinator.Renderer.Source;
 

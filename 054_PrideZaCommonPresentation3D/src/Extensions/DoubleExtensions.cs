@@ -15,4 +15,8 @@ public static class DoubleExtensions
     /// <summary>True when value is lesser than other by more than the tolerance.</summary>
     public static bool IsLesser(this double value, double other, double tolerance = Tolerance)
         => other - value > tolerance;
+
+    /// <summary>True when value and other differ by no more than the tolerance.</summary>
+    public static bool IsEqual(this double value, double other, double tolerance = Tolerance)
+        => Math.Abs(value - other) <= tolerance;
 }

@@ -34,5 +34,10 @@ namespace PrideZa.Common.Presentation3D.Labels
         /// as the two triangles, a site weld as the open wedge.</summary>
         Field = DoubleFillet,
         Site = Bevel,
+
+        /// <summary>The names the connection's clipping-box labels (069) use: a double fillet, and the
+        /// butt-weld family (PJP, CJP) as the wedge.</summary>
+        Double = DoubleFillet,
+        PJP = Bevel,
     }
 }

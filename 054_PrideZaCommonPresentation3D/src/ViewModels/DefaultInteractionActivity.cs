@@ -17,6 +17,11 @@ namespace PrideZa.Common.Presentation3D.ViewModels
 		PAN = Pan,
 		ROTATE = Rotate,
 		ZOOM = Zoom,
-		ZOOM_IN_REGION = ZoomInRegion
+		ZOOM_IN_REGION = ZoomInRegion,
+
+		// The Model Coordinator's toolbar (046) names the select activity Selection, and None when the left button
+		// does nothing.
+		Selection = NoActivity,
+		None = ZoomInRegion + 1,
 	}
 }

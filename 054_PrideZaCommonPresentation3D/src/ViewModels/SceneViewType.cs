@@ -11,5 +11,14 @@ namespace PrideZa.Common.Presentation3D.ViewModels
 		// The connection views shown from the front and as a section (050's plate renderer fades plates in them).
 		Front,
 		Section,
+		// The Model Coordinator's views (046): CAD, physical, analytical, their combinations and the handle map.
+		Cad,
+		CadOnly,
+		Physical,
+		Analytical,
+		VolumeAndSurface,
+		CrossSectionAndSegment,
+		CrossSectionAndSegmentExceptSegment,
+		HandleMap,
 	}
 }

@@ -30,23 +30,23 @@ namespace PrideZa.Connections.PresentationLogic.Scene
    
 
         /// <param name="material">The plate's material.</param>
-        internal static System.Drawing.Color Plate(CI.StructModel.Libraries.Material.IMaterial material, System.Double value, PrideZa.Connections.PresentationLogic.ConnectionCheckLimits limits)
+        internal static System.Drawing.Color Plate(CI.StructModel.Libraries.Material.IMaterial material, System.Double value, PrideZa.Connections.PresentationLogic.Scene.ConnectionCheckLimits limits)
             => material is CI.StructModel.Libraries.Material.IMatConcrete
                     ? Band(value, 1, limits.WarnCheckLevel, limits.OptimalCheckLevel, System.Drawing.Color.GreenYellow)
                     : material is CI.StructModel.Libraries.Material.IMatSteel steel && CI.StructModel.Libraries.Material.MaterialExtensions.IsHighStrengthSteel(steel) ? Band(value, limits.LimitPlasticStrainForHighStrengthSteel, limits.WarningPlasticStrainForHighStrengthSteel, PlateStrainGreenLimit, System.Drawing.Color.GreenYellow)
                     : Band(value, limits.LimitPlasticStrain, limits.WarnPlasticStrain, PlateStrainGreenLimit, System.Drawing.Color.GreenYellow);
 
-        internal static System.Drawing.Color Weld(System.Double unityCheck, PrideZa.Connections.PresentationLogic.ConnectionCheckLimits limits)
+        internal static System.Drawing.Color Weld(System.Double unityCheck, PrideZa.Connections.PresentationLogic.Scene.ConnectionCheckLimits limits)
             => Band(unityCheck, 1, limits.WarnCheckLevel, limits.OptimalCheckLevel, System.Drawing.Color.GreenYellow);
             
-        internal static System.Drawing.Color Fastener(System.Double unityCheck, PrideZa.Connections.PresentationLogic.ConnectionCheckLimits limits)
+        internal static System.Drawing.Color Fastener(System.Double unityCheck, PrideZa.Connections.PresentationLogic.Scene.ConnectionCheckLimits limits)
             => Band(unityCheck, 1, limits.WarnCheckLevel, limits.OptimalCheckLevel, System.Drawing.Color.YellowGreen);
 
         /// <summary>
         /// Bolt forces below the green level show dark gray instead of the light gray used
         /// elsewhere.
         /// </summary>
-        internal static System.Drawing.Color BoltForce(System.Double unityCheck, PrideZa.Connections.PresentationLogic.ConnectionCheckLimits limits)
+        internal static System.Drawing.Color BoltForce(System.Double unityCheck, PrideZa.Connections.PresentationLogic.Scene.ConnectionCheckLimits limits)
             => Band(unityCheck, 1, limits.WarnCheckLevel, limits.OptimalCheckLevel, System.Drawing.Color.GreenYellow, System.Drawing.Color.DarkGray);
 
         /// <summary>
@@ -63,7 +63,7 @@ namespace PrideZa.Connections.PresentationLogic.Scene
         /// The concrete foundation block is translucent (a low `A` in `Color.FromArgb(A, R, G, B)`),
         /// so it reads as a background volume rather than an opaque colored panel.
         /// </summary>
-        internal static System.Drawing.Color ConcreteBlock(System.Double unityCheck, PrideZa.Connections.PresentationLogic.ConnectionCheckLimits limits)
+        internal static System.Drawing.Color ConcreteBlock(System.Double unityCheck, PrideZa.Connections.PresentationLogic.Scene.ConnectionCheckLimits limits)
             => Translucent(Band(unityCheck, 1, limits.WarnCheckLevel, limits.OptimalCheckLevel, System.Drawing.Color.Green));
 
         /// <summary>

@@ -15,5 +15,14 @@ public enum ConnectionLoadGlyphType
 	CircularArrow,
 
 	/// <summary>Glyph type: straight arrow for bolt force vectors.</summary>
-	BoltForceArrow
+	BoltForceArrow,
+
+	/// <summary>The renderer's name (113) of <see cref="AxialArrow"/>.</summary>
+	Axial = AxialArrow,
+
+	/// <summary>The renderer's name (113) of <see cref="FlatArrow"/>.</summary>
+	FlatArea = FlatArrow,
+
+	/// <summary>The renderer's name (113) of <see cref="BoltForceArrow"/>.</summary>
+	BoltForce = BoltForceArrow,
 }

@@ -17,6 +17,7 @@ namespace PrideZa.Connections.PresentationLogic.Scene
     using AnalysisModelCreatorConnection;
     using AnalysisModel;
     using CI.StructModel.Structure;
+    using Point3D = PrideZa.Geometry.Point3D;
 
     /// <summary>
     /// Builds results meshes and black mesh lines from the solver element data

@@ -10,7 +10,7 @@ using SteelCommon.Presentation3D.ViewModels;
 /// Connection scene 3D ViewModel.
 /// Note: almost a placeholder now, see <see cref="ConnectionSceneViewModel"/>.
 /// </summary>
-public sealed class ConnectionSceneViewModel3D : SceneViewModel3DBase, ISteelComponentSceneViewModel3D
+public sealed class ConnectionSceneViewModel3D : SceneViewModel3DBase, ISteelComponentSceneViewModel3D, IMemberLineSceneViewModel3D, ILateralTorsionalRestraintSceneViewModel3D
 {
     /// <inheritdoc/>
     public ConnectionSceneViewModel3D(IIdeaStructuredLogger logger)

@@ -11,8 +11,7 @@
 using System;
 using System.Collections.Immutable;
 using CI.Connections.Data;
-using CI.Connections.Transport.Data.GeometryObjectTransport;
-using CI.Connections.Transport.Data.GeometryObjectTransport.Data;
+using CI.Common;
 using ConModeler.ConnectionPlugIn;
 using SyneLin.Connections.Data;
 using SyneLin.OpenModel;
@@ -25,6 +24,7 @@ using PrideZa.DataModel.Connection.FastenerGeometries;
 using PrideZa.DataModel.Connection.Grids;
 using PrideZa.DataModel.Connection.Services;
 using PrideZa.DataModel.Materials.Reinforcement;
+using AnchorType = SyneLin.OpenModel.Parameters.AnchorType;
 
 namespace PrideZa.DataModel.Converters.Connection.DataContract;
 

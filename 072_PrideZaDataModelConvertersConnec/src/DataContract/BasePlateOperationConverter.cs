@@ -15,6 +15,8 @@ using PrideZa.DataModel.Connection.Targets;
 using CiPointClass = CI.UI.Common.PointClass;
 using ConModeler.ConnectionPlugIn;
 using System.Collections.Generic;
+using ShearForceTransferMethod = PrideZa.DataModel.Connection.Operations.ShearForceTransferMethod;
+using BasePlateContactType = SyneLin.Connections.Data.BasePlateContactType;
 
 namespace PrideZa.DataModel.Converters.Connection.DataContract
 {
@@ -118,13 +120,13 @@ namespace PrideZa.DataModel.Converters.Connection.DataContract
 
 			// Stays null unless the shear-force transfer is a shear lug; the lug's section,
 			// length, position, angle and welds are read only in that case.
-			DataModel.Connection.Operations.ShearLug shearLug = null;
+			PrideZa.DataModel.Connection.Operations.ShearLug shearLug = null;
 			if (shearTransfer == ShearForceTransferMethod.ShearLug)
 			{
 				var cssRef = libData.ReadObject<CssOpCmdProp>(IdPL.SHEAR_LUG_SECTION);
 				// Only X and Y of the stored point are carried over to the lug.
 				var position = libData.ReadObject<CiPointClass>(IdPL.SHEAR_LUG_POSITION);
-				shearLug = new DataModel.Connection.Operations.ShearLug
+				shearLug = new PrideZa.DataModel.Connection.Operations.ShearLug
 				{
 					CrossSection = _crossSectionProvider.GetCrossSection(cssRef),
 					Length = libData.ReadDouble(IdPL.SHEAR_LUG_LENGTH),
@@ -140,7 +142,7 @@ namespace PrideZa.DataModel.Converters.Connection.DataContract
 
 			// The offset is stored as text and split into side offsets by
 			// FoundationBlockConverter.ParseSideOffsets.
-			return new DataModel.Connection.Operations.FoundationBlock
+			return new PrideZa.DataModel.Connection.Operations.FoundationBlock
 			{
 				ConcreteMaterial = _materialProvider.GetConcreteMaterial(
 					libData.ReadObject<MatOpCmdProp>(IdPL.CONCRETE_MATERIAL)),

@@ -17,12 +17,13 @@ using SyneLin.OpenModel;
 using SyneLin.OpenModel.Parameters;
 using DataGeometry = PrideZa.DataModel.Connection.FastenerGeometries;
 using IdC3 = ConModeler.ConnectionPlugIn.ConnectorsSubLibCmd3.myID;
+using BoltShearType = SyneLin.Connections.Data.BoltShearType;
 
 namespace PrideZa.DataModel.Converters.Connection.DataContract
 {
 	internal static class BoltGridConverter
 	{
-		public static DataModel.Connection.Grids.BoltGrid ConvertFromLibData(LibItemData libData, IModelFastenerProvider fastenerProvider, int idOffset = 0)
+		public static PrideZa.DataModel.Connection.Grids.BoltGrid ConvertFromLibData(LibItemData libData, IModelFastenerProvider fastenerProvider, int idOffset = 0)
 		{
 			System.ArgumentNullException.ThrowIfNull(libData);
 			// Shifts each parameter id by idOffset. With 0 the ids are read as declared, and with
@@ -80,7 +81,7 @@ namespace PrideZa.DataModel.Converters.Connection.DataContract
 				};
 			}
 
-			return new DataModel.Connection.Grids.BoltGrid
+			return new PrideZa.DataModel.Connection.Grids.BoltGrid
 			{
 				BoltAssembly = boltAssembly,
 				Geometry = geometry,
@@ -111,17 +112,17 @@ namespace PrideZa.DataModel.Converters.Connection.DataContract
 		/// Has no default arm, so any value besides COUNT and ANGLES throws
 		/// SwitchExpressionException.
 		/// </summary>
-		private static DataModel.Connection.Grids.PolarBoltInputType ConvertPolarInputType(PolarInputType polarInputType) => polarInputType switch
+		private static PrideZa.DataModel.Connection.Grids.PolarBoltInputType ConvertPolarInputType(PolarInputType polarInputType) => polarInputType switch
 		{
-			PolarInputType.COUNT => DataModel.Connection.Grids.PolarBoltInputType.Counts,
-			PolarInputType.ANGLES => DataModel.Connection.Grids.PolarBoltInputType.Angles,
+			PolarInputType.COUNT => PrideZa.DataModel.Connection.Grids.PolarBoltInputType.Counts,
+			PolarInputType.ANGLES => PrideZa.DataModel.Connection.Grids.PolarBoltInputType.Angles,
 		};
 
-		private static DataModel.Connection.Grids.BoltShearTransfer ConvertShearTransfer(BoltShearType boltInteraction) => boltInteraction switch
+		private static PrideZa.DataModel.Connection.Grids.BoltShearTransfer ConvertShearTransfer(BoltShearType boltInteraction) => boltInteraction switch
 		{
 			BoltShearType.WITHOUT_SPECIAL => throw new System.NotSupportedException(),
-			BoltShearType.BEARING => DataModel.Connection.Grids.BoltShearTransfer.Bearing,
-			BoltShearType.FRICTION => DataModel.Connection.Grids.BoltShearTransfer.Friction,
+			BoltShearType.BEARING => PrideZa.DataModel.Connection.Grids.BoltShearTransfer.Bearing,
+			BoltShearType.FRICTION => PrideZa.DataModel.Connection.Grids.BoltShearTransfer.Friction,
 		};
 	}
 }

@@ -19,6 +19,8 @@ using PrideZa.DataModel.Connection.Targets;
 using System;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
+using ShearForceTransferMethod = PrideZa.DataModel.Connection.Operations.ShearForceTransferMethod;
+using BasePlateContactType = SyneLin.Connections.Data.BasePlateContactType;
 
 namespace PrideZa.DataModel.Converters.Connection.DataContract
 {

@@ -6,6 +6,9 @@ using SyneLin.WsLib;
 using PrideZa.DataModel.Common.Geometry3D;
 using PrideZa.DataModel.Connection.Geometry;
 using PrideZa.DataModel.CrossSections;
+using Geometry = PrideZa.DataModel.Connection.Geometry;
+using Point3D = SyneLin.OpenModel.Geometry3D.Point3D;
+using Vector3D = PrideZa.DataModel.Common.Geometry3D.Vector3D;
 
 namespace PrideZa.DataModel.Converters.Connection.DataContract;
 

@@ -22,7 +22,7 @@ public static class MemberForcesInReader
         faceBeamId = 0;
         ForcesIn forcesInEnum = default;
 
-        if (beamLibData == null || !beamLibData.TryReadEnum<ForcesIn>(19, ref forcesInEnum))
+        if (beamLibData == null || !beamLibData.TryReadEnum<ForcesIn>(19, out forcesInEnum))
         {
             return false;
         }
@@ -39,7 +39,7 @@ public static class MemberForcesInReader
 
             case ForcesIn.BeamCU:
                 forcesIn = MemberForcesIn.PositionAlongMember;
-                forcesPosition = beamLibData.ReadDoubleOrDefault(20);
+                forcesPosition = beamLibData.ReadDoubleOrDefault(20, 0);
                 return true;
 
             case ForcesIn.FaceBeam:
@@ -72,7 +72,7 @@ public static class MemberForcesInReader
             return false;
         }
 
-        forcesPositionBegin = beamLibData.ReadDoubleOrDefault(36);
+        forcesPositionBegin = beamLibData.ReadDoubleOrDefault(36, 0);
         return true;
     }
 }

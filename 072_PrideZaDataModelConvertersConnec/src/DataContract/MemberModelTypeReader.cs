@@ -23,7 +23,7 @@ public static class MemberModelTypeReader
         modelType = MemberModelType.Beam;
         BeamSegmentModelType storageType = default;
 
-        if (beamLibData == null || !beamLibData.TryReadEnum(8, ref storageType))
+        if (beamLibData == null || !beamLibData.TryReadEnum(8, out storageType))
         {
             return false;
         }

@@ -19,7 +19,7 @@ namespace PrideZa.DataModel.Converters.Connection.DataContract;
 
 internal static class PlateConverter
 {
-	public static Plate ConvertFromLibData(LibItemData libData, IModelMaterialProvider materialProvider, MaterialSteel? attachedPartGrade)
+	public static Plate ConvertFromLibData(LibItemData libData, IModelMaterialProvider materialProvider, MaterialSteel? attachedPartGrade = null)
 	{
 		MatOpCmdProp material = libData.ReadObject<MatOpCmdProp>(150);
 		PlateMprlData plateMprlData = libData.ReadObject<PlateMprlData>(151);

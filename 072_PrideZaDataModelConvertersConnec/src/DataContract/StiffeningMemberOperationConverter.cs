@@ -113,9 +113,9 @@ namespace PrideZa.DataModel.Converters.Connection.DataContract
 				36,
 				TypeValue.tv_int);
 
-			var axisX = new Vector3D();
-			var axisY = new Vector3D();
-			var axisZ = new Vector3D();
+			var axisX = new Vector3D(0, 0, 0);
+			var axisY = new Vector3D(0, 0, 0);
+			var axisZ = new Vector3D(0, 0, 0);
 
 			if (placementType == PlacementDefinitionType.Point3D)
 			{

@@ -10,9 +10,9 @@ namespace PrideZa.DataModel.Converters.Connection.DataContract
 	using System;
 	using System.Collections.Generic;
 
-	using DataModel.Connection.Geometry;
-	using DataModel.Connection.Operations;
-	using DataModel.CrossSections;
+	using PrideZa.DataModel.Connection.Geometry;
+	using PrideZa.DataModel.Connection.Operations;
+	using PrideZa.DataModel.CrossSections;
 
 	internal class StubOperationConverter : IOperationConverter
 	{

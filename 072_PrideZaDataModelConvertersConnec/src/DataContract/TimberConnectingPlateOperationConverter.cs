@@ -14,15 +14,15 @@ namespace PrideZa.DataModel.Converters.Connection.DataContract
 	using ConModeler.ConnectionPlugIn;
 	using SyneLin.Connections.Data;
 
-	using DataModel.Connection.Geometry;
-	using DataModel.Connection.Grids;
-	using DataModel.Connection.Operations;
-	using DataModel.Connection.Targets;
+	using PrideZa.DataModel.Connection.Geometry;
+	using PrideZa.DataModel.Connection.Grids;
+	using PrideZa.DataModel.Connection.Operations;
+	using PrideZa.DataModel.Connection.Targets;
 
-	using ConnectionType = DataModel.Connection.Operations.ConnectionType;
-	using TimberConnectedToType = DataModel.Connection.Operations.TimberConnectedToType;
-	using TimberInsertedPlateType = DataModel.Connection.Operations.TimberInsertedPlateType;
-	using TimberTonguePlateType = DataModel.Connection.Operations.TimberTonguePlateType;
+	using ConnectionType = PrideZa.DataModel.Connection.Operations.ConnectionType;
+	using TimberConnectedToType = PrideZa.DataModel.Connection.Operations.TimberConnectedToType;
+	using TimberInsertedPlateType = PrideZa.DataModel.Connection.Operations.TimberInsertedPlateType;
+	using TimberTonguePlateType = PrideZa.DataModel.Connection.Operations.TimberTonguePlateType;
 
 	internal class TimberConnectingPlateOperationConverter : IOperationConverter
 	{
@@ -249,13 +249,13 @@ namespace PrideZa.DataModel.Converters.Connection.DataContract
 		/// Unlike the other type helpers in this class, unknown values fall back to Welded rather
 		/// than throwing.
 		/// </summary>
-		private static DataModel.Connection.Operations.ConnectionType ConvertConnectionType(SyneLin.Connections.Data.ConnectionType type)
+		private static PrideZa.DataModel.Connection.Operations.ConnectionType ConvertConnectionType(SyneLin.Connections.Data.ConnectionType type)
 		{
 			return type switch
 			{
-				SyneLin.Connections.Data.ConnectionType.Welded => DataModel.Connection.Operations.ConnectionType.Welded,
-				SyneLin.Connections.Data.ConnectionType.Bolted => DataModel.Connection.Operations.ConnectionType.Bolted,
-				_ => DataModel.Connection.Operations.ConnectionType.Welded
+				SyneLin.Connections.Data.ConnectionType.Welded => PrideZa.DataModel.Connection.Operations.ConnectionType.Welded,
+				SyneLin.Connections.Data.ConnectionType.Bolted => PrideZa.DataModel.Connection.Operations.ConnectionType.Bolted,
+				_ => PrideZa.DataModel.Connection.Operations.ConnectionType.Welded
 			};
 		}
 

@@ -12,13 +12,13 @@ namespace PrideZa.DataModel.Converters.Connection.DataContract
 	using ConModeler.ConnectionPlugIn;
 	using SyneLin.Connections.Data;
 
-	using DataModel.Collections;
-	using DataModel.Connection.Geometry;
-	using DataModel.Connection.Grids;
-	using DataModel.Connection.Operations;
-	using DataModel.Connection.Targets;
+	using PrideZa.DataModel.Collections;
+	using PrideZa.DataModel.Connection.Geometry;
+	using PrideZa.DataModel.Connection.Grids;
+	using PrideZa.DataModel.Connection.Operations;
+	using PrideZa.DataModel.Connection.Targets;
 
-	using TimberGussetPlateType = DataModel.Connection.Operations.TimberGussetPlateType;
+	using TimberGussetPlateType = PrideZa.DataModel.Connection.Operations.TimberGussetPlateType;
 
 	internal class TimberGussetOperationConverter : IOperationConverter
 	{

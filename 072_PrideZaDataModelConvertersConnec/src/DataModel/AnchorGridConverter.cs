@@ -20,6 +20,7 @@ using CI.Common;
 using CI.Connections.Data;
 using SyneLin.Connections.Data;
 using PrideZa.ConnectionChecks.ConnectionPlugIn.LibCommand.SubItems;
+using AnchorType = SyneLin.OpenModel.Parameters.AnchorType;
 
 namespace PrideZa.DataModel.Converters.Connection.DataModel;
 

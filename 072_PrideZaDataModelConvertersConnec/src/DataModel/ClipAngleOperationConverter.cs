@@ -24,6 +24,7 @@ namespace PrideZa.DataModel.Converters.Connection.DataModel
     using PrideZa.DataModel.Connection.Targets;
     using PrideZa.DataModel.Converters.Connection.Services;
     using ConModeler.ConnectionPlugIn;
+    using BoltShearType = SyneLin.Connections.Data.BoltShearType;
 
     /// <summary>
     /// Converts ClipAngleOperation to OpCommandData for CleatCommand.

@@ -75,6 +75,20 @@ namespace CI.StructModel.CodeEditions
 
 		/// <inheritdoc/>
 		public ConcreteCodeEdition ConcreteEdition { get; set; } = ConcreteCodeEdition.EC_2_2004;
+
+		/// <summary>
+		/// The editions a new connection of <paramref name="designCode"/> (a design code enum) is checked by: for
+		/// the American code (the value named AISC) AISC 360-16 LRFD and ACI 318-19, for any other code the
+		/// Eurocode editions of a new instance.
+		/// </summary>
+		public static CodeEditionData GetDefault(System.Enum designCode)
+		{
+			bool american = designCode != null && System.Enum.IsDefined(designCode.GetType(), "AISC")
+				&& designCode.Equals(System.Enum.Parse(designCode.GetType(), "AISC"));
+			return american
+				? new CodeEditionData { SteelEdition = SteelCodeEdition.AISC_360_16_LRFD, ConcreteEdition = ConcreteCodeEdition.ACI_318_19 }
+				: new CodeEditionData();
+		}
 	}
 
 	/// <summary>

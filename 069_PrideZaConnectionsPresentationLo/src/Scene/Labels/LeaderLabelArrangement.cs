@@ -32,7 +32,7 @@ public static class LeaderLabelArrangement
 		// whatever the order.
 		foreach (int index in labelIds)
 		{
-			grid.SetCollisionPoint(project(ToPoint(arranged[index].Anchor)), collided: true);
+			grid.SetCollisionPoint(project(ToPoint(arranged[index].Anchor)), allowColisions: true);
 		}
 		Point origin = project(new Point3D(0.0, 0.0, 0.0));
 		// Labels are placed in list order.

@@ -52,7 +52,7 @@ public sealed class SceneRoutingModelImageRenderer : IModelImageRenderer, IDispo
 
     /// <inheritdoc/>
     public Task<Stream> RenderImageResultsAsync(IViewportSettingsStrategy viewportSettingsStrategy, ConnectionDrawingSetup drawSetup, CheckSetupData checkSetup, ConnectionBasicTypes.SharedSettings.ISteelSettingsProvider steelSettingsProvider,
-        IConnectionDataRepository connectionDataRepository, AnalysisModel.IAnalysisModel analysisModel, GALVENO.Results.Presenter.IResultsData presentationResults, GALVENO.Results.IResultsSettingsGlobal resultsSettingsGlobal, CancellationToken cancellationToken)
+        IConnectionDataRepository connectionDataRepository, AnalysisModel.IAnalysisModel analysisModel, GALVENO.Results.Presenter.IResultsData presentationResults, GALVENO.Results.Presenter.IResultsSettingsGlobal resultsSettingsGlobal, CancellationToken cancellationToken)
     {
         var settings = viewportSettingsStrategy.ViewportSettings;
         var model = connectionDataRepository.ConnectionOperations!.ConnectionModel!;

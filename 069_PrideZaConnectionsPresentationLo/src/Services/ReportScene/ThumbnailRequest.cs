@@ -1,3 +1,4 @@
+using ConModeler.ConnectionPlugIn;
 using PrideZa.Connections.PresentationLogic.Dto;
 using PrideZa.Connections.PresentationLogic.Factories;
 using PrideZa.Services.GalleryProvider.Models;

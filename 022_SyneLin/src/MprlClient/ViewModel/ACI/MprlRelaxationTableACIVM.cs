@@ -1,3 +1,5 @@
+using CI;
+using SyneLin.MprlModel;
 using CI.Common.UnitConverters;
 using SyneLin.MprlModel.SteelStrands;
 using PrideZa.NotificationBase.Vm;

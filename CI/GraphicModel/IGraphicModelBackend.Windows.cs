@@ -1,0 +1,97 @@
+using System.Collections.Generic;
+using System.Drawing;
+using CI.Geometry2D;
+using CI.Geometry3D;
+using CI.GraphicModel.GraphicEntities;
+using Color = System.Windows.Media.Color;
+using Point = System.Windows.Point;
+
+namespace CI.GraphicModel
+{
+    /// <summary>The factory of a graphic-model backend: its entities, planes, meshes, solids and viewports.</summary>
+    public interface IGraphicModelBackend
+    {
+        IArc CreateArc(IArcSegment3D arcSegment);
+        ILabel CreateLeaderLineForWeld(IPoint3D origin, string text, Font textFont, Color textColor, double offsetX, double offsetY, int weldType, int quadrant);
+        ILabel CreateLeaderLineForWeld2(IPoint3D origin, string text, Font textFont, Color textColor, double offsetX, double offsetY, int weldType);
+        ILabel CreateLeaderLineWithText(IPoint3D origin, string text, Font textFont, Color textColor, double offsetX, double offsetY, int quadrant);
+        ILabel CreateLeaderLineWithText2(IPoint3D origin, string text, Font textFont, Color textColor, double offsetX, double offsetY);
+        ILabel CreateUnclippableLeaderLineWithText(IViewport viewport, IPoint3D origin, string text, Font textFont, Color textColor, double offsetX, double offsetY, int quadrant);
+        IEntity CreateParabola(IArcSegment3D segmentParabola, LinePattern linePattern);
+        IArc CreateCircle(IArcSegment3D arcSegment);
+        ICircle CreateCircle(IPoint3D center, double radius, Vector3D planeAxisX, Vector3D planeAxisY);
+        IEntity CreateArcSolid(double cylinderRadius, IPoint3D startPoint, IPoint3D centerPoint, Vector3D arcNormal, double angle, bool useSolidRendering);
+        IMesh GetCircleMesh(double radius);
+        IBlock CreateBlock(string blockName);
+        IBlock CreateBlock(IPoint3D basePoint, string blockName);
+        IBlock CreateBlock(double basePointX, double basePointY, double basePointZ, string blockName);
+        IBlockReference CreateBlockReference(IPoint3D insertionPoint, IMatrix44 transformation, string blockName);
+        IBlockReference CreateBlockReference(IPoint3D insertionPoint, string blockName, double sx, double sy, double sz, double rotationAngleInRadians);
+        IBlockReference CreateBlockReference(double x, double y, double z, string blockName, double sx, double sy, double sz, double rotationAngleInRadians);
+        IEntity CreateBubble(IPlane textPlane, IPoint3D insPoint, string textString, double height, TextAlignment alignment);
+        IStationingDimension CreateStationingDimension(IPlane dimPlane, IPoint3D startPoint, IPoint3D endPoint, double dimLineOffset);
+        IDimension CreateDimension(IPlane dimPlane, IPoint3D startPoint, IPoint3D endPoint, double dimLineOffset);
+        IIndexTriangle CreateIndexTriangle();
+        IIndexTriangle CreateIndexTriangle(int v1, int v2, int v3);
+        IIndexTriangle CreateRichTriangle(int v1, int v2, int v3, int t1, int t2, int t3);
+        ILabel CreateLabel(IPoint3D point, string text, string fontFamily, float fontSize, Color color, bool autoHide);
+        ILinearPath CreateLinearPath();
+        ILinearPath CreateLinearPath(double width, double height);
+        ILinearPath CreateLinearPath(double x, double y, double width, double height);
+        ILinearPath CreateLinearPath(IPolyLine3D polyline);
+        ILine CreateLine(ILineSegment3D line);
+        ILine CreateLine(ILineSegment3D line, Color color, float weight);
+        ILine CreateLine(IPoint3D begin, IPoint3D end);
+        ISceneOverlayLine CreateSceneOverlayLine(IPoint3D begin, IPoint3D end, ILine ownerLine);
+        ILine CreateUnclippableLine(IViewport vp, ILine line);
+        IJigEntity CreateLineJig(IPoint3D start, IPoint3D end);
+        IJigEntity CreateRectangleJig(IMatrix44 matrix, IPoint3D point1, IPoint3D point3);
+        IJigEntity CreateCircularJig(IMatrix44 matrix, IPoint3D center, double radius);
+        IMaterial CreateMaterial(string name);
+        IMaterial CreateMaterial(string name, Color diffuse);
+        IMesh CreateMesh();
+        IMesh CreateUnclippableMesh(IViewport vp, IMesh mesh);
+        IMesh CreateMeshTex1D(IList<IPoint3D> vertices, IList<IIndexTriangle> triangles, IList<PointF> textureCoords);
+        ISolid SolidFromTriangles(IList<IPoint3D> vertices, IList<IIndexTriangle> triangles, bool isDotted);
+        IMesh CreateArrow(double cylRadius, double cylLength, double coneRadius, double coneLength, int slices);
+        IMesh CreateBox(double width, double depth, double height);
+        IMesh CreateCone(double baseRadius, double topRadius, double height, int slices);
+        IMesh CreateCylinder(double radius, double height, int slices);
+        IMesh CreateSpring(double radius, double wireRadius, int sides, int rings, double pitch, double turns, bool reverseTwist);
+        IMesh CreatePlanar(IPolyLine3D polyline, IPlane plane, bool checkDir);
+        IMesh CreatePlanar(IRegion3D region3D, IPlane plane, bool checkDir);
+        IMesh CreateSphere(double radius, int slices, int stacks);
+        IPlane CreatePlane();
+        IPlane CreatePlane(IPoint3D point, Vector3D normal);
+        IPlane CreatePlane(IPoint3D point, Vector3D axisX, Vector3D axisY);
+        IPlane CreatePlane(IPoint3D point1, IPoint3D point2, IPoint3D point3);
+        IPointCloud CreateDottedGrid(int gridRows, int gridColumns, double gridOffsetX, double gridOffsetY, float gridSize);
+        ISolid CreateSolid(IRegion3D region3D, Vector3D extrudeVector, double tolerance);
+        IBrep CreateBrep(IRegion3D region3D, Vector3D extrudeVector, double tolerance);
+        ISolid CreateSolid(IRegion2D region2D, IMatrix44 matrix, Vector3D translateBegin, Vector3D translateEnd, double rotate, double length, double tolerance);
+        ISolid CreateSolid(IRegion2D region2DBegin, IRegion2D region2DEnd, IMatrix44 matrix, Vector3D translateBegin, Vector3D translateEnd, double rotate, double length, double tolerance);
+        ISolid CreateSolid(IRegion2D region, IMatrix44 matrix, Vector3D translateBegin, Vector3D translateEnd, double rotate, double theta, Vector3D axis, IPoint3D center);
+        ISolid CreateSolid(IRegion3D region, double theta, Vector3D axis, IPoint3D center);
+        ISolid CreateSolid(IRegion3D region, ISegment3D segment, double tolerance);
+        ISolid CreateSolid(IRegion3D region, IList<IPoint3D> points, double tolerance);
+        List<IEntity> CreateCircleSolid(IPolyLine3D polyline, double radius, double tolerance);
+        ISolid CreateSolidCylinder(double radius, IPoint3D point1, IPoint3D point2, int slices, bool lessMisalighned);
+        List<ISolid> Difference(ISolid first, ISolid second, bool keepFirstOperandSafe, double tol);
+        ISolid CreateUnclippableSolid(IViewport vp, ISolid solid);
+        IEntity CreateText(IPlane textPlane, IPoint3D insPoint, string textString, double height, TextAlignment alignment);
+        IViewport CreateViewPort(string key, bool plain);
+        ISolid CreatePartiallyLoadedArea(IRegion2D regionBegin, IRegion2D regionEnd, IMatrix44 matrix, Vector3D translateBegin, Vector3D translateEnd, double rotate, double length, double tolerance, bool closed);
+        ISolid ExtrudeSharpEdges(IRegion3D region, Vector3D extrudeVector, double tolerance, bool closed);
+        MyMesh TriangulateRegion(IRegion2D region, double tolerance, bool closed);
+        MyMesh ConvertEyeshotMesh(IMesh mesh, bool edges);
+        MyMesh ExtrudeRegion(IRegion2D region, double tolerance, bool closed, IMatrix44 matrix, Vector3D vector, bool edges);
+        MyMesh ExtrudePolyline(IPolyLine2D polyLine, double tolerance, bool closed, IMatrix44 matrix, Vector3D vector, bool edges);
+        MyMesh PlanePolyline(IPolyLine2D polyLine, Plane plane);
+        MyMesh PlanePolyline(IPolyLine3D polyline);
+        List<MyMesh> MeshLineSupport(Point point, double scale, bool z, bool x, bool presureOnly, IMatrix44 matrix, Vector3D vector, bool edges);
+        MyMesh MeshBaseFlatArrow(bool edges);
+        MyMesh MeshFlatArrow(MyMesh mesh, IMatrix44 matrix, Vector3D vector, bool edges);
+        IEntity CopyRebarMesh(IEntity source, IMatrix44 transformMatrix);
+        IEntity CreateRebarMesh(IPolyLine3D polyLine3D, double radius, int slices, bool addNormals, bool mergeVerices);
+    }
+}

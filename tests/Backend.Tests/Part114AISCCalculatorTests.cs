@@ -1,0 +1,129 @@
+using Backend.Tests.ConnectionCheckModel;
+using CI.Geometry3D;
+using Microsoft.Extensions.DependencyInjection;
+using PrideZa.ConnectionBasicTypes.SharedSettings;
+using PrideZa.ConnectionBasicTypes.SharedSettings.Extensions;
+using PrideZa.ConnectionCheck;
+using PrideZa.ConnectionCheck.Detailing;
+using PrideZa.SharedSettings.Providers;
+using SyneLin.Connections.Model;
+using SyneLin.WsLibCssService;
+using CI.StructModel.CodeEditions;
+using CI.StructModel.Libraries.Material.American;
+using PrideZa.ConnectionBasicTypes;
+using PrideZa.ConnectionBasicTypes.SharedSettings.Models;
+using PrideZa.ConnectionCheckAISC;
+using PrideZa.ConnectionCheckAISC.Calculators_Refactored;
+using Xunit;
+
+namespace Backend.Tests;
+
+/// <summary>
+/// Part 114: the AISC 360 checks of an A325 bolt through two A36 plates, by LRFD and by ASD as the
+/// sub-code factory hands them out, against the code's formulas (J3.6, J3.7, J3.10).
+/// </summary>
+public class Part114AISCCalculatorTests
+{
+    private static readonly MatSteelASTM A36 = new() { Name = "A36", fy = 250e6, fu = 400e6, E = 200e9 };
+
+    private static SteelUS Settings() => new()
+    {
+        Calculation = new CalculationUS
+        {
+            Analysis = new AnalysisUS
+            {
+                AnalysisGeneral = new AnalysisGeneralUS { DeformationAtBoltHoleAtServiceLoadIsDesignConsideration = true },
+                CodeFactors = new CodeFactorsUS
+                {
+                    LRFD = new CodeFactorsLRFDUS { TensileAndShearStrengthBolts = 0.75, CombinedTensileAndShearStrengthBolts = 0.75, BearingAtBoltHoles = 0.75 },
+                    ASD = new CodeFactorsASDUS { TensileAndShearStrengthBolts = 2.0, CombinedTensileAndShearStrengthBolts = 2.0, BearingAtBoltHoles = 2.0 },
+                },
+            },
+        },
+    };
+
+    [Theory]
+    [InlineData(SteelCodeEdition.AISC_360_16_LRFD, 50e3, 40e3, true)]
+    [InlineData(SteelCodeEdition.AISC_360_16_ASD, 50e3, 40e3, true)]
+    // ASD: 60 kN of shear is over Rn / Ω = 58.4 kN.
+    [InlineData(SteelCodeEdition.AISC_360_16_ASD, 20e3, 60e3, false)]
+    // LRFD: tension under 0.3 of the resistance skips the interaction.
+    [InlineData(SteelCodeEdition.AISC_360_16_LRFD, 20e3, 60e3, true)]
+    public void BoltTensionShearBearingAndInteraction(SteelCodeEdition edition, double tension, double shear, bool passes)
+    {
+        var bolt = TestModel.Connector(1, "M20 A325", 0.020, 245e-6, 830e6, 660e6);
+        var props = (TestConnectorProperties)bolt.Properties;
+        props.GradeName = "A325";
+        props.HeadDiameter = 0.030;
+        var plates = TestModel.Parts(TestModel.Plate(1, 0.010, A36), TestModel.Plate(2, 0.010, A36));
+        var grid = new TestConnectorGrid { Fasteners = { bolt }, ConnectedParts = plates, ShearPlaneThread = true };
+        var ctx = new BoltCheckResDataExt();
+
+        var calculator = new BoltCalculatorAISC(ctx, edition, Settings());
+        calculator.Initialize(bolt, plates, new(1, "LC1"), TestModel.OnePlane(tension, shear), new Matrix44(), grid, new[] { 0.030, 0.030 }, new TestConnectorData());
+        calculator.ExecuteChecks();
+
+        bool lrfd = edition.IsLRFD();
+        double Design(double rn) => lrfd ? 0.75 * rn : rn / 2.0;
+        double ab = Math.PI * 0.020 * 0.020 / 4;
+        double rt = Design(620e6 * ab), rv = Design(372e6 * ab);
+        // Tear-out 1.2 lc t Fu = 144 kN governs bearing 2.4 d t Fu = 192 kN.
+        double rb = Design(1.2 * 0.030 * 0.010 * 400e6);
+        double dm = 0.5 * (0.030 + 0.030 * 2 / Math.Sqrt(3));
+        double pullOut = Design(0.6 * 400e6 * Math.PI * dm * 0.010);
+        double interaction = 0;
+        if (tension / rt >= 0.3 && shear / rv >= 0.3)
+        {
+            double frv = shear / ab;
+            double fnt = Math.Min(1.3 * 620e6 - (lrfd ? frv * 620e6 / 0.75 / 372e6 : frv * 620e6 * 2.0 / 372e6), 620e6);
+            interaction = tension / (lrfd ? fnt * ab * 0.75 : fnt * ab / 2.0);
+        }
+
+        Assert.Equal(rt, ctx.BoltTensionResistance, 6);
+        Assert.Equal(rv, ctx.BoltShearResistance, 6);
+        Assert.Equal(rb, ctx.BoltBearingResistance, 6);
+        Assert.Equal(pullOut, ctx.BoltPunchingResistance, 6);
+        Assert.Equal(interaction, ctx.InteractionTensionShear, 9);
+        Assert.Equal(new[] { tension / Math.Min(rt, pullOut), shear / rv, shear / rb, interaction }.Max(), ctx.MaxUnityCheck, 9);
+        Assert.Equal(passes, ctx.CheckStatus);
+    }
+
+    [Fact]
+    public void Check_calculator_runs_the_bolts_of_every_load_case_and_keeps_the_worst_by_id()
+    {
+        // The steel settings as the API registers them (factory values of the US root).
+        using var services = new ServiceCollection().AddSteelProjectSettings().BuildServiceProvider();
+        var steel = new SteelSettingsProvider(new SharedSettingsServiceProvider(services), CodeType.AISC);
+        var calculator = new CheckCalculatorAISC(new CodeEditionData { SteelEdition = SteelCodeEdition.AISC_360_16_LRFD }, steel, new DetailingConstraintsAISC(steel.Get<SteelUS>()));
+
+        var bolt = TestModel.Connector(7, "M20 A325", 0.020, 245e-6, 830e6, 660e6);
+        ((TestConnectorProperties)bolt.Properties).GradeName = "A325";
+        ((TestConnectorProperties)bolt.Properties).HeadDiameter = 0.030;
+        var p1 = TestModel.Plate(1, 0.010, A36);
+        var p2 = TestModel.Plate(2, 0.010, A36);
+        var data = new TestConnectorData { Grids = new[] { new TestConnectorGrid { Fasteners = { bolt }, ConnectedParts = TestModel.Parts(p1, p2) } } };
+        data.BoltsLCS[7] = new Matrix44();
+        var bearing = new BearingGeometryData();
+        bearing.BoltsBearingGeometry[7] = new[] { p1, p2 }.Select(p => new BoltBearingGeometry { RelatedPlate = p, BoltEdgeDist_e1 = 0.040, BoltInterDist_p1 = 0.070, HoleDiameter = 0.022 }).ToList();
+        var loads = new ConnectorLoadData { LoadCases = new Dictionary<int, string> { [1] = "LC1", [2] = "LC2" } };
+        foreach (var (lc, shear) in new[] { (1, 20e3), (2, 400e3) })
+        {
+            loads.BoltInternalForcesLoadCases[lc] = new BoltInternalForces { BoltsForces = new Dictionary<int, BoltInternalForcesShearPlanes> { [7] = TestModel.OnePlane(0, shear) } };
+            loads.BearingGeometryDataByLoadCaseID[lc] = bearing;
+        }
+
+        var results = calculator.CheckBolts(data, loads, null);
+
+        var result = Assert.IsType<BoltCheckResDataExt>(Assert.Single(results).Value);
+        Assert.Equal((7, 2, false), (results.Keys.Single(), result.LoadCaseId, result.CheckStatus));
+        Assert.Empty(calculator.CheckPins(data, loads));
+        var missing = new ConnectorLoadData { LoadCases = new Dictionary<int, string> { [3] = "LC3" } };
+        Assert.Throws<KeyNotFoundException>(() => calculator.CheckBolts(data, missing, null));
+    }
+
+    [Fact]
+    public void Sub_code_factory_refuses_a_non_AISC_edition()
+    {
+        Assert.Throws<InvalidOperationException>(() => AiscSubcodeChecksFactory.GetChecks<IBoltSubcodeChecksAISC>(SteelCodeEdition.EN_1993_1_8_2005));
+    }
+}
