@@ -16,5 +16,8 @@ namespace AnalysisModel
 		/// element's id; empty when it has none.
 		/// </summary>
 		IReadOnlyList<IFemElement2D> GetElements2D(int element2DId);
+
+		/// <summary>The beam elements of the mesh (the fasteners), from the start of each fastener to its end.</summary>
+		IReadOnlyList<IFemElement1D> Elements1D { get; }
 	}
 }

@@ -47,7 +47,7 @@ internal static class MemberExtrusionExtent
 		}
 
 		Vector3D direction = along.Normalize;
-		Point3D extentStart = false && Reached(lcs.ToGlobal(start + eccentricityBegin, true), cuts, reach)
+		Point3D extentStart = first && Reached(lcs.ToGlobal(start + eccentricityBegin, true), cuts, reach)
 			? start + direction * -reach
 			: start;
 		Point3D extentEnd = last && Reached(lcs.ToGlobal(end + eccentricityEnd, true), cuts, reach)

@@ -13,6 +13,7 @@ using PrideZa.WindowsTools;
 using MidasNX.Contracts.Models;
 using Microsoft.Extensions.DependencyInjection;
 using PrideZa.Plugin;
+using PrideZa.BimApiLink;
 
 namespace TalvoNor
 {

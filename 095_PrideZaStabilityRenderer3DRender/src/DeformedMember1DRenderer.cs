@@ -64,12 +64,12 @@ namespace PrideZa.Stability.Renderer3D.Renderers
 			lineReference = AddReference(
 				GetCacheKey(),
 				CreateLineEntities,
-				selectable: true,
+				applyParentColor: true,
 				color: GetColor(),
 				updateItem,
-				coordinateSystem: null,
+				relativeLcs: null,
 				ViewModel.Layer.Name,
-				isUsingSelectionColor: true,
+				selectable: true,
 				GetVisibility());
 		}
 

@@ -70,12 +70,12 @@ namespace PrideZa.Stability.Renderer3D.Renderers
 			hingeReference = AddReference(
 				GetCacheKey(),
 				CreateHingeEntity,
-				selectable: true,
+				applyParentColor: true,
 				color: GetColor(),
 				updateItem,
-				coordinateSystem: null,
+				relativeLcs: null,
 				ViewModel.Layer.Name,
-				isUsingSelectionColor: true,
+				selectable: true,
 				GetVisibility(),
 				2f);
 		}

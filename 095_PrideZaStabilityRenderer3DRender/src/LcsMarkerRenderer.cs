@@ -68,8 +68,8 @@ namespace PrideZa.Stability.Renderer3D.Renderers
 		{
 			lcsReference = AddReference(
 				"lcs",
-				() => LCSMeshFactory.CreateEntities(arrowLengthModelCoordinates: 0.3, shaftRadiusModelCoordinates: 1f),
-				selectable: false,
+				() => LCSMeshFactory.CreateEntities(axisLength: 0.3, lineThickness: 1f),
+				applyParentColor: false,
 				color: SceneController.PresentationSettings.PaletteSettings.Members,
 				updateItem,
 				CoordinateSystem.Default with
@@ -77,7 +77,7 @@ namespace PrideZa.Stability.Renderer3D.Renderers
 					Origin = new Point3D(-0.3, 0, 0)
 				},
 				ViewModel.Scene.LcsLayer.Name,
-				isUsingSelectionColor: false,
+				selectable: false,
 				visible: GetVisibility());
 
 			List<Label3D> labels = new List<Label3D>(axisLabels.Count);

@@ -67,15 +67,14 @@ namespace PrideZa.Stability.Renderer3D.Renderers
             loadReference = (Eyeshot.BlockWithEdgeReference)AddReference(
                 GetCacheKey(),
                 CreateLoadEntities,
-                connectivity: true,
+                applyParentColor: true,
                 color: GetColor(),
                 updateItem: updateItem,
-                coordinateSystem: null,
+                relativeLcs: null,
                 layerName: ViewModel.Layer.Name,
-                visible: true,
-                hidden: GetVisibility(),
-                transparency: 0.5f,
-                referenceFactory: (originalKey, blockName) => new Eyeshot.BlockWithEdgeReference(originalKey, ViewModel, blockName));
+                selectable: true,
+                visible: GetVisibility(),
+                blockReferenceFactoryMethod: (originalKey, blockName) => new Eyeshot.BlockWithEdgeReference(originalKey, ViewModel, blockName));
             if (loadReference != null)
             {
                 // The edge colour is kept apart from the face colour, so UpdateColors must reset
@@ -91,15 +90,14 @@ namespace PrideZa.Stability.Renderer3D.Renderers
                 fillReference = (Eyeshot.BlockWithEdgeReference)AddReference(
                     GetCacheKey() + "_FILL",
                     CreateFillEntities,
-                    connectivity: true,
+                    applyParentColor: true,
                     color: GetFillColor(),
                     updateItem: updateItem,
-                    coordinateSystem: null,
+                    relativeLcs: null,
                     layerName: ViewModel.Layer.Name,
-                    visible: true,
-                    hidden: GetVisibility(),
-                    transparency: 0.5f,
-                    referenceFactory: (originalKey, blockName) => new Eyeshot.BlockWithEdgeReference(originalKey, ViewModel, blockName));
+                    selectable: true,
+                    visible: GetVisibility(),
+                    blockReferenceFactoryMethod: (originalKey, blockName) => new Eyeshot.BlockWithEdgeReference(originalKey, ViewModel, blockName));
                 if (fillReference != null)
                 {
                     fillReference.EdgeColor = GetEdgeColor();

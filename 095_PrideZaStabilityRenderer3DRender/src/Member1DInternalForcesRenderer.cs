@@ -279,7 +279,7 @@ namespace PrideZa.Stability.Renderer3D.Renderers
 
 						if (ViewModel.Scene.InternalForcesLabels == InternalForcesLabels.Value)
 						{
-							var label = AddFastLabel(current.Label ?? "", point, labelColor: null, background: this.labelBackground, billboard: true, fontName: "Tahoma", fontSize: 8.25f, style: FontStyle.Regular, alignment: ContentAlignment.MiddleCenter);
+							var label = AddFastLabel(current.Label ?? "", point, color: null, backgroundFillColor: this.labelBackground, visible: true, fontFamily: "Tahoma", fontSize: 8.25f, fontStyle: FontStyle.Regular, alignment: ContentAlignment.MiddleCenter);
 							labels.Add(label);
 						}
 
@@ -295,13 +295,13 @@ namespace PrideZa.Stability.Renderer3D.Renderers
 						if (minElement is not null)
 						{
 							var point = member.LCS.ToGlobal(GetPositionOnElement(minElement.RelativePosition, element) + displayForceVector * minElement.Force * viewScale, true);
-							var label = AddFastLabel(minElement.Label ?? "", point, labelColor: null, background: this.labelBackground, billboard: true, fontName: "Tahoma", fontSize: 8.25f, style: FontStyle.Regular, alignment: ContentAlignment.MiddleCenter);
+							var label = AddFastLabel(minElement.Label ?? "", point, color: null, backgroundFillColor: this.labelBackground, visible: true, fontFamily: "Tahoma", fontSize: 8.25f, fontStyle: FontStyle.Regular, alignment: ContentAlignment.MiddleCenter);
 							labels.Add(label);
 						}
 						if (maxElement is not null)
 						{
 							var p = member.LCS.ToGlobal(GetPositionOnElement(maxElement.RelativePosition, element) + displayForceVector * maxElement.Force * viewScale, true);
-							var label = AddFastLabel(maxElement.Label ?? "", p, labelColor: null, background: this.labelBackground, billboard: true, fontName: "Tahoma", fontSize: 8.25f, style: FontStyle.Regular, alignment: ContentAlignment.MiddleCenter);
+							var label = AddFastLabel(maxElement.Label ?? "", p, color: null, backgroundFillColor: this.labelBackground, visible: true, fontFamily: "Tahoma", fontSize: 8.25f, fontStyle: FontStyle.Regular, alignment: ContentAlignment.MiddleCenter);
 							labels.Add(label);
 						}
 					}

@@ -80,24 +80,25 @@ public class NodeRenderer : RendererEyeshotBase<NodeViewModel3D>
     protected override void CreateSceneEntities(SceneUpdateItem updateItem)
     {
         // Geometry comes from CreateCrossEntity under the key "node_cross"; the cross is not
-        // selectable and starts with the colour from GetColor.
+        // selectable, starts with the colour from GetColor and with the visibility from
+        // GetCrossVisibility.
         this.crossReference = this.AddReference(
             "node_cross",
             this.CreateCrossEntity,
-            nonSelectable: true,
+            applyParentColor: true,
             this.GetColor(),
             updateItem,
             null,
             this.ViewModel.Layer.Name,
-            transparent: true,
-            temporaryEntities: true);
+            selectable: false,
+            visible: this.GetCrossVisibility());
 
         // Placed 0.05 above the node centre on Z; its initial visibility comes only from
         // NodeLabelsVisible.
         this.label = this.AddFastLabel(
            this.ViewModel.Name,
            new Point3D(0, 0, 0.05),
-           backColor: StabilityLabelStyle.NameLabelBackground,
+           backgroundFillColor: StabilityLabelStyle.NameLabelBackground,
            visible: this.ViewModel.Scene.NodeLabelsVisible,
            fontSize: StabilityLabelStyle.NameLabelFontSize);
     }

@@ -58,7 +58,7 @@ public sealed class SceneLabelRenderer : RendererEyeshotBase<SceneLabelViewModel
             this.label = this.AddFastLabel(
                 this.ViewModel.Name,
                 new Point3D(0, 0, 0),
-                backColor: StabilityLabelStyle.NameLabelBackground,
+                backgroundFillColor: StabilityLabelStyle.NameLabelBackground,
                 visible: this.GetLabelVisibility(),
                 fontSize: fontSize);
         }

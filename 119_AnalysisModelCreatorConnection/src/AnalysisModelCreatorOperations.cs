@@ -8,7 +8,7 @@ namespace AnalysisModelCreatorConnection
 	/// Look-ups on the connection model that the analysis-model creator shares with its helpers
 	/// (the SNIP weld grouping here, the connection scene of 069).
 	/// </summary>
-	public static class AnalysisModelCreatorOperations
+	public static partial class AnalysisModelCreatorOperations
 	{
 		/// <summary>
 		/// The parts of a weld that joins a plate to a member directly (a rod weld): the member and

@@ -56,10 +56,10 @@ public sealed class EltezaServer : IAsyncDisposable
 
         app.MapGet("/anonymous" + ApiPath + "codelists", () => Json(CodeLists()));
         var api = app.MapGroup(ApiPath.TrimEnd('/'));
-        api.MapPost("/new-design", (HttpContext c) => Handle(c, body => NewDesign(body["DesignData"] as JsonObject ?? throw Refuse("The request has no DesignData."))));
-        api.MapPost("/design-codelists", (HttpContext c) => Handle(c, body => DesignCodeLists(Design(body["ProjectDesign"]))));
-        api.MapPost("/calculate", (HttpContext c) => Handle(c, body => Calculate(Design(body["ProjectDesign"]))));
-        api.MapPost("/update-and-calculate", (HttpContext c) => Handle(c, body =>
+        api.MapPost("/new-design", (HttpRequest c) => Handle(c, body => NewDesign(body["DesignData"] as JsonObject ?? throw Refuse("The request has no DesignData."))));
+        api.MapPost("/design-codelists", (HttpRequest c) => Handle(c, body => DesignCodeLists(Design(body["ProjectDesign"]))));
+        api.MapPost("/calculate", (HttpRequest c) => Handle(c, body => Calculate(Design(body["ProjectDesign"]))));
+        api.MapPost("/update-and-calculate", (HttpRequest c) => Handle(c, body =>
         {
             JsonObject design = Design(body["ProjectDesign"]);
             foreach (JsonNode? update in body["UpdateUiProperties"] as JsonArray ?? [])
@@ -69,15 +69,15 @@ public sealed class EltezaServer : IAsyncDisposable
 
             return Calculate(design);
         }));
-        api.MapPost("/generate-report-sections", (HttpContext c) => Handle(c, body => Report(
+        api.MapPost("/generate-report-sections", (HttpRequest c) => Handle(c, body => Report(
             Design(body["ProjectDesign"]),
             body["ReportType"]?.GetValue<int>() ?? 0,
             body["Language"]?.GetValue<string>() ?? "en-US")));
-        api.MapPost("/convert-to-xml", async (HttpContext c) =>
+        api.MapPost("/convert-to-xml", async (HttpRequest c) =>
         {
             try
             {
-                JsonObject design = Design(await JsonNode.ParseAsync(c.Request.Body));
+                JsonObject design = Design(await JsonNode.ParseAsync(c.Body));
                 return Results.Text(new XDocument(ToXml("ProjectDesign", design)).ToString(), "application/xml");
             }
             catch (Exception ex) when (ex is BadHttpRequestException or JsonException or InvalidOperationException)
@@ -98,11 +98,11 @@ public sealed class EltezaServer : IAsyncDisposable
         await app.DisposeAsync();
     }
 
-    private static async Task<IResult> Handle(HttpContext context, Func<JsonObject, JsonObject> answer)
+    private static async Task<IResult> Handle(HttpRequest request, Func<JsonObject, JsonObject> answer)
     {
         try
         {
-            JsonObject body = await JsonNode.ParseAsync(context.Request.Body) as JsonObject ?? throw Refuse("The body is not a JSON object.");
+            JsonObject body = await JsonNode.ParseAsync(request.Body) as JsonObject ?? throw Refuse("The body is not a JSON object.");
             return Json(answer(body));
         }
         catch (Exception ex) when (ex is BadHttpRequestException or JsonException or InvalidOperationException or FormatException)
@@ -459,6 +459,6 @@ public sealed class EltezaServer : IAsyncDisposable
         JsonObject o => new XElement(name, o.Select(p => ToXml(p.Key, p.Value))),
         JsonArray a => new XElement(name, a.Select(item => ToXml("Item", item))),
         null => new XElement(name),
-        _ => new XElement(name, node.ToJsonString().Trim('"')),
+        _ => new XElement(name, node.GetValueKind() == JsonValueKind.String ? node.GetValue<string>() : node.ToJsonString()),
     };
 }

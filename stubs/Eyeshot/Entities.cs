@@ -326,6 +326,17 @@ namespace devDept.Eyeshot.Entities
             }
         }
 
+        /// <summary>Unit normals of the triangles, as <see cref="UpdateNormals"/> last computed them.</summary>
+        public Vector3D[] Normals { get; private set; } = Array.Empty<Vector3D>();
+
+        /// <summary>Computes each triangle's unit normal from its vertices (counter-clockwise winding faces out).</summary>
+        public void UpdateNormals()
+        {
+            Normals = Triangles
+                .Select(t => Vector3D.Cross(Vertices[t.V2] - Vertices[t.V1], Vertices[t.V3] - Vertices[t.V1]).AsNormalized)
+                .ToArray();
+        }
+
         public override object Clone()
         {
             var copy = (Mesh)MemberwiseClone();

@@ -90,15 +90,21 @@ public class Part046ModelCoordinatorRendererTests
     }
 
     [Fact]
-    public async Task Design_scene_draws_members_connections_and_cut_parts()
+    public async Task Design_scene_draws_members_connections_and_parts_with_their_cuts()
     {
         var design = new ModelCoordinatorDesignSceneViewModel3D(_settings, _forces, _logger);
         await using var scene = new DesignScene(_engine, _changes, design, _presentation, _logger);
 
+        // The member starts 0.1 short of an end plate 0.02 thick, which cuts it by its face: the member is stretched to meet the face.
+        var endPlate = new PlateViewModel3D(design, Rectangle(0.6, 0.6), 0.02, _logger)
+        {
+            LCS = new CoordinateSystem { Origin = new Point3D(-0.1, 0, 0), AxisX = new(0, 1, 0), AxisY = new(0, 0, 1), AxisZ = new(1, 0, 0) },
+        };
         var member = new DesignMember1DViewModel3D(design, _logger)
         {
             Name = "B1",
             Segments = [new DesignMemberSegmentViewModel3D(Line(0, 4), Section(), Section())],
+            Cuts = [new PlateCutOperation(endPlate, CutMethod.SurfaceOfCuttingPlate)],
         };
         var connection = new DesignConnectionViewModel3D(design, _logger)
         {
@@ -129,6 +135,7 @@ public class Part046ModelCoordinatorRendererTests
         Assert.True(scene.View.Draws(bolts));
         Assert.True(scene.View.Draws(plate));
         Assert.Equal(10.0, Visible(scene.View).Max.X, 6);
+        Assert.Equal(-0.09, Visible(scene.View).Min.X, 6);
         // A running calculation shows its progress by the connection's name.
         Assert.Contains("C1   40%", Labels(scene.View));
         Assert.Empty(_logger.Failures);

@@ -32,11 +32,11 @@ public class Part114AISCCalculatorTests
         {
             Analysis = new AnalysisUS
             {
-                AnalysisGeneral = new AnalysisGeneralUS { DeformationAtBoltHoleAtServiceLoadIsDesignConsideration = true },
+                AnalysisGeneral = new AnalysisGeneralUS { DeformationAtBoltHoleAtServiceLoadIsDesignConsideration = true, BaseMetalCapacityAtFusionFace = true },
                 CodeFactors = new CodeFactorsUS
                 {
-                    LRFD = new CodeFactorsLRFDUS { TensileAndShearStrengthBolts = 0.75, CombinedTensileAndShearStrengthBolts = 0.75, BearingAtBoltHoles = 0.75 },
-                    ASD = new CodeFactorsASDUS { TensileAndShearStrengthBolts = 2.0, CombinedTensileAndShearStrengthBolts = 2.0, BearingAtBoltHoles = 2.0 },
+                    LRFD = new CodeFactorsLRFDUS { TensileAndShearStrengthBolts = 0.75, CombinedTensileAndShearStrengthBolts = 0.75, BearingAtBoltHoles = 0.75, FilletWelds = 0.75 },
+                    ASD = new CodeFactorsASDUS { TensileAndShearStrengthBolts = 2.0, CombinedTensileAndShearStrengthBolts = 2.0, BearingAtBoltHoles = 2.0, FilletWelds = 2.0 },
                 },
             },
         },
@@ -119,6 +119,43 @@ public class Part114AISCCalculatorTests
         Assert.Empty(calculator.CheckPins(data, loads));
         var missing = new ConnectorLoadData { LoadCases = new Dictionary<int, string> { [3] = "LC3" } };
         Assert.Throws<KeyNotFoundException>(() => calculator.CheckBolts(data, missing, null));
+    }
+
+    [Theory]
+    [InlineData(SteelCodeEdition.AISC_360_16_LRFD, 100e6, true)]
+    [InlineData(SteelCodeEdition.AISC_360_16_ASD, 200e6, false)]
+    public void FilletWeldTakesTheElementOfHighestRatioWithTheDirectionalIncreaseAndTheBaseMetal(SteelCodeEdition edition, double tauAlong, bool passes)
+    {
+        // E60 filler (413 MPa) weaker than the Gr 50 plates (450 MPa): the filler governs.
+        var gr50 = new MatSteelASTM { Name = "A572 Gr50", fy = 345e6, fu = 450e6, E = 200e9 };
+        var weld = new TestWeld
+        {
+            UniqueId = 3,
+            Thickness = 0.005,
+            Material = new TestWeldMaterial { WeldingMaterial = new WeldingMaterialAISC { Name = "E60", fu = 413e6 }, BaseMaterials = { gr50, gr50 }, BaseThicknesses = { 0.010, 0.010 } },
+        };
+        // Element 1 is loaded along the weld (θ = 0), element 2 across it (θ = 90°, strength × 1.5): the
+        // second carries more force but the first has the higher ratio to its strength.
+        var stresses = new WeldStressValuesElements
+        {
+            [1] = new WeldStressValuesElement { Taux = tauAlong, ElementArea = 1e-4 },
+            [2] = new WeldStressValuesElement { SigmaPerpendicular = 1.2 * tauAlong, ElementArea = 1e-4 },
+        };
+        var ctx = new WeldCheckResDataExt();
+
+        var calculator = new WeldCalculatorAISC(ctx, edition, Settings());
+        calculator.Initialize(weld, stresses, new(1, "LC1"));
+        calculator.ExecuteChecks();
+
+        double Design(double rn) => edition.IsLRFD() ? 0.75 * rn : rn / 2.0;
+        double force = tauAlong * 1e-4;
+        double weldResistance = Design(0.6 * 413e6 * 1e-4);
+        double baseMetal = Design(0.6 * 450e6 * 1e-4 * Math.Sqrt(2));
+        Assert.Equal((force, 0.0), (ctx.Fn, ctx.ThetaWeld));
+        Assert.Equal(weldResistance, ctx.WeldResistance, 6);
+        Assert.Equal(baseMetal, ctx.BaseMetalResistance, 6);
+        Assert.Equal(force / weldResistance, ctx.MaxUnityCheck, 9);
+        Assert.Equal(passes, ctx.CheckStatus);
     }
 
     [Fact]

@@ -56,6 +56,9 @@ namespace GALVENO.Results.Presenter
 
 		/// <summary>The quantity presented; null when none is chosen.</summary>
 		public ResultsProp ActResultsProp { get; set; }
+
+		/// <summary>The items (members, elements) whose results are read and presented.</summary>
+		public SelectionItemList SelectionItemList { get; } = new SelectionItemList();
 	}
 
 	/// <summary>

@@ -8,8 +8,8 @@ public enum ConnectionLoadColor
 	/// <summary>Normal load color.</summary>
 	Load,
 
-	/// <summary>Color for supported-edge load glyphs.</summary>
-	SupportedEdge,
+	/// <summary>Color for the load glyphs of a bearing member.</summary>
+	Bearing,
 
 	/// <summary>Grey load color.</summary>
 	Grey

@@ -1,5 +1,4 @@
 using PrideZa.Common.Presentation3D.ViewModels;
-using PrideZa.Models.Connection;
 using SyneLin.Connections.Commands;
 using SyneLin.Connections.Data;
 using SyneLin.Connections.Model;
@@ -650,7 +649,7 @@ namespace PrideZa.Connections.PresentationLogic.Scene
 					? connectedBeam.StaticBehavior
 					: BeamSegmentEndFlags.None;
 				var lcs = new CI.Geometry3D.Matrix44(
-					ConnectionLoadGeometry.GetAnchor(beam, force.Position),
+					ConnectionLoadGeometry.GetAnchor(beam, (int)force.Position),
 					beam.LCS.AxisX,
 					beam.LCS.AxisY,
 					beam.LCS.AxisZ);

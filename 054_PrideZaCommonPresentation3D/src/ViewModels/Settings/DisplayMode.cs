@@ -28,6 +28,16 @@ namespace PrideZa.Common.Presentation3D.ViewModels.Settings
 		/// <summary>
 		/// Shows the hidden line mesh (renerer doesn't support it yet - use Wireframe).
 		/// </summary>
-		HiddenLines
+		HiddenLines,
+
+		/// <summary>
+		/// Shows the entities shaded in their own colours.
+		/// </summary>
+		EntityColor,
+
+		/// <summary>
+		/// Shows the entities shaded in the colours of their results.
+		/// </summary>
+		ResultColor
 	}
 }

@@ -92,7 +92,7 @@ public sealed class SceneRoutingModelImageRenderer : IModelImageRenderer, IDispo
     public Task<Stream> RenderClippingBoxAsync(IConnectionDataRepository connectionDataRepository, ViewportSettings imageSettings, ClippingBoxData data, ConnectionDrawingSetup drawSetup, CancellationToken cancellationToken)
     {
         var model = connectionDataRepository.ConnectionOperations!.ConnectionModel!;
-        var plate = ClippingBoxHelper.GetPlateForClippingBox(data.PlateIdent, model);
+        var plate = ClippingBoxHelper.GetPlateForClippingBox(data.PlateId, model);
         // A missing plate is not enough to reach the legacy renderer on its own. A standard view,
         // or a custom view with a stored camera, still goes to the new scene.
         if (plate == null)

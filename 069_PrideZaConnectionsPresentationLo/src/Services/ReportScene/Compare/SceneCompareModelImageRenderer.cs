@@ -14,7 +14,6 @@ using PrideZa.Connections.PresentationLogic.Helpers;
 using PrideZa.Connections.PresentationLogic.Scene;
 using PrideZa.Connections.PresentationLogic.Scene.Dimensions;
 using PrideZa.Connections.PresentationLogic.Scene.Labels;
-using PrideZa.Connections.PresentationLogic.Services.ImageServices;
 using PrideZa.Connections.PresentationLogic.Services.ReportScene.Compare;
 using PrideZa.Connections.PresentationLogic.Strategies;
 using PrideZa.Diagnostics;
@@ -115,7 +114,7 @@ public sealed class SceneCompareModelImageRenderer : IModelImageRenderer, IDispo
         // The plate may be null, e.g. when the box's plate no longer exists. The new scene then
         // draws the model unclipped, unless custom settings without a stored camera leave it
         // nothing to draw.
-        var plate = ClippingBoxHelper.GetPlateForClippingBox(data.PlateIdent, model);
+        var plate = ClippingBoxHelper.GetPlateForClippingBox(data.PlateId, model);
         if (plate is null && imageSettings is CustomViewportSettings customSettings && !GalleryCamera.IsStored(customSettings))
         {
             // Without the box's plate and without a stored camera there is no variant for the new scene to draw.

@@ -22,10 +22,10 @@ namespace PrideZa.Connections.PresentationLogic.Services.ReportScene.Compare
 		IConnectionModel Model,
 		ViewportSettings Settings,
 		ComparedScene RoutedTo,
-		string ReasonKind,
-		string Reason,
-		string NewSceneIgnores,
-		ComparedScene? InReport,
-		Exception? LegacyError,
-		Exception? NewError);
+		string ReasonKind = "",
+		string Reason = "",
+		string NewSceneIgnores = "",
+		ComparedScene? InReport = null,
+		Exception? LegacyError = null,
+		Exception? NewError = null);
 }
