@@ -263,17 +263,6 @@ namespace SyneLin.Connections.Data
 		U,
 	}
 
-	public enum CastInPlaceAnchorType
-	{
-		Anchor,
-		DevGeneric_AnchorBoltCBFA,
-		DevGeneric_AnchorBoltCBFAS,
-		HeadedAnchor,
-		HeadedStud,
-		HookedAnchor,
-		Reinforcement,
-	}
-
 	public enum InstallationProcessType
 	{
 		Bolt,

@@ -190,6 +190,7 @@ namespace devDept.Eyeshot.Control
             foreach (Entity entity in Entities.Where(e => e.Visible && (Layers[e.LayerName]?.Visible ?? true)))
             {
                 PointF[] pixels = PointsOf(entity)
+                    .Where(p => !IsClipped(p))
                     .Select(viewport.WorldToScreen)
                     .Select(p => new PointF(p.X * sx, p.Y * sy))
                     .ToArray();
@@ -210,6 +211,9 @@ namespace devDept.Eyeshot.Control
 
             return bitmap;
         }
+
+        /// <summary>Whether an active clipping plane cuts <paramref name="point"/> away; a plain workspace clips nothing.</summary>
+        protected virtual bool IsClipped(Point3D point) => false;
 
         /// <summary>The scene points an entity is drawn through; a block reference gives its block's points placed.</summary>
         public IEnumerable<Point3D> PointsOf(Entity entity)
@@ -234,5 +238,45 @@ namespace devDept.Eyeshot.Control
     /// <summary>The design control: the workspace that a desktop application hosts.</summary>
     public class Design : Workspace
     {
+        /// <summary>The flat display mode's edge settings.</summary>
+        public DisplayModeSettingsFlat Flat { get; } = new DisplayModeSettingsFlat();
+
+        public ClippingPlane ClippingPlane1 { get; } = new ClippingPlane();
+        public ClippingPlane ClippingPlane2 { get; } = new ClippingPlane();
+        public ClippingPlane ClippingPlane3 { get; } = new ClippingPlane();
+        public ClippingPlane ClippingPlane4 { get; } = new ClippingPlane();
+        public ClippingPlane ClippingPlane5 { get; } = new ClippingPlane();
+        public ClippingPlane ClippingPlane6 { get; } = new ClippingPlane();
+
+        /// <summary>An active plane keeps the points on the side its normal points away from.</summary>
+        protected override bool IsClipped(Point3D point)
+            => new[] { ClippingPlane1, ClippingPlane2, ClippingPlane3, ClippingPlane4, ClippingPlane5, ClippingPlane6 }
+                .Any(c => c.Active && c.Plane != null && c.Plane.DistanceTo(point) > 0);
+    }
+
+    /// <summary>One of the design's clipping planes: the plane, whether it cuts, and the cap drawn on the cut.</summary>
+    public class ClippingPlane
+    {
+        public Plane Plane { get; set; }
+        public bool Active { get; set; }
+        public bool Capping { get; set; }
+        public Color CappingColor { get; set; } = Color.Gray;
+    }
+
+    /// <summary>How edges take their colour.</summary>
+    public enum edgeColorMethodType { EntityColor, SingleColor, EntityColorAndSingleColor }
+
+    /// <summary>When silhouette edges are drawn.</summary>
+    public enum silhouettesDrawingType { Never, LastFrame, Always }
+
+    /// <summary>Edge settings of the flat display mode (held; the raster capture draws edges in entity colours).</summary>
+    public class DisplayModeSettingsFlat
+    {
+        public bool ShowEdges { get; set; } = true;
+        public edgeColorMethodType EdgeColorMethod { get; set; } = edgeColorMethodType.EntityColor;
+        public Color EdgeColor { get; set; } = Color.Black;
+        public float EdgeThickness { get; set; } = 1f;
+        public silhouettesDrawingType SilhouettesDrawingMode { get; set; } = silhouettesDrawingType.LastFrame;
+        public bool ShowInternalWires { get; set; }
     }
 }

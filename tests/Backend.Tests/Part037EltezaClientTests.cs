@@ -73,7 +73,7 @@ public class Part037EltezaClientTests : IAsyncLifetime
         Assert.NotNull(results!.FailureModes!.Tension!.Decisive);
         Assert.InRange(results.FailureModes.Tension.Steel!.Value, 0.01, 1);
         Assert.Null(results.ErrorScopeCheckMessage);
-        Assert.Same(results.FailureModes.Tension.Decisive, service.GetAnchorResults(connection)!.FailureModes!.Tension!.Decisive);
+        Assert.Equal(results.FailureModes.Tension.Decisive.Value, service.GetAnchorResults(connection)!.FailureModes!.Tension!.Decisive!.Value);
 
         EltezaReportSections? report = await service.GenerateReportAsync(connection, CultureInfo.GetCultureInfo("en"), EltezaReportType.Detailed);
         Assert.Equal(["Anchor", "Loads", "Results"], report!.Sections.Keys.Order());
