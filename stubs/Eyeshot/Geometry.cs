@@ -319,4 +319,11 @@ namespace devDept.Geometry
         public double Z { get; }
         public double W { get; }
     }
+
+    /// <summary>Angle constants (obsolete in the library: callers silence CS0618).</summary>
+    [Obsolete("Use Math.PI.")]
+    public static class Angle
+    {
+        public const double Pi = Math.PI;
+    }
 }

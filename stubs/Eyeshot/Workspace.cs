@@ -253,7 +253,10 @@ namespace devDept.Eyeshot.Control
             => new[] { ClippingPlane1, ClippingPlane2, ClippingPlane3, ClippingPlane4, ClippingPlane5, ClippingPlane6 }
                 .Any(c => c.Active && c.Plane != null && c.Plane.DistanceTo(point) > 0);
     }
+}
 
+namespace devDept.Eyeshot
+{
     /// <summary>One of the design's clipping planes: the plane, whether it cuts, and the cap drawn on the cut.</summary>
     public class ClippingPlane
     {

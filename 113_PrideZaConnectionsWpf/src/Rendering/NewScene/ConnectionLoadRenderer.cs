@@ -11,7 +11,7 @@ using PrideZa.Common.EyeshotRenderer.Core.Labels;
 using PrideZa.Common.EyeshotRenderer.Core.Updates;
 using PrideZa.Common.Presentation3D.ViewModels.Settings;
 using PrideZa.Connections.PresentationLogic.Scene;
-using PrideZa.SteelCommon.Renderer3D.Renderers.LoadArrowMeshes;
+using static PrideZa.SteelCommon.Renderer3D.Renderers.LoadArrowMeshes;
 using devDept.Eyeshot.Entities;
 using devDept.Geometry;
 

@@ -3,6 +3,7 @@ using PrideZa.Common.EyeshotRenderer.Core.Caching;
 using PrideZa.Common.EyeshotRenderer.Core.Diagnostics;
 using PrideZa.Common.EyeshotRenderer.Core.Entities;
 using PrideZa.Common.EyeshotRenderer.Core.Extensions;
+using PrideZa.Common.EyeshotRenderer.Core.Updates;
 using PrideZa.Connections.PresentationLogic.Scene;
 using PrideZa.Geometry;
 using System;
@@ -145,7 +146,7 @@ namespace PrideZa.Connections.Wpf.Rendering.NewScene
             sketch.Translate(0, 0, -0.005);
             // Together with the shift above, the 0.01 extrusion makes the plate span z = -0.005 to
             // +0.005, centred on the region's plane.
-            var mesh = sketch.ExtrudeAsMesh(new Vector3D(0, 0, 0.01), ChordTolerance, MaxFacetAngle, Mesh.natureType.RichSmooth);
+            var mesh = sketch.ExtrudeAsMesh(new devDept.Geometry.Vector3D(0, 0, 0.01), ChordTolerance, MaxFacetAngle, Mesh.natureType.RichSmooth);
 
             if (mesh is not null)
             {
