@@ -1,0 +1,25 @@
+using PrideZa.CoreData;
+using PrideZa.Store.States;
+using Xunit;
+
+namespace Backend.Tests;
+
+/// <summary>Part 042: the status a connection shows in the tree, by the resolver's order of rules.</summary>
+public class Part042StoreTests
+{
+    [Theory]
+    [InlineData(CalculationStatus.Enqueued, false, false, false, false, false, false, ConnectionTreeStatus.Enqueued)]
+    [InlineData(CalculationStatus.Calculating, false, true, true, false, true, false, ConnectionTreeStatus.Calculating)]
+    [InlineData(CalculationStatus.None, false, true, true, false, true, false, ConnectionTreeStatus.InvalidInGroup)]
+    // Operations without load: NoLoad with load aggregation on, NotDesigned with it off.
+    [InlineData(CalculationStatus.None, true, true, false, false, false, true, ConnectionTreeStatus.NoLoad)]
+    [InlineData(CalculationStatus.None, true, true, false, false, false, false, ConnectionTreeStatus.NotDesigned)]
+    // Changes in the structural model outweigh results.
+    [InlineData(CalculationStatus.Calculated, true, true, true, true, true, false, ConnectionTreeStatus.Designed)]
+    [InlineData(CalculationStatus.Calculated, true, true, true, false, false, false, ConnectionTreeStatus.Failed)]
+    [InlineData(CalculationStatus.Calculated, true, true, true, false, true, false, ConnectionTreeStatus.Passed)]
+    public void Tree_status_follows_the_priority_of_its_rules(CalculationStatus calculation, bool validInGroup, bool operations, bool load, bool changesInSM, bool passes, bool aggregation, ConnectionTreeStatus expected)
+    {
+        Assert.Equal(expected, ConnectionTreeStatusResolver.Evaluate(calculation, validInGroup, operations, load, changesInSM, passes, aggregation, hasResults: true));
+    }
+}
