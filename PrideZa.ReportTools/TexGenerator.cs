@@ -16,6 +16,15 @@ namespace PrideZa.ReportTools
 			}
 		}
 
+		/// <summary>Puts a description before all descriptions added so far; null or empty adds nothing.</summary>
+		public void PrependCalculationDescription(string description)
+		{
+			if (!string.IsNullOrEmpty(description))
+			{
+				content.Insert(0, description);
+			}
+		}
+
 		public string GetHtmlContent() => "<div class=\"calculation\">" + content + "</div>";
 	}
 }

@@ -11,7 +11,6 @@ using CI.StructModel.Libraries.Material;
 using SyneLin.Connections.Model;
 using CI.StructModel.Simple;
 using CI.StructModel.Loading;
-using SyneLin.Connections.Items;
 
 namespace SyneLin.ConnectionPresenter
 {

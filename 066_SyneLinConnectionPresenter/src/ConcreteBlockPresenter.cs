@@ -4,8 +4,6 @@ using System.Collections.Generic;
 using SyneLin.Connections.Model;
 using CI.Geometry3D.CoordinateSystem;
 using CI.GraphicModel.Strategy.RegionStrategy;
-using CI.Presenter.Controls.DiagramEditor.Strategy.RegionStrategy;
-using CI.Geometry3D.Strategy.RegionStrategy;
 
 namespace SyneLin.ConnectionPresenter
 {

@@ -7,7 +7,6 @@ using SyneLin.ConnectionPresenter.Presenters;
 using System;
 using System.Windows.Media.Media3D;
 using CI.Geometry3D;
-using CI.GraphicModel.Palette.Element.Block;
 using CI.StructModel.Loading;
 using CI.StructModel.Structure;
 using SyneLin.OpenModel;
@@ -15,14 +14,10 @@ using CI.PresentationStrategy;
 using SyneLin.ConnectionPresenter.Connection.Interfaces;
 using SyneLin.ConnectionPresenter.Connection;
 using CI.StructModel.Libraries.Material;
-using CI.GraphicModel.Properties;
-using CI.GraphicModel.Display;
-using CI.GraphicModel.Palette.Element;
 using CI.Common.UnitConverters;
 using CI.GraphicModel.Strategy.PolylineStrategy;
 using CI.Geometry2D;
 using CI.Common;
-using CI.Common.SectionDesigner;
 using CI.Common.CheckMember;
 
 namespace SyneLin.ConnectionPresenter

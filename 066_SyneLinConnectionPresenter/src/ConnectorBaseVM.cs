@@ -54,7 +54,7 @@ namespace SyneLin.ConnectionPresenter
 			// Uses the plate of the first connected part only, so the grid needs at least one
 			// connected part.
 			IPlate plate = Grid.ConnectedParts[0].Plate;
-			System.Windows.Media.Media3D.Point3D centerOnTheSurface = plate.GetConnectorPosInGCS(PlatePlaneType.Middle, Connector);
+			IPoint3D centerOnTheSurface = plate.GetConnectorPosInGCS(PlatePlaneType.Middle, Connector);
 			// Half the diameter is used as the radius of the drawn circle.
 			double internalDiameter = 0.5 * Connector.Properties.Diameter;
 			// For example, thickness 0.02 and length 0.06 give 0.01 + 0.01 - 0.03 = -0.01 along
@@ -102,7 +102,7 @@ namespace SyneLin.ConnectionPresenter
 
 		public Vector3D GetZAxisDirection()
 		{
-			return Grid.ConnectorDirection.ToIndoVector3D();
+			return Grid.ConnectorDirection;
 		}
 
 		public virtual IPoint3D GetEndPoint()

@@ -4,7 +4,6 @@ using System.Windows.Media;
 using CI.DataModel;
 using CI.Geometry3D;
 using System.Collections.Generic;
-using CI.Presenter.Controls.DiagramEditor;
 using System.Linq;
 
 namespace SyneLin.ConnectionPresenter

@@ -14,10 +14,9 @@ using CI.PresentationStrategy;
 using CI.Geometry;
 using CI.Geometry2D;
 using CI.Geometry3D;
-using CI.GraphicModel.Options;
 using CI.StructModel.Structure.DStructure;
 using CI.StructModel.Structure.CrossSection;
-using CI.Extension;
+using static CI.Extension;
 using Geom3D = CI.Geometry3D;
 using MediaColors = System.Windows.Media.Colors;
 

@@ -4,15 +4,11 @@ using CI.Common.UnitConverters;
 using CI.DataModel;
 using CI.Geometry2D;
 using CI.Geometry3D;
-using CI.Presenter.Controls.DiagramEditor;
 using CI.StructModel.Loading;
 
-using SyneLin.Connections.Items;
 using SyneLin.Connections.Model;
-using SyneLin.Connections.Validation;
 using SyneLin.ConnectionPresenter.Connection;
 using SyneLin.ConnectionPresenter.Connection.Interfaces;
-using SyneLin.ConnectionPresenter.Presenter.Views;
 
 namespace SyneLin.ConnectionPresenter
 {

@@ -2,8 +2,6 @@ using System;
 using CI.DataModel;
 using CI.Geometry2D;
 using CI.Geometry3D;
-using CI.Presenter.Controls.DiagramEditor.Strategy.RegionStrategy;
-using CI.Presenter.Controls.DiagramEditor.Strategy.EdgeStrategy;
 using SyneLin.Connections.Model;
 using SyneLin.ConnectionPresenter.Connection;
 

@@ -17,5 +17,8 @@ namespace PrideZa.ConnectionBasicTypes
 		public double MaxUnityCheck { get; set; }
 
 		public bool CheckStatus { get; set; }
+
+		/// <summary>The temperature of the item in the fire resistance check [°C]; 0 outside a fire check.</summary>
+		public double FireTemperature { get; set; }
 	}
 }

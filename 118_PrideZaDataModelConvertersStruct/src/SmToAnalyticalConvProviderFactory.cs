@@ -72,6 +72,7 @@ namespace PrideZa.DataModel.Converters.StructuralModel
       converterList.Add((IAbstractConverter<IModelItem, Entity>) loadGroupConverter);
       converterList.Add((IAbstractConverter<IModelItem, Entity>) loadCaseConverter);
       converterList.Add((IAbstractConverter<IModelItem, Entity>) loadCombinationConverter);
+      converterList.Add((IAbstractConverter<IModelItem, Entity>) loadInPointConverter);
       converterList.Add((IAbstractConverter<IModelItem, Entity>) loadOnSurfaceConverter);
       List<IAbstractConverter<IModelItem, Entity>> converters = converterList;
       // The generic steel converter comes before the code-specific material sets: EN, USA, AUS,

@@ -83,6 +83,8 @@ namespace CI.Geometry3D
 		/// <summary>The vector scaled by <paramref name="k"/>.</summary>
 		public static Vector3D operator *(double k, Vector3D a) => a * k;
 
+		public static Vector3D operator /(Vector3D a, double k) => a * (1.0 / k);
+
 		/// <summary>Sum of two vectors.</summary>
 		public static Vector3D operator +(Vector3D a, Vector3D b)
 			=> new Vector3D(a.DirectionX + b.DirectionX, a.DirectionY + b.DirectionY, a.DirectionZ + b.DirectionZ);

@@ -23,6 +23,11 @@ namespace CI.GraphicModel
         List<IEntity> Entities { get; }
         List<IBlock> Blocks { get; }
         List<ILabel> Labels { get; }
+        /// <summary>Whether the user can pick the entity in the viewport.</summary>
+        bool EntitySelectable { get; set; }
+        /// <summary>The item (or presenter data) the entity was drawn for, for selection.</summary>
+        object DataElement { get; set; }
+        void AddEntities(IEnumerable<IEntity> entities);
     }
 
     /// <inheritdoc cref="IDrawEntity"/>
@@ -31,6 +36,9 @@ namespace CI.GraphicModel
         public List<IEntity> Entities { get; } = new List<IEntity>();
         public List<IBlock> Blocks { get; } = new List<IBlock>();
         public List<ILabel> Labels { get; } = new List<ILabel>();
+        public bool EntitySelectable { get; set; } = true;
+        public object DataElement { get; set; }
+        public void AddEntities(IEnumerable<IEntity> entities) => Entities.AddRange(entities);
     }
 
     /// <summary>An entity a viewport shows while the user drags it.</summary>

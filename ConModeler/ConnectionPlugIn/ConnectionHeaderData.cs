@@ -50,5 +50,18 @@ namespace ConModeler.ConnectionPlugIn
 
 		/// <summary>How the connection is analysed.</summary>
 		public AnalysisCheckType AnalysisType { get; set; }
+
+		/// <summary>The connection's id in its project (<c>ConnHeaderData.ConnectionID</c>).</summary>
+		public System.Guid ConnectionID { get; set; }
+
+		public string Name { get; set; }
+
+		public string Description { get; set; }
+
+		/// <summary>The design code the connection is checked by.</summary>
+		public SyneLin.WsLibCssService.CodeType DesignCode { get; set; }
+
+		/// <summary>The analysis the connection is checked by, as the project stores it (<see cref="AnalysisType"/>).</summary>
+		public AnalysisCheckType AnalysisCheck { get => AnalysisType; set => AnalysisType = value; }
 	}
 }

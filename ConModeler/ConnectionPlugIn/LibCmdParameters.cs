@@ -12,6 +12,18 @@ namespace ConModeler.ConnectionPlugIn
 	{
 		private readonly Dictionary<int, DataRec> records = new Dictionary<int, DataRec>();
 
+		private readonly int shiftId;
+
+		public LibCmdParameters()
+		{
+		}
+
+		/// <summary>Parameters whose record ids are all shifted by <paramref name="shiftId"/> (a command kept inside another one).</summary>
+		public LibCmdParameters(int shiftId)
+		{
+			this.shiftId = shiftId;
+		}
+
 		public LibCmdParameters Double(int id, double value = 0) => Add(new DataWrapper<DoubleParam>(id, new DoubleParam { Value = value }).Data);
 
 		public LibCmdParameters Bool(int id, bool value = false) => Add(new DataWrapper<BoolParam>(id, new BoolParam { Value = value }).Data);
@@ -23,6 +35,9 @@ namespace ConModeler.ConnectionPlugIn
 		/// <summary>An enum parameter, kept as the value's name.</summary>
 		public LibCmdParameters Enum<T>(int id, T value) where T : struct, System.Enum =>
 			Add(new DataWrapper<StringParam>(id, new StringParam { Value = value.ToString() }).Data);
+
+		/// <summary>An enum parameter with no value chosen yet: its text is empty until the command writes one.</summary>
+		public LibCmdParameters Choice(int id) => Add(new DataWrapper<StringParam>(id, new StringParam { Value = string.Empty }).Data);
 
 		public LibCmdParameters Object<T>(int id, T value) where T : class, new() => Add(new DataWrapper<T>(id, value).Data);
 
@@ -40,6 +55,7 @@ namespace ConModeler.ConnectionPlugIn
 
 		private LibCmdParameters Add(DataRec record)
 		{
+			record.Id += shiftId;
 			records[record.Id] = record;
 			return this;
 		}

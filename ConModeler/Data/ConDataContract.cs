@@ -2,7 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Text.Json.Serialization;
 using CI.StructModel.CodeEditions;
+using ConModeler.ConnectionPlugIn;
 using PrideZa.SharedSettings.Models;
+using SyneLin.Connections.Data;
+using SyneLin.WsLib;
 using SyneLin.WsLibCssService;
 
 namespace ConModeler.Data
@@ -16,6 +19,18 @@ namespace ConModeler.Data
 		public ConProjectHeader ProjectInfo { get; set; } = new ConProjectHeader();
 
 		public Dictionary<int, ConnData> Connections { get; set; } = new Dictionary<int, ConnData>();
+
+		/// <summary>The project's library of materials by library id (what <see cref="MatOpCmdProp"/> refers to).</summary>
+		public Dictionary<int, WsLibData> Material { get; set; } = new Dictionary<int, WsLibData>();
+
+		/// <summary>The project's library of cross-sections by library id.</summary>
+		public Dictionary<int, WsLibData> CrossSection { get; set; } = new Dictionary<int, WsLibData>();
+
+		/// <summary>The project's library of bolt (and anchor) assemblies by library id.</summary>
+		public Dictionary<int, WsLibData> BoltAssembly { get; set; } = new Dictionary<int, WsLibData>();
+
+		/// <summary>The project's library of pins by library id.</summary>
+		public Dictionary<int, WsLibData> Pin { get; set; } = new Dictionary<int, WsLibData>();
 
 		/// <summary>
 		/// The project's layer of the shared settings while the project is open (a settings provider reads it
@@ -52,6 +67,18 @@ namespace ConModeler.Data
 
 		public ConnHeaderData Header { get; set; } = new ConnHeaderData();
 
+		/// <summary>The members (beam segments) by beam id.</summary>
+		public Dictionary<int, BeamData> Beams { get; set; } = new Dictionary<int, BeamData>();
+
+		/// <summary>The stored commands by operation id.</summary>
+		public Dictionary<int, OpCommandData> OpCommands { get; set; } = new Dictionary<int, OpCommandData>();
+
+		/// <summary>The load effects by id.</summary>
+		public Dictionary<int, LoadEffectData> Loads { get; set; } = new Dictionary<int, LoadEffectData>();
+
+		/// <summary>The internal forces the load effects refer to, by id.</summary>
+		public Dictionary<int, InternalForcesData> Forces { get; set; } = new Dictionary<int, InternalForcesData>();
+
 		/// <summary>A new connection with a header of its own (a new <see cref="ConnHeaderData.ConnectionID"/>).</summary>
 		public static ConnData Default => new ConnData { Header = new ConnHeaderData { ConnectionID = Guid.NewGuid() } };
 	}
@@ -75,6 +102,18 @@ namespace ConModeler.Data
 		public bool CheckEquilibrium { get; set; }
 
 		public CodeEditionData CodeEditionData { get; set; }
+
+		/// <summary>How the connection is analysed and checked.</summary>
+		public ConnectionHeaderData.AnalysisCheckType AnalysisCheck { get; set; }
+
+		/// <summary>Takes <paramref name="editions"/> when they are given for <paramref name="codeType"/>; other editions are not taken.</summary>
+		public void SetCodeEditionDataIfValid(CodeEditionData editions, CodeType codeType)
+		{
+			if (editions != null && CodeEditionDataHelper.AreValid(editions, codeType))
+			{
+				CodeEditionData = editions;
+			}
+		}
 
 		/// <summary>
 		/// Makes the data that follows the design code fit <see cref="DesignCode"/>: editions given for another

@@ -104,9 +104,11 @@ namespace SyneLin.Connections.Data
 	public enum AlignmentType
 	{
 		Above,
-		AlignedWith,
 		None,
-		YAxisLocal,
+
+		// The same codes under the names the member writer stores: aligned with a plate, or along the local Y axis.
+		AlignedWith = Above,
+		YAxisLocal = None,
 	}
 
 	public enum ePurpose

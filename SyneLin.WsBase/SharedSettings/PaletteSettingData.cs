@@ -37,5 +37,27 @@ namespace SyneLin.WsBase.SharedSettings
 		public Color Tendon { get; set; } = Color.FromRgb(0x99, 0x33, 0x99);
 
 		public Color BearingPlate { get; set; } = Color.FromRgb(0xA0, 0xA0, 0xA0);
+
+		public Color Plates { get; set; } = Color.FromRgb(0x9A, 0xA6, 0xB4);
+
+		public Color Members { get; set; } = Color.FromRgb(0xB4, 0xB4, 0xB4);
+
+		public Color Welds { get; set; } = Color.FromRgb(0xE0, 0x80, 0x20);
+
+		/// <summary>The colour of the selected (current) items.</summary>
+		public Color Current { get; set; } = Color.FromRgb(0xFF, 0xA5, 0x00);
+
+		public Color LeaderLineText { get; set; } = Colors.Black;
+
+		public Transparency TransparencySetting { get; set; } = Transparency.Opaque;
+	}
+
+	/// <summary>Whether the parts of a scene are drawn opaque or see-through.</summary>
+	public enum Transparency
+	{
+		Opaque,
+		Semitransparent,
+		/// <summary>The selected items stand out; the others are see-through.</summary>
+		HighlightSelected,
 	}
 }

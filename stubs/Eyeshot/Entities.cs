@@ -337,6 +337,50 @@ namespace devDept.Eyeshot.Entities
                 .ToArray();
         }
 
+        /// <summary>The mesh's edges, as <see cref="ComputeEdges"/> last computed them; null before.</summary>
+        public IndexLine[] Edges { get; private set; }
+
+        /// <summary>
+        /// Finds the edges <see cref="EdgeStyle"/> asks for: the free edges (on one triangle only) and, for
+        /// <see cref="edgeStyleType.Sharp"/>, also those whose two triangles meet at more than <see cref="SmoothingAngle"/>.
+        /// </summary>
+        public void ComputeEdges()
+        {
+            var faces = new Dictionary<(int, int), List<int>>();
+            for (int i = 0; i < Triangles.Length; i++)
+            {
+                IndexTriangle t = Triangles[i];
+                foreach (var (a, b) in new[] { (t.V1, t.V2), (t.V2, t.V3), (t.V3, t.V1) })
+                {
+                    var key = a < b ? (a, b) : (b, a);
+                    if (!faces.TryGetValue(key, out var list))
+                    {
+                        faces[key] = list = new List<int>();
+                    }
+
+                    list.Add(i);
+                }
+            }
+
+            UpdateNormals();
+            var edges = new List<IndexLine>();
+            if (EdgeStyle != edgeStyleType.NoEdge)
+            {
+                foreach (var (key, list) in faces)
+                {
+                    bool free = list.Count == 1;
+                    bool sharp = EdgeStyle == edgeStyleType.Sharp && list.Count == 2
+                        && Math.Acos(Math.Clamp(Vector3D.Dot(Normals[list[0]], Normals[list[1]]), -1, 1)) > SmoothingAngle;
+                    if (free || sharp)
+                    {
+                        edges.Add(new IndexLine(key.Item1, key.Item2));
+                    }
+                }
+            }
+
+            Edges = edges.ToArray();
+        }
+
         public override object Clone()
         {
             var copy = (Mesh)MemberwiseClone();

@@ -126,6 +126,22 @@ namespace devDept.Eyeshot
         }
 
         public projectionType ProjectionMode { get; set; } = projectionType.Perspective;
+
+        /// <summary>The distance from the camera to its target; setting it moves the camera along its view normal.</summary>
+        public double Distance
+        {
+            get => Point3D.Distance(Location, Target);
+            set => Location = Target + (ViewNormal * value);
+        }
+
+        /// <summary>The camera's orientation as a quaternion (held; the stand-in orients the view from <see cref="Location"/>, <see cref="Target"/> and <see cref="Up"/>).</summary>
+        public Quaternion Rotation { get; set; } = new Quaternion(0, 0, 0, 1);
+
+        /// <summary>The screen's up direction, or null for the world Z axis (the world Y axis when looking along Z).</summary>
+        public Vector3D Up { get; set; }
+
+        /// <summary>Magnification of the view: the viewport shows its view height divided by this factor.</summary>
+        public double ZoomFactor { get; set; } = 1;
     }
 
     public enum projectionType

@@ -149,6 +149,14 @@ namespace devDept.Geometry
         public int V3 { get; set; }
     }
 
+    /// <summary>Two vertex indices of a mesh edge.</summary>
+    public class IndexLine
+    {
+        public IndexLine(int v1, int v2) { V1 = v1; V2 = v2; }
+        public int V1 { get; set; }
+        public int V2 { get; set; }
+    }
+
     /// <summary>
     /// A 4x4 matrix acting on column vectors: a point p goes to M * (p, 1). Row 3 is (0, 0, 0, 1) for affine maps.
     /// </summary>
@@ -314,10 +322,10 @@ namespace devDept.Geometry
     public class Quaternion
     {
         public Quaternion(double x, double y, double z, double w) { X = x; Y = y; Z = z; W = w; }
-        public double X { get; }
-        public double Y { get; }
-        public double Z { get; }
-        public double W { get; }
+        public double X { get; set; }
+        public double Y { get; set; }
+        public double Z { get; set; }
+        public double W { get; set; }
     }
 
     /// <summary>Angle constants (obsolete in the library: callers silence CS0618).</summary>

@@ -1,6 +1,6 @@
 // Stand-in for devDept Eyeshot's workspace control (devDept.Eyeshot.Control.Workspace / Design), its viewport and
 // the viewport's axis triad (devDept.Eyeshot.Viewport, devDept.Eyeshot.Control.CoordinateSystemIcon): the entities, blocks and layers of a
-// scene, an orthographic camera that standard views and zoom-fit place from the entities' geometry, the projection
+// scene, an orthographic camera that standard views (or a view direction with an up vector) and zoom-fit place from the entities' geometry, the projection
 // between screen pixels and the scene, and a raster capture that draws the entities' edges and points with
 // System.Drawing. Lighting, shading and the graphics card are not imitated.
 using System.Drawing;
@@ -29,7 +29,9 @@ namespace devDept.Eyeshot
         public (Vector3D Right, Vector3D Up) ScreenAxes()
         {
             Vector3D normal = Camera.ViewNormal;
-            Vector3D worldUp = Math.Abs(Vector3D.Dot(normal, Vector3D.AxisZ)) > 0.999 ? Vector3D.AxisY : Vector3D.AxisZ;
+            Vector3D worldUp = Camera.Up != null && Vector3D.Cross(Camera.Up, normal).Length > 1e-9
+                ? Camera.Up
+                : Math.Abs(Vector3D.Dot(normal, Vector3D.AxisZ)) > 0.999 ? Vector3D.AxisY : Vector3D.AxisZ;
             Vector3D right = Vector3D.Cross(worldUp, normal);
             right.Normalize();
             Vector3D up = Vector3D.Cross(normal, right);
@@ -37,7 +39,7 @@ namespace devDept.Eyeshot
             return (right, up);
         }
 
-        private double PixelSize => ViewHeight / Math.Max(1, Size.Height);
+        private double PixelSize => ViewHeight / (Camera.ZoomFactor > 0 ? Camera.ZoomFactor : 1) / Math.Max(1, Size.Height);
 
         /// <summary>The pixel a scene point falls on (may lie outside the viewport).</summary>
         public PointF WorldToScreen(Point3D point)
@@ -138,6 +140,20 @@ namespace devDept.Eyeshot.Control
             Camera camera = ActiveViewport.Camera;
             double distance = Math.Max(1, Point3D.Distance(camera.Location, camera.Target));
             camera.Location = camera.Target + (normal * distance);
+            camera.Up = null;
+        }
+
+        /// <summary>
+        /// Turns the camera around its target to look along <paramref name="viewDirection"/> with
+        /// <paramref name="upVector"/> pointing up on the screen; the stand-in never animates.
+        /// </summary>
+        public void SetView(Vector3D viewDirection, Vector3D upVector, bool animate)
+        {
+            Vector3D normal = -viewDirection.AsNormalized;
+            Camera camera = ActiveViewport.Camera;
+            double distance = Math.Max(1, Point3D.Distance(camera.Location, camera.Target));
+            camera.Location = camera.Target + (normal * distance);
+            camera.Up = upVector.AsNormalized;
         }
 
         public void ZoomFit() => ZoomFit(Entities, false, 0);
@@ -173,6 +189,7 @@ namespace devDept.Eyeshot.Control
             double usableWidth = Math.Max(1, size.Width - (2 * marginPixels));
             double neededHeight = Math.Max(height / usableHeight, width / usableWidth) * size.Height;
             viewport.ViewHeight = neededHeight > 0 ? neededHeight : 1;
+            camera.ZoomFactor = 1;
         }
 
         /// <summary>

@@ -20,5 +20,7 @@ namespace PrideZa.Common.Presentation3D.ViewModels
 		CrossSectionAndSegment,
 		CrossSectionAndSegmentExceptSegment,
 		HandleMap,
+		// The whole model as designed, the view of the connection report pictures (113).
+		Model,
 	}
 }

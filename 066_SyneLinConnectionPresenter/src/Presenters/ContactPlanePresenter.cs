@@ -6,7 +6,6 @@ using CI.PresentationStrategy;
 using CI.Geometry2D;
 using CI.Geometry3D;
 using SyneLin.Connections.Model;
-using SyneLin.ConnectionPresenter.Setup;
 using System;
 using System.Collections.Generic;
 using System.Linq;

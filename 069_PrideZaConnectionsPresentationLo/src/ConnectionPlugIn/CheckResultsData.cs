@@ -61,7 +61,7 @@ namespace ConModeler.ConnectionPlugIn
 		/// </summary>
 		public static IEnumerable<double> Temperatures(CheckResultsData results)
 		{
-			IEnumerable<BaseCheckResData> items = results.Plates.Values.Cast<BaseCheckResData>()
+			IEnumerable<PrideZa.ConnectionBasicTypes.BaseCheckResDataExt> items = results.Plates.Values.Cast<PrideZa.ConnectionBasicTypes.BaseCheckResDataExt>()
 				.Concat(results.Bolts.Values)
 				.Concat(results.PreBolts.Values)
 				.Concat(results.BoltsAnchor.Values)

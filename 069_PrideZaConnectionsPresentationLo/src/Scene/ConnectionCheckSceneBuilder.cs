@@ -274,7 +274,7 @@ public sealed class ConnectionCheckSceneBuilder
         }
     }
 
-    private static double UnityCheck(BaseCheckResData result)
+    private static double UnityCheck(PrideZa.ConnectionBasicTypes.BaseCheckResDataExt result)
     {
         // A failed check is shown at 1, whatever unity value it reports.
         return result.CheckStatus ? result.MaxUnityCheck : 1;

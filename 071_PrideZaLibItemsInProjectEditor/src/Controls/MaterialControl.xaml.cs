@@ -10,7 +10,7 @@ using PrideZa.CssData.Shapes;
 using PrideZa.CssDialogService;
 using PrideZa.PropertyGrid.DataFeeds;
 using PrideZa.PropertyGrid.Presentation.Properties;
-using PrideZa.PropertyGrid.Toolkit;
+using PrideZa.PropertyGrid.UI.Controls;
 using System.Diagnostics.CodeAnalysis;
 namespace PrideZa.LibItemsInProjectEditor.Controls
 {

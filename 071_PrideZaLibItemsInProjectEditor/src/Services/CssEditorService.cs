@@ -1,6 +1,5 @@
 using CI.SceneDrw2D;
 using PrideZa.Common.Wpf.Dialogs;
-using PrideZa.CssData.Geometry;
 using PrideZa.CssDialogService;
 using PrideZa.CssShapes.Models;
 using PrideZa.IoC;

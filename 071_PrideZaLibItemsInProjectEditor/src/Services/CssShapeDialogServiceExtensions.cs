@@ -1,4 +1,3 @@
-using PrideZa.CssData.Geometry;
 using PrideZa.CssDialogService;
 using PrideZa.CssShapes.Models;
 using PrideZa.LibItemsInProjectEditor.Controls;

@@ -24,7 +24,6 @@ using PrideZa.PropertyGrid.Presentation;
 using PrideZa.PropertyGrid.WsLib;
 using PrideZa.PropertyGrid.WsLib.Controls;
 using PrideZa.PropertyGrid.UnitTools;
-using PrideZa.PropertyGrid.UnitTools.DataModels;
 using PrideZa.PropertyGrid.Events;
 using PrideZa.SharedSettings.Providers;
 using PrideZa.UserMprl;
@@ -209,26 +208,32 @@ namespace PrideZa.LibItemsInProjectEditor.ViewModels
 				return result;
 			}
 
-			_shapeDialogService.ShowShapeDialog(_cssDialogShapesLibrary, shape.Value, async (CssRefNamed selectedValueRef) =>
+			// The dialog is modal: the choice is kept when it closes and resolved afterwards, so the
+			// result is set before this method returns. The resolver runs off the UI thread, as waiting
+			// on it here would otherwise block its continuations.
+			CssRefNamed selectedValueRef = null;
+			_shapeDialogService.ShowShapeDialog(_cssDialogShapesLibrary, shape.Value, selected =>
 			{
-				if (selectedValueRef is null)
-					return;
-				var resolved = await _cssRefResolver.ResolveAsync(selectedValueRef.Ref);
-				// Only a selection that resolves to a GCSS steel shape produces a value. Anything
-				// else leaves the result null.
-				if (resolved is { Shape: ShapeSteelGcss gcss })
-				{
-					// The caller's dialog inputs are carried over, and the shape data is taken
-					// from the resolved shape.
-					result = new GcssShapeControlValue
-					{
-						DialogInputs = shape.DialogInputs,
-						Value = selectedValueRef,
-						ShapeData = gcss.Data,
-						DefaultMaterialId = _gcssSupport.DefaultSteelMaterialId,
-					};
-				}
+				selectedValueRef = selected;
+				return System.Threading.Tasks.Task.CompletedTask;
 			});
+			if (selectedValueRef is null)
+				return result;
+			var resolved = System.Threading.Tasks.Task.Run(() => _cssRefResolver.ResolveAsync(selectedValueRef.Ref)).GetAwaiter().GetResult();
+			// Only a selection that resolves to a GCSS steel shape produces a value. Anything
+			// else leaves the result null.
+			if (resolved is { Shape: ShapeSteelGcss gcss })
+			{
+				// The caller's dialog inputs are carried over, and the shape data is taken
+				// from the resolved shape.
+				result = new GcssShapeControlValue
+				{
+					DialogInputs = shape.DialogInputs,
+					Value = selectedValueRef,
+					ShapeData = gcss.Data,
+					DefaultMaterialId = _gcssSupport.DefaultSteelMaterialId,
+				};
+			}
 			return result;
 		}
 

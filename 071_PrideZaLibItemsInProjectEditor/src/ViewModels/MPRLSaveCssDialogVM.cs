@@ -12,7 +12,7 @@ using System.Linq;
 
 namespace PrideZa.LibItemsInProjectEditor.ViewModels
 {
-    public class MPRLSaveCssDialogVM : DialogViewModelBase
+    public partial class MPRLSaveCssDialogVM : DialogViewModelBase
     {
         Func<Table> _addTableFunc;
         Func<string, bool> _validateCssName;

@@ -11,7 +11,7 @@ namespace PrideZa.LibItemsInProjectEditor.Views
 	{
 		public CssSelectorDialogControl()
 		{
-			// The XAML holds only an empty LayoutRoot grid; nothing else is drawn here.
+			// The XAML shows the navigator's tabs, each with a button per shape that runs SelectCommand.
 			this.InitializeComponent();
 		}
 	}

@@ -46,7 +46,7 @@ internal static class AnchorGridConverter
         // set first, so an unlisted input type throws before radii, counts or angles are read.
         // With CountAndRadii, Counts is filled and Angles stays null; with RadiiAndAngles it is
         // the reverse. Radii are read in both cases.
-        var anchorGeometry = coordinateSystemMethod == CoordinateSystemMethod.Polar
+        FastenerGeometry anchorGeometry = coordinateSystemMethod == CoordinateSystemMethod.Polar
             ? new RadialGeometry
             {
                 ShearPlaneInThread = shearPlaneInThread,

@@ -6,7 +6,6 @@
  * plate material, and a miss yields null.
  */
 using PrideZa.DataModel.CrossSections;
-using PrideZa.DataModel.CrossSections.Parts;
 using PrideZa.DataModel.Connection.Geometry;
 using PrideZa.DataModel.Connection.Operations;
 using PrideZa.DataModel.Connection.Services;

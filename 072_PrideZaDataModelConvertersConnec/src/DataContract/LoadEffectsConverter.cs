@@ -1,9 +1,9 @@
 using ConModeler.ConnectionPlugIn;
-using ConModeler.ConnectionPlugIn.Tools;
 using SyneLin.Connections.Data;
 using PrideZa.DataModel.Collections;
 using PrideZa.DataModel.Connection;
 using PrideZa.DataModel.Connection.Geometry;
+using Geometry = PrideZa.DataModel.Connection.Geometry;
 using PrideZa.DataModel.Connection.Loading;
 
 namespace PrideZa.DataModel.Converters.Connection.DataContract;

@@ -37,7 +37,7 @@ namespace PrideZa.DataModel.Converters.Connection.DataContract
 				materialProvider ?? mock,
 				fastenerProvider ?? mock,
 				crossSectionProvider ?? mock,
-				ReadOnlyDictionary<Guid, CrossSections.CrossSection>.Empty);
+				ReadOnlyDictionary<Guid, PrideZa.DataModel.CrossSections.CrossSection>.Empty);
 
 			return converterFactory.Create(opCommand).Convert();
 		}

@@ -44,7 +44,7 @@ namespace PrideZa.DataModel.Converters.Connection.DataContract
 				_materialProvider,
 				_fastenerProvider,
 				_crossSectionProvider,
-				ReadOnlyDictionary<Guid, CrossSections.CrossSection>.Empty);
+				ReadOnlyDictionary<Guid, PrideZa.DataModel.CrossSections.CrossSection>.Empty);
 
 			var operations = new List<Operation>();
 			// Ascending Id order means that when a command is converted, every lower-Id operation

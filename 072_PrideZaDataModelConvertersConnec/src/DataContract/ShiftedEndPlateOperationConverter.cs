@@ -21,7 +21,6 @@ using PrideZa.DataModel.Connection.Operations;
 using PrideZa.DataModel.Connection.Targets;
 using PrideZa.DataModel.CrossSections;
 using PrideZa.DataModel.Materials.Steel;
-using PrideZa.DataModel.Utils;
 using ConnectionType = PrideZa.DataModel.Connection.Operations.ConnectionType;
 
 namespace PrideZa.DataModel.Converters.Connection.DataContract

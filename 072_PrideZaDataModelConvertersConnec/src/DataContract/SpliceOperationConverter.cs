@@ -19,7 +19,6 @@ using PrideZa.DataModel.Connection.Fasteners;
 using PrideZa.DataModel.Connection.Targets;
 using PrideZa.DataModel.CrossSections;
 using PrideZa.DataModel.Materials.Steel;
-using PrideZa.DataModel.Utils;
 using ConnectedToType = PrideZa.DataModel.Connection.Operations.ConnectedToType;
 using ConnectionType = PrideZa.DataModel.Connection.Operations.ConnectionType;
 

@@ -15,7 +15,6 @@ using PrideZa.DataModel.Connection.Geometry;
 using PrideZa.DataModel.Connection.Operations;
 using PrideZa.DataModel.Connection.Targets;
 using PrideZa.DataModel.CrossSections;
-using PrideZa.DataModel.Utils;
 
 namespace PrideZa.DataModel.Converters.Connection.DataContract
 {

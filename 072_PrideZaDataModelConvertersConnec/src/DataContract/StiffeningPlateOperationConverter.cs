@@ -8,8 +8,6 @@
  * ConvertLocation throws on an unknown code.
  */
 using ConModeler.ConnectionPlugIn;
-using ConModeler.ConnectionPlugIn.LibCommand;
-using ConModeler.ConnectionPlugIn.ParameterCommands;
 using SyneLin.Connections;
 using SyneLin.Connections.Model;
 using SyneLin.Connections.Data;

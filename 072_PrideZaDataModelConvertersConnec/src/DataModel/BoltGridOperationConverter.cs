@@ -10,7 +10,6 @@ using SyneLin.Connections.Data;
 using SyneLin.WsLib;
 using PrideZa.ConnectionChecks.ConnectionPlugIn.LibCommand;
 using PrideZa.DataModel.Connection.Operations;
-using PrideZa.DataModel.Connection.Operations.ConnectedItem;
 using System;
 using System.Collections.Generic;
 

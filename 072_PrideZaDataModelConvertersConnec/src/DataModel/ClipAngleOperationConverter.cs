@@ -22,7 +22,6 @@ namespace PrideZa.DataModel.Converters.Connection.DataModel
     using PrideZa.DataModel.Connection.Geometry;
     using PrideZa.DataModel.Connection.Operations;
     using PrideZa.DataModel.Connection.Targets;
-    using PrideZa.DataModel.Converters.Connection.Services;
     using ConModeler.ConnectionPlugIn;
     using BoltShearType = SyneLin.Connections.Data.BoltShearType;
 

@@ -19,7 +19,6 @@ namespace PrideZa.DataModel.Converters.Connection.DataModel
     using SyneLin.WsLibCssService;
     using PrideZa.DataModel.Connection.Geometry;
     using PrideZa.DataModel.Connection.Operations;
-    using PrideZa.DataModel.Converters.Connection.Services;
     using PrideZa.DataModel.Connection.Targets;
 
     /// <summary>

@@ -119,7 +119,7 @@ internal class GussetOperationConverter : IOperationConverter
 		WeldDataConverter.ConvertToLibData(_operation.MemberWeld, data, _materialProvider);
 		// The same bolt grid feeds two converters: one writes the grid and its fastener, the other
 		// the bolt editor data.
-		BoltGridConverter.ConvertToLibData(_operation.BoltGrid, data, _fastenerProvider);
+		BoltGridConverter.ConvertToLibData(_operation.BoltGrid, data, _fastenerProvider, OriginDimensions.FromOrigin);
 		FastenerEditorConverter.ConvertBoltEditorToLibData(_operation.BoltGrid, data);
 		return opCommandData;
 	}

@@ -14,7 +14,6 @@ using SyneLin.Connections;
 using SyneLin.Connections.Data;
 using SyneLin.OpenModel.Geometry3D;
 using SyneLin.WsLib;
-using PrideZa.BasicTypes.Extensions;
 using PrideZa.DataModel.Connection.Operations;
 using PrideZa.DataModel.Connection.Positioning;
 using PrideZa.DataModel.Connection.Targets;

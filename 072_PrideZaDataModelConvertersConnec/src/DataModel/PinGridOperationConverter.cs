@@ -9,6 +9,7 @@ using System.Collections.Generic;
 using ConModeler.ConnectionPlugIn;
 using SyneLin.Connections;
 using SyneLin.Connections.Data;
+using SyneLin.WsLib;
 using PrideZa.DataModel.Connection.FastenerGeometries;
 using Operations = PrideZa.DataModel.Connection.Operations;
 

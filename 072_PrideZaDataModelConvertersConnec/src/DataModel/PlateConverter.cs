@@ -17,7 +17,6 @@ using PrideZa.DataModel.Connection.Geometry;
 using PrideZa.DataModel.Connection.Operations;
 using PrideZa.DataModel.Connection.PlateEditor;
 using System.Linq;
-using SyneLin.Connections.Tools;
 using Point = System.Windows.Point;
 
 namespace PrideZa.DataModel.Converters.Connection.DataModel;

@@ -11,7 +11,6 @@ using System.Collections.Generic;
 using System.Linq;
 using ConModeler;
 using ConModeler.Data;
-using ConModeler.Member;
 using SyneLin.Connections;
 using SyneLin.Connections.Data;
 using SyneLin.WsLibCssService;

@@ -16,6 +16,7 @@ using SyneLin.Connections.Data;
 using SyneLin.Connections.Model;
 using SyneLin.WsLib;
 using PrideZa.ConnectionChecks.ConnectionPlugIn.LibCommand;
+using PrideZa.DataModel.Common.Enums;
 using PrideZa.DataModel.Common.Geometry3D;
 using PrideZa.DataModel.Connection.Geometry;
 using PrideZa.DataModel.Connection.Operations;

@@ -229,45 +229,45 @@ internal class TimberConnectingPlateOperationConverter : IOperationConverter
     /// <summary>
     /// Maps each defined value one-to-one. Any other value throws instead of falling back.
     /// </summary>
-    private static Connections.Data.TimberConnectedToType ConvertConnectedToType(Operations.TimberConnectedToType type)
+    private static SyneLin.Connections.Data.TimberConnectedToType ConvertConnectedToType(Operations.TimberConnectedToType type)
     {
         return type switch
         {
-            Operations.TimberConnectedToType.Flange => Connections.Data.TimberConnectedToType.Flange,
-            Operations.TimberConnectedToType.Plate => Connections.Data.TimberConnectedToType.Plate,
-            Operations.TimberConnectedToType.AddedMember => Connections.Data.TimberConnectedToType.AddedMember,
-            Operations.TimberConnectedToType.Web => Connections.Data.TimberConnectedToType.Web,
-            Operations.TimberConnectedToType.None => Connections.Data.TimberConnectedToType.None,
+            Operations.TimberConnectedToType.Flange => SyneLin.Connections.Data.TimberConnectedToType.Flange,
+            Operations.TimberConnectedToType.Plate => SyneLin.Connections.Data.TimberConnectedToType.Plate,
+            Operations.TimberConnectedToType.AddedMember => SyneLin.Connections.Data.TimberConnectedToType.AddedMember,
+            Operations.TimberConnectedToType.Web => SyneLin.Connections.Data.TimberConnectedToType.Web,
+            Operations.TimberConnectedToType.None => SyneLin.Connections.Data.TimberConnectedToType.None,
             _ => throw new ArgumentOutOfRangeException(nameof(type)),
         };
     }
 
-    private static Connections.Data.TimberTonguePlateType ConvertTonguePlateType(Operations.TimberTonguePlateType type)
+    private static SyneLin.Connections.Data.TimberTonguePlateType ConvertTonguePlateType(Operations.TimberTonguePlateType type)
     {
         return type switch
         {
-            Operations.TimberTonguePlateType.Tongue => Connections.Data.TimberTonguePlateType.Tongue,
-            Operations.TimberTonguePlateType.Tabs => Connections.Data.TimberTonguePlateType.Tabs,
+            Operations.TimberTonguePlateType.Tongue => SyneLin.Connections.Data.TimberTonguePlateType.Tongue,
+            Operations.TimberTonguePlateType.Tabs => SyneLin.Connections.Data.TimberTonguePlateType.Tabs,
             _ => throw new ArgumentOutOfRangeException(nameof(type)),
         };
     }
 
-    private static Connections.Data.TimberInsertedPlateType ConvertInsertedPlateType(Operations.TimberInsertedPlateType type)
+    private static SyneLin.Connections.Data.TimberInsertedPlateType ConvertInsertedPlateType(Operations.TimberInsertedPlateType type)
     {
         return type switch
         {
-            Operations.TimberInsertedPlateType.Single => Connections.Data.TimberInsertedPlateType.Single,
-            Operations.TimberInsertedPlateType.Double => Connections.Data.TimberInsertedPlateType.Double,
+            Operations.TimberInsertedPlateType.Single => SyneLin.Connections.Data.TimberInsertedPlateType.Single,
+            Operations.TimberInsertedPlateType.Double => SyneLin.Connections.Data.TimberInsertedPlateType.Double,
             _ => throw new ArgumentOutOfRangeException(nameof(type)),
         };
     }
 
-    private static Connections.Data.ConnectionType ConvertConnectionType(Operations.ConnectionType type)
+    private static SyneLin.Connections.Data.ConnectionType ConvertConnectionType(Operations.ConnectionType type)
     {
         return type switch
         {
-            Operations.ConnectionType.FilletWelds => Connections.Data.ConnectionType.FilletWelds,
-            Operations.ConnectionType.InsideWeld => Connections.Data.ConnectionType.InsideWeld,
+            Operations.ConnectionType.FilletWelds => SyneLin.Connections.Data.ConnectionType.FilletWelds,
+            Operations.ConnectionType.InsideWeld => SyneLin.Connections.Data.ConnectionType.InsideWeld,
             _ => throw new ArgumentOutOfRangeException(nameof(type)),
         };
     }
@@ -321,9 +321,9 @@ internal class TimberConnectingPlateOperationConverter : IOperationConverter
     {
         return connectedBy switch
         {
-            ConnectedBy.Flange => Connections.Data.AddedMemberPartCode.Flange,
-            ConnectedBy.Web => Connections.Data.AddedMemberPartCode.Web,
-            _ => Connections.Data.AddedMemberPartCode.Web,
+            ConnectedBy.Flange => SyneLin.Connections.Data.AddedMemberPartCode.Flange,
+            ConnectedBy.Web => SyneLin.Connections.Data.AddedMemberPartCode.Web,
+            _ => SyneLin.Connections.Data.AddedMemberPartCode.Web,
         };
     }
 

@@ -29,7 +29,7 @@ internal static class WeldDataConverter
         // Size is passed through, and the type goes through WeldTypeCodes.
         return new WeldDataCmdProp
         {
-            Material = weldData.Material != null ? materialProvider.GetWeldMaterial(weldData.Material) : null,
+            Material = weldData.MaterialOrNull() is { } material ? materialProvider.GetWeldMaterial(material) : null,
             Size = weldData.Size,
             WeldType = WeldTypeCodes.Of(weldData.Type),
         };

@@ -8,16 +8,15 @@ namespace ConModeler.ConnectionPlugIn
 	// assembly references ConModeler. Members are the ones the built readers use.
 
 	/// <summary>
-	/// The result of one checked item, with the temperature the item reached in a fire resistance check.
+	/// The result of one checked item, with the temperature the item reached in a fire resistance check
+	/// (<see cref="BaseCheckResDataExt.FireTemperature"/>).
 	/// </summary>
 	public class BaseCheckResData : BaseCheckResDataExt
 	{
-		/// <summary>The temperature of the item in the fire resistance check [°C]; 0 outside a fire check.</summary>
-		public double FireTemperature { get; set; }
 	}
 
-	/// <summary>The result of a bolt, preloaded bolt or anchor check.</summary>
-	public class BoltCheckResData : BaseCheckResData
+	/// <summary>The result of a bolt, preloaded bolt or anchor check: the calculators' bolt and anchor record.</summary>
+	public class BoltCheckResData : AnchorCheckResDataExt
 	{
 	}
 
@@ -26,8 +25,8 @@ namespace ConModeler.ConnectionPlugIn
 	{
 	}
 
-	/// <summary>The result of a pin check.</summary>
-	public class PinCheckResData : BaseCheckResData
+	/// <summary>The result of a pin check: the calculators' pin record.</summary>
+	public class PinCheckResData : PinCheckResDataExt
 	{
 	}
 
@@ -52,8 +51,11 @@ namespace ConModeler.ConnectionPlugIn
 	/// <summary>The result of a weld (or a group of welds, listed in Items) check.</summary>
 	public class WeldCheckResData : WeldCheckResDataExt
 	{
-		/// <summary>The temperature of the weld in the fire resistance check [°C].</summary>
-		public double FireTemperature { get; set; }
+	}
+
+	/// <summary>The result of a base plate shear check (friction, shear lug or anchors).</summary>
+	public class BasePlateShearCheckResData : BasePlateShearCheckResDataExt
+	{
 	}
 
 	/// <summary>The result of a concrete block check.</summary>

@@ -27,6 +27,9 @@ using Node = PrideZa.DataModel.Common.Entities.Node;
 
 namespace PrideZa.DataModel.Converters.StructuralModel.Analytical
 {
+	// Inside the namespace, so that it wins over the namespace ...StructuralModel.CrossSection.
+	using CrossSection = PrideZa.DataModel.Source.CrossSections.CrossSection;
+
 	/// <summary>
 	/// Represents a structural model converter class.
 	/// </summary>

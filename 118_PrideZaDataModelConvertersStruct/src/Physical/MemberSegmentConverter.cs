@@ -4,9 +4,11 @@ using PrideZa.DataModel.Converters.StructuralModel.Diagnostics.Physical;
 using PrideZa.DataModel.Converters.StructuralModel.Geometry3D;
 using PrideZa.DataModel.Source.CrossSections;
 using PrideZa.DataModel.Source.Physical.Entities;
-using ICrossSectionFactory = PrideZa.DataModel.Converters.StructuralModel.Source.CrossSections.ICrossSectionFactory;
 
 namespace PrideZa.DataModel.Converters.StructuralModel.Physical;
+
+// Inside the namespace, so that it wins over the namespace ...StructuralModel.CrossSection.
+using CrossSection = PrideZa.DataModel.Source.CrossSections.CrossSection;
 
 /// <summary>
 /// Converts a one-dimensional structural element into a MemberSegment. Start and end cross-sections

@@ -11,7 +11,6 @@ using CI.StructModel.Structure;
 using PrideZa.DataModel.Collections;
 using PrideZa.DataModel.Converters.StructuralModel.Diagnostics.Physical;
 using PrideZa.DataModel.Converters.StructuralModel.Physical.Fastener;
-using PrideZa.DataModel.Converters.StructuralModel.Source.CrossSections;
 using PrideZa.DataModel.Source.CrossSections;
 using PrideZa.DataModel.Source.Materials;
 using PrideZa.DataModel.Source.Physical;

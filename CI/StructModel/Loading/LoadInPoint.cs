@@ -34,6 +34,9 @@ namespace CI.StructModel.Loading
 
 		/// <summary>Moment about Z [N·m].</summary>
 		double Mz { get; set; }
+
+		/// <summary>The group of the load's impulse data; loads of group 0 are drawn at a constant size.</summary>
+		int ImpulsDataGroup { get; set; }
 	}
 
 	/// <summary>A load at a node.</summary>
@@ -65,5 +68,8 @@ namespace CI.StructModel.Loading
 
 		/// <inheritdoc/>
 		public double Mz { get; set; }
+
+		/// <inheritdoc/>
+		public int ImpulsDataGroup { get; set; }
 	}
 }

@@ -21,6 +21,22 @@ namespace CI.StructModel.Structure
 
 		/// <summary>The material.</summary>
 		IMaterial Material { get; set; }
+
+		/// <summary>How the element carries its loads.</summary>
+		Element2DType ElementType { get; set; }
+	}
+
+	/// <summary>How a two-dimensional element carries its loads.</summary>
+	public enum Element2DType
+	{
+		/// <summary>Bending out of its plane.</summary>
+		Plate,
+
+		/// <summary>Bending and membrane forces.</summary>
+		Shell,
+
+		/// <summary>Membrane forces in its plane.</summary>
+		Wall,
 	}
 
 	/// <summary>
@@ -39,6 +55,9 @@ namespace CI.StructModel.Structure
 
 		/// <inheritdoc/>
 		public IMaterial Material { get; set; }
+
+		/// <inheritdoc/>
+		public Element2DType ElementType { get; set; }
 	}
 
 	/// <summary>

@@ -108,14 +108,14 @@ namespace SyneLin.Connections.Data.PlateEditor
 		public bool Opposite { get; set; }
 	}
 
-	/// <summary>A rectangular notch A by B at one corner, with a rounding radius.</summary>
+	/// <summary>A rectangular notch A by B at one corner, rounded or not.</summary>
 	public class NotchOpPe
 	{
 		public double A { get; set; }
 
 		public double B { get; set; }
 
-		public double Rounding { get; set; }
+		public bool Rounding { get; set; }
 
 		public int Node { get; set; }
 	}

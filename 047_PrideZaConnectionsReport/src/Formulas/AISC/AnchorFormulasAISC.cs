@@ -11,7 +11,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using CI.Connections.Data;
-using CI.Extension;
+using static CI.Extension;
 using CI.StructModel.CodeEditions;
 using ConModeler.ConnectionPlugIn;
 using SyneLin.ConnectionCalculator.Rules;

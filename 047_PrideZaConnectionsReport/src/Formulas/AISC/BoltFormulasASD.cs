@@ -1,5 +1,5 @@
 using System;
-using CI.Extension;
+using static CI.Extension;
 using CI.Units;
 using ConModeler.ConnectionPlugIn;
 using SyneLin.Connections.Data;

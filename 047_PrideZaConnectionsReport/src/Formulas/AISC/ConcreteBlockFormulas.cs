@@ -1,4 +1,5 @@
-/*
+
+using CodeReferences = PrideZa.SteelCommon.PresentationLogic.CodeReferences;/*
  * Renders the concrete bearing check of a connection report as an HTML formula block under the J7
  * code reference. ConcreteBlockFormulasAISC picks one of two interchangeable generators when it is
  * constructed, based on the steel code edition. The load-factor generator shows φc·fp,max and the

@@ -1,4 +1,5 @@
-/*
+
+using CodeReferences = PrideZa.SteelCommon.PresentationLogic.CodeReferences;/*
  * Renders the design strength section for a steel plate in a connection report. It covers ordinary
  * design values, a fire variant, and an optional warning for reduced high-strength hollow
  * sections. PlateFormulasAISC picks a load-factor or allowable-stress generator from the code

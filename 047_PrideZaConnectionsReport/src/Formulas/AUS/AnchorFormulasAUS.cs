@@ -28,6 +28,7 @@ using PrideZa.SteelCommon.Translations.Providers;
 using CI;
 using CI.Connections.Data;
 using CI.StructModel.CodeEditions;
+using CodeReferences = PrideZa.SteelCommon.Translations.CodeReferences;
 namespace PrideZa.Connections.Report.Formulas.AUS
 {
 	/// <summary>

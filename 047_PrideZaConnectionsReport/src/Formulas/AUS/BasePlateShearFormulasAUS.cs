@@ -15,6 +15,7 @@ using PrideZa.ReportTools;
 using PrideZa.SteelCommon.Translations;
 using PrideZa.SteelCommon.Translations.Providers;
 
+using CodeReferences = PrideZa.SteelCommon.Translations.CodeReferences;
 namespace PrideZa.Connections.Report.Formulas.AUS
 {
     public class BasePlateShearFormulasAUS : FormulasGenerator

@@ -18,6 +18,7 @@ using PrideZa.SteelCommon.Translations.Providers;
 using System;
 using System.Collections.Generic;
 
+using CodeReferences = PrideZa.SteelCommon.Translations.CodeReferences;
 namespace PrideZa.Connections.Report.Formulas.AUS
 {
     public class BoltFormulasAUS : FormulasGenerator

@@ -14,6 +14,7 @@ using PrideZa.SteelCommon.Translations;
 using PrideZa.SteelCommon.Translations.Providers;
 using System;
 
+using CodeReferences = PrideZa.SteelCommon.Translations.CodeReferences;
 namespace PrideZa.Connections.Report.Formulas.AUS
 {
     public class ConcreteBlockFormulasAUS : FormulasGenerator

@@ -13,6 +13,7 @@ using PrideZa.ReportTools;
 using PrideZa.SteelCommon.Translations.CodeReferences;
 using PrideZa.ConnectionBasicTypes;
 
+using CodeReferences = PrideZa.SteelCommon.Translations.CodeReferences;
 namespace PrideZa.Connections.Report.Formulas.AUS
 {
     public class PreBoltFormulasAUS : FormulasGenerator

@@ -17,6 +17,7 @@ using System;
 using System.Linq;
 using System.Text;
 
+using Translations = PrideZa.SteelCommon.Translations;
 namespace PrideZa.Connections.Report.Formulas.CAN
 {
     public class PlateFormulasCAN : FormulasGenerator

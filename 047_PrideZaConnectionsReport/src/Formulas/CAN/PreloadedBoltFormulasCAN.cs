@@ -15,6 +15,7 @@ using PrideZa.SteelCommon.PresentationLogic.CodeReferences;
 using PrideZa.SteelCommon.Translations.Providers;
 using System;
 
+using Translations = PrideZa.SteelCommon.Translations;
 namespace PrideZa.Connections.Report.Formulas.CAN
 {
     public class PreloadedBoltFormulasCAN : FormulasGenerator

@@ -19,6 +19,7 @@ using PrideZa.SteelCommon.Translations.Providers;
 using System;
 using System.Text;
 
+using Explanations = PrideZa.SteelCommon.Translations.Explanations;
 namespace PrideZa.Connections.Report.Formulas.EN
 {
 	/// <summary>

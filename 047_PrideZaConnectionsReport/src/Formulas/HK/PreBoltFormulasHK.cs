@@ -16,6 +16,7 @@ using PrideZa.SteelCommon.Translations;
 using PrideZa.SteelCommon.Translations.Providers;
 using System;
 
+using CodeReferences = PrideZa.SteelCommon.Translations.CodeReferences;
 namespace PrideZa.Connections.Report.Formulas.HK
 {
     public class PreBoltFormulasHK : FormulasGenerator

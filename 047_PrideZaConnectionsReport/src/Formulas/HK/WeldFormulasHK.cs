@@ -20,6 +20,7 @@ using PrideZa.SteelCommon.Translations.Providers;
 using System;
 using System.Linq;
 
+using CodeReferences = PrideZa.SteelCommon.Translations.CodeReferences;
 namespace PrideZa.Connections.Report.Formulas.HK
 {
     public class WeldFormulasHK : FormulasGenerator

@@ -21,6 +21,7 @@ using PrideZa.ReportTools;
 using PrideZa.Connections.Report.FormulaHelpers;
 using ConModeler.ConnectionPlugIn;
 
+using CodeReferences = PrideZa.SteelCommon.Translations.CodeReferences;
 namespace PrideZa.Connections.Report.Formulas.IS
 {
     /// <summary>

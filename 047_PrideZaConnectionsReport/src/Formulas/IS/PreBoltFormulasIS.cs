@@ -16,6 +16,7 @@ using PrideZa.ReportTools;
 using PrideZa.SteelCommon.Translations;
 using PrideZa.SteelCommon.Translations.Providers;
 
+using CodeReferences = PrideZa.SteelCommon.Translations.CodeReferences;
 namespace PrideZa.Connections.Report.Formulas.IS
 {
     public class PreBoltFormulasIS : PrideZa.Connections.PresentationLogic.Formulas.FormulasGenerator

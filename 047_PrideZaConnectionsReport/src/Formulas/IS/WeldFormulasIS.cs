@@ -16,6 +16,7 @@ using PrideZa.SteelCommon.Translations.Providers;
 using System;
 using System.Text;
 
+using CodeReferences = PrideZa.SteelCommon.Translations.CodeReferences;
 namespace PrideZa.Connections.Report.Formulas.IS
 {
     public class WeldFormulasIS : PrideZa.Connections.PresentationLogic.Formulas.FormulasGenerator

@@ -11,5 +11,8 @@ namespace PrideZa.Common.Presentation3D.ViewModels.Settings
 
         /// <summary>The top-to-bottom gradient under the name the steel scene palette (089) uses.</summary>
         VerticalGradient = LinearGradient,
+
+        /// <summary>The two-colour top-to-bottom gradient under the name the connection report pictures (113) use.</summary>
+        GradientTwoColor = LinearGradient,
     }
 }

@@ -9,6 +9,9 @@ namespace PrideZa.Common.Presentation3D.ViewModels.Settings
 		/// Orthographic is value 0, so it is the default for unset fields.
 		/// </summary>
 		Orthographic,
-		Perspective
+		Perspective,
+
+		/// <summary>The orthographic projection under the name the connection report pictures (113) use.</summary>
+		Parallel = Orthographic,
 	}
 }

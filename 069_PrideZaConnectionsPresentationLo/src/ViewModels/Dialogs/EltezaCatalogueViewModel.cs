@@ -139,9 +139,9 @@ public class EltezaCatalogueViewModel : BindableBase, IEltezaCatalogueViewModel,
     {
         try
         {
-            IReadOnlyList<EltezaRegion>? codeLists = await eltezaService.GetCodeListsAsync(CultureInfo.CurrentUICulture, cancellationToken);
+            EltezaCodeLists? codeLists = await eltezaService.GetCodeListsAsync(CultureInfo.CurrentUICulture, cancellationToken);
             // Null code lists give an empty region list rather than an error.
-            foreach (EltezaRegion region in codeLists?.GetRegionsWithDefaultDesignStandard() ?? Array.Empty<EltezaRegion>())
+            foreach (EltezaRegion region in codeLists?.GetRegionsWithDefaultDesignStandard(request.DesignData.DesignStandard) ?? Array.Empty<EltezaRegion>())
             {
                 Regions.Add(new SelectableItem(region.Id, region.Name));
             }

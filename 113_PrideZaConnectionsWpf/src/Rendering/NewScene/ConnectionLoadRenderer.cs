@@ -74,11 +74,11 @@ public sealed class ConnectionLoadRenderer : RendererEyeshotBase<ConnectionLoadV
 
 	protected override void CreateSceneEntities(SceneUpdateItem updateItem)
 	{
-		// The cast relies on AddReference returning the reference made by createReference. The
+		// The cast relies on AddReference returning the reference made by blockReferenceFactoryMethod. The
 		// null check covers it returning none.
 		this.loadReference = (BlockWithEdgeReference)this.AddReference(
 			this.GetCacheKey(), this.CreateEntities, false, this.GetColor(), updateItem, null, this.ViewModel.Layer.Name,
-			false, this.GetVisibility(), 0.5f, createReference: (originalKey, blockName) => new BlockWithEdgeReference(originalKey, this.ViewModel, blockName));
+			false, this.GetVisibility(), 0.5f, blockReferenceFactoryMethod: (originalKey, blockName) => new BlockWithEdgeReference(originalKey, this.ViewModel, blockName));
 		if (this.loadReference is not null)
 		{
 			this.loadReference.EdgeColor = this.GetColor();

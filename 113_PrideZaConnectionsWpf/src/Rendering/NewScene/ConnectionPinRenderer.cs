@@ -127,7 +127,7 @@ namespace PrideZa.Connections.Wpf.Rendering.NewScene
                 true,
                 this.GetVisibility(),
                 0.5f,
-                reference: (originalKey, blockName) => new BlockWithEdgeReference(originalKey, this.ViewModel, blockName));
+                blockReferenceFactoryMethod: (originalKey, blockName) => new BlockWithEdgeReference(originalKey, this.ViewModel, blockName));
             // A null result is not stored, so it is never recoloured, re-layered or removed later.
             if (reference is not null)
             {

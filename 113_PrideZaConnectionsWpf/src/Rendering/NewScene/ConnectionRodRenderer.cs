@@ -71,7 +71,7 @@ namespace PrideZa.Connections.Wpf.Rendering.NewScene
             true,
             this.GetVisibility(),
             0.5f,
-            reference: (originalKey, blockName) => new BlockWithEdgeReference(originalKey, this.ViewModel, blockName));
+            blockReferenceFactoryMethod: (originalKey, blockName) => new BlockWithEdgeReference(originalKey, this.ViewModel, blockName));
             if (this.reference is not null)
             {
                 // The edges use the member colour made fully opaque, so they stay solid when the

@@ -52,16 +52,18 @@ namespace PrideZa.Connections.Wpf.Rendering.NewScene
         {
             // The block comes from the cache under GetCacheKey. So supports with equal EndType,
             // Width and Height must also have equal Regions, or they will show the first one's
-            // geometry. makeCopy gives each view model its own reference to the shared block.
+            // geometry. blockReferenceFactoryMethod gives each view model its own reference to the shared block.
             this.supportReference = (BlockWithEdgeReference)this.AddReference(
                 this.GetCacheKey(),
                 this.CreateEntities,
                 true,
                 this.GetColor(),
                 updateItem,
+                relativeLcs: null,
                 layerName: this.ViewModel.Layer.Name,
+                selectable: true,
                 visible: this.GetVisibility(),
-                makeCopy: (originalKey, blockName) => new BlockWithEdgeReference(originalKey, this.ViewModel, blockName))!;
+                blockReferenceFactoryMethod: (originalKey, blockName) => new BlockWithEdgeReference(originalKey, this.ViewModel, blockName))!;
 
             if (this.supportReference is not null)
             {

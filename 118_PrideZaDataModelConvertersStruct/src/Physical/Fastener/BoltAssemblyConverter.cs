@@ -26,7 +26,7 @@ public sealed class BoltAssemblyConverter : ModelItemConverter<IBoltAssembly,
         var target = new BoltAssembly
                      {
                          Diameter = source.Diameter,
-                         BoltGrade = ctx.Import<MaterialBoltGrade>(source.BoltGrade),
+                         BoltGrade = ctx.Import<PrideZa.DataModel.Source.Materials.BoltGrade.MaterialBoltGrade>(source.BoltGrade),
                          Borehole = source.Borehole,
                          DiagonalHeadDiameter = source.DiagonalHeadDiameter,
                          GrossArea = source.GrossArea,
@@ -37,8 +37,8 @@ public sealed class BoltAssemblyConverter : ModelItemConverter<IBoltAssembly,
                          WasherAtHead = source.WasherAtHead,
                          WasherAtNut = source.WasherAtNut,
                          WasherThickness = source.WasherThickness,
+                         Name = source.Name,
                      };
-        target.Name = source.Name;
         return target;
     }
 }

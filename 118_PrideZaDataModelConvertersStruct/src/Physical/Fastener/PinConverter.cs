@@ -32,9 +32,9 @@ public sealed class PinConverter : ModelItemConverter<IPin,
                          PinCapDiameter = source.PinCapDiameter,
                          PinCapThickness = source.PinCapThickness,
                          PinOverlap = source.PinOverlap,
+                         Name = source.Name,
+                         Material = ctx.Import<DataModel.Source.Materials.MaterialBase>(source.PinMaterial),
                      };
-        target.Name = source.Name;
-        target.Material = ctx.Import<DataModel.Source.Materials.MaterialBase>(source.PinMaterial);
         return target;
     }
 }

@@ -28,5 +28,15 @@ namespace CI.StructModel.Libraries.Material.ECEN
 
 		/// <inheritdoc/>
 		public double GammaOVfu { get; set; }
+
+		/// <summary>The stress-strain diagram of the steel.</summary>
+		public SteelDiagramType DiagramType { get; set; }
+	}
+
+	/// <summary>Stress-strain diagrams of an EN structural steel.</summary>
+	public enum SteelDiagramType
+	{
+		Bilinear,
+		Nonlinear,
 	}
 }
