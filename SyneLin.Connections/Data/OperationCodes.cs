@@ -260,20 +260,21 @@ namespace SyneLin.Connections.Data
 		Member,
 		WeldGroup,
 		WeldGroupWithEdges,
-		// Further codes that the stored commands use (072 reads and writes them).
+		// Further codes that the stored commands use (072 reads and writes them); the general plate's writer and
+		// reader name some of them differently, so the names of one code stand together.
 		AddedPlate,
-		CS_LCS,
-		ConcreteBlock,
 		CoordinateSystem,
+		ConcreteBlock,
 		Joint,
 		MemberLCS,
-		OnConcreteBlock,
-		OnPlate,
-		Plate,
-		ToCoordinate,
-		ToJoint,
-		ToMember,
-		ToMemberLCS,
+		CS_LCS = CoordinateSystem,
+		OnConcreteBlock = ConcreteBlock,
+		OnPlate = AddedPlate,
+		Plate = AddedPlate,
+		ToCoordinate = CoordinateSystem,
+		ToJoint = Joint,
+		ToMember = Member,
+		ToMemberLCS = MemberLCS,
 	}
 
 	/// <summary>Shape of an operation's plate.</summary>

@@ -9,6 +9,7 @@
  */
 using ConModeler.ConnectionPlugIn;
 using SyneLin.Connections;
+using SyneLin.Connections.Data;
 using PrideZa.Connections.PresentationLogic.Formulas;
 using PrideZa.ReportTools;
 using PrideZa.SteelCommon.Translations.Providers;

@@ -8,6 +8,7 @@
  */
 using System.Text;
 using SyneLin.Connections;
+using SyneLin.Connections.Data;
 using PrideZa.Connections.PresentationLogic.Formulas;
 using PrideZa.ReportTools;
 using PrideZa.SteelCommon.Translations.Providers;
