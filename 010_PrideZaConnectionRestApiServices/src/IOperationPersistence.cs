@@ -4,6 +4,7 @@ using System.Threading.Tasks;
 using PrideZa.Api.Connection.Model.Operations;
 using PrideZa.DataModel.Connection.Operations;
 using PrideZa.DataModel.Converters.Connection;
+using PrideZa.DataModel.Converters.Connection.DataModel;
 
 namespace PrideZa.ConnectionRestApi.Services.Operations
 {

@@ -268,7 +268,7 @@ namespace PrideZa.ConnectionRestApi.Services.Operations
                     OperationId = issue.OperationId,
                     Description = issue.Description,
                     Details = issue.Details,
-                    Severity = issue.Severity
+                    Severity = (ConNonConformityIssueSeverity)issue.Severity
                 })
                 .ToList();
         }

@@ -5,6 +5,7 @@ using PrideZa.Api.Connection.Model;
 using PrideZa.ConnectionChecks.ConnectionPlugIn.Service;
 using PrideZa.ConnectionChecks.Service;
 using PrideZa.ConnectionRestApi.Helpers;
+using PrideZa.ConnectionRestApi.Cache;
 using PrideZa.Diagnostics;
 using PrideZa.Plugin;
 using PrideZa.SharedSettings;
@@ -292,7 +293,7 @@ namespace PrideZa.ConnectionRestApi.Services
             throw new KeyNotFoundException($"Client '{apiClientId}' does not have project '{projectId}'");
         }
 
-        public async Task<IConnectionProject> GetProjectAsync(Guid apiClientId, Guid projectId)
+        public async Task<IProjectInCache> GetProjectAsync(Guid apiClientId, Guid projectId)
         {
             using var op = ideaLogger.PushOperation("GetProjectAsync()");
             using var projectIdProperty = ideaLogger.PushProperty("ProjectId", projectId);
@@ -301,7 +302,7 @@ namespace PrideZa.ConnectionRestApi.Services
             {
                 // Throws KeyNotFoundException if the id is still in the client's set but no longer
                 // in the cache.
-                return await temporaryProjects[projectId].GetProjectAsync();
+                return new ProjectInCache(await temporaryProjects[projectId].GetProjectAsync());
             }
 
             throw new KeyNotFoundException($"Client '{apiClientId}' does not have project '{projectId}'");

@@ -9,6 +9,7 @@ using SyneLin.OpenModel;
 using PrideZa.Api.Connection.Model;
 using PrideZa.ConnectionChecks.ConnectionPlugIn.Service;
 using PrideZa.ConnectionRestApi.Helpers;
+using PrideZa.ConnectionRestApi.Cache;
 
 namespace PrideZa.ConnectionRestApi.Services;
 
@@ -51,7 +52,7 @@ public interface IConProjectDataCache
 
     Task<UploadProjResult> UploadAsync(Stream ideaConStream, Guid apiClientId);
 
-    Task<IConnectionProject> GetProjectAsync(Guid apiClientId, Guid projectId);
+    Task<IProjectInCache> GetProjectAsync(Guid apiClientId, Guid projectId);
 
     /// <summary>
     /// Returns ConProject items, a separate type from the IConnectionProject that GetProjectAsync

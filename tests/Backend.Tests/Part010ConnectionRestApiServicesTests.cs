@@ -1,18 +1,28 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading.Tasks;
+using Microsoft.Extensions.DependencyInjection;
 using ConModeler.ConnectionPlugIn;
 using PrideZa.Api.Connection.Model;
 using PrideZa.Api.Connection.Model.Operations;
 using CastInPlaceAnchorType = PrideZa.ConnectionChecks.ConnectionPlugIn.LibCommand.SubItems.CastInPlaceAnchorType;
+using PrideZa.ConnectionChecks.Service;
+using PrideZa.ConnectionRestApi.Mapping.Models;
+using PrideZa.ConnectionRestApi.Services;
 using PrideZa.ConnectionRestApi.Services.Operations;
 using PrideZa.ConnectionRestApi.Services.Operations.Validators;
+using PrideZa.DataModel.Common.Geometry3D;
+using PrideZa.Diagnostics;
+using PrideZa.IOM.VersionManager;
+using PrideZa.SharedSettings.Providers;
 using SyneLin.Connections;
 using SyneLin.Connections.Data;
 using AnchorType = SyneLin.Connections.Data.AnchorType;
 using SyneLin.WsLib;
 using SyneLin.WsLibCssService;
 using Xunit;
+using DataModel = PrideZa.DataModel.Connection;
 
 namespace Backend.Tests
 {
@@ -76,6 +86,32 @@ namespace Backend.Tests
 			var refused = Assert.Throws<ArgumentException>(() =>
 				AnchorTypeAvailability.ValidateOperations(new[] { defaultBasePlate, hookedBasePlate }, CodeType.EN));
 			Assert.Contains("HookedBar", refused.Message);
+		}
+
+		[Fact]
+		public async Task An_operation_added_through_the_persistence_lands_in_the_cached_connections_commands()
+		{
+			using var cache = new ConProjectDataCacheOnDisk(null,
+				new SharedSettingsProviderFactory(() => new ServiceCollection().AddSingleton<InMemoryProvider>().BuildServiceProvider()),
+				null, new IOMVersionManager(), new ConnectionChecksFactory(), null, null);
+			Guid client = cache.ConnectClient();
+			var (projectId, project, _) = await cache.CreateProjectAsync(CodeType.EN, client);
+			int connectionId = project.GetProjectInfo().Connections.Single().Id;
+			var plate = new DataModel.Operations.StiffeningPlateOperation
+			{
+				Name = "PL1", IsActive = true, PlateData = new DataModel.Geometry.Plate { Thickness = 0.02, Material = new PrideZa.DataModel.Materials.Steel.MaterialSteelEN { Name = "S355" } }, Width = 0.3, Height = 0.4,
+				Shape = DataModel.Operations.PlateShape.Rectangle, PlateType = DataModel.Operations.StiffeningPlateType.VerticalStiffener,
+				Positioning = new DataModel.Positioning.JointPositioning { Offset = new Point3D(0.1, 0, 0.2), Rotation = new Point3D(0, 0, 0) },
+				Weld = new PrideZa.DataModel.Materials.Welding.WeldData { Type = PrideZa.DataModel.Common.Enums.WeldType.Fillet, Size = 0.005, Material = new PrideZa.DataModel.Materials.Welding.MaterialWeldingEN { Name = "E42" } },
+			};
+
+			var persistence = new LegacyOperationPersistence(cache, new DataMappingService(), IdeaDiagnostics.GetLogger("tests.010"));
+			ConAddOperationResult result = await persistence.AddOperationAsync(client, projectId, connectionId, plate, 5, new Dictionary<Guid, int>());
+
+			OpCommandData stored = (await cache.GetProjectAsync(client, projectId)).GetDataContract().Connections[connectionId].OpCommands[5];
+			Assert.Equal((ConnectionCmdTypes.GeneralPlateCommandGuid, "PL1"), (stored.CommandId, stored.Name));
+			Assert.Equal((5, "PL1", true), (result.Operation.Id, result.Operation.Name, result.AddedWithoutIssues));
+			await Assert.ThrowsAsync<ArgumentException>(() => persistence.AddOperationAsync(client, projectId, connectionId, plate, 6, new Dictionary<Guid, int> { [Guid.NewGuid()] = 9 }));
 		}
 
 		private static ConWeldOperation Weld(ConConnectedItem first, ConConnectedItem second, List<int> edges,

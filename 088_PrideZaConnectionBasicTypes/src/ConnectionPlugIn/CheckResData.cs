@@ -164,7 +164,7 @@ namespace ConModeler.ConnectionPlugIn
 
 		public double vFactor { get; set; }
 
-		public ConeBreakoutCheckType ConeBreakoutCheckType { get; set; }
+		public PrideZa.ConnectionBasicTypes.Data.ConeBreakoutCheckType ConeBreakoutCheckType { get; set; }
 	}
 
 	/// <summary>The result of a concrete block check.</summary>
