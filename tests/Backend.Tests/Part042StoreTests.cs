@@ -1,3 +1,5 @@
+using CI.Common.CheckMember;
+using CI.StructModel.Structure;
 using PrideZa.CoreData;
 using PrideZa.Store.States;
 using Xunit;
@@ -21,5 +23,24 @@ public class Part042StoreTests
     public void Tree_status_follows_the_priority_of_its_rules(CalculationStatus calculation, bool validInGroup, bool operations, bool load, bool changesInSM, bool passes, bool aggregation, ConnectionTreeStatus expected)
     {
         Assert.Equal(expected, ConnectionTreeStatusResolver.Evaluate(calculation, validInGroup, operations, load, changesInSM, passes, aggregation, hasResults: true));
+    }
+
+    [Fact]
+    public void Connections_without_members_and_members_a_connection_does_not_list_are_found()
+    {
+        var beam = new DesignMember { Id = 1 };
+        var joined = new ConnectionPointItem { Id = 10 };
+        joined.ConnectedMembers.Add(new ConnectedMember(beam));
+        var empty = new ConnectionPointItem { Id = 11 };
+        var inSub = new DesignMemberInSubStructure(beam);
+        inSub.SortedConnections.Add(joined);
+        inSub.SortedConnections.Add(empty);
+        var geometry = new SubStructureGeometry();
+        geometry.RealMembers.Add(inSub);
+        var sub = new SubStructureItem { Geometry = geometry };
+
+        Assert.Equal(new[] { empty }, ConnectionsStateHelper.GetConnectionsWithoutMembers(new[] { joined, empty }));
+        Assert.Equal(new[] { ((IConnectionPoint)empty, (IDesignMember)beam) }, ConnectionsStateHelper.GetAnalyzedMembersNotConnected(sub));
+        Assert.Single(ConnectionsStateHelper.GetAnalyzedMembersOn(new[] { sub }, joined));
     }
 }
