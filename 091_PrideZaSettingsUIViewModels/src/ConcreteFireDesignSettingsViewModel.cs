@@ -2,30 +2,15 @@ namespace PrideZa.SettingsUI.ViewModels
 {
     using PrideZa.SettingsStore;
     using PrideZa.SettingsUI.ViewModels.ViewModelBase;
-    using System.Collections.ObjectModel;
 
     /// <summary>
-    /// The view model of the concrete Fire design section (ConcreteFireDesignSettings) over its store. No part holds trees for this section, so
-    /// it shows its title with no trees.
+    /// The view model of the concrete Fire design section (ConcreteFireDesignSettings) over its store.
     /// </summary>
-    public class ConcreteFireDesignSettingsViewModel : ReduxSettingsViewModelBase
+    public class ConcreteFireDesignSettingsViewModel : SectionWithoutTreesViewModel
     {
         public ConcreteFireDesignSettingsViewModel(ISettingsStore<ISettingsState> store)
-            : base(store)
+            : base(store, Properties.Resources.FireDesign)
         {
-            SettingSectionTitle = Properties.Resources.FireDesign;
-            RegisterHierarchicalTrees();
-            store.Subscribe(OnStoreStateChanged);
-        }
-
-        public override void RegisterDataProviderService()
-        {
-        }
-
-        public override void RegisterHierarchicalTrees(string templateName = null)
-        {
-            this.HierarchicalTrees = new ObservableCollection<object>();
-            RaisePropertyChanged("HierarchicalTrees");
         }
     }
 }

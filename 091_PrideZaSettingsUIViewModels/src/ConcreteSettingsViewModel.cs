@@ -2,30 +2,15 @@ namespace PrideZa.SettingsUI.ViewModels
 {
     using PrideZa.SettingsStore;
     using PrideZa.SettingsUI.ViewModels.ViewModelBase;
-    using System.Collections.ObjectModel;
 
     /// <summary>
-    /// The view model of the Concrete section (ConcreteSettings) over its store. No part holds trees for this section, so
-    /// it shows its title with no trees.
+    /// The view model of the Concrete section (ConcreteSettings) over its store.
     /// </summary>
-    public class ConcreteSettingsViewModel : ReduxSettingsViewModelBase
+    public class ConcreteSettingsViewModel : SectionWithoutTreesViewModel
     {
         public ConcreteSettingsViewModel(ISettingsStore<ISettingsState> store)
-            : base(store)
+            : base(store, Properties.Resources.Concrete)
         {
-            SettingSectionTitle = Properties.Resources.Concrete;
-            RegisterHierarchicalTrees();
-            store.Subscribe(OnStoreStateChanged);
-        }
-
-        public override void RegisterDataProviderService()
-        {
-        }
-
-        public override void RegisterHierarchicalTrees(string templateName = null)
-        {
-            this.HierarchicalTrees = new ObservableCollection<object>();
-            RaisePropertyChanged("HierarchicalTrees");
         }
     }
 }
