@@ -33,6 +33,10 @@ namespace PrideZa.ConnectionCheck
 		/// <summary>An axial force smaller than this (newtons) is numerical noise and taken as zero.</summary>
 		private const double AxialForceTolerance = 1e-3;
 
+		/// <summary>Whether the concrete breakout is checked in shear (the edge failure, alone or with the cone in tension).</summary>
+		public static bool IsConeBreakoutCheckTypeBothOrShear(ConeBreakoutCheckType coneBreakoutCheckType)
+			=> (coneBreakoutCheckType & ConeBreakoutCheckType.ShearEdgeFailure) != 0;
+
 		private readonly CodeType codeType;
 
 		public AnchorageTypeFactory(CodeType codeType, ICodeEditionData codeEditionData)

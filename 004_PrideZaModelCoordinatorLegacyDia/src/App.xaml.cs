@@ -29,6 +29,7 @@ using PrideZa.ModelCoordinator.Services.Legacy.Wpf.Dialogs;
 using PrideZa.ModelCoordinator.Services.Legacy.Wpf.Hosting;
 using PrideZa.ModelCoordinator.LegacyDialogHost.Diagnostics;
 using ServiceLocator = CommonServiceLocator.ServiceLocator;
+using MaterialType = CI.StructModel.Libraries.Material.MaterialType;
 
 namespace PrideZa.ModelCoordinator.LegacyDialogHost
 {
@@ -279,10 +280,10 @@ namespace PrideZa.ModelCoordinator.LegacyDialogHost
                 .ToDictionary(m => m.Id.Value);
             var store = new WsMaterialStore(
                 offered.Values.Select(ToWs).ToList(),
-                request.CountryCode.ToCodeType(),
+                request.CountryCode.GetCodeType(),
                 null);
             // Parts missing from PartMaterials get the store's default steel.
-            var defaultSteel = store.GetDefaultData(MaterialType.Steel).Id;
+            var defaultSteel = store.GetDefaultData(MaterialType.cmmSteel).Id;
             var result = new GcssSupport(store, new MprlManager()).Edit(new EditButtonPropertyValue
             {
                 Shape = new ShapeSteelGcss(request.Shape),
@@ -312,12 +313,13 @@ namespace PrideZa.ModelCoordinator.LegacyDialogHost
         {
             return new MaterialData
             {
+                Id = material.Id.Value,
                 IdMprl = new MaterialMprlData
                 {
                     Id = material.Id.Value,
-                    Type = MaterialType.Steel,
+                    Type = MaterialType.cmmSteel,
                     Name = material.Name,
-                    CountryCode = material.CountryCode.ToCodeType(),
+                    CountryCode = material.CountryCode.GetCodeType(),
                 },
             };
         }

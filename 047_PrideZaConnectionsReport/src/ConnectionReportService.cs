@@ -6,6 +6,7 @@
  * together with the injected services, go to one section factory. The factory turns each requested
  * section into a section object added to a builder, which then renders the HTML.
  */
+using CI.Common.BlobStorage;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq.Expressions;
@@ -17,12 +18,7 @@ using SyneLin.Connections.Model;
 using SyneLin.MPRL;
 using SyneLin.WsLibCssService;
 using PrideZa.Diagnostics;
-using PrideZa.Connections.PresentationLogic.Checks.Results;
-using PrideZa.Connections.PresentationLogic.Checks.Helpers;
 using PrideZa.Connections.PresentationLogic.Factories;
-using PrideZa.Connections.PresentationLogic.ImageGeneration.Settings;
-using PrideZa.Connections.PresentationLogic.SteelSectionExtensions;
-using PrideZa.Connections.PresentationLogic.ViewModels.Settings;
 using PrideZa.Connections.Report.Builders;
 using PrideZa.Connections.Report.Factories;
 using PrideZa.Connections.Report.Formulas;
@@ -31,14 +27,10 @@ using PrideZa.Connections.Report.Providers;
 using PrideZa.Connections.Report.Sections;
 using PrideZa.Connections.Report.Tables;
 using PrideZa.ConnectionBasicTypes.SharedSettings;
-using PrideZa.ConnectionBasicTypes.SteelSections;
 using PrideZa.ConnectionChecks.ConnectionPlugIn.Service;
-using PrideZa.ConnectionChecks.ConnectionPlugIn.Service.CostEstimation.Services;
-using PrideZa.ConnectionChecks.ConnectionPlugIn.Service.Designers.CheckCalculations;
 using PrideZa.Models.Connection;
 using PrideZa.Public;
 using PrideZa.SteelCommon.PresentationLogic.CodeReferences.Factory;
-using PrideZa.SteelCommon.PresentationLogic.SectionToleranceManager.SectionTolerance;
 using PrideZa.SteelCommon.Translations.Providers;
 using PrideZa.Connections.AppProfile;
 using PrideZa.SharedSettings;
@@ -47,11 +39,9 @@ using PrideZa.SharedSettings.Providers;
 using PrideZa.License.Seat;
 using SyneLin.ConnectionCalculator.FireDesign;
 using ConModeler.ConnectionPlugIn;
-using ConModeler.ConnectionPlugIn.Service.CostEstimation.Services;
 using CI.StructModel.CodeEditions;
 using ConnectionHeaderData = ConModeler.ConnectionPlugIn.ConnectionHeaderData;
 using PrideZa.Services.GalleryProvider.Services;
-using PrideZa.Connections.Report.Factories.ViewportSettings;
 using PrideZa.Connections.PresentationLogic.ViewModels;
 using PrideZa.Elteza.ConnectionsClient;
 

@@ -7,7 +7,7 @@ namespace PrideZa.ConnectionBasicTypes
 	/// load case (friction, a shear lug or the anchors): the resistances of each way, the shear lug's
 	/// bearing and concrete breakout and their utilisations. Unset values read as 0.
 	/// </summary>
-	public class BasePlateShearCheckResDataExt : BaseCheckResDataExt
+	public class BasePlateShearCheckResDataExt : ConModeler.ConnectionPlugIn.BaseCheckResData
 	{
 		public double alphaV { get; set; }
 

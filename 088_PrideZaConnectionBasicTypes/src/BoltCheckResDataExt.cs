@@ -12,7 +12,7 @@ namespace PrideZa.ConnectionBasicTypes
     /// _HK sit beside the general ones. Any member that is not set reads as 0, false or null, so a
     /// 0 here cannot be told apart from a value that was never computed.
     /// </summary>
-    public class BoltCheckResDataExt : BaseCheckResDataExt, IBoltCheckResData, IFastenerCheckResData, IBoltFormulasContext
+    public class BoltCheckResDataExt : ConModeler.ConnectionPlugIn.BaseCheckResData, IBoltCheckResData, IFastenerCheckResData, IBoltFormulasContext
     {
         #region IBoltCheckResData properties
 

@@ -5,7 +5,7 @@ namespace PrideZa.ConnectionBasicTypes
 	/// loaded area under the base plate, the concrete's design bearing strength and the stress in
 	/// it, with the factors of each code (_SNIP, _EN ...). Unset values read as 0.
 	/// </summary>
-	public class ConcreteBlockCheckResDataExt : BaseCheckResDataExt, IConcreteBlockCheckResData
+	public class ConcreteBlockCheckResDataExt : ConModeler.ConnectionPlugIn.BaseCheckResData, IConcreteBlockCheckResData
 	{
 		public double AddBearingWidth { get; set; }
 

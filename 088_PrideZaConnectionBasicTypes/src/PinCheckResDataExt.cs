@@ -11,7 +11,7 @@ namespace PrideZa.ConnectionBasicTypes
     /// give false, so test double.IsNaN before treating the value as passed or failed. All other
     /// doubles start at 0 and the lists start at null.
     /// </summary>
-    public class PinCheckResDataExt : BaseCheckResDataExt, IPinCheckResData, IFastenerCheckResData, IPinFormulasContext
+    public class PinCheckResDataExt : ConModeler.ConnectionPlugIn.BaseCheckResData, IPinCheckResData, IFastenerCheckResData, IPinFormulasContext
     {
         #region IPinCheckResData properties
 

@@ -10,7 +10,7 @@ namespace PrideZa.ConnectionBasicTypes
     /// context. Unlike BoltCheckResDataExt it has no bearing or tear-out members. Unset doubles
     /// read as 0 and references as null.
     /// </summary>
-    public class PreloadedBoltCheckResDataExt : BaseCheckResDataExt, IPreloadedBoltCheckResData, IFastenerCheckResData, IPreBoltFormulasContext
+    public class PreloadedBoltCheckResDataExt : ConModeler.ConnectionPlugIn.BaseCheckResData, IPreloadedBoltCheckResData, IFastenerCheckResData, IPreBoltFormulasContext
     {
         #region IBoltCheckResData properties
 

@@ -13,7 +13,7 @@ namespace PrideZa.ConnectionBasicTypes
     /// codes and for fatigue sit side by side. Unset doubles read as 0, flags as false and
     /// references as null, so a utilisation of 0 does not prove that the check ran.
     /// </summary>
-    public class WeldCheckResDataExt : BaseCheckResDataExt, ConModeler.ConnectionPlugIn.IWeldCheckResData, IWeldFormulasContext
+    public class WeldCheckResDataExt : ConModeler.ConnectionPlugIn.BaseCheckResData, ConModeler.ConnectionPlugIn.IWeldCheckResData, IWeldFormulasContext
     {
         #region IWeldCheckResData properties
 

@@ -357,6 +357,12 @@ public class CssDefaultsService : ICssDefaultsService
 			}
 
 			ICssShape cssShape = MprlConvert2.Convert(mprlElement);
+			// The TI-cut is cut from the library's I section (its reference names that profile),
+			// here at half its height.
+			if (shapeType == typeof(ShapeSteelTICut) && cssShape is ShapeSteelI rolledI)
+			{
+				cssShape = new ShapeSteelTICut(rolledI, rolledI.Height / 2, false);
+			}
 			// The returned reference is built from the same name and id used for the lookup, so it
 			// always names the library profile the shape was converted from.
 			CssRef materialRef = new Mprl(id, name);

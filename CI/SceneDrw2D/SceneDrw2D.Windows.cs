@@ -54,8 +54,8 @@ namespace CI.SceneDrw2D
 		Pen FindDefaultPen();
 
 		/// <summary>
-		/// The length in scene units of <paramref name="length"/>: a negative length is a fraction of
-		/// the view's size, a positive one is already in scene units.
+		/// The length in scene units of <paramref name="length"/>: a negative length is a size on the
+		/// output in metres (-0.003 is 3 mm there), a positive one is already in scene units.
 		/// </summary>
 		double DependLength(double length);
 	}
@@ -83,7 +83,7 @@ namespace CI.SceneDrw2D
 namespace CI.SceneDrw2D.Scene2D
 {
 	/// <summary>
-	/// The pen of lines in a 2D scene. A negative width is a fraction of the view's size, so lines
+	/// The pen of lines in a 2D scene. A negative width is a width on the output in metres, so lines
 	/// drawn with it depend on the output.
 	/// </summary>
 	public class Pen
@@ -97,7 +97,7 @@ namespace CI.SceneDrw2D.Scene2D
 
 		public Color Color { get; }
 
-		/// <summary>The line width: in scene units when positive, a fraction of the view when negative.</summary>
+		/// <summary>The line width: in scene units when positive, in metres on the output when negative.</summary>
 		public double Width { get; }
 
 		/// <summary>Whether lines drawn with the pen depend on the output in the ways of <paramref name="flags"/>.</summary>

@@ -63,5 +63,11 @@ namespace ConModeler.ConnectionPlugIn
 
 		/// <summary>The analysis the connection is checked by, as the project stores it (<see cref="AnalysisType"/>).</summary>
 		public AnalysisCheckType AnalysisCheck { get => AnalysisType; set => AnalysisType = value; }
+
+		/// <summary>The edition of the design code (and its national annex) the connection is checked by.</summary>
+		public CI.StructModel.CodeEditions.ICodeEditionData CodeEditionData { get; set; }
+
+		/// <summary>The id of the node of the structural model the connection stands in.</summary>
+		public int NodeId { get; set; }
 	}
 }

@@ -27,5 +27,7 @@ namespace PrideZa.ConnectionCheck.Detailing
 		public double Limit { get; }
 
 		public string TargetElementName { get; set; }
+
+		public System.Collections.Generic.IList<double> MessageParams { get; } = System.Array.Empty<double>();
 	}
 }

@@ -5,7 +5,8 @@ namespace PrideZa.Mvvm.Command;
 /// <summary>A command whose work is asynchronous, so callers can await it instead of firing it.</summary>
 public interface IAsyncDelegateCommand : ICommand
 {
-	Task ExecuteAsync();
+	/// <summary>Runs the action and completes with it; the parameter (a view's sender or binding value) is not passed on.</summary>
+	Task ExecuteAsync(object? parameter = null);
 }
 
 /// <summary>
@@ -28,9 +29,9 @@ public class AsyncDelegateCommand : IAsyncDelegateCommand
 
 	public bool CanExecute(object? parameter) => !_isExecuting && (_canExecute?.Invoke() ?? true);
 
-	public async void Execute(object? parameter) => await ExecuteAsync();
+	public async void Execute(object? parameter) => await ExecuteAsync(parameter);
 
-	public async Task ExecuteAsync()
+	public async Task ExecuteAsync(object? parameter = null)
 	{
 		_isExecuting = true;
 		RaiseCanExecuteChanged();

@@ -241,7 +241,7 @@ namespace StructuralModelTools.Creator
 			/// <summary>
 			/// The cross-section with the open model's name, kind and rotation; a parametric section
 			/// keeps its library name ("UniqueName") and gets one component of its material. Its
-			/// regions are drawn from the library by name (CssFactory, in the Windows build).
+			/// regions are drawn from the library by name (CssFactory).
 			/// </summary>
 			private ICrossSection CrossSection(Om.CrossSection.CrossSection css)
 			{

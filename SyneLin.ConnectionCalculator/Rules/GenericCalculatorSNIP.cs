@@ -94,7 +94,8 @@ namespace SyneLin.ConnectionCalculator.Rules
 		/// s = 2.5 d; above 285 MPa 0.75 at a = 1.5 d, s = 2 d and 1.0 at a = 2.5 d, s = 3 d; linear
 		/// between. Class B and C bolts in a connection of several bolts take 0.9 of that. Distances
 		/// below 1.5 d or 2 d are detailing errors, written into a new set of detailing checks
-		/// (empty when the distances are fine); the factor is then taken at the minimum distances.
+		/// (empty when the distances are fine), each as its ratio to d against the least ratio, with the
+		/// distance, d and that ratio as its message values; the factor is then taken at the minimum distances.
 		/// </summary>
 		public static double GetGamaB_Bearing(IConnector connector, double edgeDistance, double interDistance, double plateYieldStrength, int numberOfBolts, AccuracyClassSNIP accuracyClass, ref DetailingChecksBolt detailingChecks)
 		{
@@ -110,12 +111,12 @@ namespace SyneLin.ConnectionCalculator.Rules
 
 			if (edgeDistance < minEdge)
 			{
-				detailingChecks.AppendDetailingCheck(new DetailingCheck("a", edgeDistance, minEdge));
+				detailingChecks.AppendDetailingCheck(new DetailingCheck("a", edgeDistance / d, 1.5, edgeDistance, d, 1.5));
 			}
 
 			if (interDistance < minSpacing && interDistance > 0.0)
 			{
-				detailingChecks.AppendDetailingCheck(new DetailingCheck("s", interDistance, minSpacing));
+				detailingChecks.AppendDetailingCheck(new DetailingCheck("s", interDistance / d, 2.0, interDistance, d, 2.0));
 			}
 
 			double edgeShare = Math.Clamp((edgeDistance - minEdge) / (fullEdge - minEdge), 0.0, 1.0);

@@ -36,6 +36,12 @@ namespace SyneLin.Connections.Model
 		public double My { get; set; }
 
 		public double Mz { get; set; }
+
+		/// <summary>The shear force in the y direction under the report's name (<see cref="Vy"/>).</summary>
+		public double Qy { get => Vy; set => Vy = value; }
+
+		/// <summary>The shear force in the z direction under the report's name (<see cref="Vz"/>).</summary>
+		public double Qz { get => Vz; set => Vz = value; }
 	}
 
 	/// <summary>

@@ -30,13 +30,13 @@ namespace SyneLin.MprlManager
 	/// The material and profile library over the tables it is given. A lookup walks the tables in
 	/// the order given and the elements of each in their order, and returns the first that matches.
 	/// </summary>
-	public class MprlManager : IMprlManager
+	public class MprlManager : IMprlManager, IMprlProfileLookup
 	{
 		private readonly IReadOnlyList<MprlTable> _tables;
 
-		/// <summary>A library with no tables.</summary>
+		/// <summary>The library over the tables of the default storage (<see cref="SyneLin.MprlModel.StorageManager.StorageManager.DefaultStorageType"/>).</summary>
 		public MprlManager()
-			: this(Array.Empty<MprlTable>())
+			: this(SyneLin.MprlModel.StorageManager.StorageManager.DefaultStorageType)
 		{
 		}
 
@@ -85,6 +85,12 @@ namespace SyneLin.MprlManager
 		{
 			MprlTable table = _tables.FirstOrDefault(t => t.Id == tableId);
 			return table?.Elements.FirstOrDefault(e => e.Id == elementId);
+		}
+
+		/// <inheritdoc />
+		public IMprlCrossSection GetCrossSection(string name, Guid id)
+		{
+			return GetMprlElement(name, id, new MprlFilter { ContainerType = TableContainerType.CrossSection }) as IMprlCrossSection;
 		}
 
 		private static bool Admits(IMprlFilter filter, MprlTable table)

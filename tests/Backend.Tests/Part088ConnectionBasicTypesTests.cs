@@ -2,6 +2,7 @@ using Microsoft.Extensions.DependencyInjection;
 using PrideZa.ConnectionBasicTypes;
 using PrideZa.ConnectionBasicTypes.Check.DTO;
 using PrideZa.ConnectionBasicTypes.Check.Helpers;
+using PrideZa.ConnectionBasicTypes.Data;
 using PrideZa.ConnectionBasicTypes.SharedSettings;
 using PrideZa.ConnectionBasicTypes.SharedSettings.Extensions;
 using PrideZa.ConnectionBasicTypes.SharedSettings.Helpers;
@@ -136,6 +137,21 @@ namespace Backend.Tests
         public void ConcreteBlockWithoutCompressedAreaHasZeroStressAreas(double aeff, bool expected)
         {
             Assert.Equal(expected, ConcreteBlockCheckResultsHelper.HasConcreteBlockZeroStressAreas(new ConcreteBlockCheckResDataExt { Aeff = aeff }));
+        }
+
+        [Theory]
+        [InlineData(true, false, ConeBreakoutCheckType.TensionConeFailure, true, false)]
+        [InlineData(true, true, ConeBreakoutCheckType.TensionConeFailure, true, false)]
+        [InlineData(true, true, ConeBreakoutCheckType.ShearEdgeFailure, false, true)]
+        [InlineData(true, true, ConeBreakoutCheckType.NotNeeded, false, false)]
+        [InlineData(false, true, ConeBreakoutCheckType.TensionConeAndShearEdgeFailure, false, true)]
+        public void AnchorInteractionWarningsNeedTheConcreteCheckTheyConcern(bool inTension, bool inShear, ConeBreakoutCheckType checkType, bool tensionWarning, bool shearWarning)
+        {
+            // The report warns that a concrete failure of an anchor overlapping another base plate's anchors is not
+            // checked only when that failure was to be checked at all.
+            var anchor = new AnchorCheckResDataExt { IsAnchorInteractingInTensionWithAnchorsOfAnotherBasePlate = inTension, IsAnchorInteractingInShearWithAnchorsOfAnotherBasePlate = inShear, ConeBreakoutCheckType = checkType };
+            Assert.Equal(tensionWarning, AnchorCheckResultsHelper.ShouldShowAnchorsInteractingInTensionWarning(anchor));
+            Assert.Equal(shearWarning, AnchorCheckResultsHelper.ShouldShowAnchorsInteractingInShearWarning(anchor));
         }
     }
 }

@@ -8,22 +8,18 @@
  * exactly the tables already emitted and must run after them.
  */
 using ConModeler.ConnectionPlugIn;
-using ConModeler.ConnectionPlugIn.ReportSetup;
 using SyneLin.Connections.Model;
 using SyneLin.WsLibCssService;
-using PrideZa.Connections.Extensions;
 using PrideZa.Connections.Report.Extensions;
 using PrideZa.Connections.Report.Formulas;
 using PrideZa.Connections.Report.Helpers;
 using PrideZa.Connections.Report.Providers;
-using PrideZa.Connections.Report.Resources.Providers;
 using PrideZa.Connections.Report.Tables;
 using PrideZa.ConnectionBasicTypes;
 using PrideZa.ConnectionBasicTypes.Data;
-using PrideZa.SharedSettings.DataClass;
+using PrideZa.ConnectionChecks.Service.Elteza;
 using PrideZa.Connections.PresentationLogic.Formulas;
 
-using PrideZa.ConnectionChecks.Service.Elteza;
 using PrideZa.ReportTools;
 using PrideZa.ReportTools.ReportBuilder.ImagesForRows;
 using PrideZa.ReportTools.ReportBuilder.TableManager;

@@ -14,11 +14,9 @@ using SyneLin.WsLibCssService;
 using PrideZa.Connections.PresentationLogic.Formulas;
 using PrideZa.Connections.Report.Formulas;
 using PrideZa.Connections.Report.Helpers;
-using PrideZa.Connections.Report.Helpers.AdditionalExplanations;
 using PrideZa.Connections.Report.Providers;
 using PrideZa.Connections.Report.Tables;
 using PrideZa.ReportTools;
-using PrideZa.ReportTools.API;
 using PrideZa.ReportTools.ReportBuilder.ImagesForRows;
 using PrideZa.SteelCommon.Translations.Providers;
 using System;
@@ -140,7 +138,7 @@ namespace PrideZa.Connections.Report.Sections
             // ChecksHelper groups the results with the connection model. The rows are the groups
             // flattened in dictionary order, and the same grouping is passed to GetImagesForRows
             // so the images come from the same groups as the rows.
-            IDictionary<int, IEnumerable<BaseCheckResData>> groupedResults = GetGroupedConnectorResults(currentResults.OfType<BaseCheckResData>(), connectionModel);
+            IDictionary<int, IEnumerable<BaseCheckResData>> groupedResults = ChecksHelper.GetGroupedConnectorResults(currentResults.OfType<BaseCheckResData>(), connectionModel);
 
             var table = new SimpleTable(groupedResults.Values.SelectMany(x => x), reportTableManager.GetMainTableColumnDefinitions())
             {

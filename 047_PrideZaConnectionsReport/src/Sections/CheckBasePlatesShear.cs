@@ -12,7 +12,6 @@ using PrideZa.Connections.Report.Formulas;
 using PrideZa.Connections.Report.Helpers;
 using PrideZa.Connections.Report.Tables;
 using PrideZa.ReportTools;
-using PrideZa.ReportTools.API;
 using PrideZa.SteelCommon.Translations.Providers;
 using System;
 using System.Collections.Generic;

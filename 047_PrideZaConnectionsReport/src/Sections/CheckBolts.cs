@@ -22,7 +22,7 @@ using PrideZa.Connections.Report.Tables;
 using PrideZa.ReportTools;
 using PrideZa.ReportTools.ReportBuilder.ImagesForRows;
 using PrideZa.SteelCommon.Translations.Providers;
-using static PrideZa.Connections.Report.ChecksHelper;
+using static PrideZa.Connections.Report.Sections.ChecksHelper;
 using static PrideZa.Connections.Report.Extensions.ReportSetupDataExtensions;
 using static PrideZa.ReportTools.ProtocolHelpers;
 using ConnectionBasicConstants = PrideZa.ConnectionBasicTypes.ConnectionBasicConstants;

@@ -3,8 +3,6 @@ using ConModeler.ConnectionPlugIn;
 using SyneLin.Connections.Model;
 using PrideZa.ConnectionBasicTypes.Models;
 using PrideZa.ConnectionChecks.Service.Elteza;
-using PrideZa.Connections.CheckData;
-using PrideZa.Connections.Report.Models;
 using PrideZa.Connections.Report.Tools;
 using PrideZa.Elteza.ConnectionsClient;
 using PrideZa.Elteza.ConnectionsClient.Models.ReportRequestGenerator;

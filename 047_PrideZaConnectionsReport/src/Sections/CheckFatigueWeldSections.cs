@@ -1,10 +1,8 @@
 using ConModeler.ConnectionPlugIn;
 
 using PrideZa.ConnectionBasicTypes;
-using PrideZa.Connections.CheckData;
 using PrideZa.Connections.Report.Extensions;
 using PrideZa.Connections.Report.Helpers;
-using PrideZa.Connections.Report.Models;
 using PrideZa.Connections.Report.Tables;
 using PrideZa.Connections.Report.Tools;
 using PrideZa.ReportTools;

@@ -1,3 +1,4 @@
+using CI.Common.BlobStorage;
 using ConModeler;
 using ConModeler.ConnectionPlugIn;
 
@@ -8,6 +9,7 @@ using PrideZa.Connections.Report.Images;
 using PrideZa.Connections.Report.Services;
 using PrideZa.Models.Connection;
 using PrideZa.Public;
+using PrideZa.ConnectionBasicTypes;
 using PrideZa.ReportTools;
 using PrideZa.Services.GalleryProvider.Models;
 using PrideZa.Services.GalleryProvider.Services;

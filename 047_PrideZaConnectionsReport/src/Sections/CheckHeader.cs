@@ -1,8 +1,6 @@
 using ConModeler.ConnectionPlugIn;
 
-using PrideZa.Connections.CheckData;
 using PrideZa.Connections.Report.Extensions;
-using PrideZa.Connections.Report.Models;
 using PrideZa.Connections.Report.Tools;
 using PrideZa.ReportTools;
 using PrideZa.SteelCommon.Translations.Providers;

@@ -1,3 +1,4 @@
+using CI.Common.BlobStorage;
 using System.Text;
 using ConModeler.ConnectionPlugIn;
 using PrideZa.Connections.PresentationLogic.Dto;

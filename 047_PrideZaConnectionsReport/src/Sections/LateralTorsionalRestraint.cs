@@ -4,7 +4,6 @@ using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
 using CI.Common.UnitConverters;
-using ConModeler.ConnectionPlugIn.Service.Tools;
 using SyneLin.Connections.Model;
 using PrideZa.Connections.Report.Converters;
 using PrideZa.Connections.Report.Tools;

@@ -4,6 +4,7 @@ using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
 using ConModeler.ConnectionPlugIn;
+using SyneLin.Connections.Data;
 using SyneLin.Connections.Model;
 using PrideZa.Connections.Report.Providers;
 using PrideZa.ReportTools;

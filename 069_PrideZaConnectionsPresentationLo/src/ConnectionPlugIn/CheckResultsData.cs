@@ -23,7 +23,7 @@ namespace ConModeler.ConnectionPlugIn
 	/// The saved check results of a connection for one check setup: the decisive record of each checked item by
 	/// the item's id.
 	/// </summary>
-	public class CheckResultsData
+	public partial class CheckResultsData
 	{
 		public Dictionary<int, PlateCheckResData> Plates { get; set; } = new Dictionary<int, PlateCheckResData>();
 

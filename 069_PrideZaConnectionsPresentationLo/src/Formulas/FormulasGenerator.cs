@@ -17,6 +17,9 @@ namespace PrideZa.Connections.PresentationLogic.Formulas
 	{
 		private static readonly CultureInfo NumberFormat = CultureInfo.InvariantCulture;
 
+		// The unit every stress of the formulas is written in (ToStr converts Pa to it).
+		private const string ReportStressUnit = "MPa";
+
 		/// <summary>The HTML of the formulas of one check result.</summary>
 		public abstract string GetFormulas(IBaseCheckResData results);
 
@@ -28,7 +31,7 @@ namespace PrideZa.Connections.PresentationLogic.Formulas
 
 		public string MomentUnitStr => "kNm";
 
-		public string StressUnitStr => "MPa";
+		public string StressUnitStr => ReportStressUnit;
 
 		public string ThicknessUnitStr => "mm";
 
@@ -54,17 +57,72 @@ namespace PrideZa.Connections.PresentationLogic.Formulas
 
 		public string CheckValueUnitStr => "%";
 
-		string IFormulaStringUtil.ToStr(double value, bool rounding) => ToStr(value, rounding);
+		/// <summary>The code references of the design code, under the name the anchorage helpers give them (<see cref="CodeReferenceProvider"/>).</summary>
+		public ICodeReferenceProvider CodeReferenceManager => CodeReferenceProvider;
 
-		/// <summary>A number as it stands in a formula: rounded to three decimals unless rounding is off or the value is to be kept as it is.</summary>
-		public string ToStr(double value, bool rounding = true, bool preserveValue = false)
+		/// <summary>
+		/// A number as it stands in a formula: rounded to three decimals unless rounding is off or the value is to be kept
+		/// as it is.
+		/// </summary>
+		/// <param name="withWhiteSpace">Sets a TeX space on both sides of the number.</param>
+		/// <param name="compress">Writes at most two decimals.</param>
+		/// <param name="appendMI">Braces the number as one TeX item, so a following symbol does not join it.</param>
+		/// <param name="forceDoubleFormat">Writes at least one decimal (1.0 rather than 1).</param>
+		/// <param name="colored">Writes the number in the colour of coefficients the code fixes.</param>
+		/// <param name="onlyrd">Rounds to the report's decimals; otherwise the value is written as it is.</param>
+		/// <param name="changeFormat">Lets a very small or very large number be written with an exponent; otherwise all its decimals are kept.</param>
+		public string ToStr(double value, bool rounding = true, bool preserveValue = false, bool withWhiteSpace = false, bool compress = false, bool appendMI = false, bool forceDoubleFormat = false, bool colored = false, bool onlyrd = true, bool changeFormat = true)
 		{
 			if (double.IsNaN(value) || double.IsInfinity(value))
 			{
 				return "-";
 			}
 
-			return rounding && !preserveValue ? value.ToString("0.###", NumberFormat) : value.ToString("R", NumberFormat);
+			string text;
+			if (!rounding || preserveValue || !onlyrd)
+			{
+				text = value.ToString("R", NumberFormat);
+			}
+			else if (value != 0 && (System.Math.Abs(value) < 1e-3 || System.Math.Abs(value) >= 1e9))
+			{
+				text = changeFormat ? value.ToString("0.###E+0", NumberFormat) : value.ToString("0.############", NumberFormat);
+			}
+			else
+			{
+				text = value.ToString(compress ? "0.##" : forceDoubleFormat ? "0.0##" : "0.###", NumberFormat);
+			}
+
+			if (appendMI)
+			{
+				text = "{" + text + "}";
+			}
+
+			if (colored)
+			{
+				text = "\\color{blue}{" + text + "}";
+			}
+
+			return withWhiteSpace ? "\\;" + text + "\\;" : text;
+		}
+
+		/// <summary>
+		/// Whether the values of the formulas are shown in metric units, so that a code's constants are taken in their
+		/// metric form. The generators write every value in their own report units (<see cref="ForceUnitStr"/>,
+		/// <see cref="StressUnitStr"/>, ...) whatever converters the wrapper holds (it names no unit system), so the
+		/// units are metric when the report's stress unit is.
+		/// </summary>
+		public static bool AreUnitsMetric(IUnitConverterWrapper unitConverterWrapper) => ReportStressUnit == "MPa";
+
+		/// <summary>The code reference key of the detailing rules of the design code.</summary>
+		protected virtual string DetailingCodeReferenceKey => "Detailing";
+
+		/// <summary>The code reference that the detailing message of a check cites.</summary>
+		public string InitializeDetailingCodeReference() => GetCodeReferenceString(DetailingCodeReferenceKey);
+
+		/// <summary>An information box before the formulas: a bold header over its message.</summary>
+		public static string GetFormulasInfoMessage(string header, string message)
+		{
+			return "<div class=\"formulas-info\"><b>" + header + "</b><br/>" + message + "</div>";
 		}
 
 		/// <summary>A value converted from SI to the report unit of its kind (<see cref="ConverterType"/>).</summary>

@@ -50,7 +50,7 @@ public interface IFormulaStringUtil
 	/// <summary>
 	/// The rounding flag defaults to true, so callers get rounded text unless they pass false.
 	/// </summary>
-	string ToStr(double value, bool rounding = true);
+	string ToStr(double value, bool rounding = true, bool preserveValue = false, bool withWhiteSpace = false, bool compress = false, bool appendMI = false, bool forceDoubleFormat = false, bool colored = false, bool onlyrd = true, bool changeFormat = true);
 
 	/// <summary>
 	/// Converts a value to a string representation using a converter based on the specified converter type.

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using PrideZa.ConnectionBasicTypes;
+using PrideZa.ConnectionBasicTypes.Data;
 
 namespace ConModeler.ConnectionPlugIn
 {
@@ -18,6 +19,214 @@ namespace ConModeler.ConnectionPlugIn
 	/// <summary>The result of a bolt, preloaded bolt or anchor check: the calculators' bolt and anchor record.</summary>
 	public class BoltCheckResData : AnchorCheckResDataExt
 	{
+		// A preloaded bolt's result: the members of the preloaded bolt record (PreloadedBoltCheckResDataExt) of the
+		// same names, as the preloaded bolt calculators of each code set them (SI units: N, Pa; factors without unit).
+
+		public double BoltPreloadedForce { get; set; }
+
+		public double BoltPreloadingForce { get; set; }
+
+		public double DesignPreloadStrength { get; set; }
+
+		public double PreloadingForceProofStress { get; set; }
+
+		public double SlipResistanceCoeff { get; set; }
+
+		public double SlipCoeff { get; set; }
+
+		public double SlipCoeffKs { get; set; }
+
+		public double SlipFactorCs { get; set; }
+
+		public double BoltSlipRes_Phi { get; set; }
+
+		public double CoeffKh { get; set; }
+
+		public double CoeffKsc { get; set; }
+
+		public double ConstDu { get; set; }
+
+		public double FillersFactorHf { get; set; }
+
+		public double Tb { get; set; }
+
+		public double Nti { get; set; }
+
+		public double Qbh { get; set; }
+
+		public double OmegaSlipRes { get; set; }
+
+		public double PreBoltHoleFactor { get; set; }
+
+		public double Ks_EN { get; set; }
+
+		public double Gamma_M3_EN { get; set; }
+
+		public double GammaMf_IS { get; set; }
+
+		public double Vnsf_IS { get; set; }
+
+		public double Tnf_IS { get; set; }
+
+		public double SlipGammaH_SNIP { get; set; }
+
+		public double SlipGammaB_SNIP { get; set; }
+
+		public double SlipGammaBtens_SNIP { get; set; }
+
+		public bool IsAnyHoleSlotted { get; set; }
+
+		public bool IsPreloadedForceTableValue { get; set; }
+
+		public int NumberOfFrictionSurfaces { get; set; }
+
+		// A fire check: whether the check is one, and the reduction factor k_b,θ of the bolt's strength at its
+		// temperature (EN 1993-1-2 Table D.1), as the pin record holds them (PinCheckResData.IsFireDesign, FactorKbTheta).
+
+		public bool FireDesign { get; set; }
+
+		public double kbTheta { get; set; }
+
+		/// <summary>The bolt is checked for horizontal tying (EN 1993-1-8 3.4): its safety factor is γ_Mu rather than γ_M2.</summary>
+		public bool IsHorizontalTying { get; set; }
+
+		// An anchor's materials and concrete: the anchor's yield and ultimate strength (Fy, Fu; Fyf, Fuf in the
+		// Australian shear check), its diameter reduced by the thread, the concrete's cube strength and whether it is
+		// cracked, and how the Australian tension check was calculated.
+
+		public double Fy { get; set; }
+
+		public double Fu { get; set; }
+
+		public double Fyf { get; set; }
+
+		public double Fuf { get; set; }
+
+		public double ConnectorDiameterReducedByThread { get; set; }
+
+		public double ConcreteCubeStrength { get; set; }
+
+		public bool CrackedConcrete { get; set; }
+
+		public AnchorTensileCalculationAUS AnchorTensileCalculationAUS { get; set; }
+
+		// An anchor's resistance factors and partial safety factors, by design code (AISC, CAN, AUS: φ and R; CHN: γ_R;
+		// IS: γ_M; SNIP: γ).
+
+		public double PhiC { get; set; }
+
+		public double PhiS { get; set; }
+
+		public double PhiMc { get; set; }
+
+		public double PhiMsShear { get; set; }
+
+		public double PhiMsTension { get; set; }
+
+		public double ResFactorCrtStrength { get; set; }
+
+		public double ResFactorSteelShear { get; set; }
+
+		public double ResFactorSteelTension { get; set; }
+
+		public double GammaC_IS { get; set; }
+
+		public double GammaInst_IS { get; set; }
+
+		public double GammaMc_IS { get; set; }
+
+		public double GammaMsShear_IS { get; set; }
+
+		public double GammaMsTension_IS { get; set; }
+
+		public double GammaRsN_CHN { get; set; }
+
+		public double GammaRsV_CHN { get; set; }
+
+		public double GammaRcN_CHN { get; set; }
+
+		public double GammaRcV_CHN { get; set; }
+
+		public double GammaRcp_CHN { get; set; }
+
+		public double GammaBt_SNIP { get; set; }
+
+		public double GammaNc_SNIP { get; set; }
+
+		public double GammaNp_SNIP { get; set; }
+
+		public double GammaVc_SNIP { get; set; }
+
+		public double GammaVcpSNIP { get; set; }
+
+		// An anchor's concrete and steel resistances and their terms: the characteristic cone edge distance and spacing,
+		// the shear resistances with and without lever arm, the Australian and Canadian stand-off and bending terms
+		// (section moduli, slenderness and its factors), and the SNIP coefficients (SI units).
+
+		public double EdgeDistanceCcrn { get; set; }
+
+		public double SpacingScrn { get; set; }
+
+		public double Vrks1 { get; set; }
+
+		public double Vrks2 { get; set; }
+
+		public double Nbr { get; set; }
+
+		public double Nsbr { get; set; }
+
+		public double Nc { get; set; }
+
+		public double Ns { get; set; }
+
+		public double Aw { get; set; }
+
+		public double S { get; set; }
+
+		public double Z { get; set; }
+
+		public double Ze { get; set; }
+
+		public double Lgap { get; set; }
+
+		public double lambda { get; set; }
+
+		public double lambdaN { get; set; }
+
+		public double LambdaSlenderness { get; set; }
+
+		public double FactorAlphaA { get; set; }
+
+		public double FactorAlphaC { get; set; }
+
+		public double FactorEta { get; set; }
+
+		public double FactorKsi { get; set; }
+
+		public double CoeffKf { get; set; }
+
+		public double CoeffK1PullOut { get; set; }
+
+		public double CoeffN { get; set; }
+
+		public double StandOffBucklingStress { get; set; }
+
+		public double StandOffCompressiveStress { get; set; }
+
+		public double Rba_SNIP { get; set; }
+
+		public double MnsSNIP { get; set; }
+
+		public double Mns0_SNIP { get; set; }
+
+		public double CoeffK0SNIP { get; set; }
+
+		public double CoeffPryOutK_SNIP { get; set; }
+
+		public double CoeffK3EdgeFailure_SNIP { get; set; }
+
+		/// <summary>The coefficients α1, α2 and α3 of the stability factor of a stand-off anchor in compression (GB 50017).</summary>
+		public IList<double> CoefficientsAlphaForStabilityFactor_CHN { get; set; } = new List<double>();
 	}
 
 	/// <summary>The result of a bolt in timber.</summary>
@@ -45,6 +254,9 @@ namespace ConModeler.ConnectionPlugIn
 
 		/// <summary>The ids of the plates the result stands for.</summary>
 		public IList<int> Items { get; set; } = new List<int>();
+
+		/// <summary>The name of the plate's material (as the weld record names its material).</summary>
+		public string MaterialName { get; set; }
 
 		// The material values and factors the plate's check used, as its report formulas show them (SI units:
 		// Pa for strengths; factors without unit), and the kind of check (heat treatment, fire, capacity design).
@@ -106,6 +318,12 @@ namespace ConModeler.ConnectionPlugIn
 		public double ReductionFactorKyTheta { get; set; }
 
 		public double SlopeOfLinearElasticRange { get; set; }
+
+		/// <summary>
+		/// How the plate's fire temperature was calculated (a FireTemperatureCalculationData of the connection
+		/// calculator: unprotected or protected steel of EN 1993-1-2); null when the check is not a fire check.
+		/// </summary>
+		public object FireTemperatureCalculationData { get; set; }
 	}
 
 	/// <summary>The local deformation check of a plate (of an uncoiled member).</summary>
@@ -191,5 +409,8 @@ namespace ConModeler.ConnectionPlugIn
 		public double OmegaFactor { get; set; }
 
 		public bool ReinforcedConcretePad { get; set; }
+
+		/// <summary>The clause of IS 456 the concrete block's compression was checked by.</summary>
+		public CrtCompCheckIS CrtCompCheckIS { get; set; }
 	}
 }

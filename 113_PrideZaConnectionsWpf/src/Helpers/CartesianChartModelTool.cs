@@ -1,3 +1,4 @@
+using CI;
 using CI.Common.Models;
 using CI.Common.UnitConverters;
 using CI.GiCL2D;

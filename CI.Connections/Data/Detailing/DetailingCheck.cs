@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using ConModeler.ConnectionPlugIn;
 
 namespace CI.Connections.Data.Detailing
@@ -18,6 +19,9 @@ namespace CI.Connections.Data.Detailing
 
 		/// <summary>The part the rule was tested in, e.g. the plate a bolt bears on.</summary>
 		string TargetElementName { get; set; }
+
+		/// <summary>The values the message of the rule names, in the order the rule gives them (empty when it names none).</summary>
+		IList<double> MessageParams { get; }
 	}
 
 	/// <summary>
@@ -26,8 +30,9 @@ namespace CI.Connections.Data.Detailing
 	/// </summary>
 	public class DetailingCheck : IDetailingCheck
 	{
-		public DetailingCheck(string valueName, double constraintValue, double limit)
+		public DetailingCheck(string valueName, double constraintValue, double limit, params double[] messageParams)
 		{
+			MessageParams = messageParams ?? System.Array.Empty<double>();
 			ValueName = valueName;
 			ConstraintValue = constraintValue;
 			Limit = limit;
@@ -48,5 +53,7 @@ namespace CI.Connections.Data.Detailing
 		public double Limit { get; }
 
 		public string TargetElementName { get; set; }
+
+		public IList<double> MessageParams { get; }
 	}
 }

@@ -7,7 +7,6 @@ using SyneLin.WsBase.Properties;
 using PrideZa.Connections.PresentationLogic.Formulas;
 using PrideZa.ReportTools;
 using PrideZa.SteelCommon.PresentationLogic.CodeReferences;
-using PrideZa.SteelCommon.Translations.Extensions;
 using PrideZa.SteelCommon.Translations.Providers;
 
 namespace PrideZa.Connections.Report.Formulas.AISC;
@@ -49,7 +48,7 @@ public class BoltFormulasASD : IBoltFormulasGeneratorAISC
 		formulasBlock.NewHeader(mExplanationsProvider.GetString("TensionPullOutResistanceCheck"), S.CodeReferenceProvider.GetSteel(ReferenceSteel.CS_ASD_Table6_2_Tearout));
 		// 0.6 goes through S.ToStr so it uses the same number formatting as the computed values.
 		formulasBlock.NewEquation(string.Concat("\\frac{R_n}{\\Omega} = \\frac{" + S.ToStr(0.6) + " \\space \\cdot \\space F_u \\space \\cdot \\space \\pi \\space \\cdot \\space d_p \\space \\cdot \\space t}{\\Omega}", arg, " ="), S.ToStr(ctx.BoltPunchingResistance, ConverterType.Force), S.ForceUnitStr, htmlRel, "F_t =", S.ToStr(ctx.BoltTensionForce, ConverterType.Force), S.ForceUnitStr);
-		formulasBlock.NewPlainHtml(mExplanationsProvider.GetString("Where"), inline: false, EquationPart.Explanation);
+		formulasBlock.NewPlainHtml(mExplanationsProvider.GetString("Where"), inline: false, part: EquationPart.Explanation);
 		formulasBlock.AddNewExplanation("F_u =", S.ToStr(ctx.PlateFuForPunching, ConverterType.Stress), S.StressUnitStr, mExplanationsProvider.GetString("FuPlate"), numbersAsString: false, explanationAsHtml: true);
 		formulasBlock.AddNewExplanation("d_p =", S.ToStr(ctx.BoltHeadOrNutDimension, ConverterType.Thickness), S.ThicknessUnitStr, mExplanationsProvider.GetString("BoltHeadMeanDimension"), numbersAsString: false, explanationAsHtml: true);
 		formulasBlock.AddNewExplanation("t =", S.ToStr(ctx.PlateThicknessForPunching, ConverterType.Thickness), S.ThicknessUnitStr, mExplanationsProvider.GetString("TearoutPlateThickness"), numbersAsString: false, explanationAsHtml: true);
@@ -88,7 +87,7 @@ public class BoltFormulasASD : IBoltFormulasGeneratorAISC
 		{
 			formulasBlock.NewEquation("\\frac{R_n}{\\Omega} = \\frac{F_{nt} \\space \\cdot \\space A_b}{\\Omega} =", S.ToStr(ctx.BoltTensionResistance, ConverterType.Force), S.ForceUnitStr, htmlRel, "F_t =", S.ToStr(ctx.BoltTensionForce, ConverterType.Force), S.ForceUnitStr);
 		}
-		formulasBlock.NewPlainHtml(mExplanationsProvider.GetString("Where"), inline: false, EquationPart.Explanation);
+		formulasBlock.NewPlainHtml(mExplanationsProvider.GetString("Where"), inline: false, part: EquationPart.Explanation);
 		formulasBlock.AddNewExplanation("F_{nt} =", S.ToStr(ctx.Fnt, ConverterType.Stress), S.StressUnitStr, S.GetExplanationSupplementedByCodeReference(mExplanationsProvider.GetString("Fnt_AISC"), S.CodeReferenceProvider.GetSteel(ReferenceSteel.CS_AISC_Table6_2)), numbersAsString: false, explanationAsHtml: true);
 		formulasBlock.AddNewExplanation("A_b =", S.ToStr(ctx.ConnectorGrossArea, ConverterType.Area), S.AreaUnitStr, mExplanationsProvider.GetString("AbGross"), numbersAsString: false, explanationAsHtml: true);
 		formulasBlock.AddNewExplanation("\\Omega =", S.ToStr(ctx.OmegaTensileShear, ConverterType.NoUnit), null, mExplanationsProvider.GetString("OmegaTS"), numbersAsString: false, explanationAsHtml: true);
@@ -126,7 +125,7 @@ public class BoltFormulasASD : IBoltFormulasGeneratorAISC
 			{
 				formulasBlock.NewEquation("\\frac{R_n}{\\Omega} = \\frac{F_{nv} \\space \\cdot \\space A_b \\space \\cdot \\space r}{\\Omega} =", S.ToStr(ctx.BoltShearResistance, ConverterType.Force), S.ForceUnitStr, htmlRel, "V =", S.ToStr(ctx.BoltShearForce, ConverterType.Force), S.ForceUnitStr);
 			}
-			formulasBlock.NewPlainHtml(mExplanationsProvider.GetString("Where"), inline: false, EquationPart.Explanation);
+			formulasBlock.NewPlainHtml(mExplanationsProvider.GetString("Where"), inline: false, part: EquationPart.Explanation);
 			formulasBlock.AddNewExplanation("F_{nv} =", S.ToStr(ctx.Fnv, ConverterType.Stress), S.StressUnitStr, S.GetExplanationSupplementedByCodeReference(mExplanationsProvider.GetString("Fnv"), S.CodeReferenceProvider.GetSteel(ReferenceSteel.CS_AISC_Table6_2_Fnv)), numbersAsString: false, explanationAsHtml: true);
 			formulasBlock.AddNewExplanation("A_b =", S.ToStr(ctx.ConnectorGrossArea, ConverterType.Area), S.AreaUnitStr, mExplanationsProvider.GetString("AbGross"), numbersAsString: false, explanationAsHtml: true);
 			if (ctx.FireDesign)
@@ -177,7 +176,7 @@ public class BoltFormulasASD : IBoltFormulasGeneratorAISC
 			{
 				formulasBlock.NewEquation("\\frac{R_n}{\\Omega} = \\frac{F_{nv} \\space \\cdot \\space A_b}{\\Omega} =", S.ToStr(ctx.BoltShearResistance, ConverterType.Force), S.ForceUnitStr, htmlRel, "V =", S.ToStr(ctx.BoltShearForce, ConverterType.Force), S.ForceUnitStr);
 			}
-			formulasBlock.NewPlainHtml(mExplanationsProvider.GetString("Where"), inline: false, EquationPart.Explanation);
+			formulasBlock.NewPlainHtml(mExplanationsProvider.GetString("Where"), inline: false, part: EquationPart.Explanation);
 			formulasBlock.AddNewExplanation("F_{nv} =", S.ToStr(ctx.Fnv, ConverterType.Stress), S.StressUnitStr, S.GetExplanationSupplementedByCodeReference(mExplanationsProvider.GetString("Fnv"), S.CodeReferenceProvider.GetSteel(ReferenceSteel.CS_AISC_Table6_2_Fnv)), numbersAsString: false, explanationAsHtml: true);
 			formulasBlock.AddNewExplanation("A_b =", S.ToStr(ctx.ConnectorGrossArea, ConverterType.Area), S.AreaUnitStr, mExplanationsProvider.GetString("AbGross"), numbersAsString: false, explanationAsHtml: true);
 			formulasBlock.AddNewExplanation("\\Omega =", S.ToStr(ctx.OmegaTensileShear, ConverterType.NoUnit), null, mExplanationsProvider.GetString("OmegaTS"), numbersAsString: false, explanationAsHtml: true);
@@ -221,7 +220,7 @@ public class BoltFormulasASD : IBoltFormulasGeneratorAISC
 		// The numeric bearing resistance is printed on its own line because the line above has no
 		// value.
 		formulasBlock.NewEquation("\\frac{R_n}{\\Omega} = ", S.ToStr(ctx.BoltBearingResistance, ConverterType.Force), S.ForceUnitStr, htmlRel, "V =", S.ToStr(ctx.BearingForce, ConverterType.Force), S.ForceUnitStr);
-		formulasBlock.NewPlainHtml(mExplanationsProvider.GetString("Where"), inline: false, EquationPart.Explanation);
+		formulasBlock.NewPlainHtml(mExplanationsProvider.GetString("Where"), inline: false, part: EquationPart.Explanation);
 		formulasBlock.AddNewExplanation("l_c =", S.ToStr(ctx.BearingCriticalDist, ConverterType.Length), S.LengthUnitStr, mExplanationsProvider.GetString("TearoutDistAISC"), numbersAsString: false, explanationAsHtml: true);
 		formulasBlock.AddNewExplanation("t =", S.ToStr(ctx.BearingDecisivePlate.Thickness, ConverterType.Thickness), S.ThicknessUnitStr, mExplanationsProvider.GetString("TearoutPlateThickness"), numbersAsString: false, explanationAsHtml: true);
 		formulasBlock.AddNewExplanation("d =", S.ToStr(ctx.ConnectorDiameter, ConverterType.Thickness), S.ThicknessUnitStr, mExplanationsProvider.GetString("dBolt"), numbersAsString: false, explanationAsHtml: true);
@@ -262,7 +261,7 @@ public class BoltFormulasASD : IBoltFormulasGeneratorAISC
 			// Resistance uses the residual tensile resistance, while the F'_nt row below shows
 			// TensileStressInInteraction. Both come precomputed from ctx.
 			formulasBlock.NewEquation("\\frac{R_n}{\\Omega} = \\frac{F'_{nt} \\space \\cdot \\space A_b}{\\Omega} =", S.ToStr(ctx.ResidualTensileResistance, ConverterType.Force), S.ForceUnitStr, htmlRel, "F_t =", S.ToStr(ctx.BoltTensionForce, ConverterType.Force), S.ForceUnitStr);
-			formulasBlock.NewPlainHtml(mExplanationsProvider.GetString("Where"), inline: false, EquationPart.Explanation);
+			formulasBlock.NewPlainHtml(mExplanationsProvider.GetString("Where"), inline: false, part: EquationPart.Explanation);
 			// In fire design, every F_nt and F_nv in the text carries k_b,θ, including the cap on
 			// the right side.
 			string newFormula = (ctx.FireDesign ? FormulasBlock.GetNewFormula("F'_{nt} = " + S.ToStr(1.3d) + " \\cdot F_{nt} \\cdot k_{b,\\theta} - \\frac{f_{rv} \\space \\cdot \\space \\Omega \\space \\cdot \\space F_{nt} \\cdot k_{b,\\theta}}{F_{nv} \\cdot k_{b,\\theta}} \\le F_{nt} \\cdot k_{b,\\theta}", mExplanationsProvider.GetStringLower("Where")) : FormulasBlock.GetNewFormula("F'_{nt} = " + S.ToStr(1.3d) + " \\cdot F_{nt} - \\frac{f_{rv} \\space \\cdot \\space \\Omega \\space \\cdot \\space F_{nt}}{F_{nv}} \\le F_{nt}", mExplanationsProvider.GetStringLower("Where")));
@@ -311,7 +310,7 @@ public class BoltFormulasASD : IBoltFormulasGeneratorAISC
 			formulasBlock.NewHeader(mExplanationsProvider.GetString("InterCheck"), S.CodeReferenceProvider.GetSteel(ReferenceSteel.CS_AISC_Table6_3));
 			// The message text is shared with BoltFormulasAISC and depends only on the stored
 			// interaction outcome.
-			formulasBlock.NewPlainHtml(BoltFormulasAISC.GetInteractionTensionShearMessage(ctx.InteractionCheckOutcome, mExplanationsProvider), inline: true, EquationPart.Explanation);
+			formulasBlock.NewPlainHtml(BoltFormulasAISC.GetInteractionTensionShearMessage(ctx.InteractionCheckOutcome, mExplanationsProvider), inline: true, part: EquationPart.Explanation);
 			formulasBlock.NewBlankLine(1);
 		}
 		// Runs in both branches, including the message branch, which adds no explanation rows.

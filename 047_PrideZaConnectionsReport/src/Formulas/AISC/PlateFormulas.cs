@@ -19,7 +19,6 @@ namespace PrideZa.Connections.Report.Formulas.AISC
     using CI.StructModel.CodeEditions;
     using ConModeler.ConnectionPlugIn;
     using SyneLin.Connections.Data;
-    using PrideZa.Connections.PresentationLogic.BaseFormulas;
     using PrideZa.Connections.PresentationLogic.Formulas;
     using PrideZa.ReportTools;
     using PrideZa.SteelCommon.PresentationLogic;

@@ -10,7 +10,6 @@
 using ConModeler.ConnectionPlugIn;
 using SyneLin.Connections.Data;
 using PrideZa.Connections.PresentationLogic.Formulas;
-using PrideZa.Connections.Report.Commons;
 using PrideZa.ReportTools;
 using PrideZa.SteelCommon.PresentationLogic.CodeReferences;
 using PrideZa.SteelCommon.Translations.Providers;

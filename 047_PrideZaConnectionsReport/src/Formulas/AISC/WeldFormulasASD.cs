@@ -50,7 +50,7 @@ namespace PrideZa.Connections.Report.Formulas.AISC
             {
                 block.NewEquation("\\frac{R_n}{\\Omega} = \\frac{F_{nw} \\cdot A_{we}}{\\Omega} =", S.ToStr(ctx.WeldResistance, ConverterType.ForceConverter), S.ForceUnitStr, relation, "F_n =", S.ToStr(ctx.Fn, ConverterType.ForceConverter), S.ForceUnitStr, exceedingLimit: false, redColor: false);
             }
-            block.NewPlainHtml(explanations.GetString("Where"), isIndented: false, EquationPart.LeftPart, "span");
+            block.NewPlainHtml(explanations.GetString("Where"), isIndented: false, part: EquationPart.LeftPart, tag: "span");
             // With the directional increase, F_nw grows with the angle θ. For F_EXX = 490 MPa, θ =
             // 0° gives 0.6 · 490 = 294 MPa, and θ = 90° gives 294 · 1.5 = 441 MPa.
             if (ctx.UseDirectionalStrengthIncrease)
@@ -105,7 +105,7 @@ namespace PrideZa.Connections.Report.Formulas.AISC
             {
                 formulasBlock.NewEquation("\\frac{R_n}{\\Omega} = \\frac{F_{nBM} \\cdot A_{BM}}{\\Omega} =", S.ToStr(ctx.BaseMetalResistance, ConverterType.ForceConverter), S.ForceUnitStr, relation, "F_n =", S.ToStr(ctx.Fn, ConverterType.ForceConverter), S.ForceUnitStr, exceedingLimit: false, redColor: false);
             }
-            formulasBlock.NewPlainHtml(explanations.GetString("Where"), isIndented: false, EquationPart.LeftPart, "span");
+            formulasBlock.NewPlainHtml(explanations.GetString("Where"), isIndented: false, part: EquationPart.LeftPart, tag: "span");
             string fnbmFormula = FormulasBlock.GetNewFormula("F_{nBM} = " + S.ToStr(0.6, true) + " \\cdot F_u", explanations.GetStringLower("Where"));
             string fuExplanation = FormulasBlock.GetNewExplanation("F_u =", S.ToStr(ctx.FuBaseMetal, ConverterType.StressConverter), S.StressUnitStr, explanations.GetString("Fup_AM"), null, " ", indent: true);
             string aweExplanation = FormulasBlock.GetNewExplanation("A_{we} =", S.ToStr(ctx.Awe, ConverterType.AreaConverter), S.AreaUnitStr, explanations.GetString("Awe"), null, " ", indent: true);

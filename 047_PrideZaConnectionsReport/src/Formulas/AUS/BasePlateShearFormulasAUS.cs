@@ -10,6 +10,7 @@ using CI.Connections.Data;
 using ConModeler.ConnectionPlugIn;
 using SyneLin.Connections.Data;
 using PrideZa.ConnectionBasicTypes;
+using PrideZa.ConnectionCheck;
 using PrideZa.Connections.PresentationLogic.Formulas;
 using PrideZa.ReportTools;
 using PrideZa.SteelCommon.Translations;

@@ -167,7 +167,7 @@ namespace PrideZa.Connections.Report.Formulas.CHN
 			block.NewPlainHtml(explanationsResourceProvider.GetString(nameof(ResStrings.Where)), blank: false);
 			// This f_y is the quotient computed at the top, not a field of the result.
 			block.AddNewExplanation("f_{y} = ", ToStr(designYieldStrength20, ConverterType.Stress), StressUnitStr, explanationsResourceProvider.GetString(nameof(ResStrings.CharacteristicYieldStrength)), newLineBefore: false, endsWithPoint: false);
-			block.AddNewExplanation("E = ", ToStr(ctx.MaterialModulusOfElasticity, ConverterType.Stress), StressUnitStr, explanationsResourceProvider.GetString(nameof(ConModelerAPI.ResStrings.ModulusOfElasticity)), newLineBefore: false, endsWithPoint: false);
+			block.AddNewExplanation("E = ", ToStr(ctx.MaterialModulusOfElasticity, ConverterType.Stress), StressUnitStr, explanationsResourceProvider.GetString(nameof(ResStrings.ModulusOfElasticity)), newLineBefore: false, endsWithPoint: false);
 			block.AddNewExplanation("k_{y} = ", ToStr(ctx.ReductionFactorKyTheta,ConverterType.Ratio), null, explanationsResourceProvider.GetString(nameof(ResStrings.ReductionFactorForYieldStrength)), newLineBefore: false, endsWithPoint: false);
 			block.AddNewExplanation("k_{p} = ", ToStr(ctx.ReductionFactorKpTheta, ConverterType.Ratio), null, explanationsResourceProvider.GetString(nameof(ResStrings.ReductionFactorForProportionalLimit)), newLineBefore: false, endsWithPoint: false);
 			block.AddNewExplanation("k_{E} = ", ToStr(ctx.ReductionFactorKETheta, ConverterType.Ratio), null, explanationsResourceProvider.GetString(nameof(ResStrings.ReductionFactorForSlopeOfLinearElasticRange)), newLineBefore: false, endsWithPoint: false);

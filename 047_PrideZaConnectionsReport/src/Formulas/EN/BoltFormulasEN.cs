@@ -15,6 +15,7 @@ using ConModeler.ConnectionPlugIn;
 using SyneLin.Connections.Data;
 using SyneLin.ConnectionCalculator.Rules;
 using PrideZa.ConnectionBasicTypes;
+using PrideZa.ConnectionBasicTypes.Check.DTO;
 using PrideZa.ConnectionBasicTypes.Data;
 using PrideZa.Connections.PresentationLogic.Formulas;
 using PrideZa.Connections.Report.FormulaHelpers;

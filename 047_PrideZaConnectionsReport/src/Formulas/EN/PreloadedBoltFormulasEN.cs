@@ -13,7 +13,6 @@ using PrideZa.ConnectionBasicTypes;
 using PrideZa.Connections.PresentationLogic.Formulas;
 using PrideZa.Connections.Report.FormulaHelpers;
 using PrideZa.ReportTools;
-using PrideZa.SteelCommon.PhysicalProperties;
 using PrideZa.SteelCommon.PresentationLogic.CodeReferences;
 using PrideZa.SteelCommon.Translations.Providers;
 using System;

@@ -133,7 +133,7 @@ namespace PrideZa.Connections.Report.Formulas.EN
             double resistanceEpsPerpen = 0.0;
             double resistanceFirePerpen = 0.0;
             FireResistanceHelpCheckShowing2Values(ref resistanceEpsEqvlnt, ref resistanceFireEqvlnt, ref resistanceEpsPerpen, ref resistanceFirePerpen, ctx);
-            formulasBlock.NewPlainHtml(this.checkResultDetailsResourceProvider.GetString("Where"), addIndent: false, EquationPart.Denominator, "span");
+            formulasBlock.NewPlainHtml(this.checkResultDetailsResourceProvider.GetString("Where"), addIndent: false, part: EquationPart.Denominator, tag: "span");
             // Under fire design the ambient formulas are explained with the back-computed ambient
             // values, because the equations above show only the minimum.
             if (ctx.FireDesign)
@@ -246,7 +246,7 @@ namespace PrideZa.Connections.Report.Formulas.EN
                 // The numbers come from UnityCheckStress and are not recalculated here, so the
                 // shown ratio depends on that stored value matching the listed stresses.
                 formulasBlock.NewEquation("U_t = \\max (\\frac{\\sigma_{w,Ed}}{\\mathrm{min \\{\\sigma_{w,Rd}, \\sigma_{t,w,Rd}\\}}}\\space ;\\space \\frac{|\\sigma_{\\perp}|}{\\mathrm{min \\{\\sigma_{\\perp,Rd}, \\sigma_{t,\\perp,Rd}\\}}}) = ", ToStr(ctx.UnityCheckStress, ConverterType.BetaW), null, text, null, ToStr(1.0, appendMI: true), null, alignExplanations: false, SetBlankLine: false);
-                formulasBlock.NewPlainHtml(this.explanationsResourceProvider.GetString("Where"), addIndent: false, EquationPart.Denominator, "span");
+                formulasBlock.NewPlainHtml(this.explanationsResourceProvider.GetString("Where"), addIndent: false, part: EquationPart.Denominator, tag: "span");
                 formulasBlock.AddNewExplanation("\\sigma_{w,Ed} =", ToStr(ctx.MaxEquivalentStress, ConverterType.Model), base.StressUnitStr, this.checkResultDetailsResourceProvider.GetString("WeldEquivalentStress"), isExpanded: false, alignExplanation: true, addNewLine: false);
                 formulasBlock.AddNewExplanation("\\sigma_{w,Rd} =", ToStr(resistanceEpsEqvlnt, ConverterType.Model), base.StressUnitStr, this.checkResultDetailsResourceProvider.GetString("WeldEquivalentStressResistance"), isExpanded: false, alignExplanation: true, addNewLine: false);
                 formulasBlock.AddNewExplanation("\\sigma_{t,w,Rd} =", ToStr(resistanceFireEqvlnt, ConverterType.Model), base.StressUnitStr, this.checkResultDetailsResourceProvider.GetString("WeldEquivalentStressResistance"), isExpanded: false, alignExplanation: true, addNewLine: false);
@@ -260,7 +260,7 @@ namespace PrideZa.Connections.Report.Formulas.EN
                 // Outside fire design the stored resistances are listed directly. This branch also
                 // covers horizontal tying, because its formula has no safety factor symbol.
                 formulasBlock.NewEquation("U_t = \\max (\\frac{\\sigma_{w,Ed}}{\\sigma_{w,Rd}}\\space ;\\space \\frac{|\\sigma_{\\perp}|}{\\sigma_{\\perp,Rd}}) = ", ToStr(ctx.UnityCheckStress, ConverterType.BetaW), null, text, null, ToStr(1.0, appendMI: true), null, alignExplanations: false, SetBlankLine: false);
-                formulasBlock.NewPlainHtml(this.explanationsResourceProvider.GetString("Where"), addIndent: false, EquationPart.Denominator, "span");
+                formulasBlock.NewPlainHtml(this.explanationsResourceProvider.GetString("Where"), addIndent: false, part: EquationPart.Denominator, tag: "span");
                 formulasBlock.AddNewExplanation("\\sigma_{w,Ed} =", ToStr(ctx.MaxEquivalentStress, ConverterType.Model), base.StressUnitStr, this.checkResultDetailsResourceProvider.GetString("WeldEquivalentStress"), isExpanded: false, alignExplanation: true, addNewLine: false);
                 formulasBlock.AddNewExplanation("\\sigma_{w,Rd} =", ToStr(ctx.EquivalentStressResistance, ConverterType.Model), base.StressUnitStr, this.checkResultDetailsResourceProvider.GetString("WeldEquivalentStressResistance"), isExpanded: false, alignExplanation: true, addNewLine: false);
                 formulasBlock.AddNewExplanation("\\sigma_{\\perp} =", ToStr(ctx.SigmaPerpendicularMax, ConverterType.Model), base.StressUnitStr, this.checkResultDetailsResourceProvider.GetString("WeldSigmaPerpendicular"), isExpanded: false, alignExplanation: true, addNewLine: false);

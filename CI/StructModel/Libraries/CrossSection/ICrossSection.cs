@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using CI.DataModel;
 
 namespace CI.StructModel.Libraries.CrossSection
@@ -47,7 +48,13 @@ namespace CI.StructModel.Libraries.CrossSection
 
 		/// <summary>Depth of the web taken as buckling, for hollow sections whose code needs it [m]; 0 when not given.</summary>
 		public double WebBucklingDepth { get; set; }
+
+		/// <summary>The <see cref="CssFactory"/> method that built the section and the arguments it was given, by parameter name; null when the factory did not build it.</summary>
+		public CssFactoryCall FactoryCall { get; set; }
 	}
+
+	/// <summary>A call of a <see cref="CssFactory"/> method: its name and its arguments by parameter name.</summary>
+	public sealed record CssFactoryCall(string Method, IReadOnlyDictionary<string, object> Arguments);
 
 	/// <summary>
 	/// Helpers on cross-sections.

@@ -1,9 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Windows;
 using CI.Geometry2D;
 using CI.StructModel.Libraries.Material;
+using SyneLin.MprlModel;
+using SyneLin.MprlModel.CrossSections;
 
 namespace CI.StructModel.Libraries.CrossSection
 {
@@ -37,11 +40,11 @@ namespace CI.StructModel.Libraries.CrossSection
 
 		/// <summary>Rolled I with root radius <paramref name="r"/>, flange toe radius <paramref name="r1"/> and flange slope <paramref name="taper"/> (0 for parallel flanges; tf is the thickness at a quarter of the flange outstand).</summary>
 		public ICrossSection CreateCssIarc(double b, double h, double tw, double tf, double r, double taper, double r1, IMaterial material)
-			=> Single(CrossSectionType.RolledI, FabricationType.Rolled, IRegion(b, h, tw, tf, r, taper, r1), material);
+			=> Record(Single(CrossSectionType.RolledI, FabricationType.Rolled, IRegion(b, h, tw, tf, r, taper, r1), material), nameof(CreateCssIarc), b, h, tw, tf, r, taper, r1, material);
 
 		/// <summary>Solid rectangle.</summary>
 		public ICrossSection CreateRectangle(double b, double h, IMaterial material)
-			=> Single(CrossSectionType.Rectangle, FabricationType.General, new Rectangle2D(b, h), material);
+			=> Record(Single(CrossSectionType.Rectangle, FabricationType.General, new Rectangle2D(b, h), material), nameof(CreateRectangle), b, h, material);
 
 		/// <summary>Rectangular hollow section of outer height h and width b, wall t, inner and outer corner radii.</summary>
 		public ICrossSection CreateCssSteelRectangularHollow(double h, double b, double t, double innerRadius, double outerRadius, double webBucklingDepth, IMaterial material)
@@ -50,16 +53,16 @@ namespace CI.StructModel.Libraries.CrossSection
 			var inner = OutlineBuilder.Closed(new List<(double, double, double)> { (t, t, innerRadius), (b - t, t, innerRadius), (b - t, h - t, innerRadius), (t, h - t, innerRadius) });
 			var section = Single(CrossSectionType.SquareTube, FabricationType.General, new Region2D(outer, new[] { inner }), material);
 			section.WebBucklingDepth = webBucklingDepth;
-			return section;
+			return Record(section, nameof(CreateCssSteelRectangularHollow), h, b, t, innerRadius, outerRadius, webBucklingDepth, material);
 		}
 
 		/// <summary>Circular hollow section of outer radius r and wall t.</summary>
 		public ICrossSection CreateCssSteelCircularHollow(double r, double t, IMaterial material)
-			=> Single(CrossSectionType.RoundTube, FabricationType.General, Ring(r, t), material);
+			=> Record(Single(CrossSectionType.RoundTube, FabricationType.General, Ring(r, t), material), nameof(CreateCssSteelCircularHollow), r, t, material);
 
 		/// <summary>Solid circle of diameter d.</summary>
 		public ICrossSection CreateShapeO(double d, IMaterial material)
-			=> Single(CrossSectionType.RoundBar, FabricationType.General, new ShapeO(d), material);
+			=> Record(Single(CrossSectionType.RoundBar, FabricationType.General, new ShapeO(d), material), nameof(CreateShapeO), d, material);
 
 		/// <summary>Rolled T (flange on top), with web and flange slopes.</summary>
 		public ICrossSection CreateCssTarc(double b, double h, double tw, double tf, double r, double flangeEdgeRadius, double webEdgeRadius, double flangeTaper, double webTaper, bool mirrorY, IMaterial material)
@@ -74,7 +77,7 @@ namespace CI.StructModel.Libraries.CrossSection
 				(b / 2, h, 0), (-b / 2, h, 0), (-b / 2, h - tfTip, flangeEdgeRadius), (-twTop, hw, r),
 			}));
 			OutlineBuilder.Mirror(region, false, mirrorY);
-			return Single(CrossSectionType.RolledT, FabricationType.Rolled, region, material);
+			return Record(Single(CrossSectionType.RolledT, FabricationType.Rolled, region, material), nameof(CreateCssTarc), b, h, tw, tf, r, flangeEdgeRadius, webEdgeRadius, flangeTaper, webTaper, mirrorY, material);
 		}
 
 		/// <summary>Rolled angle: legs of widths b (horizontal) and h (vertical), thickness t, root radius r and toe radius r1.</summary>
@@ -82,7 +85,7 @@ namespace CI.StructModel.Libraries.CrossSection
 		{
 			var region = AngleRegion(b, h, t, r, r1);
 			OutlineBuilder.Mirror(region, mirrorZ, mirrorY);
-			return Single(CrossSectionType.RolledAngle, FabricationType.Rolled, region, material);
+			return Record(Single(CrossSectionType.RolledAngle, FabricationType.Rolled, region, material), nameof(CreateCssSteelAngle), b, h, t, r, r1, mirrorY, mirrorZ, material);
 		}
 
 		/// <summary>T cut from a rolled I: flange on top, total height <paramref name="cutHeight"/> (at most h).</summary>
@@ -97,7 +100,7 @@ namespace CI.StructModel.Libraries.CrossSection
 				(b / 2, height, 0), (-b / 2, height, 0), (-b / 2, height - tfTip, r1), (-tw / 2, height - tfWeb, r),
 			}));
 			OutlineBuilder.Mirror(region, false, mirrorY);
-			return Single(CrossSectionType.RolledTI, FabricationType.Rolled, region, material);
+			return Record(Single(CrossSectionType.RolledTI, FabricationType.Rolled, region, material), nameof(CreateTISection), material, b, h, cutHeight, tw, tf, taper, r, r1, mirrorY);
 		}
 
 		/// <summary>Rolled channel, web on the left, flanges to the right; tf is the thickness at half the flange outstand.</summary>
@@ -105,7 +108,7 @@ namespace CI.StructModel.Libraries.CrossSection
 		{
 			var region = ChannelRegion(b, h, tw, tf, r, flangeEdgeRadius, taper);
 			OutlineBuilder.Mirror(region, mirrorZ, false);
-			return Single(CrossSectionType.RolledChannel, FabricationType.Rolled, region, material);
+			return Record(Single(CrossSectionType.RolledChannel, FabricationType.Rolled, region, material), nameof(CreateCssSteelChannel), b, h, tw, tf, r, flangeEdgeRadius, taper, mirrorZ, material);
 		}
 
 		/// <summary>Two channels with their flanges towards each other, <paramref name="distance"/> apart at the flange tips.</summary>
@@ -115,16 +118,27 @@ namespace CI.StructModel.Libraries.CrossSection
 			var right = ChannelRegion(b, h, tw, tf, r, flangeEdgeRadius, taper);
 			OutlineBuilder.Mirror(right, true, false);
 			OutlineBuilder.Move(right, 2 * b + distance, 0);
-			return Many(CrossSectionType.RolledDoubleU, FabricationType.Rolled, material, left, right);
+			return Record(Many(CrossSectionType.RolledDoubleU, FabricationType.Rolled, material, left, right), nameof(Create2UcSection), material, b, h, tw, tf, r, flangeEdgeRadius, taper, distance);
+		}
+
+		/// <summary>Two channels back to back, flanges pointing outwards, their webs <paramref name="distance"/> apart.</summary>
+		public ICrossSection Create2UoSection(IMaterial material, double b, double h, double tw, double tf, double r, double flangeEdgeRadius, double taper, double distance)
+		{
+			var left = ChannelRegion(b, h, tw, tf, r, flangeEdgeRadius, taper);
+			var right = ChannelRegion(b, h, tw, tf, r, flangeEdgeRadius, taper);
+			OutlineBuilder.Mirror(left, true, false);
+			OutlineBuilder.Move(left, -distance / 2, 0);
+			OutlineBuilder.Move(right, distance / 2, 0);
+			return Record(Many(CrossSectionType.RolledDoubleU, FabricationType.Rolled, material, left, right), nameof(Create2UoSection), material, b, h, tw, tf, r, flangeEdgeRadius, taper, distance);
 		}
 
 		/// <summary>Two angles with their horizontal legs towards each other, <paramref name="distance"/> apart at the toes.</summary>
 		public ICrossSection Create2LuSection(IMaterial material, double b, double h, double t, double r, double r1, double distance, bool shortLegUp, bool mirrorY)
-			=> DoubleAngle(CrossSectionType.RolledDoubleL, material, b, h, t, r, r1, distance, shortLegUp, mirrorY, backToBack: false);
+			=> Record(DoubleAngle(CrossSectionType.RolledDoubleL, material, b, h, t, r, r1, distance, shortLegUp, mirrorY, backToBack: false), nameof(Create2LuSection), material, b, h, t, r, r1, distance, shortLegUp, mirrorY);
 
 		/// <summary>Two angles back to back, their vertical legs <paramref name="distance"/> apart.</summary>
 		public ICrossSection Create2LtSection(IMaterial material, double b, double h, double t, double r, double r1, double distance, bool shortLegUp, bool mirrorY)
-			=> DoubleAngle(CrossSectionType.RolledDoubleL, material, b, h, t, r, r1, distance, shortLegUp, mirrorY, backToBack: true);
+			=> Record(DoubleAngle(CrossSectionType.RolledDoubleL, material, b, h, t, r, r1, distance, shortLegUp, mirrorY, backToBack: true), nameof(Create2LtSection), material, b, h, t, r, r1, distance, shortLegUp, mirrorY);
 
 		/// <summary>Two rolled I sections side by side, <paramref name="distance"/> apart at the flange tips.</summary>
 		public ICrossSection Create2ISection(IMaterial material, double b, double h, double tw, double tf, double taper, double r, double r1, double distance)
@@ -132,7 +146,7 @@ namespace CI.StructModel.Libraries.CrossSection
 			var left = IRegion(b, h, tw, tf, r, taper, r1);
 			var right = IRegion(b, h, tw, tf, r, taper, r1);
 			OutlineBuilder.Move(right, b + distance, 0);
-			return Many(CrossSectionType.RolledDoubleI, FabricationType.Rolled, material, left, right);
+			return Record(Many(CrossSectionType.RolledDoubleI, FabricationType.Rolled, material, left, right), nameof(Create2ISection), material, b, h, tw, tf, taper, r, r1, distance);
 		}
 
 		/// <summary>Box of two rolled I sections touching at their flange tips.</summary>
@@ -141,7 +155,7 @@ namespace CI.StructModel.Libraries.CrossSection
 			var left = IRegion(b, h, tw, tf, r, taper, r1);
 			var right = IRegion(b, h, tw, tf, r, taper, r1);
 			OutlineBuilder.Move(right, b, 0);
-			return Many(CrossSectionType.Box2I, FabricationType.Rolled, material, left, right);
+			return Record(Many(CrossSectionType.Box2I, FabricationType.Rolled, material, left, right), nameof(CreateBox2I), b, h, tw, tf, r, taper, r1, material);
 		}
 
 		/// <summary>Box of two channels touching at their flange tips.</summary>
@@ -151,7 +165,7 @@ namespace CI.StructModel.Libraries.CrossSection
 			var right = ChannelRegion(b, h, tw, tf, r, flangeEdgeRadius, taper);
 			OutlineBuilder.Mirror(right, true, false);
 			OutlineBuilder.Move(right, 2 * b, 0);
-			return Many(CrossSectionType.Box2U, FabricationType.Rolled, material, left, right);
+			return Record(Many(CrossSectionType.Box2U, FabricationType.Rolled, material, left, right), nameof(CreateBox2U), b, h, tw, tf, r, flangeEdgeRadius, taper, material);
 		}
 
 		/// <summary>
@@ -164,7 +178,7 @@ namespace CI.StructModel.Libraries.CrossSection
 			var second = AngleRegion(b, h, t, r, r1);
 			OutlineBuilder.Mirror(second, true, true);
 			OutlineBuilder.Move(second, b + t, h);
-			return Many(CrossSectionType.Box2L, FabricationType.Rolled, material, first, second);
+			return Record(Many(CrossSectionType.Box2L, FabricationType.Rolled, material, first, second), nameof(CreateBox2L), material, b, h, t, r, r1);
 		}
 
 		/// <summary>Four angles at the corners of a box of width 2b and height 2h, legs along its sides, toes meeting at the middle of each side.</summary>
@@ -179,7 +193,7 @@ namespace CI.StructModel.Libraries.CrossSection
 				regions.Add(angle);
 			}
 
-			return Many(CrossSectionType.Box4L, FabricationType.Rolled, material, regions.ToArray());
+			return Record(Many(CrossSectionType.Box4L, FabricationType.Rolled, material, regions.ToArray()), nameof(CreateBox4L), material, b, h, t, r, r1);
 		}
 
 		#endregion
@@ -188,11 +202,11 @@ namespace CI.StructModel.Libraries.CrossSection
 
 		/// <summary>Welded I of equal flanges (bf × tf) and a web hw × tw between them.</summary>
 		public ICrossSection CreateWeldedI(IMaterial material, double bf, double tf, double hw, double tw, CssWeld topFlangeWeld, CssWeld bottomFlangeWeld)
-			=> CreateWeldedIAsym(material, bf, tf, bf, tf, hw, tw, topFlangeWeld, bottomFlangeWeld, CrossSectionType.WeldedI);
+			=> Record(CreateWeldedIAsym(material, bf, tf, bf, tf, hw, tw, topFlangeWeld, bottomFlangeWeld, CrossSectionType.WeldedI), nameof(CreateWeldedI), material, bf, tf, hw, tw, topFlangeWeld, bottomFlangeWeld);
 
 		/// <summary>Welded I of different flanges.</summary>
 		public ICrossSection CreateWeldedIAsym(IMaterial material, double topFlangeWidth, double topFlangeThickness, double bottomFlangeWidth, double bottomFlangeThickness, double hw, double tw, CssWeld topFlangeWeld, CssWeld bottomFlangeWeld)
-			=> CreateWeldedIAsym(material, topFlangeWidth, topFlangeThickness, bottomFlangeWidth, bottomFlangeThickness, hw, tw, topFlangeWeld, bottomFlangeWeld, CrossSectionType.WeldedIAsym);
+			=> Record(CreateWeldedIAsym(material, topFlangeWidth, topFlangeThickness, bottomFlangeWidth, bottomFlangeThickness, hw, tw, topFlangeWeld, bottomFlangeWeld, CrossSectionType.WeldedIAsym), nameof(CreateWeldedIAsym), material, topFlangeWidth, topFlangeThickness, bottomFlangeWidth, bottomFlangeThickness, hw, tw, topFlangeWeld, bottomFlangeWeld);
 
 		/// <summary>Welded T: a flange bf × tf on top of a web hw × tw.</summary>
 		public ICrossSection CreateWeldedT(IMaterial material, double bf, double tf, double hw, double tw, bool mirrorY, CssWeld flangeWeld)
@@ -201,7 +215,7 @@ namespace CI.StructModel.Libraries.CrossSection
 			var flange = Plate(-bf / 2, hw, bf, tf);
 			OutlineBuilder.Mirror(web, false, mirrorY);
 			OutlineBuilder.Mirror(flange, false, mirrorY);
-			return Welded(CrossSectionType.WeldedT, material, new[] { flange, web }, flangeWeld);
+			return Record(Welded(CrossSectionType.WeldedT, material, new[] { flange, web }, flangeWeld), nameof(CreateWeldedT), material, bf, tf, hw, tw, mirrorY, flangeWeld);
 		}
 
 		/// <summary>Welded box with the flanges over the webs; the webs (hw × tw) stand <paramref name="webDistance"/> apart (clear).</summary>
@@ -215,7 +229,7 @@ namespace CI.StructModel.Libraries.CrossSection
 				Plate(x, bottomFlangeThickness, tw, hw),
 				Plate(-topFlangeWidth / 2, bottomFlangeThickness + hw, topFlangeWidth, topFlangeThickness),
 			};
-			return Welded(CrossSectionType.BoxFlange, material, plates, topLeft, topRight, bottomLeft, bottomRight);
+			return Record(Welded(CrossSectionType.BoxFlange, material, plates, topLeft, topRight, bottomLeft, bottomRight), nameof(CreateBoxFl), material, topFlangeWidth, topFlangeThickness, bottomFlangeWidth, bottomFlangeThickness, hw, tw, webDistance, topLeft, topRight, bottomLeft, bottomRight);
 		}
 
 		/// <summary>Welded box with the webs (full height hw × tw) outside the flanges; the webs stand <paramref name="webDistance"/> apart (clear) and the flanges sit between them, no wider than that distance.</summary>
@@ -234,7 +248,7 @@ namespace CI.StructModel.Libraries.CrossSection
 				OutlineBuilder.Mirror(plate, false, mirrorY);
 			}
 
-			return Welded(CrossSectionType.BoxWeb, material, plates, topLeft, topRight, bottomLeft, bottomRight);
+			return Record(Welded(CrossSectionType.BoxWeb, material, plates, topLeft, topRight, bottomLeft, bottomRight), nameof(CreateBoxWeb), material, topFlangeWidth, topFlangeThickness, bottomFlangeWidth, bottomFlangeThickness, hw, tw, webDistance, mirrorY, topLeft, topRight, bottomLeft, bottomRight);
 		}
 
 		/// <summary>
@@ -268,7 +282,7 @@ namespace CI.StructModel.Libraries.CrossSection
 				OutlineBuilder.Mirror(plate, false, mirrorY);
 			}
 
-			return Welded(CrossSectionType.BoxDelta, material, plates.ToArray(), topLeft, topRight, bottomLeft, bottomRight);
+			return Record(Welded(CrossSectionType.BoxDelta, material, plates.ToArray(), topLeft, topRight, bottomLeft, bottomRight), nameof(CreateBoxDelta), material, topFlangeWidth, topFlangeThickness, bottomFlangeWidth, bottomFlangeThickness, h, tw, webDistance, overlap, webAlignment, mirrorY, topLeft, topRight, bottomLeft, bottomRight);
 		}
 
 		/// <summary>Welded triangular box: a flange b × tf on top and two webs from its underside, <paramref name="webDistance"/> apart, meeting at the bottom point.</summary>
@@ -286,7 +300,7 @@ namespace CI.StructModel.Libraries.CrossSection
 				OutlineBuilder.Mirror(plate, false, mirrorY);
 			}
 
-			return Welded(CrossSectionType.BoxTriangle, material, plates, topLeft, topRight, bottom);
+			return Record(Welded(CrossSectionType.BoxTriangle, material, plates, topLeft, topRight, bottom), nameof(CreateBoxTriangle), material, h, b, tf, tw, webDistance, mirrorY, topLeft, topRight, bottom);
 		}
 
 		#endregion
@@ -295,31 +309,31 @@ namespace CI.StructModel.Libraries.CrossSection
 
 		/// <summary>Welded T of a flange and a web plate given by their names ("T 16" is 16 mm thick), without welds.</summary>
 		public ICrossSection CreateWeldedT(IMaterial material, double bf, string flangePlate, double hw, string webPlate)
-			=> CreateWeldedT(material, bf, PlateThickness(flangePlate), hw, PlateThickness(webPlate), false, null);
+			=> Record(CreateWeldedT(material, bf, PlateThickness(flangePlate), hw, PlateThickness(webPlate), false, null), nameof(CreateWeldedT), material, bf, flangePlate, hw, webPlate);
 
 		/// <summary>Welded asymmetric I of plates given by their names, without welds.</summary>
 		public ICrossSection CreateWeldedIAsym(IMaterial material, double topFlangeWidth, string topFlangePlate, double bottomFlangeWidth, string bottomFlangePlate, double hw, string webPlate)
-			=> CreateWeldedIAsym(material, topFlangeWidth, PlateThickness(topFlangePlate), bottomFlangeWidth, PlateThickness(bottomFlangePlate), hw, PlateThickness(webPlate), null, null);
+			=> Record(CreateWeldedIAsym(material, topFlangeWidth, PlateThickness(topFlangePlate), bottomFlangeWidth, PlateThickness(bottomFlangePlate), hw, PlateThickness(webPlate), null, null), nameof(CreateWeldedIAsym), material, topFlangeWidth, topFlangePlate, bottomFlangeWidth, bottomFlangePlate, hw, webPlate);
 
 		/// <summary>Welded I of plates given by their names, without welds.</summary>
 		public ICrossSection CreateWeldedI(IMaterial material, double bf, string flangePlate, double hw, string webPlate)
-			=> CreateWeldedI(material, bf, PlateThickness(flangePlate), hw, PlateThickness(webPlate), null, null);
+			=> Record(CreateWeldedI(material, bf, PlateThickness(flangePlate), hw, PlateThickness(webPlate), null, null), nameof(CreateWeldedI), material, bf, flangePlate, hw, webPlate);
 
 		/// <summary>Welded triangular box of plates given by their names, without welds.</summary>
 		public ICrossSection CreateBoxTriangle(IMaterial material, double h, double b, string flangePlate, string webPlate, double webDistance)
-			=> CreateBoxTriangle(material, h, b, PlateThickness(flangePlate), PlateThickness(webPlate), webDistance, false, null, null, null);
+			=> Record(CreateBoxTriangle(material, h, b, PlateThickness(flangePlate), PlateThickness(webPlate), webDistance, false, null, null, null), nameof(CreateBoxTriangle), material, h, b, flangePlate, webPlate, webDistance);
 
 		/// <summary>Welded delta box of plates given by their names, webs centred, without welds.</summary>
 		public ICrossSection CreateBoxDelta(IMaterial material, double topFlangeWidth, string topFlangePlate, double bottomFlangeWidth, string bottomFlangePlate, double h, string webPlate, double webDistance, double overlap)
-			=> CreateBoxDelta(material, topFlangeWidth, PlateThickness(topFlangePlate), bottomFlangeWidth, PlateThickness(bottomFlangePlate), h, PlateThickness(webPlate), webDistance, overlap, CssAlignment.Center, false, null, null, null, null);
+			=> Record(CreateBoxDelta(material, topFlangeWidth, PlateThickness(topFlangePlate), bottomFlangeWidth, PlateThickness(bottomFlangePlate), h, PlateThickness(webPlate), webDistance, overlap, CssAlignment.Center, false, null, null, null, null), nameof(CreateBoxDelta), material, topFlangeWidth, topFlangePlate, bottomFlangeWidth, bottomFlangePlate, h, webPlate, webDistance, overlap);
 
 		/// <summary>Welded box with the webs outside, of plates given by their names, without welds.</summary>
 		public ICrossSection CreateBoxWeb(IMaterial material, double topFlangeWidth, string topFlangePlate, double bottomFlangeWidth, string bottomFlangePlate, double hw, string webPlate, double webDistance)
-			=> CreateBoxWeb(material, topFlangeWidth, PlateThickness(topFlangePlate), bottomFlangeWidth, PlateThickness(bottomFlangePlate), hw, PlateThickness(webPlate), webDistance, false, null, null, null, null);
+			=> Record(CreateBoxWeb(material, topFlangeWidth, PlateThickness(topFlangePlate), bottomFlangeWidth, PlateThickness(bottomFlangePlate), hw, PlateThickness(webPlate), webDistance, false, null, null, null, null), nameof(CreateBoxWeb), material, topFlangeWidth, topFlangePlate, bottomFlangeWidth, bottomFlangePlate, hw, webPlate, webDistance);
 
 		/// <summary>Welded box with the flanges outside, of plates given by their names, without welds.</summary>
 		public ICrossSection CreateBoxFl(IMaterial material, double topFlangeWidth, string topFlangePlate, double bottomFlangeWidth, string bottomFlangePlate, double hw, string webPlate, double webDistance)
-			=> CreateBoxFl(material, topFlangeWidth, PlateThickness(topFlangePlate), bottomFlangeWidth, PlateThickness(bottomFlangePlate), hw, PlateThickness(webPlate), webDistance, null, null, null, null);
+			=> Record(CreateBoxFl(material, topFlangeWidth, PlateThickness(topFlangePlate), bottomFlangeWidth, PlateThickness(bottomFlangePlate), hw, PlateThickness(webPlate), webDistance, null, null, null, null), nameof(CreateBoxFl), material, topFlangeWidth, topFlangePlate, bottomFlangeWidth, bottomFlangePlate, hw, webPlate, webDistance);
 
 		/// <summary>The thickness [m] of a plate named "T" and its thickness in millimetres, as "T 16" or "T16".</summary>
 		private static double PlateThickness(string plateName)
@@ -337,27 +351,107 @@ namespace CI.StructModel.Libraries.CrossSection
 
 		#endregion
 
+		#region Rolled steel by profile names
+
+		/// <summary>Two channels of the library profile <paramref name="name"/> (id <paramref name="id"/> when not empty), flanges towards each other.</summary>
+		public ICrossSection Create2UcSection(IMaterial material, string name, double distance, Guid id)
+		{
+			var d = Profile<ICssDimensionChannel>(name, id);
+			return Record(Create2UcSection(material, d.B, d.D, d.tw, d.tf, d.rw, d.r1, d.tapperF, distance), nameof(Create2UcSection), material, name, distance, id);
+		}
+
+		/// <summary>Two channels of a library profile back to back.</summary>
+		public ICrossSection Create2UoSection(IMaterial material, string name, double distance, Guid id)
+		{
+			var d = Profile<ICssDimensionChannel>(name, id);
+			return Record(Create2UoSection(material, d.B, d.D, d.tw, d.tf, d.rw, d.r1, d.tapperF, distance), nameof(Create2UoSection), material, name, distance, id);
+		}
+
+		/// <summary>
+		/// Two angles of a library profile, horizontal legs towards each other. <paramref name="sameLegAngles"/>
+		/// tells that the profile's legs are equal (kept in the record; the legs are the profile's);
+		/// <paramref name="swapOut"/> stands the short legs up.
+		/// </summary>
+		public ICrossSection Create2LuSection(IMaterial material, string name, double distance, bool sameLegAngles, bool swapOut, Guid id)
+		{
+			var d = Profile<ICssDimensionAngle>(name, id);
+			return Record(Create2LuSection(material, d.B, d.D, d.t, d.rw, d.r2, distance, swapOut, false), nameof(Create2LuSection), material, name, distance, sameLegAngles, swapOut, id);
+		}
+
+		/// <summary>Two angles of a library profile back to back; the flags as in <see cref="Create2LuSection(IMaterial, string, double, bool, bool, Guid)"/>.</summary>
+		public ICrossSection Create2LtSection(IMaterial material, string name, double distance, bool sameLegAngles, bool swapOut, Guid id)
+		{
+			var d = Profile<ICssDimensionAngle>(name, id);
+			return Record(Create2LtSection(material, d.B, d.D, d.t, d.rw, d.r2, distance, swapOut, false), nameof(Create2LtSection), material, name, distance, sameLegAngles, swapOut, id);
+		}
+
+		/// <summary>Two I sections of a library profile side by side.</summary>
+		public ICrossSection Create2ISection(IMaterial material, string name, double distance, Guid id)
+		{
+			var d = Profile<ICssDimensionISection>(name, id);
+			return Record(Create2ISection(material, d.B, d.D, d.tw, d.tf, d.tapperF, d.rw, d.r1, distance), nameof(Create2ISection), material, name, distance, id);
+		}
+
+		/// <summary>Box of two I sections of a library profile.</summary>
+		public ICrossSection CreateBox2I(IMaterial material, string name, Guid id)
+		{
+			var d = Profile<ICssDimensionISection>(name, id);
+			return Record(CreateBox2I(d.B, d.D, d.tw, d.tf, d.rw, d.tapperF, d.r1, material), nameof(CreateBox2I), material, name, id);
+		}
+
+		/// <summary>Box of two channels of a library profile.</summary>
+		public ICrossSection CreateBox2U(IMaterial material, string name, Guid id)
+		{
+			var d = Profile<ICssDimensionChannel>(name, id);
+			return Record(CreateBox2U(d.B, d.D, d.tw, d.tf, d.rw, d.r1, d.tapperF, material), nameof(CreateBox2U), material, name, id);
+		}
+
+		/// <summary>Box of two angles of a library profile.</summary>
+		public ICrossSection CreateBox2L(IMaterial material, string name, Guid id)
+		{
+			var d = Profile<ICssDimensionAngle>(name, id);
+			return Record(CreateBox2L(material, d.B, d.D, d.t, d.rw, d.r2), nameof(CreateBox2L), material, name, id);
+		}
+
+		/// <summary>Box of four angles of a library profile.</summary>
+		public ICrossSection CreateBox4L(IMaterial material, string name, Guid id)
+		{
+			var d = Profile<ICssDimensionAngle>(name, id);
+			return Record(CreateBox4L(material, d.B, d.D, d.t, d.rw, d.r2), nameof(CreateBox4L), material, name, id);
+		}
+
+		/// <summary>
+		/// The dimensions of the profile <paramref name="name"/> (id <paramref name="id"/> when not empty) in the
+		/// library given at construction; throws when the library holds no such profile of that kind.
+		/// </summary>
+		private T Profile<T>(string name, Guid id)
+			where T : class
+			=> (MprlManager as IMprlProfileLookup)?.GetCrossSection(name, id)?.Dimension as T
+				?? throw new InvalidOperationException($"The profile library given to the factory holds no {typeof(T).Name.Replace("ICssDimension", string.Empty)} profile '{name}'.");
+
+		#endregion
+
 		#region Cold formed
 
 		/// <summary>Cold-formed C (web on the left), with lips of length <paramref name="lip"/> (0 for none).</summary>
 		public ICrossSection CreateCssCFC(double b, double h, double t, double r, double lip, bool mirrorZ, IMaterial material)
-			=> ColdFormed(CChain(b, h, t, lip), t, r, mirrorZ, false, material);
+			=> Record(ColdFormed(CChain(b, h, t, lip), t, r, mirrorZ, false, material), nameof(CreateCssCFC), b, h, t, r, lip, mirrorZ, material);
 
 		/// <summary>Cold-formed C with lips and second lips turned in by <paramref name="lip2Angle"/> from the lips.</summary>
 		public ICrossSection CreateCssCFCp(double b, double h, double t, double r, double lip, double lip2, double lip2Angle, bool mirrorZ, IMaterial material)
-			=> ColdFormed(CpChain(b, h, t, lip, lip2, lip2Angle), t, r, mirrorZ, false, material);
+			=> Record(ColdFormed(CpChain(b, h, t, lip, lip2, lip2Angle), t, r, mirrorZ, false, material), nameof(CreateCssCFCp), b, h, t, r, lip, lip2, lip2Angle, mirrorZ, material);
 
 		/// <summary>Cold-formed omega (hat): top of width b, webs of height h and brims of width <paramref name="flangeWidth"/>.</summary>
 		public ICrossSection CreateCssCFOmega(double b, double flangeWidth, double h, double t, double r, IMaterial material, bool mirrorY)
 		{
 			double c = t / 2, x = b / 2 - c;
 			var chain = new List<Point> { new(-x - flangeWidth, c), new(-x, c), new(-x, h - c), new(x, h - c), new(x, c), new(x + flangeWidth, c) };
-			return ColdFormed(chain, t, r, false, mirrorY, material);
+			return Record(ColdFormed(chain, t, r, false, mirrorY, material), nameof(CreateCssCFOmega), b, flangeWidth, h, t, r, material, mirrorY);
 		}
 
 		/// <summary>Cold-formed Z: bottom flange to the left, top flange to the right.</summary>
 		public ICrossSection CreateCssCFZ(double b, double h, double t, double r, bool mirrorZ, IMaterial material)
-			=> CreateCssCFZed(b, h, t, r, 0.0, mirrorZ, material);
+			=> Record(CreateCssCFZed(b, h, t, r, 0.0, mirrorZ, material), nameof(CreateCssCFZ), b, h, t, r, mirrorZ, material);
 
 		/// <summary>Cold-formed Z with lips.</summary>
 		public ICrossSection CreateCssCFZed(double b, double h, double t, double r, double lip, bool mirrorZ, IMaterial material)
@@ -375,12 +469,12 @@ namespace CI.StructModel.Libraries.CrossSection
 				chain.Add(new Point(b - c, h - lip));
 			}
 
-			return ColdFormed(chain, t, r, mirrorZ, false, material);
+			return Record(ColdFormed(chain, t, r, mirrorZ, false, material), nameof(CreateCssCFZed), b, h, t, r, lip, mirrorZ, material);
 		}
 
 		/// <summary>Cold-formed U (C without lips).</summary>
 		public ICrossSection CreateCssCFU(double b, double h, double t, double r, bool mirrorZ, IMaterial material)
-			=> CreateCssCFC(b, h, t, r, 0.0, mirrorZ, material);
+			=> Record(CreateCssCFC(b, h, t, r, 0.0, mirrorZ, material), nameof(CreateCssCFU), b, h, t, r, mirrorZ, material);
 
 		/// <summary>
 		/// Cold-formed sigma: a lipped C whose web is folded in by <paramref name="b1"/> between
@@ -407,18 +501,18 @@ namespace CI.StructModel.Libraries.CrossSection
 				chain.Add(new Point(b - c, h - lip));
 			}
 
-			return ColdFormed(chain, t, r, mirrorZ, false, material);
+			return Record(ColdFormed(chain, t, r, mirrorZ, false, material), nameof(CreateCssCFSigma), b, h, t, r, h1, h2, b1, lip, mirrorZ, material);
 		}
 
 		/// <summary>Cold-formed angle.</summary>
 		public ICrossSection CreateCssCFL(double b, double h, double t, double r, bool mirrorY, bool mirrorZ, IMaterial material)
-			=> CreateCssCFLgen(b, h, Math.PI / 2, t, r, mirrorY, mirrorZ, material);
+			=> Record(CreateCssCFLgen(b, h, Math.PI / 2, t, r, mirrorY, mirrorZ, material), nameof(CreateCssCFL), b, h, t, r, mirrorY, mirrorZ, material);
 
 		/// <summary>Cold-formed angle whose legs b (horizontal) and h enclose <paramref name="angle"/>.</summary>
 		public ICrossSection CreateCssCFLgen(double b, double h, double angle, double t, double r, bool mirrorY, bool mirrorZ, IMaterial material)
 		{
 			var chain = new List<Point> { new(b, 0), new(0, 0), new(h * Math.Cos(angle), h * Math.Sin(angle)) };
-			return ColdFormed(chain, t, r, mirrorZ, mirrorY, material);
+			return Record(ColdFormed(chain, t, r, mirrorZ, mirrorY, material), nameof(CreateCssCFLgen), b, h, angle, t, r, mirrorY, mirrorZ, material);
 		}
 
 		/// <summary>Cold-formed regular polygon of <paramref name="vertices"/> corners on a centre-line circle of radius r.</summary>
@@ -433,20 +527,20 @@ namespace CI.StructModel.Libraries.CrossSection
 				.Select(i => new Point(r * Math.Cos(2 * Math.PI * i / vertices), r * Math.Sin(2 * Math.PI * i / vertices)))
 				.ToList();
 			(PolyLine2D outer, PolyLine2D inner) = OutlineBuilder.ThinWalledClosed(chain, t, foldRadius);
-			return Single(CrossSectionType.ColdFormedSection, FabricationType.ColdFormed, new Region2D(outer, new[] { inner }), material);
+			return Record(Single(CrossSectionType.ColdFormedSection, FabricationType.ColdFormed, new Region2D(outer, new[] { inner }), material), nameof(CreateCssCFRegPolygon), r, t, foldRadius, vertices, material);
 		}
 
 		/// <summary>Cold-formed circular hollow section of outer diameter d and wall t.</summary>
 		public ICrossSection CreateCssCFCirculawHollow(double d, double t, IMaterial material)
-			=> Single(CrossSectionType.ColdFormedSection, FabricationType.ColdFormed, Ring(d / 2, t), material);
+			=> Record(Single(CrossSectionType.ColdFormedSection, FabricationType.ColdFormed, Ring(d / 2, t), material), nameof(CreateCssCFCirculawHollow), d, t, material);
 
 		/// <summary>Two lipped cold-formed C back to back, their webs <paramref name="distance"/> apart.</summary>
 		public ICrossSection CreateCssCF2Co(double b, double h, double t, double r, double lip, double distance, IMaterial material)
-			=> DoubleColdFormed(CChain(b, h, t, lip), t, r, distance, material);
+			=> Record(DoubleColdFormed(CChain(b, h, t, lip), t, r, distance, material), nameof(CreateCssCF2Co), b, h, t, r, lip, distance, material);
 
 		/// <summary>Two cold-formed C with second lips back to back, their webs <paramref name="distance"/> apart.</summary>
 		public ICrossSection CreateCssCF2Cpo(double b, double h, double t, double r, double lip, double lip2, double lip2Angle, double distance, IMaterial material)
-			=> DoubleColdFormed(CpChain(b, h, t, lip, lip2, lip2Angle), t, r, distance, material);
+			=> Record(DoubleColdFormed(CpChain(b, h, t, lip, lip2, lip2Angle), t, r, distance, material), nameof(CreateCssCF2Cpo), b, h, t, r, lip, lip2, lip2Angle, distance, material);
 
 		/// <summary>
 		/// Cold-formed section along any centre-line of straight segments; a centre-line that ends at
@@ -463,7 +557,7 @@ namespace CI.StructModel.Libraries.CrossSection
 				return Single(CrossSectionType.ColdFormedSection, FabricationType.ColdFormed, new Region2D(outer, new[] { inner }), material);
 			}
 
-			return ColdFormed(chain, t, r, false, false, material);
+			return Record(ColdFormed(chain, t, r, false, false, material), nameof(CreateCssCFGeneral), centerline, t, r, material);
 		}
 
 		#endregion
@@ -479,68 +573,68 @@ namespace CI.StructModel.Libraries.CrossSection
 				section.Components.Items.Add(component);
 			}
 
-			return section;
+			return Record(section, nameof(CreateCrossSectionFromCssComponents), components);
 		}
 
 		/// <summary>Hollow circle of outer radius r and wall t.</summary>
 		public ICrossSection CreateShapeOHollow(double r, double t, IMaterial material)
-			=> Single(CrossSectionType.ConcreteShape, FabricationType.General, Ring(r, t), material);
+			=> Record(Single(CrossSectionType.ConcreteShape, FabricationType.General, Ring(r, t), material), nameof(CreateShapeOHollow), r, t, material);
 
 		/// <summary>Ellipse of width b and height h.</summary>
 		public ICrossSection CreateShapeOval(double b, double h, IMaterial material)
-			=> Single(CrossSectionType.ConcreteShape, FabricationType.General, new Region2D(OutlineBuilder.Ellipse(b, h)), material);
+			=> Record(Single(CrossSectionType.ConcreteShape, FabricationType.General, new Region2D(OutlineBuilder.Ellipse(b, h)), material), nameof(CreateShapeOval), b, h, material);
 
 		/// <summary>Hollow rectangle with walls of their own thicknesses.</summary>
 		public ICrossSection CreateRectangleHollow(double b, double h, double thicknessLeft, double thicknessRight, double thicknessTop, double thicknessBottom, IMaterial material)
 		{
 			var outer = OutlineBuilder.Polygon((0, 0), (b, 0), (b, h), (0, h));
 			var inner = OutlineBuilder.Polygon((thicknessLeft, thicknessBottom), (b - thicknessRight, thicknessBottom), (b - thicknessRight, h - thicknessTop), (thicknessLeft, h - thicknessTop));
-			return Single(CrossSectionType.ConcreteShape, FabricationType.General, new Region2D(outer, new[] { inner }), material);
+			return Record(Single(CrossSectionType.ConcreteShape, FabricationType.General, new Region2D(outer, new[] { inner }), material), nameof(CreateRectangleHollow), b, h, thicknessLeft, thicknessRight, thicknessTop, thicknessBottom, material);
 		}
 
 		/// <summary>I of height h with flanges bTop × tTop and bBottom × tBottom and a web tw.</summary>
 		public ICrossSection CreateShapeI(double h, double topFlangeWidth, double bottomFlangeWidth, double bottomFlangeThickness, double topFlangeThickness, double tw, IMaterial material)
-			=> Single(CrossSectionType.ConcreteShape, FabricationType.General, new ShapeIBase(topFlangeWidth, bottomFlangeWidth, h, topFlangeThickness, bottomFlangeThickness, tw, 0, 0), material);
+			=> Record(Single(CrossSectionType.ConcreteShape, FabricationType.General, new ShapeIBase(topFlangeWidth, bottomFlangeWidth, h, topFlangeThickness, bottomFlangeThickness, tw, 0, 0), material), nameof(CreateShapeI), h, topFlangeWidth, bottomFlangeWidth, bottomFlangeThickness, topFlangeThickness, tw, material);
 
 		/// <summary>I with haunches between the flanges and the web.</summary>
 		public ICrossSection CreateShapeIBase(double topFlangeWidth, double bottomFlangeWidth, double h, double topFlangeThickness, double bottomFlangeThickness, double tw, double topFlangeHaunch, double bottomFlangeHaunch, IMaterial material)
-			=> Single(CrossSectionType.ConcreteShape, FabricationType.General, new ShapeIBase(topFlangeWidth, bottomFlangeWidth, h, topFlangeThickness, bottomFlangeThickness, tw, topFlangeHaunch, bottomFlangeHaunch), material);
+			=> Record(Single(CrossSectionType.ConcreteShape, FabricationType.General, new ShapeIBase(topFlangeWidth, bottomFlangeWidth, h, topFlangeThickness, bottomFlangeThickness, tw, topFlangeHaunch, bottomFlangeHaunch), material), nameof(CreateShapeIBase), topFlangeWidth, bottomFlangeWidth, h, topFlangeThickness, bottomFlangeThickness, tw, topFlangeHaunch, bottomFlangeHaunch, material);
 
 		/// <summary>T: flange of width b and depth hf on a web of width bw, total height h.</summary>
 		public ICrossSection CreateShapeT(double b, double h, double bw, double hf, IMaterial material)
-			=> Single(CrossSectionType.ConcreteShape, FabricationType.General, new ShapeT(b, h, bw, hf), material);
+			=> Record(Single(CrossSectionType.ConcreteShape, FabricationType.General, new ShapeT(b, h, bw, hf), material), nameof(CreateShapeT), b, h, bw, hf, material);
 
 		/// <summary>T whose flange thickens towards the web by <paramref name="flangeHaunch"/>.</summary>
 		public ICrossSection CreateShapeT1(double b, double h, double bw, double hf, double flangeHaunch, IMaterial material)
-			=> Concrete(TOutline(b, h, bw, hf, flangeHaunch, 0, 0), material);
+			=> Record(Concrete(TOutline(b, h, bw, hf, flangeHaunch, 0, 0), material), nameof(CreateShapeT1), b, h, bw, hf, flangeHaunch, material);
 
 		/// <summary>T with a 45° chamfer of <paramref name="webHaunch"/> between web and flange.</summary>
 		public ICrossSection CreateShapeT2(double b, double h, double bw, double hf, double webHaunch, IMaterial material)
-			=> Concrete(TOutline(b, h, bw, hf, 0, webHaunch, webHaunch), material);
+			=> Record(Concrete(TOutline(b, h, bw, hf, 0, webHaunch, webHaunch), material), nameof(CreateShapeT2), b, h, bw, hf, webHaunch, material);
 
 		/// <summary>T with a flange haunch and a web chamfer.</summary>
 		public ICrossSection CreateShapeTChamfer1(double b, double h, double hf, double bw, double flangeHaunch, double webHaunch, IMaterial material)
-			=> Concrete(TOutline(b, h, bw, hf, flangeHaunch, webHaunch, webHaunch), material);
+			=> Record(Concrete(TOutline(b, h, bw, hf, flangeHaunch, webHaunch, webHaunch), material), nameof(CreateShapeTChamfer1), b, h, hf, bw, flangeHaunch, webHaunch, material);
 
 		/// <summary>T with a flange haunch and a web chamfer of its own width and height.</summary>
 		public ICrossSection CreateShapeTChamfer2(double b, double h, double hf, double bw, double flangeHaunch, double webHaunch1, double webHaunch2, IMaterial material)
-			=> Concrete(TOutline(b, h, bw, hf, flangeHaunch, webHaunch1, webHaunch2), material);
+			=> Record(Concrete(TOutline(b, h, bw, hf, flangeHaunch, webHaunch1, webHaunch2), material), nameof(CreateShapeTChamfer2), b, h, hf, bw, flangeHaunch, webHaunch1, webHaunch2, material);
 
 		/// <summary>Inverted T: flange at the bottom.</summary>
 		public ICrossSection CreateShapeTrev(double b, double h, double bw, double hf, IMaterial material)
-			=> Concrete(TOutline(b, h, bw, hf, 0, 0, 0), material, mirrorY: true);
+			=> Record(Concrete(TOutline(b, h, bw, hf, 0, 0, 0), material, mirrorY: true), nameof(CreateShapeTrev), b, h, bw, hf, material);
 
 		/// <summary>Inverted T with a flange haunch.</summary>
 		public ICrossSection CreateShapeTrev1(double b, double h, double hf, double bw, double flangeHaunch, IMaterial material)
-			=> Concrete(TOutline(b, h, bw, hf, flangeHaunch, 0, 0), material, mirrorY: true);
+			=> Record(Concrete(TOutline(b, h, bw, hf, flangeHaunch, 0, 0), material, mirrorY: true), nameof(CreateShapeTrev1), b, h, hf, bw, flangeHaunch, material);
 
 		/// <summary>Inverted T with a web chamfer.</summary>
 		public ICrossSection CreateShapeTrev2(double b, double h, double hf, double bw, double webHaunch, IMaterial material)
-			=> Concrete(TOutline(b, h, bw, hf, 0, webHaunch, webHaunch), material, mirrorY: true);
+			=> Record(Concrete(TOutline(b, h, bw, hf, 0, webHaunch, webHaunch), material, mirrorY: true), nameof(CreateShapeTrev2), b, h, hf, bw, webHaunch, material);
 
 		/// <summary>Double T: a flange b × hf on two webs bw, <paramref name="webSpacing"/> apart centre to centre.</summary>
 		public ICrossSection CreateShapeTT(double b, double h, double hf, double bw, double webSpacing, IMaterial material)
-			=> CreateShapeTT1(b, h, hf, bw, 0, 0, webSpacing, material);
+			=> Record(CreateShapeTT1(b, h, hf, bw, 0, 0, webSpacing, material), nameof(CreateShapeTT), b, h, hf, bw, webSpacing, material);
 
 		/// <summary>
 		/// Double T with flange haunches (the flange thickens by <paramref name="flangeHaunch"/> from
@@ -556,32 +650,32 @@ namespace CI.StructModel.Libraries.CrossSection
 				(s - w, 0.0), (s + w, 0.0), (s + w, yRoot - c), (s + w + c, yRoot), (b / 2, yf), (b / 2, h),
 				(-b / 2, h), (-b / 2, yf), (-s - w - c, yRoot), (-s - w, yRoot - c),
 			};
-			return Concrete(OutlineBuilder.Polygon(corners), material);
+			return Record(Concrete(OutlineBuilder.Polygon(corners), material), nameof(CreateShapeTT1), b, h, hf, bw, flangeHaunch, webHaunch, webSpacing, material);
 		}
 
 		/// <summary>L of height h and width b, bottom leg tf, vertical leg tw (on the left).</summary>
 		public ICrossSection CreateShapeL(double h, double b, double tf, double tw, IMaterial material)
-			=> Single(CrossSectionType.ConcreteShape, FabricationType.General, new ShapeL(h, b, tf, tw), material);
+			=> Record(Single(CrossSectionType.ConcreteShape, FabricationType.General, new ShapeL(h, b, tf, tw), material), nameof(CreateShapeL), h, b, tf, tw, material);
 
 		/// <summary>L reflected: the vertical leg on the right.</summary>
 		public ICrossSection CreateShapeLref(double h, double b, double tf, double tw, IMaterial material)
-			=> Concrete(OutlineBuilder.Polygon((0, 0), (b, 0), (b, h), (b - tw, h), (b - tw, tf), (0, tf)), material);
+			=> Record(Concrete(OutlineBuilder.Polygon((0, 0), (b, 0), (b, h), (b - tw, h), (b - tw, tf), (0, tf)), material), nameof(CreateShapeLref), h, b, tf, tw, material);
 
 		/// <summary>U open at the top, with a bottom slab and two walls of their own thicknesses.</summary>
 		public ICrossSection CreateShapeU(double b, double h, double bottomThickness, double leftThickness, double rightThickness, IMaterial material)
-			=> Concrete(OutlineBuilder.Polygon((0, 0), (b, 0), (b, h), (b - rightThickness, h), (b - rightThickness, bottomThickness), (leftThickness, bottomThickness), (leftThickness, h), (0, h)), material);
+			=> Record(Concrete(OutlineBuilder.Polygon((0, 0), (b, 0), (b, h), (b - rightThickness, h), (b - rightThickness, bottomThickness), (leftThickness, bottomThickness), (leftThickness, h), (0, h)), material), nameof(CreateShapeU), b, h, bottomThickness, leftThickness, rightThickness, material);
 
 		/// <summary>S: top flange to the left, bottom flange to the right of a web bw.</summary>
 		public ICrossSection CreateShapeS(double h, double topWidth, double bottomWidth, double bw, double topThickness, double bottomThickness, IMaterial material)
-			=> Concrete(ZOutline(h, topWidth, bottomWidth, bw, topThickness, bottomThickness), material, mirrorZ: true);
+			=> Record(Concrete(ZOutline(h, topWidth, bottomWidth, bw, topThickness, bottomThickness), material, mirrorZ: true), nameof(CreateShapeS), h, topWidth, bottomWidth, bw, topThickness, bottomThickness, material);
 
 		/// <summary>Z: top flange to the right, bottom flange to the left of a web bw.</summary>
 		public ICrossSection CreateShapeZ(double h, double topWidth, double bottomWidth, double bw, double topThickness, double bottomThickness, IMaterial material)
-			=> Concrete(ZOutline(h, topWidth, bottomWidth, bw, topThickness, bottomThickness), material);
+			=> Record(Concrete(ZOutline(h, topWidth, bottomWidth, bw, topThickness, bottomThickness), material), nameof(CreateShapeZ), h, topWidth, bottomWidth, bw, topThickness, bottomThickness, material);
 
 		/// <summary>Symmetric trapezoid.</summary>
 		public ICrossSection CreateShapeTrapezoid1(double h, double topWidth, double bottomWidth, IMaterial material)
-			=> Concrete(OutlineBuilder.Polygon((-bottomWidth / 2, 0), (bottomWidth / 2, 0), (topWidth / 2, h), (-topWidth / 2, h)), material);
+			=> Record(Concrete(OutlineBuilder.Polygon((-bottomWidth / 2, 0), (bottomWidth / 2, 0), (topWidth / 2, h), (-topWidth / 2, h)), material), nameof(CreateShapeTrapezoid1), h, topWidth, bottomWidth, material);
 
 		/// <summary>
 		/// Slab of width b and total height h cast on a trapezoidal sheet of depth
@@ -590,15 +684,83 @@ namespace CI.StructModel.Libraries.CrossSection
 		/// <paramref name="sheetWidthA"/> + <paramref name="sheetWidthBTotal"/>.
 		/// </summary>
 		public ICrossSection CreateRectOnTrapezoidSheet(double b, double h, double sheetHeight, double sheetWidthA, double sheetWidthB, double sheetWidthBTotal, IMaterial material)
-			=> Concrete(SlabOnSheet(b, h, sheetHeight, sheetWidthA, sheetWidthB, sheetWidthBTotal, false), material);
+			=> Record(Concrete(SlabOnSheet(b, h, sheetHeight, sheetWidthA, sheetWidthB, sheetWidthBTotal, false), material), nameof(CreateRectOnTrapezoidSheet), b, h, sheetHeight, sheetWidthA, sheetWidthB, sheetWidthBTotal, material);
 
 		/// <summary>As <see cref="CreateRectOnTrapezoidSheet"/>, with the ribs widening downwards (re-entrant sheet).</summary>
 		public ICrossSection CreateRectOnTrapezoidSheetNeg(double b, double h, double sheetHeight, double sheetWidthA, double sheetWidthB, double sheetWidthBTotal, IMaterial material)
-			=> Concrete(SlabOnSheet(b, h, sheetHeight, sheetWidthA, sheetWidthB, sheetWidthBTotal, true), material);
+			=> Record(Concrete(SlabOnSheet(b, h, sheetHeight, sheetWidthA, sheetWidthB, sheetWidthBTotal, true), material), nameof(CreateRectOnTrapezoidSheetNeg), b, h, sheetHeight, sheetWidthA, sheetWidthB, sheetWidthBTotal, material);
+
+		/// <summary>Massive hollow circle of outer radius r and wall t.</summary>
+		public ICrossSection CreateMassiveOHollow(double r, double t, IMaterial material)
+			=> Record(CreateShapeOHollow(r, t, material), nameof(CreateMassiveOHollow), r, t, material);
+
+		/// <summary>Timber rectangle of width b and height h.</summary>
+		public ICrossSection CreateTimberRectangle(double b, double h, IMaterial material)
+			=> Record(Single(CrossSectionType.TimberRectangle, FabricationType.General, new Rectangle2D(b, h), material), nameof(CreateTimberRectangle), b, h, material);
+
+		/// <summary>U open at the bottom: a top slab and two walls of their own thicknesses.</summary>
+		public ICrossSection CreateBeamShapeRevU(double b, double h, double topThickness, double leftThickness, double rightThickness, IMaterial material)
+			=> Record(Concrete(OutlineBuilder.Polygon((0, 0), (b, 0), (b, h), (b - rightThickness, h), (b - rightThickness, topThickness), (leftThickness, topThickness), (leftThickness, h), (0, h)), material, mirrorY: true), nameof(CreateBeamShapeRevU), b, h, topThickness, leftThickness, rightThickness, material);
+
+		/// <summary>
+		/// I of height h and web bw whose flanges thicken from their tips (bottomFlangeThickness,
+		/// topFlangeThickness) by their haunches, reached at <paramref name="haunchWidth"/> (the width
+		/// of the full-thickness part of the flange, at least the web's).
+		/// </summary>
+		public ICrossSection CreateBeamShapeIHaunchChamfer(double bottomFlangeWidth, double bottomFlangeThickness, double bottomFlangeHaunch, double bw, double h, double topFlangeHaunch, double topFlangeThickness, double topFlangeWidth, double haunchWidth, IMaterial material)
+			=> Record(Concrete(IHaunchOutline(h, bw, haunchWidth, bottomFlangeWidth, bottomFlangeThickness, bottomFlangeHaunch, bottomFlangeHaunch, topFlangeWidth, topFlangeThickness, topFlangeHaunch, topFlangeHaunch), material), nameof(CreateBeamShapeIHaunchChamfer), bottomFlangeWidth, bottomFlangeThickness, bottomFlangeHaunch, bw, h, topFlangeHaunch, topFlangeThickness, topFlangeWidth, haunchWidth, material);
+
+		/// <summary>I whose flanges thicken from their tips to the web by haunches of their own height left and right.</summary>
+		public ICrossSection CreateBeamShapeIHaunchChamferAssym(double bottomFlangeWidth, double bottomFlangeThickness, double bottomHaunchLeft, double bw, double bottomHaunchRight, double h, double topHaunchLeft, double topFlangeThickness, double topHaunchRight, double topFlangeWidth, IMaterial material)
+			=> Record(Concrete(IHaunchOutline(h, bw, bw, bottomFlangeWidth, bottomFlangeThickness, bottomHaunchLeft, bottomHaunchRight, topFlangeWidth, topFlangeThickness, topHaunchLeft, topHaunchRight), material), nameof(CreateBeamShapeIHaunchChamferAssym), bottomFlangeWidth, bottomFlangeThickness, bottomHaunchLeft, bw, bottomHaunchRight, h, topHaunchLeft, topFlangeThickness, topHaunchRight, topFlangeWidth, material);
+
+		/// <summary>Box girder as <see cref="CreateBeamShapeBox1"/>, its void's top chamfers <paramref name="topChamfer"/> wide and high.</summary>
+		public ICrossSection CreateBeamShapeBox(double b, double h, double topWebWidth, double bottomWidth, double webThickness, double topChamfer, double bottomChamfer, double topThickness, double cantileverThickness, double bottomThickness, IMaterial material)
+			=> Record(CreateBeamShapeBox1(b, h, topWebWidth, bottomWidth, webThickness, topChamfer, topChamfer, bottomChamfer, topThickness, cantileverThickness, bottomThickness, material), nameof(CreateBeamShapeBox), b, h, topWebWidth, bottomWidth, webThickness, topChamfer, bottomChamfer, topThickness, cantileverThickness, bottomThickness, material);
+
+		/// <summary>
+		/// Box girder of height h: a top slab of width b, <paramref name="topThickness"/> thick at the webs and
+		/// <paramref name="cantileverThickness"/> at its tips; webs (<paramref name="webThickness"/> measured across)
+		/// whose outer faces run from <paramref name="bottomWidth"/> apart at the bottom to
+		/// <paramref name="topWebWidth"/> at the top slab; a bottom slab <paramref name="bottomThickness"/> thick. The
+		/// void has 45° bottom chamfers and top chamfers of their own width and height.
+		/// </summary>
+		public ICrossSection CreateBeamShapeBox1(double b, double h, double topWebWidth, double bottomWidth, double webThickness, double topChamferWidth, double topChamferHeight, double bottomChamfer, double topThickness, double cantileverThickness, double bottomThickness, IMaterial material)
+		{
+			double yWeb = h - topThickness, y0 = bottomThickness;
+			double Inner(double y) => bottomWidth / 2 + (topWebWidth - bottomWidth) / 2 * y / yWeb - webThickness;
+			var outline = OutlineBuilder.Polygon(
+				(-bottomWidth / 2, 0), (bottomWidth / 2, 0), (topWebWidth / 2, yWeb), (b / 2, h - cantileverThickness), (b / 2, h),
+				(-b / 2, h), (-b / 2, h - cantileverThickness), (-topWebWidth / 2, yWeb));
+			var cavity = OutlineBuilder.Polygon(
+				(-Inner(y0) + bottomChamfer, y0), (Inner(y0) - bottomChamfer, y0), (Inner(y0 + bottomChamfer), y0 + bottomChamfer),
+				(Inner(yWeb - topChamferHeight), yWeb - topChamferHeight), (Inner(yWeb) - topChamferWidth, yWeb), (-Inner(yWeb) + topChamferWidth, yWeb),
+				(-Inner(yWeb - topChamferHeight), yWeb - topChamferHeight), (-Inner(y0 + bottomChamfer), y0 + bottomChamfer));
+			return Record(Single(CrossSectionType.ConcreteShape, FabricationType.General, new Region2D(outline, new[] { cavity }), material), nameof(CreateBeamShapeBox1), b, h, topWebWidth, bottomWidth, webThickness, topChamferWidth, topChamferHeight, bottomChamfer, topThickness, cantileverThickness, bottomThickness, material);
+		}
 
 		#endregion
 
 		#region Helpers
+
+		/// <summary>
+		/// Sets on <paramref name="section"/> the call that built it: the public method
+		/// <paramref name="method"/> of as many parameters as <paramref name="arguments"/>, given them in order.
+		/// </summary>
+		private static ICrossSection Record(ICrossSection section, string method, params object[] arguments)
+		{
+			ParameterInfo[] parameters = typeof(CssFactory).GetMethods().Single(m => m.Name == method && m.GetParameters().Length == arguments.Length).GetParameters();
+			// An overload that delegates keeps the arguments of the inner call beside its own (a profile's
+			// dimensions beside its name), its own winning where both name one.
+			var recorded = ((CrossSection)section).FactoryCall?.Arguments.ToDictionary(a => a.Key, a => a.Value) ?? new Dictionary<string, object>();
+			for (int i = 0; i < parameters.Length; i++)
+			{
+				recorded[parameters[i].Name] = arguments[i];
+			}
+
+			((CrossSection)section).FactoryCall = new CssFactoryCall(method, recorded);
+			return section;
+		}
 
 		private static CrossSection Single(CrossSectionType type, FabricationType fabrication, IRegion2D region, IMaterial material)
 		{
@@ -815,6 +977,15 @@ namespace CI.StructModel.Libraries.CrossSection
 			return OutlineBuilder.Polygon(
 				(-w, 0), (w, 0), (w, yRoot - webHaunchHeight), (w + webHaunchWidth, yRoot), (x, yf), (x, h),
 				(-x, h), (-x, yf), (-w - webHaunchWidth, yRoot), (-w, yRoot - webHaunchHeight));
+		}
+
+		/// <summary>An I of height h and web bw whose flanges thicken from their tips by their haunches (left and right), reached at haunchWidth.</summary>
+		private static IPolyLine2D IHaunchOutline(double h, double bw, double haunchWidth, double bBottom, double tBottom, double bottomLeft, double bottomRight, double bTop, double tTop, double topLeft, double topRight)
+		{
+			double w = bw / 2, x = Math.Max(haunchWidth, bw) / 2, yt = h - tTop;
+			return OutlineBuilder.Polygon(
+				(-bBottom / 2, 0), (bBottom / 2, 0), (bBottom / 2, tBottom), (x, tBottom + bottomRight), (w, tBottom + bottomRight), (w, yt - topRight), (x, yt - topRight), (bTop / 2, yt), (bTop / 2, h),
+				(-bTop / 2, h), (-bTop / 2, yt), (-x, yt - topLeft), (-w, yt - topLeft), (-w, tBottom + bottomLeft), (-x, tBottom + bottomLeft), (-bBottom / 2, tBottom));
 		}
 
 		private static IPolyLine2D ZOutline(double h, double topWidth, double bottomWidth, double bw, double topThickness, double bottomThickness)
