@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using CI.Geometry3D;
+using SyneLin.Connections.Data;
 using SyneLin.Connections.Model;
 
 namespace SyneLin.ConnectionCalculator
@@ -37,10 +38,32 @@ namespace SyneLin.ConnectionCalculator
 		/// <summary>The visuals made so far.</summary>
 		public IList<object> SupportVisuals { get; } = new List<object>();
 
-		/// <summary>Places the support of the member, if it has one.</summary>
+		/// <summary>The supports are described for the report (<see cref="ReportSupport"/>) rather than drawn.</summary>
+		public bool IsReport { get; set; }
+
+		/// <summary>Both ends of the member are supported (a continuous member).</summary>
+		public bool AreBothBeamEndsSupported { get; set; }
+
+		/// <summary>The described support is at the end of the member (otherwise at its begin).</summary>
+		public bool IsEndOfBeam { get; set; }
+
+		/// <summary>
+		/// The report's description of the support: the internal forces it carries, e.g. "N-Vy-Vz" for a pinned end,
+		/// "N-Vy-Vz-Mx-My-Mz" for a fixed one, "-" where the member is not supported (not a bearing member in a
+		/// capacity design). Set by <see cref="SetSupports"/> when <see cref="IsReport"/>.
+		/// </summary>
+		public string ReportSupport { get; private set; }
+
+		/// <summary>Places the support of the member, if it has one (for the report: describes it).</summary>
 		public void SetSupports(IConnectedBeam beam)
 		{
 			BeamSegmentEndFlags endType = beam.StaticBehavior;
+			if (IsReport)
+			{
+				ReportSupport = DescribeSupport(beam, endType);
+				return;
+			}
+
 			if (endType == BeamSegmentEndFlags.None || (IsMaxCapacity && !beam.IsBearingMember))
 			{
 				return;
@@ -66,6 +89,25 @@ namespace SyneLin.ConnectionCalculator
 			{
 				SupportVisuals.Add(visual);
 			}
+		}
+
+		private string DescribeSupport(IConnectedBeam beam, BeamSegmentEndFlags endType)
+		{
+			if (IsMaxCapacity && !beam.IsBearingMember)
+			{
+				return "-";
+			}
+
+			var components = new List<string>();
+			foreach (InternalForces1D component in new[] { InternalForces1D.N, InternalForces1D.Qy, InternalForces1D.Qz, InternalForces1D.Mx, InternalForces1D.My, InternalForces1D.Mz })
+			{
+				if (endType.AllowsInternalForce(component))
+				{
+					components.Add(component == InternalForces1D.Qy ? "Vy" : component == InternalForces1D.Qz ? "Vz" : component.ToString());
+				}
+			}
+
+			return components.Count == 0 ? "-" : string.Join("-", components);
 		}
 	}
 }

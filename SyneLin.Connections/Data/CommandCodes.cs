@@ -248,6 +248,18 @@ namespace SyneLin.Connections.Data
 		ByConfiguration,
 		End,
 		FaceBeam,
+
+		/// <summary>In the weld on the face of a connected member.</summary>
+		Weld,
+
+		/// <summary>In the node (the theoretical point of the connection).</summary>
+		Node,
+
+		/// <summary>At a position along the member.</summary>
+		Position,
+
+		/// <summary>In the bolts (<see cref="Bolt"/>).</summary>
+		Bolts = Bolt,
 	}
 
 	public enum CoordinateSystemType

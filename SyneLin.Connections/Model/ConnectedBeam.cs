@@ -58,6 +58,9 @@ namespace SyneLin.Connections.Model
 
 		public double CalculatedPinPosition { get; set; }
 
+		/// <inheritdoc/>
+		public IList<SupportedEdge> SupportedEdges { get; set; } = new List<SupportedEdge>();
+
 		/// <summary>Id of the cleat operation the member was made from (0 for other members).</summary>
 		public int CleatSourceOperationId { get; set; }
 

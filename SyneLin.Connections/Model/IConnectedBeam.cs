@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using CI.Geometry3D;
 using CI.StructModel.Libraries.CrossSection;
 
@@ -37,6 +38,9 @@ namespace SyneLin.Connections.Model
 
 		/// <summary>Distance from the connection point to the pin where bolts or welds carry the forces.</summary>
 		double CalculatedPinPosition { get; }
+
+		/// <summary>The supported edges of the member (where it is supported along its length); null when it has none.</summary>
+		IList<SupportedEdge> SupportedEdges { get; }
 
 		/// <summary>Relative position of the point the end forces act in, at the begin or the end of the member.</summary>
 		double SideForcesDistance(bool isBegin);

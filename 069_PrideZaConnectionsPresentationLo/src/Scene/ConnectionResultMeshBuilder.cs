@@ -136,7 +136,7 @@ namespace PrideZa.Connections.PresentationLogic.Scene
             }
         }
 
-        private static IEnumerable<IPlate> GetPlates(IConnectionModel model)
+        internal static IEnumerable<IPlate> GetPlates(IConnectionModel model)
         {
             foreach (IConnectedBeam beam in model.Beams.Values)
             {

@@ -105,7 +105,7 @@ public sealed class Scene2DRenderer : IScene2DRenderer
 	{
 		var limits = ConnectionCheckLimits.From(resultsData);
 		var faces = new List<(Point[] Outline, double Depth, Color Fill)>();
-		foreach (IPlate plate in Plates(connectionModel))
+		foreach (IPlate plate in ConnectionResultMeshBuilder.GetPlates(connectionModel))
 		{
 			IPolyLine3D outline = plate.Geometry?.Outline;
 			if (outline == null || outline.Count == 0)
@@ -247,31 +247,6 @@ public sealed class Scene2DRenderer : IScene2DRenderer
 	/// <summary>An isometric view from (1, 1, 1): right along (-1, 1, 0), up along (-1, -1, 2); the picture's y runs down.</summary>
 	private static Point Isometric(IPoint3D p)
 		=> new((-p.X + p.Y) / Math.Sqrt(2), -(-p.X - p.Y + 2 * p.Z) / Math.Sqrt(6));
-
-	/// <summary>The plates of the connection's members and its separate plates, as the check scene takes them.</summary>
-	private static IEnumerable<IPlate> Plates(IConnectionModel model)
-	{
-		foreach (IConnectedBeam beam in model.Beams.Values)
-		{
-			if (beam.BeamType == BeamType.CfsArm || !((IConnectionPart)beam).IsValidForAnalysis)
-			{
-				continue;
-			}
-
-			foreach (IPlate plate in ((ICompoundConnectionPart)beam).Plates.Values)
-			{
-				yield return plate;
-			}
-		}
-
-		foreach (IConnectionPart part in model.Parts.Values)
-		{
-			if (part.IsValidForAnalysis && part is IPlate plate && !plate.IsNegative())
-			{
-				yield return plate;
-			}
-		}
-	}
 
 	/// <summary>The bands of the presented result, highest first, with their limits in the result's unit.</summary>
 	private static List<(System.Drawing.Color Color, string Text)> ResultBandRows(IResultsData resultsData, CultureInfo cultureInfo)
