@@ -170,7 +170,8 @@ public class Part068MultiplayerClientTests
         Assert.Equal(new[] { "b1", "b2" }, received.Select(o => o.OperationId).Order());
         var conflict = Assert.Single(ben.Conflicts);
         Assert.Equal(("b1", "a1"), (conflict.Local.OperationId, conflict.Remote.OperationId));
-        Assert.Equal(ConnectionState.Synced, ben.Client.State);
+        // Ben reports Synced once his send of b2 returns, which may come after Ann has b2.
+        await Task.Run(async () => { while (ben.Client.State != ConnectionState.Synced) await Task.Delay(10); }).WaitAsync(Wait);
 
         // Ben applied neither a1 (kept local) nor his own echoes: the next op he applies is a2.
         await ann.Client.SubmitLocalAsync(Op("a2", "ann", "Node", "6", "A"));

@@ -7,5 +7,5 @@ namespace PrideZa.ReportTools.Providers;
 public interface IWatermarkProvider
 {
 	/// <summary>The text stamped over each picture; null or empty for none.</summary>
-	string? Watermark { get; }
+	string Watermark { get; }
 }
