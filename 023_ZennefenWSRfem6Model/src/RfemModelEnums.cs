@@ -3,7 +3,8 @@ namespace Zennefen.WS.Rfem6.Model {
     
     // An enum whose values no caller names holds one value, UNKNOWN, its default: XmlSerializer
     // (Mono's) rejects an enum without values, and with its Specified flag false the member is
-    // not written. Values callers name are added beside it.
+    // not written. Values callers name are added beside it. An enum whose member names the model
+    // service gives (most of those 103 offers as value lists) holds them all, in the service's order.
     
     [System.SerializableAttribute()]
     [XmlType(Namespace="http://www.zennefen.com/rfem.xsd")]
@@ -261,49 +262,185 @@ namespace Zennefen.WS.Rfem6.Model {
     [XmlType(Namespace="http://www.zennefen.com/rfem.xsd")]
     public enum line_hinge_rotational_release_phi_x_nonlinearity {
         
-        UNKNOWN,
+        NONLINEARITY_TYPE_DIAGRAM,
+        
+        NONLINEARITY_TYPE_FAILURE_ALL_IF_NEGATIVE,
+        
+        NONLINEARITY_TYPE_FAILURE_ALL_IF_POSITIVE,
+        
+        NONLINEARITY_TYPE_FAILURE_IF_NEGATIVE,
+        
+        NONLINEARITY_TYPE_FAILURE_IF_POSITIVE,
+        
+        NONLINEARITY_TYPE_FORCE_MOMENT_DIAGRAM,
+        
+        NONLINEARITY_TYPE_FRICTION_DIRECTION_1,
+        
+        NONLINEARITY_TYPE_FRICTION_DIRECTION_1_2,
+        
+        NONLINEARITY_TYPE_FRICTION_DIRECTION_1_PLUS_2,
+        
+        NONLINEARITY_TYPE_FRICTION_DIRECTION_2,
+        
+        NONLINEARITY_TYPE_NONE,
+        
+        NONLINEARITY_TYPE_PARTIAL_ACTIVITY,
+        
+        NONLINEARITY_TYPE_STIFFNESS_DIAGRAM,
     }
     
     [System.SerializableAttribute()]
     [XmlType(Namespace="http://www.zennefen.com/rfem.xsd")]
     public enum line_hinge_translational_release_u_x_nonlinearity {
         
-        UNKNOWN,
+        NONLINEARITY_TYPE_DIAGRAM,
+        
+        NONLINEARITY_TYPE_FAILURE_ALL_IF_NEGATIVE,
+        
+        NONLINEARITY_TYPE_FAILURE_ALL_IF_POSITIVE,
+        
+        NONLINEARITY_TYPE_FAILURE_IF_NEGATIVE,
+        
+        NONLINEARITY_TYPE_FAILURE_IF_POSITIVE,
+        
+        NONLINEARITY_TYPE_FORCE_MOMENT_DIAGRAM,
+        
+        NONLINEARITY_TYPE_FRICTION_DIRECTION_1,
+        
+        NONLINEARITY_TYPE_FRICTION_DIRECTION_1_2,
+        
+        NONLINEARITY_TYPE_FRICTION_DIRECTION_1_PLUS_2,
+        
+        NONLINEARITY_TYPE_FRICTION_DIRECTION_2,
+        
+        NONLINEARITY_TYPE_NONE,
+        
+        NONLINEARITY_TYPE_PARTIAL_ACTIVITY,
+        
+        NONLINEARITY_TYPE_STIFFNESS_DIAGRAM,
     }
     
     [System.SerializableAttribute()]
     [XmlType(Namespace="http://www.zennefen.com/rfem.xsd")]
     public enum line_hinge_translational_release_u_y_nonlinearity {
         
-        UNKNOWN,
+        NONLINEARITY_TYPE_DIAGRAM,
+        
+        NONLINEARITY_TYPE_FAILURE_ALL_IF_NEGATIVE,
+        
+        NONLINEARITY_TYPE_FAILURE_ALL_IF_POSITIVE,
+        
+        NONLINEARITY_TYPE_FAILURE_IF_NEGATIVE,
+        
+        NONLINEARITY_TYPE_FAILURE_IF_POSITIVE,
+        
+        NONLINEARITY_TYPE_FORCE_MOMENT_DIAGRAM,
+        
+        NONLINEARITY_TYPE_FRICTION_DIRECTION_1,
+        
+        NONLINEARITY_TYPE_FRICTION_DIRECTION_1_2,
+        
+        NONLINEARITY_TYPE_FRICTION_DIRECTION_1_PLUS_2,
+        
+        NONLINEARITY_TYPE_FRICTION_DIRECTION_2,
+        
+        NONLINEARITY_TYPE_NONE,
+        
+        NONLINEARITY_TYPE_PARTIAL_ACTIVITY,
+        
+        NONLINEARITY_TYPE_STIFFNESS_DIAGRAM,
     }
     
     [System.SerializableAttribute()]
     [XmlType(Namespace="http://www.zennefen.com/rfem.xsd")]
     public enum line_hinge_translational_release_u_z_nonlinearity {
         
-        UNKNOWN,
+        NONLINEARITY_TYPE_DIAGRAM,
+        
+        NONLINEARITY_TYPE_FAILURE_ALL_IF_NEGATIVE,
+        
+        NONLINEARITY_TYPE_FAILURE_ALL_IF_POSITIVE,
+        
+        NONLINEARITY_TYPE_FAILURE_IF_NEGATIVE,
+        
+        NONLINEARITY_TYPE_FAILURE_IF_POSITIVE,
+        
+        NONLINEARITY_TYPE_FORCE_MOMENT_DIAGRAM,
+        
+        NONLINEARITY_TYPE_FRICTION_DIRECTION_1,
+        
+        NONLINEARITY_TYPE_FRICTION_DIRECTION_1_2,
+        
+        NONLINEARITY_TYPE_FRICTION_DIRECTION_1_PLUS_2,
+        
+        NONLINEARITY_TYPE_FRICTION_DIRECTION_2,
+        
+        NONLINEARITY_TYPE_NONE,
+        
+        NONLINEARITY_TYPE_PARTIAL_ACTIVITY,
+        
+        NONLINEARITY_TYPE_STIFFNESS_DIAGRAM,
     }
     
     [System.SerializableAttribute()]
     [XmlType(Namespace="http://www.zennefen.com/rfem.xsd")]
     public enum line_load_load_direction {
         
-        UNKNOWN,
+        LOAD_DIRECTION_GLOBAL_X_OR_USER_DEFINED_U_PROJECTED,
+        
+        LOAD_DIRECTION_GLOBAL_X_OR_USER_DEFINED_U_TRUE,
+        
+        LOAD_DIRECTION_GLOBAL_Y_OR_USER_DEFINED_V_PROJECTED,
+        
+        LOAD_DIRECTION_GLOBAL_Y_OR_USER_DEFINED_V_TRUE,
+        
+        LOAD_DIRECTION_GLOBAL_Z_OR_USER_DEFINED_W_PROJECTED,
+        
+        LOAD_DIRECTION_GLOBAL_Z_OR_USER_DEFINED_W_TRUE,
+        
+        LOAD_DIRECTION_LOCAL_X,
+        
+        LOAD_DIRECTION_LOCAL_Y,
+        
+        LOAD_DIRECTION_LOCAL_Z,
     }
     
     [System.SerializableAttribute()]
     [XmlType(Namespace="http://www.zennefen.com/rfem.xsd")]
     public enum line_load_load_distribution {
         
-        UNKNOWN,
+        LOAD_DISTRIBUTION_CONCENTRATED_1,
+        
+        LOAD_DISTRIBUTION_CONCENTRATED_2,
+        
+        LOAD_DISTRIBUTION_CONCENTRATED_2x2,
+        
+        LOAD_DISTRIBUTION_CONCENTRATED_N,
+        
+        LOAD_DISTRIBUTION_CONCENTRATED_VARYING,
+        
+        LOAD_DISTRIBUTION_PARABOLIC,
+        
+        LOAD_DISTRIBUTION_TAPERED,
+        
+        LOAD_DISTRIBUTION_TRAPEZOIDAL,
+        
+        LOAD_DISTRIBUTION_UNIFORM,
+        
+        LOAD_DISTRIBUTION_UNIFORM_TOTAL,
+        
+        LOAD_DISTRIBUTION_VARYING,
     }
     
     [System.SerializableAttribute()]
     [XmlType(Namespace="http://www.zennefen.com/rfem.xsd")]
     public enum line_load_load_type {
         
-        UNKNOWN,
+        E_TYPE_MASS,
+        
+        LOAD_TYPE_FORCE,
+        
+        LOAD_TYPE_MOMENT,
     }
     
     [System.SerializableAttribute()]
@@ -352,63 +489,215 @@ namespace Zennefen.WS.Rfem6.Model {
     [XmlType(Namespace="http://www.zennefen.com/rfem.xsd")]
     public enum line_rotation_plane {
         
-        UNKNOWN,
+        ROTATION_PLANE_XY,
+        
+        ROTATION_PLANE_XZ,
     }
     
     [System.SerializableAttribute()]
     [XmlType(Namespace="http://www.zennefen.com/rfem.xsd")]
     public enum line_rotation_specification_type {
         
-        UNKNOWN,
+        COORDINATE_SYSTEM_ROTATION_VIA_ANGLE,
+        
+        COORDINATE_SYSTEM_ROTATION_VIA_HELP_NODE,
+        
+        COORDINATE_SYSTEM_ROTATION_VIA_INSIDE_NODE,
     }
     
     [System.SerializableAttribute()]
     [XmlType(Namespace="http://www.zennefen.com/rfem.xsd")]
     public enum line_support_coordinate_system {
         
-        UNKNOWN,
+        COORDINATE_SYSTEM_GLOBAL,
+        
+        COORDINATE_SYSTEM_LOCAL,
     }
     
     [System.SerializableAttribute()]
     [XmlType(Namespace="http://www.zennefen.com/rfem.xsd")]
     public enum line_support_rotational_restraint_x_nonlinearity {
         
-        UNKNOWN,
+        NONLINEARITY_TYPE_DIAGRAM,
+        
+        NONLINEARITY_TYPE_FAILURE_ALL_IF_NEGATIVE,
+        
+        NONLINEARITY_TYPE_FAILURE_ALL_IF_POSITIVE,
+        
+        NONLINEARITY_TYPE_FAILURE_IF_NEGATIVE,
+        
+        NONLINEARITY_TYPE_FAILURE_IF_POSITIVE,
+        
+        NONLINEARITY_TYPE_FORCE_MOMENT_DIAGRAM,
+        
+        NONLINEARITY_TYPE_FRICTION_DIRECTION_1,
+        
+        NONLINEARITY_TYPE_FRICTION_DIRECTION_1_2,
+        
+        NONLINEARITY_TYPE_FRICTION_DIRECTION_1_PLUS_2,
+        
+        NONLINEARITY_TYPE_FRICTION_DIRECTION_2,
+        
+        NONLINEARITY_TYPE_NONE,
+        
+        NONLINEARITY_TYPE_PARTIAL_ACTIVITY,
+        
+        NONLINEARITY_TYPE_STIFFNESS_DIAGRAM,
     }
     
     [System.SerializableAttribute()]
     [XmlType(Namespace="http://www.zennefen.com/rfem.xsd")]
     public enum line_support_rotational_restraint_y_nonlinearity {
         
-        UNKNOWN,
+        NONLINEARITY_TYPE_DIAGRAM,
+        
+        NONLINEARITY_TYPE_FAILURE_ALL_IF_NEGATIVE,
+        
+        NONLINEARITY_TYPE_FAILURE_ALL_IF_POSITIVE,
+        
+        NONLINEARITY_TYPE_FAILURE_IF_NEGATIVE,
+        
+        NONLINEARITY_TYPE_FAILURE_IF_POSITIVE,
+        
+        NONLINEARITY_TYPE_FORCE_MOMENT_DIAGRAM,
+        
+        NONLINEARITY_TYPE_FRICTION_DIRECTION_1,
+        
+        NONLINEARITY_TYPE_FRICTION_DIRECTION_1_2,
+        
+        NONLINEARITY_TYPE_FRICTION_DIRECTION_1_PLUS_2,
+        
+        NONLINEARITY_TYPE_FRICTION_DIRECTION_2,
+        
+        NONLINEARITY_TYPE_NONE,
+        
+        NONLINEARITY_TYPE_PARTIAL_ACTIVITY,
+        
+        NONLINEARITY_TYPE_STIFFNESS_DIAGRAM,
     }
     
     [System.SerializableAttribute()]
     [XmlType(Namespace="http://www.zennefen.com/rfem.xsd")]
     public enum line_support_rotational_restraint_z_nonlinearity {
         
-        UNKNOWN,
+        NONLINEARITY_TYPE_DIAGRAM,
+        
+        NONLINEARITY_TYPE_FAILURE_ALL_IF_NEGATIVE,
+        
+        NONLINEARITY_TYPE_FAILURE_ALL_IF_POSITIVE,
+        
+        NONLINEARITY_TYPE_FAILURE_IF_NEGATIVE,
+        
+        NONLINEARITY_TYPE_FAILURE_IF_POSITIVE,
+        
+        NONLINEARITY_TYPE_FORCE_MOMENT_DIAGRAM,
+        
+        NONLINEARITY_TYPE_FRICTION_DIRECTION_1,
+        
+        NONLINEARITY_TYPE_FRICTION_DIRECTION_1_2,
+        
+        NONLINEARITY_TYPE_FRICTION_DIRECTION_1_PLUS_2,
+        
+        NONLINEARITY_TYPE_FRICTION_DIRECTION_2,
+        
+        NONLINEARITY_TYPE_NONE,
+        
+        NONLINEARITY_TYPE_PARTIAL_ACTIVITY,
+        
+        NONLINEARITY_TYPE_STIFFNESS_DIAGRAM,
     }
     
     [System.SerializableAttribute()]
     [XmlType(Namespace="http://www.zennefen.com/rfem.xsd")]
     public enum line_support_spring_x_nonlinearity {
         
-        UNKNOWN,
+        NONLINEARITY_TYPE_DIAGRAM,
+        
+        NONLINEARITY_TYPE_FAILURE_ALL_IF_NEGATIVE,
+        
+        NONLINEARITY_TYPE_FAILURE_ALL_IF_POSITIVE,
+        
+        NONLINEARITY_TYPE_FAILURE_IF_NEGATIVE,
+        
+        NONLINEARITY_TYPE_FAILURE_IF_POSITIVE,
+        
+        NONLINEARITY_TYPE_FORCE_MOMENT_DIAGRAM,
+        
+        NONLINEARITY_TYPE_FRICTION_DIRECTION_1,
+        
+        NONLINEARITY_TYPE_FRICTION_DIRECTION_1_2,
+        
+        NONLINEARITY_TYPE_FRICTION_DIRECTION_1_PLUS_2,
+        
+        NONLINEARITY_TYPE_FRICTION_DIRECTION_2,
+        
+        NONLINEARITY_TYPE_NONE,
+        
+        NONLINEARITY_TYPE_PARTIAL_ACTIVITY,
+        
+        NONLINEARITY_TYPE_STIFFNESS_DIAGRAM,
     }
     
     [System.SerializableAttribute()]
     [XmlType(Namespace="http://www.zennefen.com/rfem.xsd")]
     public enum line_support_spring_y_nonlinearity {
         
-        UNKNOWN,
+        NONLINEARITY_TYPE_DIAGRAM,
+        
+        NONLINEARITY_TYPE_FAILURE_ALL_IF_NEGATIVE,
+        
+        NONLINEARITY_TYPE_FAILURE_ALL_IF_POSITIVE,
+        
+        NONLINEARITY_TYPE_FAILURE_IF_NEGATIVE,
+        
+        NONLINEARITY_TYPE_FAILURE_IF_POSITIVE,
+        
+        NONLINEARITY_TYPE_FORCE_MOMENT_DIAGRAM,
+        
+        NONLINEARITY_TYPE_FRICTION_DIRECTION_1,
+        
+        NONLINEARITY_TYPE_FRICTION_DIRECTION_1_2,
+        
+        NONLINEARITY_TYPE_FRICTION_DIRECTION_1_PLUS_2,
+        
+        NONLINEARITY_TYPE_FRICTION_DIRECTION_2,
+        
+        NONLINEARITY_TYPE_NONE,
+        
+        NONLINEARITY_TYPE_PARTIAL_ACTIVITY,
+        
+        NONLINEARITY_TYPE_STIFFNESS_DIAGRAM,
     }
     
     [System.SerializableAttribute()]
     [XmlType(Namespace="http://www.zennefen.com/rfem.xsd")]
     public enum line_support_spring_z_nonlinearity {
         
-        UNKNOWN,
+        NONLINEARITY_TYPE_DIAGRAM,
+        
+        NONLINEARITY_TYPE_FAILURE_ALL_IF_NEGATIVE,
+        
+        NONLINEARITY_TYPE_FAILURE_ALL_IF_POSITIVE,
+        
+        NONLINEARITY_TYPE_FAILURE_IF_NEGATIVE,
+        
+        NONLINEARITY_TYPE_FAILURE_IF_POSITIVE,
+        
+        NONLINEARITY_TYPE_FORCE_MOMENT_DIAGRAM,
+        
+        NONLINEARITY_TYPE_FRICTION_DIRECTION_1,
+        
+        NONLINEARITY_TYPE_FRICTION_DIRECTION_1_2,
+        
+        NONLINEARITY_TYPE_FRICTION_DIRECTION_1_PLUS_2,
+        
+        NONLINEARITY_TYPE_FRICTION_DIRECTION_2,
+        
+        NONLINEARITY_TYPE_NONE,
+        
+        NONLINEARITY_TYPE_PARTIAL_ACTIVITY,
+        
+        NONLINEARITY_TYPE_STIFFNESS_DIAGRAM,
     }
     
     [System.SerializableAttribute()]
@@ -419,27 +708,73 @@ namespace Zennefen.WS.Rfem6.Model {
         
         TYPE_CIRCLE,
         
+        TYPE_CUT_VIA_SECTION,
+        
+        TYPE_CUT_VIA_TWO_LINES,
+        
         TYPE_ELLIPSE,
+        
+        TYPE_ELLIPTICAL_ARC,
         
         TYPE_NURBS,
         
         TYPE_PARABOLA,
         
         TYPE_POLYLINE,
+        
+        TYPE_SPLINE,
     }
     
     [System.SerializableAttribute()]
     [XmlType(Namespace="http://www.zennefen.com/rfem.xsd")]
     public enum material_definition_type {
         
-        UNKNOWN,
+        DERIVED_G,
+        
+        DERIVED_NU,
+        
+        E_G_NO_NU,
+        
+        E_G_NU,
+        
+        NONE,
     }
     
     [System.SerializableAttribute()]
     [XmlType(Namespace="http://www.zennefen.com/rfem.xsd")]
     public enum material_material_model {
         
-        UNKNOWN,
+        MODEL_ISOTROPIC_DAMAGE_2D_3D,
+        
+        MODEL_ISOTROPIC_LINEAR_ELASTIC,
+        
+        MODEL_ISOTROPIC_MASONRY_PLASTIC_2D,
+        
+        MODEL_ISOTROPIC_NONLINEAR_ELASTIC_1D,
+        
+        MODEL_ISOTROPIC_NONLINEAR_ELASTIC_2D_3D,
+        
+        MODEL_ISOTROPIC_PLASTIC_1D,
+        
+        MODEL_ISOTROPIC_PLASTIC_2D_3D,
+        
+        MODEL_ISOTROPIC_SOIL_NONLINEAR_ELASTIC_3D,
+        
+        MODEL_ISOTROPIC_SOIL_PLASTIC_3D,
+        
+        MODEL_ISOTROPIC_TIMBER_LINEAR_ELASTIC_MEMBERS,
+        
+        MODEL_ORTHOTROPIC_2D,
+        
+        MODEL_ORTHOTROPIC_3D,
+        
+        MODEL_ORTHOTROPIC_MASONRY_PLASTIC_2D,
+        
+        MODEL_ORTHOTROPIC_PLASTIC_2D,
+        
+        MODEL_ORTHOTROPIC_PLASTIC_3D,
+        
+        MODEL_ORTHOTROPIC_TIMBER_LINEAR_ELASTIC_SURFACES,
     }
     
     [System.SerializableAttribute()]
@@ -796,49 +1131,149 @@ namespace Zennefen.WS.Rfem6.Model {
     [XmlType(Namespace="http://www.zennefen.com/rfem.xsd")]
     public enum member_set_load_form_finding_definition_type {
         
-        UNKNOWN,
+        FORM_FINDING_TYPE_FORCE,
+        
+        FORM_FINDING_TYPE_GEOMETRIC,
     }
     
     [System.SerializableAttribute()]
     [XmlType(Namespace="http://www.zennefen.com/rfem.xsd")]
     public enum member_set_load_form_finding_force_definition {
         
-        UNKNOWN,
+        FORM_FINDING_FORCE_INPUT_PARAMETER_AVERAGE,
+        
+        FORM_FINDING_FORCE_INPUT_PARAMETER_DENSITY,
+        
+        FORM_FINDING_FORCE_INPUT_PARAMETER_HORIZONTAL_TENSION_COMPONENT,
+        
+        FORM_FINDING_FORCE_INPUT_PARAMETER_MAXIMUM_FORCE_IN_MEMBER,
+        
+        FORM_FINDING_FORCE_INPUT_PARAMETER_MINIMAL_TENSION_AT_I_END,
+        
+        FORM_FINDING_FORCE_INPUT_PARAMETER_MINIMAL_TENSION_AT_J_END,
+        
+        FORM_FINDING_FORCE_INPUT_PARAMETER_MINIMUM_FORCE_IN_MEMBER,
+        
+        FORM_FINDING_FORCE_INPUT_PARAMETER_TENSION_AT_I_END,
+        
+        FORM_FINDING_FORCE_INPUT_PARAMETER_TENSION_AT_J_END,
     }
     
     [System.SerializableAttribute()]
     [XmlType(Namespace="http://www.zennefen.com/rfem.xsd")]
     public enum member_set_load_form_finding_geometry_definition {
         
-        UNKNOWN,
+        FORM_FINDING_GEOMETRIC_INPUT_PARAMETER_LENGTH,
+        
+        FORM_FINDING_GEOMETRIC_INPUT_PARAMETER_LOW_POINT_VERTICAL_SAG,
+        
+        FORM_FINDING_GEOMETRIC_INPUT_PARAMETER_MAXIMUM_VERTICAL_SAG,
+        
+        FORM_FINDING_GEOMETRIC_INPUT_PARAMETER_SAG,
+        
+        FORM_FINDING_GEOMETRIC_INPUT_PARAMETER_UNSTRESSED_LENGTH,
     }
     
     [System.SerializableAttribute()]
     [XmlType(Namespace="http://www.zennefen.com/rfem.xsd")]
     public enum member_set_load_form_finding_internal_force {
         
-        UNKNOWN,
+        FORM_FINDING_INTERNAL_FORCE_COMPRESSION,
+        
+        FORM_FINDING_INTERNAL_FORCE_TENSION,
     }
     
     [System.SerializableAttribute()]
     [XmlType(Namespace="http://www.zennefen.com/rfem.xsd")]
     public enum member_set_load_load_direction {
         
-        UNKNOWN,
+        LOAD_DIRECTION_GLOBAL_X_OR_USER_DEFINED_U_PROJECTED,
+        
+        LOAD_DIRECTION_GLOBAL_X_OR_USER_DEFINED_U_TRUE,
+        
+        LOAD_DIRECTION_GLOBAL_Y_OR_USER_DEFINED_V_PROJECTED,
+        
+        LOAD_DIRECTION_GLOBAL_Y_OR_USER_DEFINED_V_TRUE,
+        
+        LOAD_DIRECTION_GLOBAL_Z_OR_USER_DEFINED_W_PROJECTED,
+        
+        LOAD_DIRECTION_GLOBAL_Z_OR_USER_DEFINED_W_TRUE,
+        
+        LOAD_DIRECTION_LOCAL_X,
+        
+        LOAD_DIRECTION_LOCAL_Y,
+        
+        LOAD_DIRECTION_LOCAL_Z,
+        
+        LOAD_DIRECTION_PRINCIPAL_U,
+        
+        LOAD_DIRECTION_PRINCIPAL_V,
     }
     
     [System.SerializableAttribute()]
     [XmlType(Namespace="http://www.zennefen.com/rfem.xsd")]
     public enum member_set_load_load_distribution {
         
-        UNKNOWN,
+        LOAD_DISTRIBUTION_CONCENTRATED_1,
+        
+        LOAD_DISTRIBUTION_CONCENTRATED_2,
+        
+        LOAD_DISTRIBUTION_CONCENTRATED_2x2,
+        
+        LOAD_DISTRIBUTION_CONCENTRATED_N,
+        
+        LOAD_DISTRIBUTION_CONCENTRATED_VARYING,
+        
+        LOAD_DISTRIBUTION_PARABOLIC,
+        
+        LOAD_DISTRIBUTION_TAPERED,
+        
+        LOAD_DISTRIBUTION_TRAPEZOIDAL,
+        
+        LOAD_DISTRIBUTION_UNIFORM,
+        
+        LOAD_DISTRIBUTION_UNIFORM_TOTAL,
+        
+        LOAD_DISTRIBUTION_VARYING,
+        
+        LOAD_DISTRIBUTION_VARYING_IN_Z,
     }
     
     [System.SerializableAttribute()]
     [XmlType(Namespace="http://www.zennefen.com/rfem.xsd")]
     public enum member_set_load_load_type {
         
-        UNKNOWN,
+        E_TYPE_MASS,
+        
+        LOAD_TYPE_AXIAL_DISPLACEMENT,
+        
+        LOAD_TYPE_AXIAL_STRAIN,
+        
+        LOAD_TYPE_DISPLACEMENT,
+        
+        LOAD_TYPE_FORCE,
+        
+        LOAD_TYPE_FORM_FINDING,
+        
+        LOAD_TYPE_INITIAL_PRESTRESS,
+        
+        LOAD_TYPE_MOMENT,
+        
+        LOAD_TYPE_PIPE_CONTENT_FULL,
+        
+        LOAD_TYPE_PIPE_CONTENT_PARTIAL,
+        
+        LOAD_TYPE_PIPE_INTERNAL_PRESSURE,
+        
+        LOAD_TYPE_PRECAMBER,
+        
+        LOAD_TYPE_ROTARY_MOTION,
+        
+        LOAD_TYPE_ROTATION,
+        
+        LOAD_TYPE_TEMPERATURE,
+        
+        LOAD_TYPE_TEMPERATURE_CHANGE,
     }
     
     [System.SerializableAttribute()]
@@ -978,7 +1413,9 @@ namespace Zennefen.WS.Rfem6.Model {
     [XmlType(Namespace="http://www.zennefen.com/rfem.xsd")]
     public enum member_set_set_type {
         
-        UNKNOWN,
+        SET_TYPE_CONTINUOUS,
+        
+        SET_TYPE_GROUP,
     }
     
     [System.SerializableAttribute()]
@@ -1006,28 +1443,50 @@ namespace Zennefen.WS.Rfem6.Model {
     [XmlType(Namespace="http://www.zennefen.com/rfem.xsd")]
     public enum nodal_load_load_direction {
         
-        UNKNOWN,
+        LOAD_DIRECTION_GLOBAL_X_OR_USER_DEFINED_U,
+        
+        LOAD_DIRECTION_GLOBAL_Y_OR_USER_DEFINED_V,
+        
+        LOAD_DIRECTION_GLOBAL_Z_OR_USER_DEFINED_W,
+        
+        LOAD_DIRECTION_LOCAL_X,
+        
+        LOAD_DIRECTION_LOCAL_Y,
+        
+        LOAD_DIRECTION_LOCAL_Z,
     }
     
     [System.SerializableAttribute()]
     [XmlType(Namespace="http://www.zennefen.com/rfem.xsd")]
     public enum nodal_load_load_type {
         
-        UNKNOWN,
+        LOAD_TYPE_COMPONENTS,
+        
+        LOAD_TYPE_FORCE,
+        
+        LOAD_TYPE_MASS,
+        
+        LOAD_TYPE_MOMENT,
     }
     
     [System.SerializableAttribute()]
     [XmlType(Namespace="http://www.zennefen.com/rfem.xsd")]
     public enum nodal_mesh_refinement_circular_length_arrangement {
         
-        UNKNOWN,
+        LENGTH_ARRANGEMENT_COMBINED,
+        
+        LENGTH_ARRANGEMENT_GRADUALLY,
+        
+        LENGTH_ARRANGEMENT_RADIAL,
     }
     
     [System.SerializableAttribute()]
     [XmlType(Namespace="http://www.zennefen.com/rfem.xsd")]
     public enum nodal_mesh_refinement_type {
         
-        UNKNOWN,
+        TYPE_CIRCULAR,
+        
+        TYPE_RECTANGULAR,
     }
     
     [System.SerializableAttribute()]
@@ -1090,70 +1549,240 @@ namespace Zennefen.WS.Rfem6.Model {
     [XmlType(Namespace="http://www.zennefen.com/rfem.xsd")]
     public enum nodal_support_axes_sequence {
         
-        UNKNOWN,
+        SEQUENCE_XYZ,
+        
+        SEQUENCE_XZY,
+        
+        SEQUENCE_YXZ,
+        
+        SEQUENCE_YZX,
+        
+        SEQUENCE_ZXY,
+        
+        SEQUENCE_ZYX,
     }
     
     [System.SerializableAttribute()]
     [XmlType(Namespace="http://www.zennefen.com/rfem.xsd")]
     public enum nodal_support_directed_to_node_first_axis {
         
-        UNKNOWN,
+        AXIS_X,
+        
+        AXIS_Y,
+        
+        AXIS_Z,
     }
     
     [System.SerializableAttribute()]
     [XmlType(Namespace="http://www.zennefen.com/rfem.xsd")]
     public enum nodal_support_directed_to_node_second_axis {
         
-        UNKNOWN,
+        AXIS_X,
+        
+        AXIS_Y,
+        
+        AXIS_Z,
     }
     
     [System.SerializableAttribute()]
     [XmlType(Namespace="http://www.zennefen.com/rfem.xsd")]
     public enum nodal_support_rotational_restraint_x_nonlinearity {
         
-        UNKNOWN,
+        NONLINEARITY_TYPE_DIAGRAM,
+        
+        NONLINEARITY_TYPE_FAILURE_ALL_IF_NEGATIVE,
+        
+        NONLINEARITY_TYPE_FAILURE_ALL_IF_POSITIVE,
+        
+        NONLINEARITY_TYPE_FAILURE_IF_NEGATIVE,
+        
+        NONLINEARITY_TYPE_FAILURE_IF_POSITIVE,
+        
+        NONLINEARITY_TYPE_FORCE_MOMENT_DIAGRAM,
+        
+        NONLINEARITY_TYPE_FRICTION_DIRECTION_1,
+        
+        NONLINEARITY_TYPE_FRICTION_DIRECTION_1_2,
+        
+        NONLINEARITY_TYPE_FRICTION_DIRECTION_1_PLUS_2,
+        
+        NONLINEARITY_TYPE_FRICTION_DIRECTION_2,
+        
+        NONLINEARITY_TYPE_NONE,
+        
+        NONLINEARITY_TYPE_PARTIAL_ACTIVITY,
+        
+        NONLINEARITY_TYPE_STIFFNESS_DIAGRAM,
     }
     
     [System.SerializableAttribute()]
     [XmlType(Namespace="http://www.zennefen.com/rfem.xsd")]
     public enum nodal_support_rotational_restraint_y_nonlinearity {
         
-        UNKNOWN,
+        NONLINEARITY_TYPE_DIAGRAM,
+        
+        NONLINEARITY_TYPE_FAILURE_ALL_IF_NEGATIVE,
+        
+        NONLINEARITY_TYPE_FAILURE_ALL_IF_POSITIVE,
+        
+        NONLINEARITY_TYPE_FAILURE_IF_NEGATIVE,
+        
+        NONLINEARITY_TYPE_FAILURE_IF_POSITIVE,
+        
+        NONLINEARITY_TYPE_FORCE_MOMENT_DIAGRAM,
+        
+        NONLINEARITY_TYPE_FRICTION_DIRECTION_1,
+        
+        NONLINEARITY_TYPE_FRICTION_DIRECTION_1_2,
+        
+        NONLINEARITY_TYPE_FRICTION_DIRECTION_1_PLUS_2,
+        
+        NONLINEARITY_TYPE_FRICTION_DIRECTION_2,
+        
+        NONLINEARITY_TYPE_NONE,
+        
+        NONLINEARITY_TYPE_PARTIAL_ACTIVITY,
+        
+        NONLINEARITY_TYPE_STIFFNESS_DIAGRAM,
     }
     
     [System.SerializableAttribute()]
     [XmlType(Namespace="http://www.zennefen.com/rfem.xsd")]
     public enum nodal_support_rotational_restraint_z_nonlinearity {
         
-        UNKNOWN,
+        NONLINEARITY_TYPE_DIAGRAM,
+        
+        NONLINEARITY_TYPE_FAILURE_ALL_IF_NEGATIVE,
+        
+        NONLINEARITY_TYPE_FAILURE_ALL_IF_POSITIVE,
+        
+        NONLINEARITY_TYPE_FAILURE_IF_NEGATIVE,
+        
+        NONLINEARITY_TYPE_FAILURE_IF_POSITIVE,
+        
+        NONLINEARITY_TYPE_FORCE_MOMENT_DIAGRAM,
+        
+        NONLINEARITY_TYPE_FRICTION_DIRECTION_1,
+        
+        NONLINEARITY_TYPE_FRICTION_DIRECTION_1_2,
+        
+        NONLINEARITY_TYPE_FRICTION_DIRECTION_1_PLUS_2,
+        
+        NONLINEARITY_TYPE_FRICTION_DIRECTION_2,
+        
+        NONLINEARITY_TYPE_NONE,
+        
+        NONLINEARITY_TYPE_PARTIAL_ACTIVITY,
+        
+        NONLINEARITY_TYPE_STIFFNESS_DIAGRAM,
     }
     
     [System.SerializableAttribute()]
     [XmlType(Namespace="http://www.zennefen.com/rfem.xsd")]
     public enum nodal_support_specific_direction_type {
         
-        UNKNOWN,
+        DIRECTION_TYPE_DIRECTED_TO_NODE,
+        
+        DIRECTION_TYPE_PARALLEL_TO_CS_OF_LINE,
+        
+        DIRECTION_TYPE_PARALLEL_TO_CS_OF_MEMBER,
+        
+        DIRECTION_TYPE_PARALLEL_TO_TWO_NODES,
+        
+        DIRECTION_TYPE_ROTATED_VIA_3_ANGLES,
     }
     
     [System.SerializableAttribute()]
     [XmlType(Namespace="http://www.zennefen.com/rfem.xsd")]
     public enum nodal_support_spring_x_nonlinearity {
         
-        UNKNOWN,
+        NONLINEARITY_TYPE_DIAGRAM,
+        
+        NONLINEARITY_TYPE_FAILURE_ALL_IF_NEGATIVE,
+        
+        NONLINEARITY_TYPE_FAILURE_ALL_IF_POSITIVE,
+        
+        NONLINEARITY_TYPE_FAILURE_IF_NEGATIVE,
+        
+        NONLINEARITY_TYPE_FAILURE_IF_POSITIVE,
+        
+        NONLINEARITY_TYPE_FORCE_MOMENT_DIAGRAM,
+        
+        NONLINEARITY_TYPE_FRICTION_DIRECTION_1,
+        
+        NONLINEARITY_TYPE_FRICTION_DIRECTION_1_2,
+        
+        NONLINEARITY_TYPE_FRICTION_DIRECTION_1_PLUS_2,
+        
+        NONLINEARITY_TYPE_FRICTION_DIRECTION_2,
+        
+        NONLINEARITY_TYPE_NONE,
+        
+        NONLINEARITY_TYPE_PARTIAL_ACTIVITY,
+        
+        NONLINEARITY_TYPE_STIFFNESS_DIAGRAM,
     }
     
     [System.SerializableAttribute()]
     [XmlType(Namespace="http://www.zennefen.com/rfem.xsd")]
     public enum nodal_support_spring_y_nonlinearity {
         
-        UNKNOWN,
+        NONLINEARITY_TYPE_DIAGRAM,
+        
+        NONLINEARITY_TYPE_FAILURE_ALL_IF_NEGATIVE,
+        
+        NONLINEARITY_TYPE_FAILURE_ALL_IF_POSITIVE,
+        
+        NONLINEARITY_TYPE_FAILURE_IF_NEGATIVE,
+        
+        NONLINEARITY_TYPE_FAILURE_IF_POSITIVE,
+        
+        NONLINEARITY_TYPE_FORCE_MOMENT_DIAGRAM,
+        
+        NONLINEARITY_TYPE_FRICTION_DIRECTION_1,
+        
+        NONLINEARITY_TYPE_FRICTION_DIRECTION_1_2,
+        
+        NONLINEARITY_TYPE_FRICTION_DIRECTION_1_PLUS_2,
+        
+        NONLINEARITY_TYPE_FRICTION_DIRECTION_2,
+        
+        NONLINEARITY_TYPE_NONE,
+        
+        NONLINEARITY_TYPE_PARTIAL_ACTIVITY,
+        
+        NONLINEARITY_TYPE_STIFFNESS_DIAGRAM,
     }
     
     [System.SerializableAttribute()]
     [XmlType(Namespace="http://www.zennefen.com/rfem.xsd")]
     public enum nodal_support_spring_z_nonlinearity {
         
-        UNKNOWN,
+        NONLINEARITY_TYPE_DIAGRAM,
+        
+        NONLINEARITY_TYPE_FAILURE_ALL_IF_NEGATIVE,
+        
+        NONLINEARITY_TYPE_FAILURE_ALL_IF_POSITIVE,
+        
+        NONLINEARITY_TYPE_FAILURE_IF_NEGATIVE,
+        
+        NONLINEARITY_TYPE_FAILURE_IF_POSITIVE,
+        
+        NONLINEARITY_TYPE_FORCE_MOMENT_DIAGRAM,
+        
+        NONLINEARITY_TYPE_FRICTION_DIRECTION_1,
+        
+        NONLINEARITY_TYPE_FRICTION_DIRECTION_1_2,
+        
+        NONLINEARITY_TYPE_FRICTION_DIRECTION_1_PLUS_2,
+        
+        NONLINEARITY_TYPE_FRICTION_DIRECTION_2,
+        
+        NONLINEARITY_TYPE_NONE,
+        
+        NONLINEARITY_TYPE_PARTIAL_ACTIVITY,
+        
+        NONLINEARITY_TYPE_STIFFNESS_DIAGRAM,
     }
     
     [System.SerializableAttribute()]
@@ -1357,21 +1986,35 @@ namespace Zennefen.WS.Rfem6.Model {
     [XmlType(Namespace="http://www.zennefen.com/rfem.xsd")]
     public enum opening_load_load_direction {
         
-        UNKNOWN,
+        LOAD_DIRECTION_GLOBAL_X_OR_USER_DEFINED_U_PROJECTED,
+        
+        LOAD_DIRECTION_GLOBAL_X_OR_USER_DEFINED_U_TRUE,
+        
+        LOAD_DIRECTION_GLOBAL_Y_OR_USER_DEFINED_V_PROJECTED,
+        
+        LOAD_DIRECTION_GLOBAL_Y_OR_USER_DEFINED_V_TRUE,
+        
+        LOAD_DIRECTION_GLOBAL_Z_OR_USER_DEFINED_W_PROJECTED,
+        
+        LOAD_DIRECTION_GLOBAL_Z_OR_USER_DEFINED_W_TRUE,
+        
+        LOAD_DIRECTION_LOCAL_Z,
     }
     
     [System.SerializableAttribute()]
     [XmlType(Namespace="http://www.zennefen.com/rfem.xsd")]
     public enum opening_load_load_distribution {
         
-        UNKNOWN,
+        LOAD_DISTRIBUTION_LINEAR_TRAPEZOIDAL,
+        
+        LOAD_DISTRIBUTION_UNIFORM_TRAPEZOIDAL,
     }
     
     [System.SerializableAttribute()]
     [XmlType(Namespace="http://www.zennefen.com/rfem.xsd")]
     public enum opening_load_load_type {
         
-        UNKNOWN,
+        LOAD_TYPE_FORCE,
     }
     
     [System.SerializableAttribute()]
@@ -1392,7 +2035,11 @@ namespace Zennefen.WS.Rfem6.Model {
     [XmlType(Namespace="http://www.zennefen.com/rfem.xsd")]
     public enum rigid_link_type {
         
-        UNKNOWN,
+        TYPE_DIAPHRAGM,
+        
+        TYPE_LINE_TO_LINE,
+        
+        TYPE_LINE_TO_SURFACE,
     }
     
     [System.SerializableAttribute()]
@@ -1448,21 +2095,31 @@ namespace Zennefen.WS.Rfem6.Model {
     [XmlType(Namespace="http://www.zennefen.com/rfem.xsd")]
     public enum surface_deflection_check_displacement_reference {
         
-        UNKNOWN,
+        DEFLECTION_CHECK_DISPLACEMENT_REFERENCE_DEFORMED_USER_DEFINED_REFERENCE_PLANE,
+        
+        DEFLECTION_CHECK_DISPLACEMENT_REFERENCE_PARALLEL_SURFACE,
+        
+        DEFLECTION_CHECK_DISPLACEMENT_REFERENCE_UNDEFORMED_SYSTEM,
     }
     
     [System.SerializableAttribute()]
     [XmlType(Namespace="http://www.zennefen.com/rfem.xsd")]
     public enum surface_deflection_check_reference_length_z_definition_type {
         
-        UNKNOWN,
+        DEFLECTION_CHECK_REFERENCE_LENGTH_DEFINITION_TYPE_BY_MAXIMUM_BOUNDARY_LINE,
+        
+        DEFLECTION_CHECK_REFERENCE_LENGTH_DEFINITION_TYPE_BY_MINIMUM_BOUNDARY_LINE,
+        
+        DEFLECTION_CHECK_REFERENCE_LENGTH_DEFINITION_TYPE_MANUALLY,
     }
     
     [System.SerializableAttribute()]
     [XmlType(Namespace="http://www.zennefen.com/rfem.xsd")]
     public enum surface_deflection_check_surface_type {
         
-        UNKNOWN,
+        DEFLECTION_CHECK_SURFACE_TYPE_CANTILEVER,
+        
+        DEFLECTION_CHECK_SURFACE_TYPE_DOUBLE_SUPPORTED,
     }
     
     [System.SerializableAttribute()]
@@ -1478,23 +2135,35 @@ namespace Zennefen.WS.Rfem6.Model {
         
         GEOMETRY_NURBS,
         
+        GEOMETRY_PIPE,
+        
         GEOMETRY_PLANE,
         
         GEOMETRY_QUADRANGLE,
+        
+        GEOMETRY_ROTATED,
     }
     
     [System.SerializableAttribute()]
     [XmlType(Namespace="http://www.zennefen.com/rfem.xsd")]
     public enum surface_input_axes_axis {
         
-        UNKNOWN,
+        AXIS_X,
+        
+        AXIS_Y,
     }
     
     [System.SerializableAttribute()]
     [XmlType(Namespace="http://www.zennefen.com/rfem.xsd")]
     public enum surface_input_axes_rotation_specification_type {
         
-        UNKNOWN,
+        INPUT_AXES_ROTATION_SPECIFICATION_TYPE_ANGULAR_ROTATION,
+        
+        INPUT_AXES_ROTATION_SPECIFICATION_TYPE_DIRECT_TO_POINT,
+        
+        INPUT_AXES_ROTATION_SPECIFICATION_TYPE_PARALLEL_TO_COORDINATE_SYSTEM,
+        
+        INPUT_AXES_ROTATION_SPECIFICATION_TYPE_PARALLEL_TO_LINES,
     }
     
     [System.SerializableAttribute()]
@@ -1543,108 +2212,216 @@ namespace Zennefen.WS.Rfem6.Model {
     [XmlType(Namespace="http://www.zennefen.com/rfem.xsd")]
     public enum surface_load_transfer_direction {
         
-        UNKNOWN,
+        LOAD_TRANSFER_DIRECTION_IN_BOTH,
+        
+        LOAD_TRANSFER_DIRECTION_IN_X,
+        
+        LOAD_TRANSFER_DIRECTION_IN_Y,
     }
     
     [System.SerializableAttribute()]
     [XmlType(Namespace="http://www.zennefen.com/rfem.xsd")]
     public enum surface_results_adjustment_adjustment_type_in_direction_u {
         
-        UNKNOWN,
+        AVERAGING_OF_MX_MXY_VX_NX_NXY,
+        
+        AVERAGING_OF_MY_MXY_VY_NY_NXY,
+        
+        CONTACT_STRESS_AREA,
+        
+        NONE,
+        
+        USER_DEFINED,
+        
+        ZERO,
     }
     
     [System.SerializableAttribute()]
     [XmlType(Namespace="http://www.zennefen.com/rfem.xsd")]
     public enum surface_results_adjustment_adjustment_type_in_direction_v {
         
-        UNKNOWN,
+        AVERAGING_OF_MX_MXY_VX_NX_NXY,
+        
+        AVERAGING_OF_MY_MXY_VY_NY_NXY,
+        
+        CONTACT_STRESS_AREA,
+        
+        NONE,
+        
+        USER_DEFINED,
+        
+        ZERO,
     }
     
     [System.SerializableAttribute()]
     [XmlType(Namespace="http://www.zennefen.com/rfem.xsd")]
     public enum surface_results_adjustment_projection_in_direction_type {
         
-        UNKNOWN,
+        GLOBAL_IN_X,
+        
+        GLOBAL_IN_Y,
+        
+        GLOBAL_IN_Z,
+        
+        PERPENDICULAR,
+        
+        VECTOR,
     }
     
     [System.SerializableAttribute()]
     [XmlType(Namespace="http://www.zennefen.com/rfem.xsd")]
     public enum surface_results_adjustment_shape {
         
-        UNKNOWN,
+        SHAPE_CIRCLE,
+        
+        SHAPE_ELLIPSE,
+        
+        SHAPE_POLYGON,
+        
+        SHAPE_RECTANGLE,
     }
     
     [System.SerializableAttribute()]
     [XmlType(Namespace="http://www.zennefen.com/rfem.xsd")]
     public enum surface_support_negative_nonlinearity_type {
         
-        UNKNOWN,
+        NONLINEARITY_DEFINITION_TYPE_BASIC_UNDIRECTIONAL_ACTION,
+        
+        NONLINEARITY_DEFINITION_TYPE_FRICTION_PLANE_XY,
+        
+        NONLINEARITY_DEFINITION_TYPE_YIELDING_CONTACT_STRESS_SIGMA_Z_MINUS,
     }
     
     [System.SerializableAttribute()]
     [XmlType(Namespace="http://www.zennefen.com/rfem.xsd")]
     public enum surface_support_nonlinearity {
         
-        UNKNOWN,
+        NONLINEARITY_FAILURE_IF_NEGATIVE_CONTACT_STRESS_Z,
+        
+        NONLINEARITY_FAILURE_IF_POSITIVE_CONTACT_STRESS_Z,
+        
+        NONLINEARITY_NONE,
     }
     
     [System.SerializableAttribute()]
     [XmlType(Namespace="http://www.zennefen.com/rfem.xsd")]
     public enum surface_support_positive_nonlinearity_type {
         
-        UNKNOWN,
+        NONLINEARITY_DEFINITION_TYPE_BASIC_UNDIRECTIONAL_ACTION,
+        
+        NONLINEARITY_DEFINITION_TYPE_FRICTION_PLANE_XY,
+        
+        NONLINEARITY_DEFINITION_TYPE_YIELDING_CONTACT_STRESS_SIGMA_Z_PLUS,
     }
     
     [System.SerializableAttribute()]
     [XmlType(Namespace="http://www.zennefen.com/rfem.xsd")]
     public enum surface_type {
         
+        TYPE_FLOOR,
+        
+        TYPE_FLOOR_DIAPHRAGM,
+        
+        TYPE_FLOOR_SEMIRIGID,
+        
+        TYPE_GROUNDWATER,
+        
+        TYPE_LOAD_TRANSFER,
+        
+        TYPE_MEMBRANE,
+        
+        TYPE_RIGID,
+        
+        TYPE_STANDARD,
+        
+        TYPE_WITHOUT_MEMBRANE_TENSION,
+        
+        TYPE_WITHOUT_THICKNESS,
+        
         E_SURFACE_TYPE_STANDARD,
         
         SURFACE_TYPE_STANDARD,
-        
-        TYPE_STANDARD,
     }
     
     [System.SerializableAttribute()]
     [XmlType(Namespace="http://www.zennefen.com/rfem.xsd")]
     public enum surfaces_contact_type_elastic_friction_type {
         
-        UNKNOWN,
+        FRICTION_COEFFICIENT,
+        
+        LIMIT_STRESS,
     }
     
     [System.SerializableAttribute()]
     [XmlType(Namespace="http://www.zennefen.com/rfem.xsd")]
     public enum surfaces_contact_type_parallel_to_surface {
         
-        UNKNOWN,
+        ELASTIC_FRICTION,
+        
+        ELASTIC_SURFACE,
+        
+        FAILURE_IF_CONTACT_PERPENDICULAR_TO_SURFACES_FAILED,
+        
+        FULL_FORCE_TRANSMISSION,
+        
+        RIGID_FRICTION,
     }
     
     [System.SerializableAttribute()]
     [XmlType(Namespace="http://www.zennefen.com/rfem.xsd")]
     public enum surfaces_contact_type_perpendicular_to_surface {
         
-        UNKNOWN,
+        FAILURE_UNDER_COMPRESSION,
+        
+        FAILURE_UNDER_TENSION,
+        
+        FULL_FORCE_TRANSMISSION,
     }
     
     [System.SerializableAttribute()]
     [XmlType(Namespace="http://www.zennefen.com/rfem.xsd")]
     public enum surfaces_contact_type_rigid_friction_type {
         
-        UNKNOWN,
+        FRICTION_COEFFICIENT,
+        
+        LIMIT_STRESS,
     }
     
     [System.SerializableAttribute()]
     [XmlType(Namespace="http://www.zennefen.com/rfem.xsd")]
     public enum thickness_direction {
         
-        UNKNOWN,
+        THICKNESS_DIRECTION_IN_SMALL_X,
+        
+        THICKNESS_DIRECTION_IN_SMALL_Y,
+        
+        THICKNESS_DIRECTION_IN_X,
+        
+        THICKNESS_DIRECTION_IN_Y,
+        
+        THICKNESS_DIRECTION_IN_Z,
     }
     
     [System.SerializableAttribute()]
     [XmlType(Namespace="http://www.zennefen.com/rfem.xsd")]
     public enum thickness_type {
         
-        UNKNOWN,
+        TYPE_LAYERS,
+        
+        TYPE_SHAPE_ORTHOTROPY,
+        
+        TYPE_STIFFNESS_MATRIX,
+        
+        TYPE_THICKNESS_PHASE,
+        
+        TYPE_UNIFORM,
+        
+        TYPE_VARIABLE_CIRCLE,
+        
+        TYPE_VARIABLE_FOUR_SURFACE_CORNERS,
+        
+        TYPE_VARIABLE_THREE_NODES,
+        
+        TYPE_VARIABLE_TWO_NODES_AND_DIRECTION,
     }
 }

@@ -1,7 +1,6 @@
-using GALVENO.StructModel.Loading;
+using CI.StructModel.Loading;
 using System.Collections.Generic;
 using System.Windows;
-using System.Windows.Controls;
 using System.Windows.Documents;
 
 namespace GALVENO.Results {

@@ -1,9 +1,5 @@
-using GALVENO.StructModel.Structure;
-using System.Collections.Generic;
 using System.Windows;
-using System.Windows.Controls;
 using System.Windows.Documents;
-using GALVENO.DataModel;
 
 
 namespace GALVENO.Results {

@@ -13,9 +13,9 @@ public interface IDataModelGeneralCrossSectionEditor
 {
     /// <summary>
     /// Both partMaterials and the returned PartMaterials are keyed by part or weld id, and the
-    /// edited shape comes back alongside them.
+    /// edited shape comes back alongside them; null when the edit was cancelled.
     /// </summary>
-    DataModelGeneralCrossSectionEdit Edit(
+    DataModelGeneralCrossSectionEdit? Edit(
         GeneralCrossSectionShapeData shape,
         IReadOnlyDictionary<int, MaterialBase> partMaterials,
         IReadOnlyList<MaterialBase> steels,

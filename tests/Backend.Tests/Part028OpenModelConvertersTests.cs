@@ -7,7 +7,6 @@ using PrideZa.DataModel.Converters;
 using PrideZa.DataModel.Converters.Geometric;
 using PrideZa.DataModel.Converters.OpenModel;
 using PrideZa.DataModel.Converters.OpenModel.Diagnostics;
-using PrideZa.DataModel.Converters.OpenModel.GeometricToIom;
 using PrideZa.DataModel.Converters.Source;
 using PrideZa.DataModel.CrossSections;
 using PrideZa.DataModel.CrossSections.Shapes;
@@ -252,28 +251,24 @@ public class Part028OpenModelConvertersTests
     {
         var (check, _) = await CheckModelOfFrame();
         GeometricModel geometric = check.CheckGeometry;
-        var steel = Assert.Single(geometric.SteelMaterials);
         Shape odd = shape == "TICut"
             ? new SteelRolledTICut { CutHeight = 0.1, Subshape = new SteelRolledI { Width = 0.2, Height = 0.2, FlangeThickness = 0.02, WebThickness = 0.01 } }
             : new ConcreteZ { Height = 0.5, TopWidth = 0.3, BottomWidth = 0.3, WebWidth = 0.1, ThicknessTop = 0.1, ThicknessBottom = 0.1 };
-        var extra = new SingleComponentCrossSection { Shape = odd, Material = steel, UserName = userName };
+        var extra = new SingleComponentCrossSection { Shape = odd, Material = Assert.Single(geometric.SteelMaterials), UserName = userName };
         geometric = geometric with { CrossSections = geometric.CrossSections.Append(extra).ToEntityList() };
-        var ctx = new GeometricToIomContext(new OpenModelRoot());
-        ctx.RegisterMaterial(steel, new MatSteelEc2 { Id = 1, Name = steel.Name });
-        foreach (var (member, i) in geometric.Members.Select((m, i) => (m, i)))
-            ctx.RegisterMember1D(member, new Member1D { Id = i + 1, Name = member.Name });
 
-        CrossSectionMapper.MapAll(geometric, ctx);
-        ConnectionMapper.MapAll(geometric, ctx);
+        var (model, unsupported) = new GeometricModelToOpenModelExporter(Logger()).Convert(geometric);
 
-        var names = ctx.Output.CrossSection.Select(c => c.Name).ToList();
+        var names = model.CrossSection.Select(c => c.Name).ToList();
         Assert.Contains("IPE300", names);
         Assert.Equal(written, names.Contains(userName ?? "?"));
-        Assert.Equal(written ? 0 : 1, ctx.UnsupportedShapes.Count);
-        Assert.Equal(CrossSectionType.I, ((CrossSectionParameter)ctx.Output.CrossSection.First(c => c.Name == "IPE300")).CrossSectionType);
-        var point = Assert.Single(ctx.Output.ConnectionPoint);
-        Assert.Same(point, ctx.ConnectionPoints[Assert.Single(geometric.Connections)]);
-        Assert.Equal(new[] { "B1", "C1" }, point.ConnectedMembers.Select(m => ((Member1D)m.MemberId.Element).Name).Order());
+        Assert.Equal(written ? 0 : 1, unsupported.Count);
+        var ipe = (CrossSectionParameter)model.CrossSection.First(c => c.Name == "IPE300");
+        var steel = model.MatSteel.Single(m => m.Id == ipe.Material.Id);
+        Assert.Equal((CrossSectionType.I, typeof(MatSteelEc2), "S355", true), (ipe.CrossSectionType, steel.GetType(), steel.Name, steel.LoadFromLibrary));
+        var point = Assert.Single(model.ConnectionPoint);
+        // The connected members are the model's own 1D members.
+        Assert.Equal(new[] { "B1", "C1" }, point.ConnectedMembers.Select(m => model.Member1D.Single(x => x.Id == m.MemberId.Id).Name).Order());
         Assert.Equal(3.0, ((OpenPoint3D)point.Node.Element).Z, 6);
     }
 }

@@ -136,4 +136,25 @@ public class Part030BimToConnectionsClientTests
         vm.LeavePlugin();
         Assert.Empty(vm.Connections);
     }
+
+    [Fact]
+    public async Task Entered_plugins_data_access_exports_the_listed_joints()
+    {
+        var service = new ExportService();
+        var manager = new PluginManager();
+        new ConnectionPluginFactory(Workspace(service)).CreatePluginsForProject(new Project(true), manager);
+        var plugin = (ConnectionExportPlugin)manager.Plugins.Single();
+        plugin.Activate(plugin.Tasks[0], null);
+        var dal = plugin.PluginContainer.Resolve<IConnectionExportDal>();
+
+        List<int> nodes = null;
+        byte[] csv = null, project = null;
+        dal.GetConnectionList(l => nodes = l.Connections.Keys.ToList());
+        dal.GetResultsTo_csv(nodes, d => csv = d);
+        await dal.GetConnectionProjectAsync(nodes, d => project = d);
+
+        Assert.Equal(new[] { 3, 7 }, service.CsvNodes);
+        Assert.Equal(new byte[] { 1 }, csv);
+        Assert.Equal(new byte[] { 2 }, project);
+    }
 }

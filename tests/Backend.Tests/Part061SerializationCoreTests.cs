@@ -77,7 +77,7 @@ public class Part061SerializationCoreTests
     }
 
     [Theory]
-    [InlineData("materials-material-timber", 1, ReinforcementV1Members, DtoFormatCause.UnknownTypeId)]
+    [InlineData("materials-material-masonry", 1, ReinforcementV1Members, DtoFormatCause.UnknownTypeId)]
     [InlineData("materials-material-reinforcement-en", 3, ReinforcementV1Members, DtoFormatCause.VersionAboveCurrent)]
     [InlineData("materials-material-reinforcement-en", 1, """, "Name": "B500B" """, DtoFormatCause.Malformed)]
     public void Data_of_an_unknown_type_id_a_newer_version_or_a_missing_member_is_refused(string typeId, int version, string members, DtoFormatCause cause)

@@ -120,6 +120,49 @@ public class Part072ConnectionConvertersTests
     }
 
     [Fact]
+    public void ProjectWithEndPlateGoesToLegacyAndBackWithMembersPlateAndShearTransfer()
+    {
+        var steel = new MaterialSteelEN { Name = "S355", E = 210e9, Fy = 355e6, Fu = 490e6 };
+        var css = new SingleComponentCrossSection { Material = steel, Shape = new SteelRolledI { Width = 0.3, Height = 0.3, FlangeThickness = 0.019, WebThickness = 0.011 } };
+        var weld = new WeldData { Type = WeldType.Fillet, Size = 0.005, Material = new MaterialWeldingEN { Name = "E42" } };
+        Member column = Bar("C", css), beam = Bar("B", css) with { GeometricType = GeometricType.Centerline, DefinedBy = MemberDefinitionType.ByStartOffset, ConnectedBy = ConnectedBy.Weld };
+        var endPlate = new EndPlateOperation
+        {
+            Name = "EP1", IsActive = true, Member1 = new MemberTarget { Member = beam }, Member2 = new MemberTarget { Member = column },
+            PlateData = new Plate { Material = steel, Thickness = 0.02 }, ConnectionType = PrideZa.DataModel.Connection.Operations.ConnectionType.Bolted,
+            OriginDimensions = OriginDimensions.LeftTop, Width = 0.2, Height = 0.4, WebsWeld = weld, FlangesWeld = weld, PlateWeld = weld,
+            BoltGrid = new BoltGrid
+            {
+                BoltAssembly = new BoltAssembly { Name = "M20", Diameter = 0.02, Borehole = 0.022 }, ShearForceTransfer = BoltShearTransfer.DetailedMaterial,
+                Geometry = new RadialGeometry { PolarInput = PolarBoltInputType.Repeating, Radii = Rows(0.1), Counts = new PolarBoltCounts { Values = ImmutableList.Create(4) } },
+            },
+        };
+        var project = new Project
+        {
+            Name = "P",
+            Connections = EntityList.Create(new Connection
+            {
+                Name = "CON1", DesignCode = DesignCode.EN, AnalysisType = AnalysisType.UltimateLimitState,
+                Members = EntityList.Create(column, beam), Operations = EntityList.Create<Operation>(endPlate), LoadEffects = EntityList.Create<AnalysisLoadEffects>(),
+            }),
+        };
+        var library = new LibraryDataMock();
+        var map = new MemberMap();
+        IIdeaProjectModel legacy = new DataModelSide.ConvertersFactory(Original(CodeType.EN), library, library, library, map)
+            .CreateProjectConverter().Convert(project, new HashSet<Guid>());
+
+        Connection back = Assert.Single(new DataContractSide.ConvertersFactory(library, library, library, map)
+            .CreateProjectConverter().Convert(legacy, new ConnectionDataModelService()).Connections);
+
+        var members = back.Members.OfType<Member>().Select(m => (m.Name, m.GeometricType, m.DefinedBy, m.ConnectedBy));
+        Assert.Equal(new[] { column, beam }.Select(m => (m.Name, m.GeometricType, m.DefinedBy, m.ConnectedBy)), members);
+        var plate = Assert.IsType<EndPlateOperation>(Assert.Single(back.Operations));
+        Assert.Equal((endPlate.ConnectionType, endPlate.OriginDimensions, 0.2, 0.4, 0.02, steel), (plate.ConnectionType, plate.OriginDimensions, plate.Width, plate.Height, plate.PlateData.Thickness, plate.PlateData.Material));
+        Assert.Equal(BoltShearTransfer.DetailedMaterial, plate.BoltGrid.ShearForceTransfer);
+        Assert.Equal([4], Assert.IsType<RadialGeometry>(plate.BoltGrid.Geometry).Counts.Values);
+    }
+
+    [Fact]
     public void ProjectWithoutConnectionsBecomesEurocodeProjectWithTheOriginalLibrary()
     {
         IIdeaProjectModel original = Original(CodeType.AISC);

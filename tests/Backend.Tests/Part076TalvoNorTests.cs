@@ -46,8 +46,11 @@ public class Part076TalvoNorTests : IDisposable
         Assert.Equal([(0.0, 4.0), (6.0, 4.0)], model.Point3D.Select(p => (p.X, p.Z)).OrderBy(p => p.X));
         Assert.Equal("IPE300", Assert.Single(model.CrossSection).Name);
         Assert.Equal("S355", Assert.IsAssignableFrom<MatSteel>(Assert.Single(model.MatSteel)).Name);
-        // The static load cases and the envelope of CB1 and CB2; the plain combinations are left out.
+        // The static load cases and the envelope of CB1 and CB2; CB1 and CB2 add load cases and come as combinations.
         Assert.Equal(["DL", "ENV", "LL", "W"], model.LoadCase.Select(lc => lc.Name).Order());
+        string LoadCaseOf(SyneLin.OpenModel.Loading.CombiItem i) => model.LoadCase.Single(lc => lc.Id == i.LoadCase.Id).Name;
+        Assert.Equal(["CB1", "CB2"], model.CombiInput.Select(c => c.Name));
+        Assert.Equal([("DL", 1.35), ("LL", 1.5)], model.CombiInput[0].Items.Select(i => (LoadCaseOf(i), i.Coeff)));
 
         // Forces in N and Nm at five sections; the envelope gives its upper bound.
         var results = Assert.Single(Assert.Single(bim.Results.ResultOnMembers).Members);

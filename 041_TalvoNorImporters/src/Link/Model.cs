@@ -10,8 +10,14 @@ namespace TalvoNor;
 /// <summary>The Midas model as the link gives it: its beam and truss elements as members, and the user's selection.</summary>
 internal class Model(IMidasNXClient client, string projectFilePath) : IFeaModel
 {
-    /// <summary>No combinations are offered; the results of the combinations come with the members.</summary>
-    public IEnumerable<Identifier<IIdeaCombiInput>> GetAllCombinations() => new List<Identifier<IIdeaCombiInput>>();
+    /// <summary>
+    /// The general combinations; those that only add static load cases are imported as combinations
+    /// (see <see cref="LoadCombinationImporter"/>), the results of the others come with the members.
+    /// </summary>
+    public IEnumerable<Identifier<IIdeaCombiInput>> GetAllCombinations() =>
+        client.GetGeneralCombinations()
+            .Select(c => new StringIdentifier<IIdeaCombiInput>(c.Key))
+            .ToList();
 
     public IEnumerable<Identifier<IIdeaMember1D>> GetAllMembers() =>
         client.GetElements()

@@ -77,6 +77,7 @@ public class PrideZaClient
         builder.RegisterType<MaterialImporter>().SingleInstance().AsImplementedInterfaces();
         builder.RegisterType<LoadCaseImporter>().SingleInstance().AsImplementedInterfaces();
         builder.RegisterType<LoadGroupImporter>().SingleInstance().AsImplementedInterfaces();
+        builder.RegisterType<LoadCombinationImporter>().SingleInstance().AsImplementedInterfaces();
         builder.RegisterType<ResultsImporter>().SingleInstance();
         builder.Register(c => new Model(c.Resolve<IMidasNXClient>(), _projectFilePath));
         return builder.Build();

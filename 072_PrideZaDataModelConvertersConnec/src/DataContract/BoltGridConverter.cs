@@ -49,8 +49,8 @@ namespace PrideZa.DataModel.Converters.Connection.DataContract
 					ShearPlaneInThread = isShearPlaneInThread,
 					PolarInput = ConvertPolarInputType(radialInputType),
 					Radii = GridPositionsConverter.ConvertFromNumberGroups(libData.ReadObject<NumberGroups>(Id(IdC3.RADII))),
-					Counts = radialInputType == PolarInputType.COUNT ? ConvertCounts(libData.ReadObject<Integers>(Id(IdC3.COUNTS))) : null,
-					Angles = radialInputType == PolarInputType.ANGLES ? GridPositionsConverter.ConvertFromNumberGroups(libData.ReadObject<NumberGroups>(Id(IdC3.ANGLES))) : null,
+					Counts = radialInputType is PolarInputType.COUNT or PolarInputType.ByCount ? ConvertCounts(libData.ReadObject<Integers>(Id(IdC3.COUNTS))) : null,
+					Angles = radialInputType is PolarInputType.ANGLES or PolarInputType.ByDistances ? GridPositionsConverter.ConvertFromNumberGroups(libData.ReadObject<NumberGroups>(Id(IdC3.ANGLES))) : null,
 				};
 			}
 			else
@@ -109,13 +109,15 @@ namespace PrideZa.DataModel.Converters.Connection.DataContract
 		}
 
 		/// <summary>
-		/// Has no default arm, so any value besides COUNT and ANGLES throws
+		/// Has no default arm, so any value besides COUNT, ANGLES, ByCount and ByDistances throws
 		/// SwitchExpressionException.
 		/// </summary>
 		private static PrideZa.DataModel.Connection.Grids.PolarBoltInputType ConvertPolarInputType(PolarInputType polarInputType) => polarInputType switch
 		{
 			PolarInputType.COUNT => PrideZa.DataModel.Connection.Grids.PolarBoltInputType.Counts,
 			PolarInputType.ANGLES => PrideZa.DataModel.Connection.Grids.PolarBoltInputType.Angles,
+			PolarInputType.ByCount => PrideZa.DataModel.Connection.Grids.PolarBoltInputType.Repeating,
+			PolarInputType.ByDistances => PrideZa.DataModel.Connection.Grids.PolarBoltInputType.Individual,
 		};
 
 		private static PrideZa.DataModel.Connection.Grids.BoltShearTransfer ConvertShearTransfer(BoltShearType boltInteraction) => boltInteraction switch
@@ -123,6 +125,8 @@ namespace PrideZa.DataModel.Converters.Connection.DataContract
 			BoltShearType.WITHOUT_SPECIAL => throw new System.NotSupportedException(),
 			BoltShearType.BEARING => PrideZa.DataModel.Connection.Grids.BoltShearTransfer.Bearing,
 			BoltShearType.FRICTION => PrideZa.DataModel.Connection.Grids.BoltShearTransfer.Friction,
+			BoltShearType.RespectAllPlates => PrideZa.DataModel.Connection.Grids.BoltShearTransfer.BasicMaterial,
+			BoltShearType.RespectOnlyActiveGroup => PrideZa.DataModel.Connection.Grids.BoltShearTransfer.DetailedMaterial,
 		};
 	}
 }

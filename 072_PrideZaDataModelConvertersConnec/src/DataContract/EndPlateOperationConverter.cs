@@ -101,7 +101,7 @@ internal class EndPlateOperationConverter : IOperationConverter
 
         operation.ConnectionType     = ConvertConnectionType(data.ReadEnum<SyneLin.Connections.Data.ConnectionType>(256));
         // The size method read from property 255 also sets the origin dimensions, and each of its
-        // six values maps to the OriginDimensions value of the same name.
+        // values maps to the OriginDimensions value of the same name, without the Member prefix.
         operation.OriginDimensions   = ConvertOriginDimensions(plateSizeMethod);
         // Top, Left, Bottom and Right come from properties 251, 253, 252 and 254 in that order, so
         // the IDs do not follow the assignment order.
@@ -152,6 +152,8 @@ internal class EndPlateOperationConverter : IOperationConverter
     {
         AddedMemberPartCode.Flange => ConnectedBy.Part1,
         AddedMemberPartCode.Web    => ConnectedBy.Part2,
+        AddedMemberPartCode.Beam   => ConnectedBy.Beam,
+        AddedMemberPartCode.Cantilever => ConnectedBy.Cantilever,
         _                          => throw new SwitchExpressionException(nameof(partCode)),
     };
 
@@ -162,6 +164,8 @@ internal class EndPlateOperationConverter : IOperationConverter
     {
         SyneLin.Connections.Data.ConnectionType.CBand => ConnectionType.Column,
         SyneLin.Connections.Data.ConnectionType.ABand => ConnectionType.Beam,
+        SyneLin.Connections.Data.ConnectionType.Bolted => ConnectionType.Bolted,
+        SyneLin.Connections.Data.ConnectionType.Welded => ConnectionType.Welded,
         _                                            => throw new SwitchExpressionException(nameof(connectionType)),
     };
 
@@ -173,6 +177,12 @@ internal class EndPlateOperationConverter : IOperationConverter
         PlateSizeMethodTypes.ExtendToAll         => OriginDimensions.ExtendToAll,
         PlateSizeMethodTypes.StiffenerFitted     => OriginDimensions.StiffenerFitted,
         PlateSizeMethodTypes.TailorParameter     => OriginDimensions.TailorParameter,
+        PlateSizeMethodTypes.MemberLeftTop       => OriginDimensions.LeftTop,
+        PlateSizeMethodTypes.MemberRightTop      => OriginDimensions.RightTop,
+        PlateSizeMethodTypes.MemberLeftBottom    => OriginDimensions.LeftBottom,
+        PlateSizeMethodTypes.MemberRightBottom   => OriginDimensions.RightBottom,
+        PlateSizeMethodTypes.Radius              => OriginDimensions.Radius,
+        PlateSizeMethodTypes.Width               => OriginDimensions.Width,
         _                                        => throw new SwitchExpressionException(nameof(plateSizeMethod)),
     };
 }

@@ -151,6 +151,8 @@ internal class MemberConverter
         {
             SegInsertPointType.Begin => ConnectedBy.Begin,
             SegInsertPointType.End => ConnectedBy.End,
+            SegInsertPointType.CenterLine => ConnectedBy.WorkingLine,
+            SegInsertPointType.Weld => ConnectedBy.Weld,
             _ => throw new SwitchExpressionException(nameof(segInsertPointType))
         };
     }
@@ -177,13 +179,15 @@ internal class MemberConverter
             PlacementDefinitionType.TwoPoints => MemberDefinitionType.TwoPoints,
             PlacementDefinitionType.DirAndLength => MemberDefinitionType.DirAndLength,
             PlacementDefinitionType.Projecting => MemberDefinitionType.Projecting,
+            PlacementDefinitionType.By2Angles => MemberDefinitionType.ByAngle,
+            PlacementDefinitionType.ByBeginOffset => MemberDefinitionType.ByStartOffset,
+            PlacementDefinitionType.ByEndOffset => MemberDefinitionType.ByEndOffset,
             _ => throw new SwitchExpressionException(nameof(placementDefinitionType))
         };
     }
 
     /// <summary>
-    /// Only Begin and Middle are valid here and End throws, while ConvertConnectedBy accepts Begin
-    /// and End and throws on Middle.
+    /// The writer stores every type but Centerline as WorkingLine, which reads back as Ended.
     /// </summary>
     private static GeometricType ConvertGeometricType(SegInsertPointType segInsertPointType)
     {
@@ -191,6 +195,8 @@ internal class MemberConverter
         {
             SegInsertPointType.Begin => GeometricType.Ended,
             SegInsertPointType.Middle => GeometricType.Continuous,
+            SegInsertPointType.CenterLine => GeometricType.Centerline,
+            SegInsertPointType.WorkingLine => GeometricType.Ended,
             _ => throw new SwitchExpressionException(nameof(segInsertPointType))
         };
     }

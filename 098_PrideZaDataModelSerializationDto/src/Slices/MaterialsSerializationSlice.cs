@@ -5,8 +5,8 @@ using PrideZa.DataModel.Serialization.Migrations;
 namespace PrideZa.DataModel.Serialization.Slices;
 
 /// <summary>
-/// The serialization members of the material DTOs: concrete, headed-stud grades, prestressing steel, reinforcement
-/// and steel of the check model.
+/// The serialization members of the material DTOs: bolt grades, concrete, headed-stud grades, prestressing steel,
+/// reinforcement, steel, timber and welding of the check model.
 /// </summary>
 public sealed class MaterialsSerializationSlice : ISerializationSlice
 {

@@ -1,5 +1,4 @@
-using CommunityToolkit.Mvvm.Input;
-using SyneLin.MprlModel.Css;
+using PrideZa.LibItemsInProjectEditor.ViewModels;
 using System;
 using System.Diagnostics.CodeAnalysis;
 using System.Windows.Controls;

@@ -1,6 +1,3 @@
-using SyneLin.MprlClient.ViewModel.MprlMaterial;
-using SyneLin.MprlModel.MprlMaterial;
-using SyneLin.MprlModel.MprlMaterialReinf;
 using System.Windows.Controls;
 
 namespace SyneLin.MprlClient.View.CustomViews

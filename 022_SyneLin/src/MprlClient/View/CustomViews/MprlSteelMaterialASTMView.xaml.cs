@@ -1,5 +1,3 @@
-using SyneLin.MprlModel.MprlMaterial;
-using SyneLin.MprlModel.MprlMaterialSteel;
 using PrideZa.NotificationBase.Vm;
 using System.Windows.Controls;
 

@@ -1,0 +1,43 @@
+using PrideZa.DataModel.Common;
+using System;
+
+namespace PrideZa.DataModel.Serialization.Dto.Materials.BoltGrade;
+
+/// <summary>
+/// HKG bolt grade: the common bolt grade values plus the Ps, Pt and Pbb strengths.
+/// </summary>
+internal sealed class MaterialBoltGradeHKGDto_v1 : EntityDto
+{
+    public override string TypeId => "materials-material-bolt-grade-hkg";
+    public override int Version => 1;
+
+    public double Ps { get; set; }
+
+    public double Pt { get; set; }
+
+    public double Pbb { get; set; }
+
+    public double Fub { get; set; }
+
+    public double Fyb { get; set; }
+
+    public double Elongation { get; set; }
+
+    public string Name { get; set; }
+
+    public double E { get; set; }
+
+    public double Poisson { get; set; }
+
+    public double UnitMass { get; set; }
+
+    public double SpecificHeatCapacity { get; set; }
+
+    public double ThermalExpansion { get; set; }
+
+    public double ThermalConductivity { get; set; }
+
+    public bool IsDefaultMaterial { get; set; }
+
+    public EntityOrigin Origin { get; set; }
+}

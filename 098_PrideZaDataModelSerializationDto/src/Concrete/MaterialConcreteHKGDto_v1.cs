@@ -1,0 +1,37 @@
+using PrideZa.DataModel.Common;
+using System;
+
+namespace PrideZa.DataModel.Serialization.Dto.Materials.Concrete;
+
+/// <summary>
+/// HKG concrete: the cube strength Fcu and the ultimate strain Epscu2.
+/// </summary>
+internal sealed class MaterialConcreteHKGDto_v1 : EntityDto
+{
+    public override string TypeId => "materials-material-concrete-hkg";
+    public override int Version => 1;
+
+    public double Fcu { get; set; }
+
+    public double Epscu2 { get; set; }
+
+    public double Fc { get; set; }
+
+    public string Name { get; set; }
+
+    public double E { get; set; }
+
+    public double Poisson { get; set; }
+
+    public double UnitMass { get; set; }
+
+    public double SpecificHeatCapacity { get; set; }
+
+    public double ThermalExpansion { get; set; }
+
+    public double ThermalConductivity { get; set; }
+
+    public bool IsDefaultMaterial { get; set; }
+
+    public EntityOrigin Origin { get; set; }
+}

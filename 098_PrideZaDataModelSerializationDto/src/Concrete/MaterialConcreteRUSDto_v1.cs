@@ -1,0 +1,35 @@
+using PrideZa.DataModel.Common;
+using System;
+
+namespace PrideZa.DataModel.Serialization.Dto.Materials.Concrete;
+
+/// <summary>
+/// RUS concrete: Fck beside Fc.
+/// </summary>
+internal sealed class MaterialConcreteRUSDto_v1 : EntityDto
+{
+    public override string TypeId => "materials-material-concrete-rus";
+    public override int Version => 1;
+
+    public double Fck { get; set; }
+
+    public double Fc { get; set; }
+
+    public string Name { get; set; }
+
+    public double E { get; set; }
+
+    public double Poisson { get; set; }
+
+    public double UnitMass { get; set; }
+
+    public double SpecificHeatCapacity { get; set; }
+
+    public double ThermalExpansion { get; set; }
+
+    public double ThermalConductivity { get; set; }
+
+    public bool IsDefaultMaterial { get; set; }
+
+    public EntityOrigin Origin { get; set; }
+}

@@ -1,0 +1,35 @@
+using PrideZa.DataModel.Common;
+using System;
+
+namespace PrideZa.DataModel.Serialization.Dto.Materials.Welding;
+
+/// <summary>
+/// Same layout as the AUS, CAN, IND and USA weld metals. Only the TypeId string separates them.
+/// </summary>
+internal sealed class MaterialWeldingAUSDto_v1 : EntityDto
+{
+    public override string TypeId => "materials-material-welding-aus";
+    public override int Version => 1;
+
+    public double Fy { get; set; }
+
+    public double Fu { get; set; }
+
+    public string Name { get; set; }
+
+    public double E { get; set; }
+
+    public double Poisson { get; set; }
+
+    public double UnitMass { get; set; }
+
+    public double SpecificHeatCapacity { get; set; }
+
+    public double ThermalExpansion { get; set; }
+
+    public double ThermalConductivity { get; set; }
+
+    public bool IsDefaultMaterial { get; set; }
+
+    public EntityOrigin Origin { get; set; }
+}

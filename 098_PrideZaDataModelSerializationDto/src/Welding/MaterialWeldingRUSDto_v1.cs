@@ -1,0 +1,40 @@
+using PrideZa.DataModel.Common;
+using PrideZa.DataModel.Materials.Welding;
+using System;
+
+namespace PrideZa.DataModel.Serialization.Dto.Materials.Welding;
+
+/// <summary>
+/// RUS weld metal with its welding type and the flat position flag.
+/// </summary>
+internal sealed class MaterialWeldingRUSDto_v1 : EntityDto
+{
+    public override string TypeId => "materials-material-welding-rus";
+    public override int Version => 1;
+
+    public WeldingTypeRUS WeldingType { get; set; }
+
+    public bool FlatPosition { get; set; }
+
+    public double Fy { get; set; }
+
+    public double Fu { get; set; }
+
+    public string Name { get; set; }
+
+    public double E { get; set; }
+
+    public double Poisson { get; set; }
+
+    public double UnitMass { get; set; }
+
+    public double SpecificHeatCapacity { get; set; }
+
+    public double ThermalExpansion { get; set; }
+
+    public double ThermalConductivity { get; set; }
+
+    public bool IsDefaultMaterial { get; set; }
+
+    public EntityOrigin Origin { get; set; }
+}
