@@ -67,8 +67,8 @@ public class AnchorCalculatorHK : IAnchorCalculator
 
     public void ExecuteChecks()
     {
-        // Bearing resistance must be computed first, because the unity check divides by
-        // ctx.BearingResistance.
+        // Bearing resistance must be computed first, because the unity check divides by the
+        // anchor-side and plate-side resistances.
         AnchorBearingResistanceCheck();
         UnityCheckSBearing();
     }
@@ -146,6 +146,7 @@ public class AnchorCalculatorHK : IAnchorCalculator
 
     public void UnityCheckSBearing()
     {
-        ctx.UnityCheckBearing = ctx.BearingForce_Anhor / ctx.BearingResistance;
+        // Each side's force is divided by its own resistance, and the higher ratio governs.
+        ctx.UnityCheckBearing = Math.Max(ctx.BearingForce_Anhor / ctx.BearingResistance_Anchor, ctx.BearingForce_ConParts / ctx.BearingResistance_ConParts);
     }
 }
