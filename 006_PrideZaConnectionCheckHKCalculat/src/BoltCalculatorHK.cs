@@ -149,13 +149,13 @@ public class BoltCalculatorHK
         BearingResistanceCheck_Bolt();
         BearingResistanceCheck_ConParts();
         ctx.BoltBearingResistance = Math.Min(ctx.BearingResistance_Bolt, ctx.BearingResistance_ConParts);
-        // Entries are paired by position, not by key. This relies on both dictionaries being
-        // filled in the same plate order. For each plate, the lower of the two resistances is
+        // Entries are paired by plate key. A plate with no plate-side entry keeps the bolt-side
+        // value. For each plate, the lower of the two resistances is
         // recorded.
         for (int i = 0; i < BoltBearingResistancesByPlateID.Count; i++)
         {
             KeyValuePair<int, double> keyValuePair = BoltBearingResistancesByPlateID.ElementAtOrDefault(i);
-            KeyValuePair<int, double> keyValuePair2 = ConPartsBearingResistancesByPlateID.ElementAtOrDefault(i);
+            KeyValuePair<int, double> keyValuePair2 = ConPartsBearingResistancesByPlateID.TryGetValue(keyValuePair.Key, out var value) ? new KeyValuePair<int, double>(keyValuePair.Key, value) : keyValuePair;
             if (keyValuePair.Value < keyValuePair2.Value)
             {
                 ctx.BoltBearingResistancesByPlateID.Add(keyValuePair.Key, keyValuePair.Value);
