@@ -15,9 +15,9 @@ public class WeldDirectionalCalculationMethodHK : IWeldCalculationMethodHK
             double num2 = Math.Abs(value.Taux) * ctx.Thickness;
             double num3 = Math.Sqrt(Math.Pow(value.SigmaPerpendicular, 2.0) + Math.Pow(value.Tauy, 2.0)) * ctx.Thickness;
             // With tauy = 0 and sigma > 0, theta is pi/2 and K = 1.25*sqrt(1.5) ≈ 1.53. With sigma
-            // = 0, K ≈ 1.08. If both are zero the result is NaN, the comparison below is false,
-            // and the element is skipped.
-            double num4 = Math.Atan(value.SigmaPerpendicular / Math.Abs(value.Tauy));
+            // = 0, K ≈ 1.08. If both are zero theta is 0, K ≈ 1.08 and the transverse term is zero,
+            // so the element is still compared on its longitudinal term.
+            double num4 = Math.Atan2(value.SigmaPerpendicular, Math.Abs(value.Tauy));
             double num5 = 1.25 * Math.Sqrt(1.5 / (1.0 + Math.Pow(Math.Cos(num4), 2.0)));
             double num6 = num5 * num;
             // This is the sum of squared ratios without a square root, and it is reported directly
