@@ -61,7 +61,6 @@ public class SteelRUPropertyGrid : SteelPropertyGrid<SteelRU>
             .AddProperty(x => x.CalculationCommon.Analysis.AnalysisGeneral.FrictionCoefficientInSlipResistance)
             .WithName(Resources.FrictionCoefficientPboltSNIP)
             .WithTooltip(Resources.FrictionCoefficientPboltTT)
-            .WithUnit(PGUnitType.Angle)
             .ShouldBeGreaterThanZero();
 
         // The first lambda builds the combo shown to the user and the second points at the stored
