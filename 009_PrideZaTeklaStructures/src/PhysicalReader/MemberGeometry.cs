@@ -97,7 +97,7 @@ namespace PrideZa.TeklaStructures.PhysicalReader
                 eccZ = -TeklaUnits.MillimetresToMetres(offsetDz);
                 eccY = -TeklaUnits.MillimetresToMetres(offsetDy) / 2;
                 // When Dz is zero, there is no half-height shift.
-                if (offsetDz > 0 || (offsetDz < 0 && height.HasValue))
+                if ((offsetDz > 0 || offsetDz < 0) && height.HasValue)
                 {
                     eccZ -= height.Value / 2;
                 }
