@@ -87,11 +87,12 @@ namespace PrideZa.ConnectionCheck.GeometricCalculations.CalculationLogger
             // ".txt" is always appended, so pass fileName without an extension.
             string someFile = Path.Combine(dirPath, fileName + ".txt");
             // Ticks are 100 ns, so 30_000_000 is 3 seconds. A save within 3 s of the last write by
-            // any logger is dropped. The buffer is never cleared, so a later save writes
-            // everything logged so far again.
+            // any logger is dropped. The buffer is cleared after each write, so a later save writes
+            // only what was logged since.
             if ((DateTime.Now.Ticks - LastOutputTimeStamp) > 30_000_000)
             {
                 File.AppendAllText(someFile, sb.ToString());
+                sb.Clear();
                 LastOutputTimeStamp = DateTime.Now.Ticks;
             }
         }
