@@ -50,6 +50,7 @@ namespace PrideZa.ConnectionCheck.GeometricCalculations.ConeBreakoutAreas
             // The four corners of the rotated cross-section bounds, in the anchor grid LCS. Each
             // corner stores its distance to every block segment, and GetSegmentCriticalVertices
             // reads those distances.
+            pointGeoms.Clear();
             IList<IPoint3D> vertices = ConvertRectToVertices(shearIron);
             foreach (var vertexInCapacityCrossSectionLcs in vertices)
             {
