@@ -12,16 +12,16 @@ namespace PrideZa.PropertyGrid.WsLib.Controls
 			// Empty parts are dropped, so "1;;2" parses as X=1, Y=2. Empty input throws
 			// IndexOutOfRangeException on values[0].
 			string[] values = value.Split(new[] { valueSeparator }, StringSplitOptions.RemoveEmptyEntries);
-			double x = (double)converter.ConvertBack(values[0], typeof(double), "default", null);
+			double x = (double)converter.ConvertBack(values[0], typeof(double), converterParameter, culture);
 			double y = 0;
 
 			if (values.Length >= 2)
-				y = (double)converter.ConvertBack(values[1], typeof(double), "default", null);
+				y = (double)converter.ConvertBack(values[1], typeof(double), converterParameter, culture);
 
 			// Missing Y and Z default to 0. Components after the third are ignored.
 			double z = 0;
 			if (values.Length >= 3)
-				z = (double)converter.ConvertBack(values[2], typeof(double), "default", null);
+				z = (double)converter.ConvertBack(values[2], typeof(double), converterParameter, culture);
 
 			return new Point3D { X = x, Y = y, Z = z };
 		}
