@@ -19,12 +19,12 @@ namespace PrideZa.PropertyGrid.WsLib.Controls
 			// Empty parts are dropped, and empty input throws IndexOutOfRangeException on
 			// values[0].
 			string[] values = value.Split(new[] { valueSeparator }, StringSplitOptions.RemoveEmptyEntries);
-			double x = (double)converter.ConvertBack(values[0], typeof(double), "default", null);
+			double x = (double)converter.ConvertBack(values[0], typeof(double), converterParameter, culture);
 			// A missing Y defaults to 0. Components after the second are ignored.
 			double y = 0;
 
 			if (values.Length >= 2)
-				y = (double)converter.ConvertBack(values[1], typeof(double), "default", null);
+				y = (double)converter.ConvertBack(values[1], typeof(double), converterParameter, culture);
 
 			return new PointClass(x, y);
 		}
