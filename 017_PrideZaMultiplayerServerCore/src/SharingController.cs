@@ -156,7 +156,7 @@ public sealed class SharingController : ControllerBase
         var directory = await _directory.GetLicenseUsersAsync(token, HttpContext.RequestAborted).ConfigureAwait(false);
         var invited = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
 
-        if (!string.IsNullOrEmpty(projectId))
+        if (!string.IsNullOrEmpty(projectId) && CallerCanRead(projectId))
         {
             // Both current members and pending invitees are collected. Anyone already reached
             // through either is passed to the suggester as invited.
