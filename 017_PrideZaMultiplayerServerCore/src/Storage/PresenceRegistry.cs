@@ -32,6 +32,13 @@ public sealed class PresenceRegistry
                 _byProject[projectId] = users;
             }
 
+            if (_projectByConnection.TryGetValue(connectionId, out string? previousProjectId)
+                && previousProjectId != projectId
+                && _byProject.TryGetValue(previousProjectId, out Dictionary<string, ShareUser>? previousUsers))
+            {
+                previousUsers.Remove(connectionId);
+            }
+
             // A repeat Join on the same connection overwrites its user and does not add a
             // duplicate.
             users[connectionId] = user;
