@@ -100,25 +100,38 @@ public sealed class SyncHub : Hub
 		// replacement can land while it is on the wire. Re-read the registry after every
 		// send and reconcile the snapshot against it - the one that just arrived last must
 		// always be the truth, otherwise a joiner keeps (or later loses) the wrong lock.
-		IReadOnlyList<EntityLock> afterSend = _locks.GetLocks(projectId);
 		// Only entities from the first sample are reconciled, matched ordinally on type and id. A
 		// lock first taken after that sample reaches the joiner through the group broadcast
 		// instead.
 		foreach (EntityLock sent in alreadyHeld)
 		{
-			EntityLock? current = afterSend.FirstOrDefault(l =>
-				string.Equals(l.EntityType, sent.EntityType, StringComparison.Ordinal)
-				&& string.Equals(l.EntityId, sent.EntityId, StringComparison.Ordinal));
-			// The lock was released after it was sampled, so the Acquired just sent is withdrawn.
-			if (current is null)
+			EntityLock? shown = sent;
+			while (true)
 			{
-				await SendLockChange(Clients.Caller, LockChangeKind.Released, sent).ConfigureAwait(false);
-			}
-			else if (!string.Equals(current.ConnectionId, sent.ConnectionId, StringComparison.Ordinal))
-			{
-				// A different connection now holds the entity, and resending its lock as Acquired
-				// overwrites the stale holder on the joiner's side.
-				await SendLockChange(Clients.Caller, LockChangeKind.Acquired, current).ConfigureAwait(false);
+				IReadOnlyList<EntityLock> afterSend = _locks.GetLocks(projectId);
+				EntityLock? current = afterSend.FirstOrDefault(l =>
+					string.Equals(l.EntityType, sent.EntityType, StringComparison.Ordinal)
+					&& string.Equals(l.EntityId, sent.EntityId, StringComparison.Ordinal));
+				// The lock was released after it was sampled, so the Acquired just sent is withdrawn.
+				if (current is null)
+				{
+					if (shown is null)
+					{
+						break;
+					}
+					await SendLockChange(Clients.Caller, LockChangeKind.Released, shown).ConfigureAwait(false);
+				}
+				else if (shown is null || !string.Equals(current.ConnectionId, shown.ConnectionId, StringComparison.Ordinal))
+				{
+					// A different connection now holds the entity, and resending its lock as Acquired
+					// overwrites the stale holder on the joiner's side.
+					await SendLockChange(Clients.Caller, LockChangeKind.Acquired, current).ConfigureAwait(false);
+				}
+				else
+				{
+					break;
+				}
+				shown = current;
 			}
 		}
 	}
