@@ -306,7 +306,7 @@ internal sealed class D3DImagePresenter : IFramePresenter, IDisposable
                 }
             }
 
-            if (_backBuffer is not null)
+            if (_backBuffer is not null && _backBuffer.Size == surface.Size && _backBuffer.Generation == bridgeGeneration)
             {
                 step = "copying the frame to the back buffer";
                 shown = _bridge.TryCopy(surface.D3D9, _backBuffer, out framesNotShown);
