@@ -249,6 +249,7 @@ internal class PluginControl
             // Plugin entered in the middle of stopping when StartInternal returned. This can happen when the plugin is already started and the caller calls EnsureRunning - we don't want to restart it, but we also don't want to return while it's stopping, so we wait for it to stop and then retry.
             _logger.LogDebug("EnsureRunning: plugin stopping, will restart: {Plugin}", plugin);
             await state.ShutdownTcs.Task.ConfigureAwait(false);
+            state = CreateOrGet(plugin);
             await StartInternal(state, cancellationToken).ConfigureAwait(false);
         }
         else if (state.Status == PluginStatus.Stopped)
@@ -538,6 +539,7 @@ internal class PluginControl
             _logger.LogDebug("StartInternal: wait completed for {Plugin}, bootstrapped={Bootstrapped}", state.Plugin, completedTask == state.BootstrapTcs.Task);
             // An exited process counts as a crash even if bootstrap also completed.
             ThrowIfProcessExited(pluginInstance);
+            await completedTask.ConfigureAwait(false);
 
             state.Status = PluginStatus.Started;
             state.StartTcs.TrySetResult();
@@ -548,6 +550,7 @@ internal class PluginControl
             // Any failure removes the state, so the next attempt starts clean with a new session
             // id.
             _logger.LogError("StartInternal: failed to start plugin {Plugin}: {Message}", state.Plugin, ex.Message);
+            state.StartTcs.TrySetException(ex);
             Delete(state);
             throw;
         }
