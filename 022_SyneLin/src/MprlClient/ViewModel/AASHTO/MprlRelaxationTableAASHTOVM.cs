@@ -362,7 +362,7 @@ namespace SyneLin.MprlClient.ViewModel.AASHTO
                 {
 
                     // Names the row whose delta table fails in the message.
-                    string ratioText = $"{Properties.Resources.Ratio} {item.Ratio}";
+                    string ratioText = $"{item.Ratio}";
 
                     var deltaRatios = item.Deltas;
 
