@@ -311,7 +311,7 @@ namespace SyneLin.MprlClient.ViewModel.ACI
                 {
                     // Names the offending ratio in the message, since each ratio has its own delta
                     // table.
-                    string r = string.Format("{0} {1}", Properties.Resources.Ratio, ratioItem.Ratio);
+                    string r = string.Format("{0}", ratioItem.Ratio);
                     var deltaList = ratioItem.Deltas;
                     if (deltaList.Count < 2)
                     {
