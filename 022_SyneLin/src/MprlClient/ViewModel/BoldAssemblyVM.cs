@@ -145,8 +145,8 @@ namespace SyneLin.MprlClient.ViewModel
 		}
 
 		/// <summary>
-		/// The table is looked up in the injected storage first, then in file storage. First throws
-		/// when no entry has elemID.
+		/// The table is looked up in the injected storage first, then in file storage. Returns null
+		/// when the table or the entry with elemID is not found.
 		/// </summary>
 		IMprlElementHeader GetElement(Guid tableID, Guid elemID)
 		{
@@ -156,7 +156,7 @@ namespace SyneLin.MprlClient.ViewModel
 				tableData = StorageManager.Instance.GetStorageByType(StorageType.File).GetTable(tableID);
 			}
 
-			return tableData.First(x => x.UniqueElementId == elemID);
+			return tableData?.FirstOrDefault(x => x.UniqueElementId == elemID);
 		}
 	}
 
