@@ -361,7 +361,7 @@ namespace SyneLin.MprlClient.ViewModel.CAN
                 {
 
                     // Names the row whose delta table fails in the message.
-                    string ratioText = $"{Properties.Resources.Ratio} {item.Ratio}";
+                    string ratioText = $"{item.Ratio}";
 
                     var deltaRatios = item.Deltas;
 
