@@ -95,7 +95,7 @@ namespace SyneLin.MprlEditor.Util
 
 			// The binary file holds one 55-double record (440 bytes) per element name, in the same
 			// order as the names. A short file throws EndOfStreamException partway through.
-			using (BinaryReader reader = new BinaryReader(File.Open(tableDataFileName, FileMode.Open)))
+			using (BinaryReader reader = new BinaryReader(File.Open(tableDataFileName, FileMode.Open, FileAccess.Read, FileShare.Read)))
 			{
 				// For any container type other than Css, no data is read and the import still
 				// returns true.
