@@ -432,15 +432,14 @@ public sealed class View
     {
         // When nothing is visible through the filter, the bounds are empty and the camera is left
         // where it is.
-        var bounds = Scene.VisibleBoundsOf(Filter);
+        // The bounds and the reach are both measured by this view's filter, read once here.
+        var filter = Filter;
+        var bounds = Scene.VisibleBoundsOf(filter);
 
         if (bounds.IsEmpty)
         {
             return;
         }
-
-        // The reach is measured by this view's filter, read once here.
-        var filter = Filter;
 
         // The camera is fitted around the bounds' centre and sized by this view's PixelSize,
         // whichever camera is being moved.
