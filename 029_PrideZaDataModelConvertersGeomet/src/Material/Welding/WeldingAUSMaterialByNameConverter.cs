@@ -77,7 +77,7 @@ namespace PrideZa.DataModel.Converters.Geometric.Material.Welding
 				{
 					ContainerType = TableContainerType.Database,
 					MaterialFilter = MaterialType.Welding,
-					CountryCodeFilter = CI.CountryCode.EN
+					CountryCodeFilter = CI.CountryCode.AUS
 				});
 
 			// Both interfaces are required, because the elastic and thermal values come from one
