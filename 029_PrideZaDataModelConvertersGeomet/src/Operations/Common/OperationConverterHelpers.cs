@@ -396,8 +396,12 @@ namespace PrideZa.DataModel.Converters.Geometric.Operations.Common
         /// </summary>
         internal static int ComputeWeldMemberPlateIndex(Member sourceMember, Weld weld, ISourceCrossSectionGeometryFactory cssGeometryFactory, bool nearestWhenAmbiguous = false)
         {
-            if (!TryProjectWeldOntoCrossSection(sourceMember, weld, cssGeometryFactory, out var plates, out double cssX, out double cssY, out var _))
+            if (!TryProjectWeldOntoCrossSection(sourceMember, weld, cssGeometryFactory, out var plates, out double cssX, out double cssY, out var centroidOffset))
                 return -1;
+
+            // CenterLine coordinates are about the section's centroid; measure in that frame.
+            cssX -= centroidOffset.Y;
+            cssY -= centroidOffset.Z;
 
             int bestIndex = -1;
             double bestDistance = double.MaxValue;
@@ -455,8 +459,11 @@ namespace PrideZa.DataModel.Converters.Geometric.Operations.Common
             // The unknown result carries NaN measurements and both flags false.
             var unknown = new WeldMemberContactResult(WeldMemberContact.Unknown, double.NaN, double.NaN, double.NaN, false, false);
 
-            if (!TryProjectWeldOntoCrossSection(sourceMember, weld, cssGeometryFactory, out var plates, out double cssY, out double cssZ, out _))
+            if (!TryProjectWeldOntoCrossSection(sourceMember, weld, cssGeometryFactory, out var plates, out double cssY, out double cssZ, out var centroidOffset))
                 return unknown;
+            // CenterLine coordinates are about the section's centroid; measure in that frame.
+            cssY -= centroidOffset.Y;
+            cssZ -= centroidOffset.Z;
             var plate = plates.FirstOrDefault(p => p.PlateIndex == plateIndex);
             if (plate is null || plate.Thickness <= 0.0)
                 return unknown;
