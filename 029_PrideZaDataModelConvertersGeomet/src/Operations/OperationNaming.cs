@@ -6,6 +6,7 @@
  */
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using DmOps = PrideZa.DataModel.Connection.Operations;
 
 namespace PrideZa.DataModel.Converters.Geometric.Operations;
@@ -33,6 +34,7 @@ public static class OperationNaming
     // Maps each prefix to the last number used; a missing prefix reads as 0, so the first
     // generated name ends in 1.
     var next = new Dictionary<string, int>();
+    existingOps = existingOps == null ? operations : existingOps.Concat(operations);
 
     if (existingOps != null)
     {
@@ -57,7 +59,7 @@ public static class OperationNaming
     for (int i = 0; i < operations.Count; i++)
     {
       var op = operations[i];
-      // Named entries in this list keep their name and do not advance the counters.
+      // Named entries in this list keep their name; their numbers were already counted above.
       if (!string.IsNullOrEmpty(op.Name))
         continue;
 
