@@ -144,7 +144,12 @@ namespace PrideZa.UserMprl.Infrastructure
             // Schema migrations are applied only when some are pending and the caller asked for
             // them.
             if (applyMigrations && db.Database.GetPendingMigrations().Any())
-                db.Database.Migrate();
+            {
+                if (_isReadonly)
+                    new UserMprlContextFactory(false).CreateDbContextCore(applyMigrations: true).Dispose();
+                else
+                    db.Database.Migrate();
+            }
 
             return db;
         }
