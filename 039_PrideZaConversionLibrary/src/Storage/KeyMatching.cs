@@ -11,7 +11,7 @@ internal static class KeyMatching
     /// </summary>
     public static ConversionKey Normalize(ConversionKey key) => key with
     {
-        DesignCode = key.DesignCode.Trim(),
+        DesignCode = key.DesignCode?.Trim(),
         SourceName = key.SourceName.Trim(),
         SourceApplication = NormalizeApplication(key.SourceApplication)
     };

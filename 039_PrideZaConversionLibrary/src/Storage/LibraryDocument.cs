@@ -188,7 +188,7 @@ internal sealed class LibraryDocument
             // entry, which then survives only as its raw node.
             if (!TryGetString(node, IdField, out string id) ||
                 !TryGetEnum(node, KindField, out ConversionKind kind) ||
-                !TryGetString(node, DesignCodeField, out string designCode) ||
+                !TryGetOptionalString(node, DesignCodeField, out string? designCode) ||
                 !TryGetString(node, SourceNameField, out string sourceName) ||
                 !TryGetOptionalString(node, SourceApplicationField, out string? sourceApplication) ||
                 !TryGetEnum(node, LayerField, out ConversionLayer layer) ||
