@@ -165,7 +165,7 @@ internal class ResultsImporter(IMidasNXClient client, IUnitConverter unitConvert
         LoadIdentifier[] allLoadCasesAsLoadIdentifiers = allLoadCases.Select(x => new LoadIdentifier(x.Key, LoadCaseIdentifierType.LoadCase, LoadCombiIdentifierType.None)).ToArray();
 
         List<LoadIdentifier> allGenrealCombisAsLoadCases = GetCombisAsLoadCases(allGeneralLoadCombis, allGeneralLoadCombisByName, true);
-        List<LoadIdentifier> allSteelCombisAsLoadCases = GetCombisAsLoadCases(allGeneralLoadCombis, allGeneralLoadCombisByName, false);
+        List<LoadIdentifier> allSteelCombisAsLoadCases = GetCombisAsLoadCases(allSteelLoadCombis, allSteelLoadCombisByName, false);
         // Results are built in this order: static load cases, then general combinations, then
         // steel combinations.
         LoadIdentifier[] loadCases = allLoadCasesAsLoadIdentifiers.Concat(allGenrealCombisAsLoadCases).Concat(allSteelCombisAsLoadCases).ToArray();
@@ -353,8 +353,8 @@ internal class ResultsImporter(IMidasNXClient client, IUnitConverter unitConvert
         return loadCase.LoadCaseType switch
         {
             LoadCaseIdentifierType.LoadCase => allLoadCases[loadCase.Id].NAME,
-            LoadCaseIdentifierType.EnvelopeCombination => allGeneralLoadCombis[loadCase.Id].NAME + "(" + envelopePart + ")",
-            LoadCaseIdentifierType.CombinationInCombination => allGeneralLoadCombis[loadCase.Id].NAME,
+            LoadCaseIdentifierType.EnvelopeCombination => (loadCase.LoadCombiType == LoadCombiIdentifierType.Steel ? allSteelLoadCombis : allGeneralLoadCombis)[loadCase.Id].NAME + "(" + envelopePart + ")",
+            LoadCaseIdentifierType.CombinationInCombination => (loadCase.LoadCombiType == LoadCombiIdentifierType.Steel ? allSteelLoadCombis : allGeneralLoadCombis)[loadCase.Id].NAME,
             _ => throw new NotImplementedException("Unknown type of LoadCaseIdentifier detected, can not get results for it"),
         };
     }
