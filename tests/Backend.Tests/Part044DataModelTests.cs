@@ -316,7 +316,7 @@ public class Part044DataModelTests
         Assert.Equal(new[] { d, b, c }, list.SetItem(0, d));
         Assert.Equal(new[] { a, c }, list.RemoveAll(n => n.X == 2));
         Assert.Equal(new[] { a, b, c, a }, list.Add(a));
-        Assert.Equal(2, list.Add(a).LastIndexOf(c, 0, 4, null));
+        Assert.Equal(2, list.Add(a).LastIndexOf(c, 3, 4, null));
 
         var builder = list.ToBuilder();
         builder.RemoveAt(0);

@@ -193,7 +193,7 @@ namespace PrideZa.DataModel.Collections
 
         public int IndexOf(T item, int index, int count, IEqualityComparer<T>? equalityComparer)
         {
-            if (index < 0 || index >= _items.Count)
+            if (index < 0 || index > _items.Count)
             {
                 ThrowHelpers.ThrowArgumentOutOfRange(nameof(index));
             }
@@ -247,17 +247,17 @@ namespace PrideZa.DataModel.Collections
                 ThrowHelpers.ThrowArgumentOutOfRange(nameof(index));
             }
 
-            // End is inclusive here: index 2 with count 3 gives end 4, and the scan runs 4, 3, 2,
-            // returning the highest match.
-            var end = index + count - 1;
-            if (count < 0 || end >= _items.Count)
+            // Index is where the backward scan starts: index 4 with count 3 gives start 2, and the
+            // scan runs 4, 3, 2, returning the highest match.
+            var start = index - count + 1;
+            if (count < 0 || start < 0)
             {
                 ThrowHelpers.ThrowArgumentOutOfRange(nameof(count));
             }
 
             equalityComparer ??= EqualityComparer<T>.Default;
 
-            for (int i = end; i >= index; i--)
+            for (int i = index; i >= start; i--)
             {
                 if (equalityComparer.Equals(this[i], item))
                 {
