@@ -68,8 +68,8 @@ public abstract partial class EntityListNestedBase<TItem, TSelf>
     }
 
     /// <summary>
-    /// Here index is the start of the range, and the scan runs backward from index + count - 1 down
-    /// to index. For example, index 1 and count 3 checks positions 3, 2 and then 1. An empty list
+    /// Here index is the end of the range, and the scan runs backward from index down to
+    /// index - count + 1. For example, index 3 and count 3 checks positions 3, 2 and then 1. An empty list
     /// returns -1 before any argument checks.
     /// </summary>
     public int LastIndexOf(TItem item, int index, int count, IEqualityComparer<TItem>? equalityComparer)
@@ -78,12 +78,12 @@ public abstract partial class EntityListNestedBase<TItem, TSelf>
             return -1;
         if ((uint)index >= (uint)_items.Count)
             ThrowHelpers.ThrowArgumentOutOfRange(nameof(index));
-        int end = index + count - 1;
-        if (count < 0 || end >= _items.Count)
+        int start = index - count + 1;
+        if (count < 0 || start < 0)
             ThrowHelpers.ThrowArgumentOutOfRange(nameof(count));
 
         equalityComparer ??= EqualityComparer<TItem>.Default;
-        for (int i = end; i >= index; i--)
+        for (int i = index; i >= start; i--)
         {
             if (equalityComparer.Equals(_items[i], item))
                 return i;
