@@ -197,10 +197,15 @@ namespace PrideZa.DataModel.Internal
 				bool slaveIsNode = slave.IsNode(bit);
 				if (masterIsNode && slaveIsNode) {
 					var merged = Merge(master.GetNode(bit), slave.GetNode(bit), shift + BitsPerLevel, out int addedAtSub, out int removedAtSub, ownerId);
-					newChildren.Add(merged);
 					added += addedAtSub;
 					removed += removedAtSub;
-					newNodeMap |= bit;
+					if (merged.IsEmpty) {
+						newNodeMap &= ~bit;
+					}
+					else {
+						newChildren.Add(merged);
+						newNodeMap |= bit;
+					}
 				}
 				else if (masterIsNode) {
 					// When the slave has nothing in this slot, the master's sub-node is merged
@@ -214,10 +219,15 @@ namespace PrideZa.DataModel.Internal
 						slaveChild = PromoteEntryToSubNode(in slaveEntry, slaveHasCollision, shift + BitsPerLevel, ownerId);
 					}
 					var merged = Merge(master.GetNode(bit), slaveChild, shift + BitsPerLevel, out int addedAtSub, out int removedAtSub, ownerId);
-					newChildren.Add(merged);
 					added += addedAtSub;
 					removed += removedAtSub;
-					newNodeMap |= bit;
+					if (merged.IsEmpty) {
+						newNodeMap &= ~bit;
+					}
+					else {
+						newChildren.Add(merged);
+						newNodeMap |= bit;
+					}
 				}
 				else {
 					bool masterHasCollision = master.IsCollision(bit);
@@ -278,6 +288,18 @@ namespace PrideZa.DataModel.Internal
 				// a slot is reconciled entity by entity instead of being promoted. A deferred
 				// entry never reaches here, because deferral excludes collision groups.
 				if (!deferred && (masterHasCollision || slave.IsCollision(bit) || SlotHoldsIndivisibleKeys(in masterEntry, slave, bit))) {
+					// Entries of different hashes can still be separated one level deeper.
+					if ((slave.IsData(bit) || slave.IsCollision(bit)) && slave.GetEntry(bit).Key.Hash != masterEntry.Key.Hash) {
+						var slaveGroupEntry = slave.GetEntry(bit);
+						var masterGroupChild = PromoteEntryToSubNode(in masterEntry, masterHasCollision, shift + BitsPerLevel, ownerId);
+						var slaveGroupChild = PromoteEntryToSubNode(in slaveGroupEntry, slave.IsCollision(bit), shift + BitsPerLevel, ownerId);
+						var splitChild = MergeSlotIntoSubNode(masterGroupChild, slaveGroupChild, bit, shift, ownerId, ref added, ref removed, ref newDataMap, ref newCollisionMap, ref newNodeMap);
+						if (splitChild != null) {
+							promoted.Add(splitChild);
+							promotedBits.Add(bit);
+						}
+						continue;
+					}
 					MergeCollisionSlot(in masterEntry, masterHasCollision, slave, bit, ref added, ref removed, ref newDataMap, ref newCollisionMap, ref newEntries);
 					continue;
 				}
