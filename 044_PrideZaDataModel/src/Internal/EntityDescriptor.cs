@@ -212,7 +212,20 @@ internal readonly struct EntityPropertyDescriptor
         if (propertyType.IsValueType)
         {
             // For value types, directly compare the values
-            equality = Expression.Equal(entity1Member, entity2Member);
+            try
+            {
+                equality = Expression.Equal(entity1Member, entity2Member);
+            }
+            catch (InvalidOperationException)
+            {
+                // The type defines no equality operator; use the default equality comparer instead.
+                Type comparerType = typeof(EqualityComparer<>).MakeGenericType(propertyType);
+                equality = Expression.Call(
+                    Expression.Property(null, comparerType, "Default"),
+                    comparerType.GetMethod("Equals", [propertyType, propertyType])!,
+                    entity1Member,
+                    entity2Member);
+            }
         }
         else
         {
