@@ -405,10 +405,10 @@ namespace PrideZa.Common.Renderer.Adapter.Legacy
             if (length.IsZero(1e-9))
                 return null;
 
-            // The sweep runs from translateBegin.DirectionX to that value plus length. For
-            // example, a begin offset of 2 and a length of 5 sweep from 2 to 7.
+            // The sweep runs from translateBegin.DirectionX to translateEnd.DirectionX plus
+            // length. For example, begin and end offsets of 2 and a length of 5 sweep from 2 to 7.
             var solid = SectionSweep.Extrude(region2D, translateBegin, translateBegin.DirectionX,
-                translateEnd, translateBegin.DirectionX + length, rotate, matrix, tolerance);
+                translateEnd, translateEnd.DirectionX + length, rotate, matrix, tolerance);
             return solid is null ? null : new SolidEntity(solid);
         }
 
