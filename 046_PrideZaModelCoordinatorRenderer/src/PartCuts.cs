@@ -383,19 +383,20 @@ internal static class PartCuts
 	/// </returns>
 	private static Polygon2D Box(PolyLine2D outline)
 	{
-		// The box is seeded with the start point and then compared against each segment's end
-		// point.
+		// The box is seeded with the start point and then compared against each point of the
+		// tessellated outline, so arc bulges are included.
+		Polygon2D polygon = Polygon2D.FromRegion(new Region2D(outline), 0.3490658503988659);
 		double minX = outline.StartPoint.X;
 		double maxX = minX;
 		double minY = outline.StartPoint.Y;
 		double maxY = minY;
 
-		foreach (Segment2D segment in outline.Segments)
+		foreach (Point2D point in polygon.Outer)
 		{
-			minX = Math.Min(minX, segment.EndPoint.X);
-			maxX = Math.Max(maxX, segment.EndPoint.X);
-			minY = Math.Min(minY, segment.EndPoint.Y);
-			maxY = Math.Max(maxY, segment.EndPoint.Y);
+			minX = Math.Min(minX, point.X);
+			maxX = Math.Max(maxX, point.X);
+			minY = Math.Min(minY, point.Y);
+			maxY = Math.Max(maxY, point.Y);
 		}
 
 		return Rectangle(minX, minY, maxX, maxY);
