@@ -20,6 +20,7 @@ public sealed class SceneView : IDisposable
 	readonly SceneViewModel3DBase[] _viewModels;
 	readonly ViewInteractions[] _interactions;
 	readonly JointSelection? _joint;
+	readonly ISceneSelection? _selection;
 	readonly ViewInteractions _picks;
 
 	internal SceneView(View view, CameraState home, AdapterContext context, IReadOnlyList<SceneViewModel3DBase> viewModels, ISceneSelection? selection, IIdeaStructuredLogger logger)
@@ -39,6 +40,7 @@ public sealed class SceneView : IDisposable
 		{
 			ArgumentNullException.ThrowIfNull(selection);
 			_joint = new JointSelection(_viewModels, logger);
+			_selection = selection;
 			_joint.Selection.SelectionChanged += selection.SelectAcross;
 			_picks = new ViewInteractions(context, _joint);
 		}
@@ -201,6 +203,19 @@ public sealed class SceneView : IDisposable
 		{
 			interactions.PickPromptChanged -= OnPickPromptChanged;
 			interactions.Dispose();
+		}
+
+		_picks.HighlightChanged -= OnHighlightChanged;
+		_picks.DoubleClicked -= OnDoubleClicked;
+		_picks.ContextMenuWanted -= OnContextMenuWanted;
+		if (_joint != null)
+		{
+			if (_selection != null)
+			{
+				_joint.Selection.SelectionChanged -= _selection.SelectAcross;
+			}
+
+			_picks.Dispose();
 		}
 	}
 
