@@ -873,7 +873,7 @@ namespace PrideZa.Connections.Report.Formulas.AISC
 				string ca1MaxExplanationMetric = ctx.IsCa1ReducedInAvcCalculation ? FormulasBlock.GetNewExplanation("c_{a2,max}=", ToStr(ctx.CaPerpMax, ConverterType.Anchorage), LengthUnitStr, explanationsResourceProvider.GetString("c2max")) : string.Empty;
 				string sExplanation = ctx.IsCa1ReducedInAvcCalculation ? FormulasBlock.GetNewExplanation("s =", ToStr(ctx.SpacingShearBreakout, ConverterType.Anchorage), LengthUnitStr, explanationsResourceProvider.GetString("spacingMaxFastenerGroup")) : string.Empty;
 
-				ca1Explanation = ca1DesignExplanation + FormulasBlock.LiWrapper(FormulasBlock.UlWrapper(ca1DesignExplanation + ca1MaxExplanationMetric + sExplanation));
+				ca1Explanation = ca1DesignExplanation + (ctx.IsCa1ReducedInAvcCalculation ? FormulasBlock.LiWrapper(FormulasBlock.UlWrapper(ca1MaxExplanationMetric + sExplanation)) : string.Empty);
 			}
 
 			data.AddNewExplanation(@"\psi_{ec,V} =", ToStr(ctx.PsiEcv, ConverterType.Coefficients), null,
