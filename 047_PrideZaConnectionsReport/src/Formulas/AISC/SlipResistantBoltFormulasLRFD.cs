@@ -51,8 +51,8 @@ namespace PrideZa.Connections.Report.Formulas.AISC
 
             formBuilder.NewHeader(explanationsProvider.GetString("TensionPullOutResistanceCheck"), S.CodeReferenceProvider.GetSteel(ReferenceSteel.rsLrfdPlateFracture));
             formBuilder.NewEquation(
-                $"\\phi R_n = \\phi \\cdot {S.ToStr(0.6, true)} \\cdot F_u \\cdot \\pi \\cdot d_p \\cdot t =", S.ToStr(ctx.BoltPunchingResistance, Converters.BoltTensionForce),
-                                        S.ForceUnitStr, rel2, $"F_t =", S.ToStr(ctx.BoltTensionForce, Converters.BoltPunchingTensionForce), S.ForceUnitStr);
+                $"\\phi R_n = \\phi \\cdot {S.ToStr(0.6, true)} \\cdot F_u \\cdot \\pi \\cdot d_p \\cdot t =", S.ToStr(ctx.BoltPunchingResistance, Converters.BoltPunchingTensionForce),
+                                        S.ForceUnitStr, rel2, $"F_t =", S.ToStr(ctx.BoltTensionForce, Converters.BoltTensionForce), S.ForceUnitStr);
 
             formBuilder.NewPlainHtml(explanationsProvider.GetString("Where"), false, EquationPart.Left);
             formBuilder.AddNewExplanation("F_u =", S.ToStr(ctx.PlateFuForPunching, Converters.BoltAnchorFuForPunching), S.StressUnitStr, explanationsProvider.GetString("FuPlate"), appendDot: false);
