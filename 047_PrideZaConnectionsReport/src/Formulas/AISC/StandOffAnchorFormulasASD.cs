@@ -81,7 +81,7 @@ namespace PrideZa.Connections.Report.Formulas.AISC
 			// ctx.Fcr value.
 			if (ctx.FcrStandOffFstEq)
 			{
-				formBuilder.AddNewExplanation($"F_{{cr}} = {S.ToStr(0.685, true)} ^{{\\frac{{F_y}}{{F_e}}}} \\cdot F_y =", S.ToStr(ctx.Fcr, Converters.BoltSigma), S.StressUnitStr, explanationsProvider.GetString("Fcr"), appendDot: false);
+				formBuilder.AddNewExplanation($"F_{{cr}} = {S.ToStr(0.658, true)} ^{{\\frac{{F_y}}{{F_e}}}} \\cdot F_y =", S.ToStr(ctx.Fcr, Converters.BoltSigma), S.StressUnitStr, explanationsProvider.GetString("Fcr"), appendDot: false);
 			}
 			else
 			{
@@ -211,10 +211,10 @@ namespace PrideZa.Connections.Report.Formulas.AISC
 											rel, null, Convert.ToString(1));
 
 			formBuilder.NewPlainHtml(explanationsProvider.GetString("Where"), false, EquationPart.Left);
-			formBuilder.AddNewExplanation("N =", S.ToStr(ctx.BoltTensionForce, Converters.BoltTensionForce), S.ForceUnitStr, explanationsProvider.GetString("NfStandoff"), appendDot: false);
+			formBuilder.AddNewExplanation("N =", S.ToStr(Math.Abs(ctx.BoltTensionForce), Converters.BoltTensionForce), S.ForceUnitStr, explanationsProvider.GetString("NfStandoff"), appendDot: false);
 			// A negative axial force is treated as compression and shows the compression
 			// resistance as P_n. Zero or a positive force shows the tension resistance. N itself
-			// is printed with its sign, for example −12 kN.
+			// is printed as a magnitude, for example 12 kN for −12 kN.
 			if(ctx.BoltTensionForce < 0)
 			{
 				formBuilder.AddNewExplanation("P_n =", S.ToStr(ctx.CompressionResistance, Converters.BoltTensionForce), S.ForceUnitStr, explanationsProvider.GetString("Cr"), appendDot: false);
