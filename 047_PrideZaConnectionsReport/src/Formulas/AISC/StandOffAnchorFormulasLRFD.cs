@@ -169,14 +169,14 @@ namespace PrideZa.Connections.Report.Formulas.AISC
             FormulasBlock formulasBlock = new FormulasBlock(true);
             formulasBlock.NewHeader(explanationsResourceProvider.GetString("StandoffInteraction"), null);
             // A positive BoltTensionForce selects the tension texts, and zero or negative selects
-            // the compression texts, for both N and Pn. Only the descriptions change; the printed
-            // numbers come from the same fields either way.
+            // the compression texts, for both N and Pn. Pn also prints the matching tension or
+            // compression resistance.
             var first = ctx.BoltTensionForce > 0 ? explanationsResourceProvider.GetString("Nt") : explanationsResourceProvider.GetString("NfStandoff");
             var second = ctx.BoltTensionForce > 0 ? explanationsResourceProvider.GetString("Tr") : explanationsResourceProvider.GetString("compRes");
             formulasBlock.NewEquation("\\frac{N}{P_n} + \\frac{M}{M_n} =", S.ToStr(ctx.InteractionTensionShearSteel, ConverterType.TORES01), null, relation, null, S.ToStr(1, true), null, false);
             formulasBlock.NewPlainHtml(explanationsResourceProvider.GetString("Where"), false);
-            formulasBlock.AddNewExplanation("N =", S.ToStr(ctx.BoltTensionForce, ConverterType.TORESL), S.ForceUnitStr, first, false, true);
-            formulasBlock.AddNewExplanation("P_n =", S.ToStr(ctx.BoltTensionResistance, ConverterType.TORESL), S.ForceUnitStr, second, false, true);
+            formulasBlock.AddNewExplanation("N =", S.ToStr(Math.Abs(ctx.BoltTensionForce), ConverterType.TORESL), S.ForceUnitStr, first, false, true);
+            formulasBlock.AddNewExplanation("P_n =", S.ToStr(ctx.BoltTensionForce > 0 ? ctx.BoltTensionResistance : ctx.CompressionResistance, ConverterType.TORESL), S.ForceUnitStr, second, false, true);
             formulasBlock.AddNewExplanation("M =", S.ToStr(ctx.BoltMomentForce, ConverterType.TORESMOMENT), S.MomentUnitStr, explanationsResourceProvider.GetString("Mf"), false, true);
             formulasBlock.AddNewExplanation("M_n =", S.ToStr(ctx.MomentResistance, ConverterType.TORESMOMENT), S.MomentUnitStr, explanationsResourceProvider.GetString("Mr"), false, true);
             formulasBlock.GetExplanations();
