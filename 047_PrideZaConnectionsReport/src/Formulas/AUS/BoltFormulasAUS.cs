@@ -199,7 +199,7 @@ namespace PrideZa.Connections.Report.Formulas.AUS
                 null, false, false);
             g_resultsAnchorFormulas.NewPlainHtml(explanationsResourceProvider.GetString("Where"), false);
             g_resultsAnchorFormulas.AddNewExplanation(@"V_f^* =", ToStr(ctx.BoltShearForce), ForceUnitStr, explanationsResourceProvider.GetString("ShearForceDesigned"), false, true);
-            g_resultsAnchorFormulas.AddNewExplanation(@"\phi V_r =", ToStr(ctx.BoltShearResistance), ForceUnitStr, explanationsResourceProvider.GetString("VrLowest"), false, true);
+            g_resultsAnchorFormulas.AddNewExplanation(@"\phi V_f =", ToStr(ctx.BoltShearResistance), ForceUnitStr, explanationsResourceProvider.GetString("VrLowest"), false, true);
             g_resultsAnchorFormulas.AddNewExplanation(@"N_{tf}^* =", ToStr(ctx.BoltTensionForce), ForceUnitStr, explanationsResourceProvider.GetString("Nf_AUS"), false, true);
             g_resultsAnchorFormulas.AddNewExplanation(@"\phi N_{tf} =", ToStr(ctx.BoltTensionResistance), ForceUnitStr, explanationsResourceProvider.GetString("NrLowest"), false, true);
             g_resultsAnchorFormulas.AddNewExplanation(@"\phi =", ToStr(ctx.PhiBoltTensionShear, ConverterType.gamma), null, explanationsResourceProvider.GetString("PhiTS"), false, true);
