@@ -41,7 +41,7 @@ namespace PrideZa.Connections.Report.Formulas.AUS
                 : FormulasBlock.GetHTMLRel("<");
 
             FormulasBlock formulas = new FormulasBlock(isLatexFormulas: true);
-            formulas.NewHeader(_explanationsResourceProvider.GetString("SlipCheck"), CodeReferences.AUS.PreBoltTension);
+            formulas.NewHeader(_explanationsResourceProvider.GetString("SlipCheck"), CodeReferences.AUS.PreBoltShear);
             formulas.NewEquation(@"\phi V_{sf} = \phi \cdot \mu \cdot N_{ti} \cdot k_h =", ToStr(ctx.BoltShearResistance, ConverterType.Force), ForceUnitStr, overUnit, @"V_{sf}^* =", ToStr(ctx.BoltShearForce, ConverterType.Force), ForceUnitStr);
             formulas.NewPlainHtml(_explanationsResourceProvider.GetString("Where"));
             formulas.AddNewExplanation(@"\mu =", ToStr(ctx.SlipCoeff, ConverterType.GeneralNumberWithPrecision), null, _explanationsResourceProvider.GetString("mi"), isLatex: true);
@@ -64,7 +64,7 @@ namespace PrideZa.Connections.Report.Formulas.AUS
                 : FormulasBlock.GetHTMLRel(">");
 
             FormulasBlock formulas = new FormulasBlock(isLatexFormulas: true);
-            formulas.NewHeader(_explanationsResourceProvider.GetString("InterCheck"), CodeReferences.AUS.PreBoltShear);
+            formulas.NewHeader(_explanationsResourceProvider.GetString("InterCheck"), CodeReferences.AUS.PreBoltTension);
             // Units and the right-hand label are null because both sides are plain numbers; the
             // limit 1.00 goes through ToStr like the other values.
             formulas.NewEquation(@"\left(\frac{V_{sf}^*}{\phi V_{sf}}\right) + \left(\frac{N_{tf}^*}{\phi N_{tf}}\right) =", ToStr(ctx.InteractionTensionShear, ConverterType.GeneralNumberWithPrecision), null, overUnit, null, ToStr(1.00, true), null);
