@@ -46,7 +46,7 @@ namespace PrideZa.Connections.Report.Formulas.AUS
             formulas.AddNewExplanation(@"\phi =", ToStr(ctx.PhiW, ConverterType.GeneralNumberWithPrecision), null, _explanationsResourceProvider.GetString("phiWresFactor"), isLatex: true);
             formulas.AddNewExplanation(@"f_{uw} =", ToStr(ctx.Fuw, ConverterType.StressUnit), StressUnitStr, _explanationsResourceProvider.GetString("Fuw"), isLatex: true);
             formulas.AddNewExplanation(@"t_t =", ToStr(ctx.Thickness), ThicknessUnitStr, _explanationsResourceProvider.GetString("Th"), isLatex: true);
-            formulas.AddNewExplanation(@"v_w^* =", ToStr(ctx.Fn, ConverterType.Force), ForceUnitStr, _explanationsResourceProvider.GetString("VwUnitForce"), isLatex: true);
+            formulas.AddNewExplanation(@"v_w^* =", ToStr(ctx.Fn, ConverterType.ForcePerLength), ForcePerLengthUnitStr, _explanationsResourceProvider.GetString("VwUnitForce"), isLatex: true);
 
             formulas.GetExplanations();
 
