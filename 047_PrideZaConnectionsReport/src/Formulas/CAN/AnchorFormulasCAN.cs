@@ -370,7 +370,7 @@ namespace PrideZa.Connections.Report.Formulas.CAN
 				// As in the reduced branch, these rows are present only when the cap applied.
 				c_a1_maxEquations = ctx.IsCa1ReducedInAvcCalculation ? FormulasBlock.GetNewExplanation($"c_{{a2,max}}=", ToStr(ctx.CaPerpMax, ConverterType.Length), LengthUnitStr, explanationsResourceProvider.GetString("c2max"), null, " ", true) : string.Empty;
 				s_Equations = ctx.IsCa1ReducedInAvcCalculation ? FormulasBlock.GetNewExplanation($"s =", ToStr(ctx.SpacingShearBreakout, ConverterType.Length), LengthUnitStr, explanationsResourceProvider.GetString("spacingMaxFastenerGroup"), null, " ", true) : string.Empty;
-				combinedEq = equationCa1 + FormulasBlock.LiWrapper(FormulasBlock.UlWrapper(equationCa1 + c_a1_maxEquations + s_Equations));
+				combinedEq = equationCa1 + (ctx.IsCa1ReducedInAvcCalculation ? FormulasBlock.LiWrapper(FormulasBlock.UlWrapper(c_a1_maxEquations + s_Equations)) : string.Empty);
 			}
 			// combinedEq is reused for the psi_ec,V list here and for the psi_ed,V list below, so
 			// both factors show the same c_a1 derivation.
@@ -585,9 +585,9 @@ namespace PrideZa.Connections.Report.Formulas.CAN
 			{
 				tb.NewEquation("\\frac{C_f}{C_r} + \\frac{M_f}{M_r} =", ToStr(ctx.InteractionTensionShearSteel, ConverterType.Factor), null, htmlRel, null, ToStr(1), null, false, false);
 				tb.NewPlainHtml(explanationsResourceProvider.GetString("Where"), false, EquationPart.Out, "span");
-				// In this branch the C_f row prints BoltTensionForce as it is, without Math.Abs,
-				// and reuses the NfStandoff description.
-				tb.AddNewExplanation("C_f =", ToStr(ctx.BoltTensionForce, ConverterType.Force), ForceUnitStr, explanationsResourceProvider.GetString("NfStandoff"), false, true, false);
+				// In this branch the C_f row prints the absolute value of BoltTensionForce, and
+				// reuses the NfStandoff description.
+				tb.AddNewExplanation("C_f =", ToStr(Math.Abs(ctx.BoltTensionForce), ConverterType.Force), ForceUnitStr, explanationsResourceProvider.GetString("NfStandoff"), false, true, false);
 				tb.AddNewExplanation("C_r =", ToStr(ctx.CompressionResistance, ConverterType.Force), ForceUnitStr, explanationsResourceProvider.GetString("Cr"), false, true, false);
 				tb.AddNewExplanation("M_f =", ToStr(ctx.BoltMomentForce, ConverterType.Moment), MomentUnitStr, explanationsResourceProvider.GetString("Mf"), false, true, false);
 				tb.AddNewExplanation("M_r =", ToStr(ctx.MomentResistance, ConverterType.Moment), MomentUnitStr, explanationsResourceProvider.GetString("Mr"), false, true, false);
