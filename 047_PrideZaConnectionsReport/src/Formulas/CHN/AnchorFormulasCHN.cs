@@ -512,7 +512,7 @@ namespace PrideZa.Connections.Report.Formulas.CHN
 			formulasBlock.AddNewExplanation("\\varphi =", ToStr(ctx.StandOffPhi, ConverterType.Unitless), null, phiUlLiFormula, approveIntegratedPanel: true);
 			// λ_n is printed from lambdaN, the same value that chose the φ formula above.
 			formulasBlock.AddNewExplanation("\\lambda_n = \\frac{\\lambda}{\\pi} \\cdot \\sqrt{\\frac{f_{yk}}{E}} =", ToStr(ctx.lambdaN, ConverterType.Unitless), null, explanationsResourceProvider.GetString(nameof(Explanations.StandOffLambda_EN)));
-			formulasBlock.AddNewExplanation("\\lambda = \\sqrt{\\frac{l_{cr}}{i}} =", ToStr(ctx.lambda, ConverterType.Unitless), null, explanationsResourceProvider.GetString(nameof(Explanations.lambdaSlender)));
+			formulasBlock.AddNewExplanation("\\lambda = \\frac{l_{cr}}{i} =", ToStr(ctx.lambda, ConverterType.Unitless), null, explanationsResourceProvider.GetString(nameof(Explanations.lambdaSlender)));
 			// l_cr = 2·l_0 with the value le from ctx: l_0 50 mm gives 100 mm. l_0 follows with
 			// the same formula and inputs as in the lever-arm shear section, except that t_g
 			// carries the stand-off gap description.
