@@ -485,9 +485,9 @@ public class AnchorFormulasEN : AnchorageFormulasGenerator
 	{
 		string relation = ctx.UnityCheckConcretePullOutRes <= 1 ? FormulasBlock.GetHTMLRel(">=") : FormulasBlock.GetHTMLRel("<");
 		// Second relation, printed between l_bd and l_b,min. Trace: a minimum of 200 and a
-		// required length of 400 give 0.5, which prints ">=". A zero required length makes the
+		// design length of 400 give 0.5, which prints ">=". A zero design length makes the
 		// double division infinity or NaN; both fail the test, so "<" is printed.
-		string anchorageLengthRatioRelation = ctx.AnchorageLengthMinimum / ctx.AnchorageLengthRequired <= 1 ? FormulasBlock.GetHTMLRel(">=") : FormulasBlock.GetHTMLRel("<");
+		string anchorageLengthRatioRelation = ctx.AnchorageLengthMinimum / ctx.AnchorageLengthDesign <= 1 ? FormulasBlock.GetHTMLRel(">=") : FormulasBlock.GetHTMLRel("<");
 		var formulasBlock = new FormulasBlock(true);
 		formulasBlock.NewHeader(abk.GetString("PulloutRes"), CodeReferenceProvider.GetConcrete(ReferenceConcrete.kot));
 		// The warning appears when the embedment depth Hemb is shorter than the design anchorage
@@ -1503,7 +1503,7 @@ public class AnchorFormulasEN : AnchorageFormulasGenerator
 			abk.GetString("StandOffLambda_EN"));
 		formulasBlock.AddNewExplanation("A_s =",
 			ToStr(ctx.ConnectorTensileArea, ConverterType.ToAreaUnit), AreaUnitStr, abk.GetString("As"));
-		formulasBlock.AddNewExplanation(@"\N_{cr} = \frac{\pi^2 \cdot E \cdot I}{L_{cr}^2} =", ToStr(ctx.StandOffNcr, ConverterType.ToForceUnit), 
+		formulasBlock.AddNewExplanation(@"N_{cr} = \frac{\pi^2 \cdot E \cdot I}{L_{cr}^2} =", ToStr(ctx.StandOffNcr, ConverterType.ToForceUnit), 
 			ForceUnitStr, abk.GetString("StandOffNcr_EN"));
 		formulasBlock.AddNewExplanation("E =", ToStr(ctx.E, ConverterType.ToStressUnit), StressUnitStr, abk.GetString("E"));
 		// I = π·d_s⁴/64. Trace: d_s 20 gives π·160000/64 ≈ 7854. The printed value is ctx.Is, in
@@ -1706,9 +1706,9 @@ public class AnchorFormulasEN : AnchorageFormulasGenerator
 	}
 
 	/// <summary>
-	/// Maps the anchor type to the interaction code reference: the first two cases use a
-	/// concrete-code reference, and circular, rectangular and headed stud anchors use a steel-code
-	/// reference. Any other type gets an empty string, which is passed to NewHeader as is.
+	/// Maps the anchor type to the interaction code reference: straight, Elteza_HIT_Z and headed
+	/// stud anchors use a concrete-code reference, and washer-plate and hook anchors use a
+	/// steel-code reference. Any other type gets an empty string, which is passed to NewHeader as is.
 	/// </summary>
 	private static string GetTensionShearSteelInteractionCodeReference(PrideZa.SteelCommon.PresentationLogic.CodeReferences.Providers.ICodeReferenceProvider codeReferenceProvider, AnchorType anchorType)
 	{
@@ -1717,15 +1717,15 @@ public class AnchorFormulasEN : AnchorageFormulasGenerator
 		{
 			case AnchorType.Straight:
 			case AnchorType.Elteza_HIT_Z:
+			case AnchorType.HeadedStud:
 				codeReference = codeReferenceProvider.GetConcrete(ReferenceConcrete.Eurocode2_3_2004_3_2_4_6_Tension_Shear_steel_2_94);
 				break;
 			case AnchorType.Circular:
 			case AnchorType.Rectangular:
-			case AnchorType.HeadedStud:
 				codeReference = codeReferenceProvider.GetSteel(ReferenceSteel.Eurocode3_1_8_2005_3_6);
 				break;
 			default:
-				codeReference = string.Empty;
+				codeReference = anchorType.IsWasherPlateOrHookAnchor() ? codeReferenceProvider.GetSteel(ReferenceSteel.Eurocode3_1_8_2005_3_6) : string.Empty;
 				break;
 		}
 
