@@ -27,7 +27,7 @@ public class ConcreteBlockFormulasHK : FormulasGenerator
 
 	private string GetConcreteBlockCompressiveResistanceFormula(ConcreteBlockCheckResData ctx)
 	{
-		string pass = ctx.UnityCheckStress <= 1 ? FormulasBlock.GetHTMLRel(">=") : FormulasBlock.GetHTMLRel("<");
+		string pass = ctx.UnityCheckStress <= 1 ? FormulasBlock.GetHTMLRel("<=") : FormulasBlock.GetHTMLRel(">");
 		FormulasBlock formulas = new FormulasBlock(true);
 		formulas.NewHeader(_explanationsResourceProvider.GetString("ConcreteBlockBearingRes"), PrideZa.SteelCommon.Translations.CodeReferences.HK.CrtBlockCompRes);
 
