@@ -73,11 +73,11 @@ namespace PrideZa.Connections.Report.Formulas.IS
 
         private string GetConcreteBlockCompressiveResistanceFormula_IS456_Cl34_4(ConcreteBlockCheckResData ctx)
         {
-            // The relation symbol depends on the unity check alone: 0.85 prints ">=" between σ_c
-            // and ω, while 1.20 prints "<". A value of exactly 1 still takes the first case.
+            // The relation symbol depends on the unity check alone: 0.85 prints "<=" between σ_c
+            // and ω, while 1.20 prints ">". A value of exactly 1 still takes the first case.
             var strRelToOn = ctx.UnityCheckStress <= 1
-                ? FormulasBlock.GetHTMLRel(">=")
-                : FormulasBlock.GetHTMLRel("<");
+                ? FormulasBlock.GetHTMLRel("<=")
+                : FormulasBlock.GetHTMLRel(">");
 
             var formulaBlock = new FormulasBlock(isResultsLayout: true);
             formulaBlock.NewHeader(_explanationsResourceProvider.GetString(StringKeyValue.ConcreteBlockBearingRes), CodeReferencesIS.CrtBlockCompRes_IS456_Cl7_34_4);
@@ -132,8 +132,8 @@ namespace PrideZa.Connections.Report.Formulas.IS
         private string GetConcreteBlockCompressiveResistanceFormula_IS800_Cl7_4(ConcreteBlockCheckResData ctx)
         {
             var strRelToOn = ctx.UnityCheckStress <= 1
-                ? FormulasBlock.GetHTMLRel(">=")
-                : FormulasBlock.GetHTMLRel("<");
+                ? FormulasBlock.GetHTMLRel("<=")
+                : FormulasBlock.GetHTMLRel(">");
 
             var formulaBlock = new FormulasBlock(isResultsLayout: true);
             formulaBlock.NewHeader(_explanationsResourceProvider.GetString(StringKeyValue.ConcreteBlockBearingRes), CodeReferencesIS.CrtBlockCompRes_IS800_Cl7_4);
