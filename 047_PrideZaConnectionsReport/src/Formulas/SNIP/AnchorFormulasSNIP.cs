@@ -234,7 +234,7 @@ namespace PrideZa.Connections.Report.Formulas.SNIP
 			// its symbols are listed at the top level below.
 			string nnpPsiCformula = FormulasBlock.GetNewFormula(@"N_{n,p} \cdot \psi_c = k_2 \cdot A_h \cdot R_{bn}");
 			string nnpPsiCheader = ResExp.GetString("NnpPsiC_SNIP") + FormulasBlock.UlWrapper(nnpPsiCformula);
-			crtPulloutResBlock.AddNewExplanation(@"N_{n,p} \cdot \psi_c = ", ToStr(ctx.ConcretePullOutResistance, ConverterType.Force), ForceUnitStr, nnpPsiCheader, true, true);
+			crtPulloutResBlock.AddNewExplanation(@"N_{n,p} \cdot \psi_c = ", ToStr(ctx.ConcretePullOutResistance * ctx.GammaBt_SNIP * ctx.GammaNp_SNIP, ConverterType.Force), ForceUnitStr, nnpPsiCheader, true, true);
 			crtPulloutResBlock.AddNewExplanation(@"k_2 =", ToStr(ctx.CoeffK2PullOut, ConverterType.Coefficient), null, ResExp.GetString("CoeffK2PullOut_SNIP"), false, true);
 
 			// Head geometry conditions: the head size must satisfy d_h ≤ 6·t_h + d. For example,
@@ -677,7 +677,7 @@ namespace PrideZa.Connections.Report.Formulas.SNIP
 		{
 			// The concrete interaction prints InteractionTensionShearConcrete as its value and
 			// lists β terms with the steel ratios N_ult,s and V_ult,s left out.
-			string rel = ctx.InteractionTensionShear <= 1 ? FormulasBlock.GetHTMLRel("<=") : FormulasBlock.GetHTMLRel(">");
+			string rel = ctx.InteractionTensionShearConcrete <= 1 ? FormulasBlock.GetHTMLRel("<=") : FormulasBlock.GetHTMLRel(">");
 
 			FormulasBlock intTenShearResBlock = new FormulasBlock(true);
 
