@@ -165,7 +165,7 @@ public class DesignMembersForcesAndSupports : IReportSection
                     // ForceAbsPosition2) are reported. All other rows use the first settings.
                     if (connectedBeamKeyValue.Value.IsContinuous() && isBeginOfBeam)
                     {
-                        info.ForcesPosition = properties.ForceAbsPosition2;
+                        info.ForcesPosition = properties.ForceIn2 == ForcesIn.Position ? properties.ForceAbsPosition2 : GetForcesPositionOnBeam(properties.ForceIn2, connectedBeamKeyValue.Value);
                         info.ForcesPositionType = this.GetForcesPositionType2(this.connectionModel, properties);
                     }
                     else
