@@ -41,7 +41,7 @@ public sealed class AnchorRenderer : RendererEyeshotBase<AnchorViewModel3D>
 		Bind(x => x.IsHighlighted, UpdateColor);
 		Bind(x => x.IsSelected, UpdateColor);
 		Bind(SceneController.PresentationSettings, x => x.PaletteSettings.Bolts, UpdateColor);
-		Bind(x => x.Scene.ConnectionsVisible, UpdateVisibility);
+		Bind(x => x.Scene.ConnectionsVisible, () => { UpdateVisibility(); ScreenUpdateManager.RequestRegenerate(); });
 
 		// A single delegate for every property that changes geometry or placement.
 		void rebuild() => RebuildEntities();
