@@ -37,10 +37,10 @@ namespace PrideZa.SteelCommon.Renderer3D.Renderers
             // Section 0 sits at angle zero. Every section is four points in this order: outer and
             // inner at -Z, then inner and outer at +Z. The ring and cap triangles rely on that
             // order.
-            points.Add(new Point3D(0, 0.5, -0.1));
+            points.Add(new Point3D(0, 0.5025, -0.1));
             points.Add(new Point3D(0, 0.4975, -0.1));
             points.Add(new Point3D(0, 0.4975, 0.1));
-            points.Add(new Point3D(0, 0.5, 0.1));
+            points.Add(new Point3D(0, 0.5025, 0.1));
 
             // Rotate in the plane (Z stays the arrow depth).
             var outer = (0.0, 0.5025);
@@ -100,9 +100,9 @@ namespace PrideZa.SteelCommon.Renderer3D.Renderers
             triangles.Add(new IndexTriangle(i + 1, i + 5, i + 2));
             triangles.Add(new IndexTriangle(i + 2, i + 5, i + 4));
             triangles.Add(new IndexTriangle(i + 3, i + 2, i + 4));
-            triangles.Add(new IndexTriangle(i, i + 4, i + 3));
-            triangles.Add(new IndexTriangle(i, i + 1, i + 4));
-            triangles.Add(new IndexTriangle(i + 1, i + 5, i + 4));
+            triangles.Add(new IndexTriangle(i, i + 3, i + 4));
+            triangles.Add(new IndexTriangle(i, i + 4, i + 1));
+            triangles.Add(new IndexTriangle(i + 1, i + 4, i + 5));
 
             // Cap closing the start of the body.
             triangles.Add(new IndexTriangle(0, 1, 2));
