@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Text;
@@ -146,8 +147,8 @@ namespace PrideZa.SteelCommon.Renderer3D.Renderers
             {
                 // Coordinates are rounded to five decimals, so 1.000004 and 1 give the same key
                 // and share one cached block.
-                builder.Append($"_S{segment.StartPoint.X:0.#####},{segment.StartPoint.Y:0.#####},{segment.StartPoint.Z:0.#####}");
-                builder.Append($"E{segment.EndPoint.X:0.#####},{segment.EndPoint.Y:0.#####},{segment.EndPoint.Z:0.#####}");
+                builder.Append(FormattableString.Invariant($"_S{segment.StartPoint.X:0.#####},{segment.StartPoint.Y:0.#####},{segment.StartPoint.Z:0.#####}"));
+                builder.Append(FormattableString.Invariant($"E{segment.EndPoint.X:0.#####},{segment.EndPoint.Y:0.#####},{segment.EndPoint.Z:0.#####}"));
             }
 
             // A stipple adds four hex digits, e.g. 255 gives "_P00FF". A stippled line therefore
@@ -156,6 +157,11 @@ namespace PrideZa.SteelCommon.Renderer3D.Renderers
             {
                 ushort linetype = ViewModel.LineStipple.Value;
                 builder.Append($"_P{linetype:X4}");
+            }
+
+            if (ViewModel.IsRod)
+            {
+                builder.Append("_R");
             }
 
             return builder.ToString();
