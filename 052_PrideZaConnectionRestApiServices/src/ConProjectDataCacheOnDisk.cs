@@ -90,9 +90,18 @@ namespace PrideZa.ConnectionRestApi.Services
             IdeaConProjAndResultsDataOnDisk projData = new(mprlManager, sharedSettingsProviderFactory, generalSettings, mainAppTempDir, projectId, connectionAppCapabilities, seatStatusProvider, solverCallback);
 
             ideaLogger.LogDebug("Openning project...");
-            await projData.OpenAsync(ideaConStream);
+            IConnectionProject conProject;
+            try
+            {
+                await projData.OpenAsync(ideaConStream);
 
-            var conProject = await projData.GetProjectAsync();
+                conProject = await projData.GetProjectAsync();
+            }
+            catch
+            {
+                projData.Dispose();
+                throw;
+            }
 
             ideaLogger.LogDebug("Registering project data storage");
             // Registration happens only after OpenAsync and GetProjectAsync succeed, so a stream
@@ -124,6 +133,12 @@ namespace PrideZa.ConnectionRestApi.Services
             Guid projectId = updateProjectId ?? Guid.NewGuid();
             ideaLogger.LogDebug("Generated project id {ProjectId}", projectId);
             using var projectIdProperty = ideaLogger.PushProperty("ProjectId", projectId);
+
+            if (updateProjectId is Guid updateId && temporaryProjects.ContainsKey(updateId)
+                && !(_clientProjects.TryGetValue(apiClientId, out var ownedIds) && ownedIds.Contains(updateId)))
+            {
+                throw new KeyNotFoundException($"Client '{apiClientId}' does not have project '{updateId}'");
+            }
 
             var cpModelIndexs = options.ConnectionIndexesIn(model.OpenModel);
             ideaLogger.LogDebug("Importing {Count} connections", cpModelIndexs.Count);
