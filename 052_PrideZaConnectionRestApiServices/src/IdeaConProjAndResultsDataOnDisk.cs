@@ -158,13 +158,22 @@ public class IdeaConProjAndResultsDataOnDisk : IDisposable
         // The provider is looked up by the project Guid, so each project is linked to its own
         // provider.
         var sharedSettingsProvider = sharedSettingsProviderFactory.GetOrCreate(this.projectId);
-        connectionProject = new ConnectionProject(GetProjectBlobStorage(),
+        IConnectionProject project = new ConnectionProject(GetProjectBlobStorage(),
             new ConnInProjectFactory(mprlManager, sharedSettingsProvider, generalSettings, _seatStatusProvider, _connectionAppCapabilities, solverCallback),
             projectWorkingDirectory);
-        await connectionProject.OpenAndUpdateAsync();
-        // Linked only after OpenAndUpdateAsync, so the provider receives the data contract of the
-        // updated project.
-        sharedSettingsProvider.ConnectProjectSettings(connectionProject.GetDataContract());
+        try
+        {
+            await project.OpenAndUpdateAsync();
+            // Linked only after OpenAndUpdateAsync, so the provider receives the data contract of the
+            // updated project.
+            sharedSettingsProvider.ConnectProjectSettings(project.GetDataContract());
+        }
+        catch
+        {
+            project.Dispose();
+            throw;
+        }
+        connectionProject = project;
         return connectionProject;
     }
 
