@@ -186,6 +186,7 @@ namespace SyneLin.LinkInstaller.VM
             {
                 this.errMsg = value;
                 this.RaisePropertyChanged(nameof(ErrorMsg));
+                this.RaisePropertyChanged(nameof(ShowError));
             }
             get
             {
