@@ -58,6 +58,7 @@ namespace SyneLin.LinkInstaller.VM
             System.Windows.Application.Current.Dispatcher.BeginInvoke(new Action(() =>
             {
                 worker.RunWorkerAsync();
+                this.RaisePropertyChanged(nameof(IsBusy));
             }), DispatcherPriority.ContextIdle);
         }
 
