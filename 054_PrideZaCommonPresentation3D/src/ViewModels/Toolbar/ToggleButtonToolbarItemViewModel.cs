@@ -49,9 +49,23 @@ public class ToggleButtonToolbarItemViewModel<TSource> : ToggleButtonToolbarItem
         _source = source;
         _propertyName = propertyName;
         _getter = isToggled;
-        // The source holds a handler to this item for as long as the source lives, which keeps the
-        // item reachable through it.
-        _source.PropertyChanged += OnSourcePropertyChanged;
+        // The source holds only a weak reference to this item, so the item can be collected once it
+        // is no longer used; the handler then removes itself on the next change.
+        _source.PropertyChanged += WeakHandler(this, _source);
+    }
+
+    private static PropertyChangedEventHandler WeakHandler(ToggleButtonToolbarItemViewModel<TSource> item, TSource source)
+    {
+        var weak = new WeakReference<ToggleButtonToolbarItemViewModel<TSource>>(item);
+        PropertyChangedEventHandler handler = null!;
+        handler = (sender, e) =>
+        {
+            if (weak.TryGetTarget(out var target))
+                target.OnSourcePropertyChanged(sender, e);
+            else
+                source.PropertyChanged -= handler;
+        };
+        return handler;
     }
 
     private static string MemberName(Expression<Func<TSource, bool>> selector)
