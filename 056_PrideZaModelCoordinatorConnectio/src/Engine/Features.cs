@@ -189,21 +189,23 @@ sealed class Features
     public Features With(double[,]? d = null, double[,]? s = null, int[]? hand = null,
         double[,]? p = null, double[]? w = null, double[]? h = null, double[]? a = null,
         double[]? fy = null,
-        bool? isVirtual = null) => new()
+        bool? isVirtual = null) => new Features
         {
             N = N, D = d ?? D, S = s ?? S, K = K, Cont = Cont, Hand = hand ?? Hand, Family = Family,
             H = h ?? H, W = w ?? W, A = a ?? A, Fy = fy ?? Fy, Sec = Sec, Mat = Mat,
             P = p ?? P, Virtual = isVirtual ?? Virtual, MirrorOf = MirrorOf,
-            SymCache = SymCache, AchiralCache = AchiralCache, FloorCache = FloorCache,
+            SymCache = d == null && s == null && p == null && hand == null ? SymCache : new(),
+            AchiralCache = d == null && s == null && p == null && hand == null ? AchiralCache : new(),
+            FloorCache = d == null && s == null && p == null && hand == null ? FloorCache : new(),
             LabelCodes = LabelCodes, SecCodes = SecCodes, MatCodes = MatCodes, Key = Key,
-        };
+        }.WithCodes();
 
     // The finest candidate symmetries for a layout, so they are not rebuilded
     // once per pair.
     public Dictionary<(bool, bool, bool), double[,,]> SymCache { get; init; } = new();
     /// <summary>
-    /// With passes these dictionaries to its clone by reference, so an entry filled through one
-    /// instance is seen by the other.
+    /// When no geometry changes, With passes these dictionaries to its clone by reference, so an
+    /// entry filled through one instance is seen by the other.
     /// </summary>
     public Dictionary<(bool, bool, bool), bool> AchiralCache { get; init; } = new();
 
