@@ -183,8 +183,8 @@ partial class PointsMapper
 
 	void SetPointMatrixUpperLimits(IList<IPoint3D> points, int size)
 	{
-		xLimit = 2.2250738585072014E-308;
-		yLimit = 2.2250738585072014E-308;
+		xLimit = double.MinValue;
+		yLimit = double.MinValue;
 		for (int i = 0; i < size; i++)
 		{
 			IPoint3D point = points[i];
@@ -266,6 +266,13 @@ partial class PointsMapper
 				// Keeps y-cells sorted: lower rows go to the front, higher rows to the end, until
 				// a row reaches y.
 				double rowHeight = elementSize * (double)elemY;
+				if (strip.Item3.Count == 0)
+				{
+					Tuple<double, double, List<int>> firstCell = new Tuple<double, double, List<int>>(y, rowHeight + y, new List<int>());
+					strip.Item3.Add(firstCell);
+					return firstCell.Item3;
+				}
+
 				if (y < minY)
 				{
 					double yPos = minY;
@@ -276,6 +283,8 @@ partial class PointsMapper
 						strip.Item3.Insert(0, item);
 						yPos = nextY;
 					}
+
+					return strip.Item3[0].Item3;
 				}
 				else
 				{
@@ -287,6 +296,8 @@ partial class PointsMapper
 						strip.Item3.Add(item);
 						yPos = nextY;
 					}
+
+					return strip.Item3[strip.Item3.Count - 1].Item3;
 				}
 			}
 		}
@@ -296,6 +307,15 @@ partial class PointsMapper
 		double cellHeight = (double)elemY * size;
 		// New strips keep the map sorted by x; each gets one cell starting at y, and only the last
 		// one's list is returned.
+		if (map.Count == 0)
+		{
+			Tuple<double, double, List<Tuple<double, double, List<int>>>> firstStrip = new Tuple<double, double, List<Tuple<double, double, List<int>>>>(x, stripWidth + x, new List<Tuple<double, double, List<int>>>());
+			Tuple<double, double, List<int>> firstCell = new Tuple<double, double, List<int>>(y, cellHeight + y, new List<int>());
+			firstStrip.Item3.Add(firstCell);
+			map.Add(firstStrip);
+			return firstCell.Item3;
+		}
+
 		if (x < minX)
 		{
 			double leftX = minX;
