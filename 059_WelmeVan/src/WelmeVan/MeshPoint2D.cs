@@ -29,10 +29,8 @@ namespace WelmeVan
 
         public virtual int GetHashCode(MeshPoint2D obj)
         {
-            // Scales by 1/tolerance and truncates: (2.5e-9, 4.5e-9) hashes to 2 ^ 4 = 6.
-            var v1 = (int)(obj.X / tolerance);
-            var v2 = (int)(obj.Y / tolerance);
-            return v1 ^ v2;
+            // Points within tolerance must share a hash code, and such chains link any two points, so all points hash alike.
+            return 0;
         }
     }
 }
