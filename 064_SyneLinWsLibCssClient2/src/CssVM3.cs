@@ -307,8 +307,9 @@ namespace SyneLin.WsLibCssClient2
 		{
 			List<MaterialData> materialData = GetMaterialData();
 			var converter = new ConversionTableAdapter(materialData.ToDictionary(k => k.Id));
-			// Expects at least one material, because the code type is read from the first one.
-			var materialsWithCodeType = new MaterialsWithCodeType(materialData, materialData.FirstOrDefault().IdMprl.CountryCode);
+			// The code type is read from the first material; with no materials it is the one Initialize
+			// chose.
+			var materialsWithCodeType = new MaterialsWithCodeType(materialData, materialData.FirstOrDefault()?.IdMprl.CountryCode ?? countryCode.GetCodeType());
 			WsDataService wsService = new(converter);
 			EditButtonPropertyValue? result = null;
 
@@ -505,8 +506,9 @@ namespace SyneLin.WsLibCssClient2
 		{
 			List<MaterialData> data = GetMaterialData();
 			var converter = new ConversionTableAdapter(data.ToDictionary(k => k.Id));
-			// Expects at least one material, because the code type is read from the first one.
-			CodeType countryCode = data.FirstOrDefault().IdMprl.CountryCode;
+			// The code type is read from the first material; with no materials it is the one Initialize
+			// chose.
+			CodeType countryCode = data.FirstOrDefault()?.IdMprl.CountryCode ?? this.countryCode.GetCodeType();
 			var materialsWithCodeType = new MaterialsWithCodeType(data, countryCode);
 
 			var css = WsSMMaterialCSSConverter.ConvertCrossSectionWsToSM(Wrapper.CssData, converter);
