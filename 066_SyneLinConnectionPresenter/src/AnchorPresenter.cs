@@ -66,14 +66,14 @@ namespace SyneLin.ConnectionPresenter
 		public double AnchorHookLength => anchorVM.AnchorGrid.AnchorHookLength;
 
 		/// <summary>
-		/// Keeps the grid origin and reverses all three grid axes.
+		/// Keeps the grid origin and X axis and reverses the grid Y and Z axes.
 		/// </summary>
 		public override IMatrix44 FastenerLCS
 		{
 			get
 			{
 				var matrix = ConnectorVM.Grid.LCS;
-				return new Matrix44(matrix.Origin, matrix.AxisX * -1.0, matrix.AxisY * -1.0, matrix.AxisZ * -1.0);
+				return new Matrix44(matrix.Origin, matrix.AxisX, matrix.AxisY * -1.0, matrix.AxisZ * -1.0);
 			}
 		}
 
