@@ -66,9 +66,10 @@ namespace SyneLin.ConnectionPresenter
 			double slices = 14;
 			double sliceAngle = 2 * Math.PI / slices;
 
+			var centerInLcs = plate.LCS.TransformToLCS(new Point3D(centerOnTheSurface.X, centerOnTheSurface.Y, centerOnTheSurface.Z));
 			var localSurface = new Matrix44(plate.LCS as Matrix44)
 			{
-				Origin = plate.LCS.TransformToGCS(new Point3D(centerOnTheSurface.X, centerOnTheSurface.Y, planeOffset))
+				Origin = plate.LCS.TransformToGCS(new Point3D(centerInLcs.X, centerInLcs.Y, planeOffset))
 			};
 			IList<IPoint3D> points = new List<IPoint3D>();
 
@@ -77,9 +78,9 @@ namespace SyneLin.ConnectionPresenter
 			{
 				var pt = localSurface.TransformToGCS(vector);
 				points.Add(pt);
-				// The frame itself rotates about its own X axis, so the same (0, r, 0) vector
+				// The frame itself rotates about its own Z axis, so the same (0, r, 0) vector
 				// sweeps round the circle.
-				localSurface.Rotate(sliceAngle, localSurface.AxisX);
+				localSurface.Rotate(sliceAngle, localSurface.AxisZ);
 			}
 			var plgOutline = region.Outline;
 
