@@ -51,8 +51,8 @@ namespace SyneLin.ConnectionPresenter
 		{
 			this.connectionPresentSetup = connectionPresentSetup;
 			this.ConnectorVM = connectorVM;
-			// The region is read once here. Region returns this stored value and does not query
-			// the view model again.
+			// The region is read here and again when DataElement is set. Region returns this stored
+			// value and does not query the view model again.
 			this.region = connectorVM.GetRegion();
 		}
 
@@ -67,12 +67,13 @@ namespace SyneLin.ConnectionPresenter
 			{
 				return this.ConnectorVM;
 			}
-			// Any value that is not an AnchorVM leaves ConnectorVM null, and the connector-based
+			// Any value that is not a ConnectorBaseVM leaves ConnectorVM null, and the connector-based
 			// properties then fail on read.
 			set
 			{
-				var elem = value as AnchorVM;
+				var elem = value as ConnectorBaseVM;
 				this.ConnectorVM = elem;
+				this.region = elem?.GetRegion();
 			}
 		}
 
