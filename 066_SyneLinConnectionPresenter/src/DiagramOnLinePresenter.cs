@@ -553,7 +553,12 @@ namespace SyneLin.ConnectionPresenter
 				Diagram3DDataVM.ValueOnXPosition actualValue = values[i];
 
 				double diff = actualValue.XPos - prevValue.XPos;
-				double position = diff.IsZero(1e-9) ? 0.0 : (xPos - prevValue.XPos) / diff;
+				if (diff.IsZero(1e-9))
+				{
+					continue;
+				}
+
+				double position = (xPos - prevValue.XPos) / diff;
 
 				if (position >= -1e-10 && position <= 1 + 1e-10)
 				{
