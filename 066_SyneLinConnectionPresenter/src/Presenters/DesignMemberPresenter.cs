@@ -55,7 +55,7 @@ namespace SyneLin.ConnectionPresenter.Presenters
 				// Without a palette, the member falls back to opaque black.
 				if (this.setup.PaletteSetting != null)
 				{
-					if (this.IsHighLighted)
+					if (this.IsSelected)
 						return this.setup.PaletteSetting.Current;
 					else
 						return this.setup.PaletteSetting.Members;
