@@ -35,8 +35,8 @@ namespace SyneLin.ConnectionPresenter.Presenters
         /// </summary>
         bool current;
         /// <summary>
-        /// Starts from the setup, but the solid branch clears it and nothing sets it back, so later
-        /// calls on this instance draw no LCS axes.
+        /// Starts from the setup and is reset from it on each PrepareDrawEntity; the solid branch
+        /// clears it for the outline polylines.
         /// </summary>
         bool drawLCS = setup.DrawBeamLCS;
 
@@ -251,7 +251,7 @@ namespace SyneLin.ConnectionPresenter.Presenters
             {
                 var regionStrategy = StrategyFactory.GetRegionStrategy(strategyType, _autoHideLabels);
                 // The regions are built before drawLCS is cleared below. The clear affects the
-                // outline polylines and every later call.
+                // outline polylines.
                 var regionEntity = this.BuildRegions(regionStrategy, this);
 
                 // Eyeshot cannot draw solids correctly with vLCS, so this is the only solution
@@ -298,6 +298,7 @@ namespace SyneLin.ConnectionPresenter.Presenters
         {
             IsSelected = false;
             current = setup.SelectedItems.Contains(this.member);
+            drawLCS = setup.DrawBeamLCS;
         }
     }
 }
