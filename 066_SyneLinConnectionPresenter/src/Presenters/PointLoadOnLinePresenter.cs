@@ -166,9 +166,9 @@ namespace SyneLin.ConnectionPresenter.Presenters
         {
             get
             {
-                // LCS-directed loads get an identity matrix, other loads get the polyline LCS.
+                // LCS-directed loads get the polyline LCS, other loads get an identity matrix.
                 // Either way the origin is then moved to the load point.
-                Matrix44 matrixResult = this.loadInPoint.PointLoad.Direction == CI.StructModel.Loading.LoadDirection.LCS ? new Matrix44() : new Matrix44(this.loadInPoint.PolylineLCS);
+                Matrix44 matrixResult = this.loadInPoint.PointLoad.Direction == CI.StructModel.Loading.LoadDirection.LCS ? new Matrix44(this.loadInPoint.PolylineLCS) : new Matrix44();
                 // RelativePosition is a fraction along the polyline, so 0.5 is the midpoint.
                 var point = CI.Geometry3D.GeomOperation.GetPointOnPolyLine(this.loadInPoint.PointLoad.GeometryPolyLine, this.loadInPoint.PointLoad.RelativePosition);
                 ((IMatrix44)matrixResult).Origin = point;
