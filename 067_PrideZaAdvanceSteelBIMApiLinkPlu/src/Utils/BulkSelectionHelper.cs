@@ -562,7 +562,7 @@ namespace PrideZa.AdvanceSteelBIMApiLinkPlugin.Utils
 
             // Y is rebuilt from X and Z rather than taken from the beam's CS. The matrix is then
             // built from these normalized axes.
-            CI.Geometry3D.Vector3D axisY = axisX * axisZ;
+            CI.Geometry3D.Vector3D axisY = axisZ * axisX;
             axisY = axisY.Normalize;
 
             return new CI.Geometry3D.Matrix44(origin, axisX, axisY, axisZ);
