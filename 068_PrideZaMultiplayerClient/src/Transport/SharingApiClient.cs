@@ -120,16 +120,18 @@ public sealed class SharingApiClient
         try
         {
             await AttachTokenAsync().ConfigureAwait(false);
-            // A non-success status is only logged here, so the returned task completes normally
-            // whether the server accepted or refused.
+            // A non-success status is logged and then raised, so the returned task faults
+            // when the server refuses.
             using var response = await _http.PostAsJsonAsync(path, body).ConfigureAwait(false);
             LogResponse("POST", path, response);
+            response.EnsureSuccessStatusCode();
         }
         catch (Exception ex)
         {
-            // Every exception, including one from the token provider, is caught, so the task
-            // returned to callers never faults.
+            // Every exception, including one from the token provider, is logged and rethrown,
+            // so the task returned to callers faults on failure.
             _logger.LogWarning(ex, "[MP] Sharing POST {Path} FAILED: {Error}.", path, ex.Message);
+            throw;
         }
     }
 
@@ -140,10 +142,12 @@ public sealed class SharingApiClient
             await AttachTokenAsync().ConfigureAwait(false);
             using var response = await _http.DeleteAsync(path).ConfigureAwait(false);
             LogResponse("DELETE", path, response);
+            response.EnsureSuccessStatusCode();
         }
         catch (Exception ex)
         {
             _logger.LogWarning(ex, "[MP] Sharing DELETE {Path} FAILED: {Error}.", path, ex.Message);
+            throw;
         }
     }
 
