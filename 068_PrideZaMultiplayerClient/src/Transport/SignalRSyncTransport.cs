@@ -384,7 +384,10 @@ public sealed class SignalRSyncTransport : ISyncTransport, IAsyncDisposable
             await RejoinAsync().ConfigureAwait(false);
             // The reconnect handler has no caller token, so the fetch cannot be cancelled from
             // outside.
-            await FetchTailOrThrowAsync(CancellationToken.None).ConfigureAwait(false);
+            if (!string.IsNullOrEmpty(_projectId))
+            {
+                await FetchTailOrThrowAsync(CancellationToken.None).ConfigureAwait(false);
+            }
         }
         catch (Exception ex)
         {
