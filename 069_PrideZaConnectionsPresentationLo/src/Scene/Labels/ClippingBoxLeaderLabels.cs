@@ -222,7 +222,7 @@ public static class ClippingBoxLeaderLabels
 			labelled.Add(key, group);
 		}
 		// Operation id, size and type must all match. Size is compared exactly.
-		if (group.Any((IWeld w) => w.OperationId == weld.OperationId && w.Size == weld.Size && w.WeldType == weld.WeldType))
+		if (group.Any((IWeld w) => !ReferenceEquals(w, weld) && w.OperationId == weld.OperationId && w.Size == weld.Size && w.WeldType == weld.WeldType))
 		{
 			return true;
 		}
