@@ -215,7 +215,7 @@ public sealed class SceneCompareModelImageRenderer : IModelImageRenderer, IDispo
 
         // The new scene draws before the legacy one here, the same order RenderImageResultsAsync
         // uses when bolt forces are on.
-        var (newPicture, newError) = await TryRenderAsync(() => newScene.RenderCheckImageAsync(model, PrideZa.Connections.PresentationLogic.Scene.ConnectionSceneCheck.From(repository, boltForcesSetup, checkSetup, presentationResults), ConnectionSceneBoltForces.From(repository, boltForcesSetup, checkSetup, presentationResults, resultsSettingsGlobal), ConnectionSceneOptions.From(boltForcesSetup), boltForcesSettings, graphics, presentationResults, resultsSettingsGlobal, cancellationToken));
+        var (newPicture, newError) = await TryRenderAsync(() => newScene.RenderResultsImageAsync(model, ConnectionSceneLoads.FromResults(repository, boltForcesSetup), ConnectionSceneBoltForces.From(repository, boltForcesSetup, checkSetup, presentationResults, resultsSettingsGlobal), boltForcesSettings, graphics, analysisModel, presentationResults, resultsSettingsGlobal, cancellationToken));
         using (newPicture)
         {
             var (legacyPicture, legacyError) = await TryRenderAsync(() => legacy.RenderImageResultsAsync(viewportSettingsStrategy, boltForcesSetup, checkSetup, steelSettingsProvider, repository, analysisModel, presentationResults, resultsSettingsGlobal, cancellationToken));
@@ -330,11 +330,22 @@ public sealed class SceneCompareModelImageRenderer : IModelImageRenderer, IDispo
             (newPicture, newError) = await TryRenderAsync(renderNew);
         }
 
-        (Stream? legacyPicture, Exception? legacyError) = await TryRenderAsync(renderLegacy);
-
-        if (renderNew is not null && !renderNewFirst)
+        Stream? legacyPicture = null;
+        Exception? legacyError = null;
+        try
         {
-            (newPicture, newError) = await TryRenderAsync(renderNew);
+            (legacyPicture, legacyError) = await TryRenderAsync(renderLegacy);
+
+            if (renderNew is not null && !renderNewFirst)
+            {
+                (newPicture, newError) = await TryRenderAsync(renderNew);
+            }
+        }
+        catch
+        {
+            newPicture?.Dispose();
+            legacyPicture?.Dispose();
+            throw;
         }
 
         var reported = picture.RoutedTo;
