@@ -22,6 +22,6 @@ public sealed record GalleryCamera(double Distance, CameraRotation Rotation, IPo
 	public static bool IsStored(CustomViewportSettings settings)
 	{
 		// A rotation whose four components are all zero counts as no stored camera.
-		return settings.CameraRotation is null || (settings.CameraRotation.X != 0.0 || settings.CameraRotation.Y != 0.0 || settings.CameraRotation.Z != 0.0 || settings.CameraRotation.W != 0.0);
+		return settings.CameraRotation is not null && (settings.CameraRotation.X != 0.0 || settings.CameraRotation.Y != 0.0 || settings.CameraRotation.Z != 0.0 || settings.CameraRotation.W != 0.0);
 	}
 }
