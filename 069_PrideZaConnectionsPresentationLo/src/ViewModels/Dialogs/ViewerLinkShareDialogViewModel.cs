@@ -226,6 +226,10 @@ public class ViewerLinkShareDialogViewModel : BindableBase, IViewerLinkShareDial
 		if (linkRegenerate)
 		{
 			await RegenerateLinkAsync().ConfigureAwait(continueOnCapturedContext: true);
+			if (linkRegenerate)
+			{
+				return;
+			}
 		}
 		ideaLogger.LogEventInformation(new NavigationClickEvent("Share - Send"));
 		try
@@ -274,6 +278,8 @@ public class ViewerLinkShareDialogViewModel : BindableBase, IViewerLinkShareDial
 			{
 				DialogMessage = Resources.FailedToSendEmail
 			}).ConfigureAwait(continueOnCapturedContext: true);
+			LoadStatus = LoadState.Failed;
+			return;
 		}
 		ViewerLink = connectionToViewerDto.ProjectUri;
 		LoadStatus = LoadState.Loaded;
@@ -285,6 +291,10 @@ public class ViewerLinkShareDialogViewModel : BindableBase, IViewerLinkShareDial
 		if (linkRegenerate)
 		{
 			await RegenerateLinkAsync().ConfigureAwait(continueOnCapturedContext: true);
+			if (linkRegenerate)
+			{
+				return;
+			}
 		}
 		ideaLogger.LogEventInformation(new NavigationClickEvent("Share - Copy link"));
 		clipboardService.SetText(ViewerLink);
@@ -317,6 +327,10 @@ public class ViewerLinkShareDialogViewModel : BindableBase, IViewerLinkShareDial
 		if (linkRegenerate)
 		{
 			await RegenerateLinkAsync().ConfigureAwait(continueOnCapturedContext: true);
+			if (linkRegenerate)
+			{
+				return;
+			}
 		}
 		ideaLogger.LogEventInformation(new NavigationClickEvent("Share - Open in Viewer"));
 		try
