@@ -156,13 +156,13 @@ namespace PrideZa.LibItemsInProjectEditor.ViewModels
 
 		private void OnSelectedShapeChanged(CssShapeDialogValueVM value)
 		{
-			// Every group change replaces the value list and picks its first value, so a value
-			// from the previous group is not kept.
+			// Every group change replaces the value list and picks its first value that passes the
+			// text filter, so a value from the previous group is not kept.
 			SelectedShapeValues.Clear();
 			if (value != null)
 			{
 				SelectedShapeValues.AddRange(value.Values);
-				SelectedShapeSelectedValue = SelectedShapeValues.FirstOrDefault();
+				SelectedShapeSelectedValue = SelectedShapeValues.FirstOrDefault(RightViewFilter);
 			}
 			RightView.Refresh();
 		}
