@@ -34,6 +34,7 @@ namespace PrideZa.LibItemsInProjectEditor.ViewModels
                     // Runs on every change to Name, so the validator must be set first.
                     // OnDialogOpened therefore assigns it before Name.
                     InvalidName = !_validateCssName(Name);
+                    RaisePropertyChanged(nameof(CssNameNotValidMsg));
                 }
             }
         }
