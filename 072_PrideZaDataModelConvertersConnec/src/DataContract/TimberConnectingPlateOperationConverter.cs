@@ -88,7 +88,7 @@ namespace PrideZa.DataModel.Converters.Connection.DataContract
 			TargetBase? bottomTarget = null;
 			TargetBase? sideTarget = null;
 
-			// Side has no case here, so for Side all four targets remain null.
+			// Side reads only the side selection.
 			switch (connectedToType)
 			{
 				// Unspecified is treated like TopAndBottom, so both the bottom and side selections
@@ -96,6 +96,10 @@ namespace PrideZa.DataModel.Converters.Connection.DataContract
 				case TimberConnectedToType.Unspecified:
 				case TimberConnectedToType.TopAndBottom:
 					bottomTarget = OperationTargetHelper.FromSimple(data.ReadObject<SelectOpCmdWithFilterSwitchProp>(45), this._memberMap, this._operationMap);
+					sideTarget = OperationTargetHelper.FromSimple(data.ReadObject<SelectOpCmdWithFilterSwitchProp>(46), this._memberMap, this._operationMap);
+					break;
+
+				case TimberConnectedToType.Side:
 					sideTarget = OperationTargetHelper.FromSimple(data.ReadObject<SelectOpCmdWithFilterSwitchProp>(46), this._memberMap, this._operationMap);
 					break;
 
@@ -205,8 +209,7 @@ namespace PrideZa.DataModel.Converters.Connection.DataContract
 		}
 
 		/// <summary>
-		/// Covers all five connected-to values, including Side, which the switch in Convert leaves
-		/// without targets. Unknown values throw.
+		/// Covers all five connected-to values, including Side. Unknown values throw.
 		/// </summary>
 		private static TimberConnectedToType ConvertConnectedToType(SyneLin.Connections.Data.TimberConnectedToType type)
 		{
