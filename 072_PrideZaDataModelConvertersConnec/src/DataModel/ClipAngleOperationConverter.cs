@@ -169,8 +169,8 @@ namespace PrideZa.DataModel.Converters.Connection.DataModel
             BoltGridConverter.ConvertToLibData(this.operation.BoltGrid, libData, this.fastenerProvider, OriginDimensions.WorkPlane2, ShiftIdBoltData3USa);
             FastenerEditorConverter.ConvertBoltEditorToLibData(this.operation.BoltGrid, libData, 0);
             FastenerEditorConverter.ConvertBoltEditorToLibData(this.operation.BoltGrid, libData, ShiftIdBoltData3USa);
-            // The second grid is written at offsets 1000 and 3000, both times with WorkPlane2.
-            BoltGridConverter.ConvertToLibData(this.operation.BoltGrid2, libData, this.fastenerProvider, OriginDimensions.WorkPlane2, ShiftIdBoltData3b);
+            // The second grid is written with WorkPlane at offset 1000 and WorkPlane2 at offset 3000.
+            BoltGridConverter.ConvertToLibData(this.operation.BoltGrid2, libData, this.fastenerProvider, OriginDimensions.WorkPlane, ShiftIdBoltData3b);
             BoltGridConverter.ConvertToLibData(this.operation.BoltGrid2, libData, this.fastenerProvider, OriginDimensions.WorkPlane2, ShiftIdBoltData3USb);
             FastenerEditorConverter.ConvertBoltEditorToLibData(this.operation.BoltGrid2, libData, ShiftIdBoltData3b);
             FastenerEditorConverter.ConvertBoltEditorToLibData(this.operation.BoltGrid2, libData, ShiftIdBoltData3USb);
