@@ -156,7 +156,7 @@ namespace PrideZa.DataModel.Converters.Connection.DataModel
             PlateConverter.WriteShapeOperations(libData, 39, this.operation.GussetPlate.ShapeOperations, PartType.GussetPlate);
             PlateConverter.ConvertToLibData(this.operation.TonguePlate, libData, this.materialProvider);
             libData.WriteDouble(23, this.operation.XPosition);
-            // Top, Bottom and Right map directly; any other location, Left included, gives Top.
+            // Top, Bottom, Right and Left map directly; any other location gives Top.
             libData.WriteEnum(27, ConvertAlignment(this.operation.Alignment), TypeValue.CodeBase);
             libData.WriteEnum(28, ConvertTongueType(this.operation.TongueType), TypeValue.CodeBase);
             libData.WriteDouble(24, this.operation.TongueLength);
@@ -214,6 +214,7 @@ namespace PrideZa.DataModel.Converters.Connection.DataModel
             Location.Top => PositionCode.Top,
             Location.Bottom => PositionCode.Bottom,
             Location.Right => PositionCode.Right,
+            Location.Left => PositionCode.Left,
             _ => PositionCode.Top,
         };
 
