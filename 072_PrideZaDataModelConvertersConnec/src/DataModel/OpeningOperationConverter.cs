@@ -172,7 +172,7 @@ namespace PrideZa.DataModel.Converters.Connection.DataModel
             switch (shape)
             {
                 case OpeningShape.Rectangular: return PlateShapeCode.Rectangle;
-                case OpeningShape.Circular: return PlateShapeCode.RoundedRectangle;
+                case OpeningShape.Circular: return PlateShapeCode.Circle;
                 case OpeningShape.Polygon: return PlateShapeCode.RegularPolygon;
                 case OpeningShape.PolygonU: return PlateShapeCode.PolygonU;
                 case OpeningShape.PolygonL: return PlateShapeCode.PolygonL;
