@@ -54,7 +54,7 @@ namespace PrideZa.NetSetupHelper
             // Access 0 requests no read or write rights, and share mode 2 is FILE_SHARE_WRITE.
             // Backup semantics are needed to open a directory handle. The link is followed, so the
             // handle refers to its target.
-            SafeFileHandle directoryHandle = CreateFile(symlink.FullName, 0, 2, System.IntPtr.Zero, CREATION_DISPOSITION_OPEN_EXISTING, FILE_FLAG_BACKUP_SEMANTICS, System.IntPtr.Zero);
+            using SafeFileHandle directoryHandle = CreateFile(symlink.FullName, 0, 2, System.IntPtr.Zero, CREATION_DISPOSITION_OPEN_EXISTING, FILE_FLAG_BACKUP_SEMANTICS, System.IntPtr.Zero);
 
             if (directoryHandle.IsInvalid)
                 throw new Win32Exception(Marshal.GetLastWin32Error(), $"CreateFile failed for '{symlink.FullName}'.");
@@ -74,7 +74,11 @@ namespace PrideZa.NetSetupHelper
             String result;
             // Flags 0 return the normalized DOS form with the \\?\ prefix. For example,
             // \\?\C:\Data becomes C:\Data once the four prefix characters are dropped.
-            if (realPathBuilder.Length >= 4 && realPathBuilder[0] == '\\' && realPathBuilder[1] == '\\'
+            if (realPathBuilder.ToString().StartsWith(@"\\?\UNC\", StringComparison.OrdinalIgnoreCase))
+            {
+                result = @"\" + realPathBuilder.ToString().Substring(7);
+            }
+            else if (realPathBuilder.Length >= 4 && realPathBuilder[0] == '\\' && realPathBuilder[1] == '\\'
                 && realPathBuilder[2] == '?' && realPathBuilder[3] == '\\')
             {
                 result = realPathBuilder.ToString().Substring(4);
