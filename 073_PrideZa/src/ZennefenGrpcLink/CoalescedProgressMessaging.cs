@@ -28,6 +28,7 @@ namespace PrideZa.ZennefenGrpcLink
         /// </summary>
         private bool _sentAny;
         private long _lastSentMs;
+        private System.Threading.Timer? _timer;
 
         /// <summary>The update category: the latest message of each category is delivered at most once per interval.</summary>
         private enum Kind { Stage, Message, Progress }
@@ -117,10 +118,12 @@ namespace PrideZa.ZennefenGrpcLink
                     // A stage update supersedes anything held; any other update supersedes
                     // the held update of the same category.
                     _held.RemoveAll(held => updated == Kind.Stage || held.Kind == updated);
-                    // A held update is delivered only when a later call goes out, not on a timer.
+                    // A held update is delivered by a later call or by a timer once the interval elapses.
                     if (_sentAny && now - _lastSentMs < IntervalMs)
                     {
                         _held.Add((updated, send));
+                        _timer ??= new System.Threading.Timer(_ => SendHeldOnTimer());
+                        _timer.Change(IntervalMs - (now - _lastSentMs), Timeout.Infinite);
                         return;
                     }
                 }
@@ -129,6 +132,25 @@ namespace PrideZa.ZennefenGrpcLink
                 send();
                 _sentAny = true;
                 // Any delivered update restarts the interval, including unthrottled ones.
+                _lastSentMs = now;
+            }
+        }
+
+        private void SendHeldOnTimer()
+        {
+            lock (_lock)
+            {
+                if (_held.Count == 0)
+                {
+                    return;
+                }
+                long now = _nowMs();
+                if (now - _lastSentMs < IntervalMs)
+                {
+                    _timer!.Change(IntervalMs - (now - _lastSentMs), Timeout.Infinite);
+                    return;
+                }
+                SendHeld();
                 _lastSentMs = now;
             }
         }
