@@ -81,8 +81,8 @@ internal class LoadCaseImporter : StringIdentifierImporter<IIdeaLoadCase>
         {
             type = LoadCaseType.typePermanent;
             subType = loadCase.SelfWeightActive
-                ? LoadCaseSubType.subtypePermanentStatic
-                : LoadCaseSubType.subtypePermanentSelfWeight;
+                ? LoadCaseSubType.subtypePermanentSelfWeight
+                : LoadCaseSubType.subtypePermanentStatic;
         }
         else if (actionCategory.StartsWith("SelfWeight", StringComparison.Ordinal))
         {
