@@ -72,7 +72,7 @@ internal class EccentricityHelper : IEccentricityHelper
 
 		InsertionPoints insertionPoint = default;
 		IdeaVector3D noEcc = new IdeaVector3D(0, 0, 0);
-		if (zennefenEccentricity.SpecificationType == MemberEccentricity.Types.SpecificationType.Cross_Section)
+		if (zennefenEccentricity.SpecificationType == MemberEccentricity.Types.SpecificationType.Absolute_Offsets)
 		{
 			insertionPoint = GetInsertionPoint(zennefenEccentricity);
 			if (insertionPoint != InsertionPoints.MiddleCenter)
