@@ -120,7 +120,7 @@ namespace SyneLin.GcssModeler
                 case 0: return TextAlign.BaseLeft;
                 case 1: return TextAlign.LeftBase;
                 case 2: return TextAlign.HCenterBase;
-                case 3: return TextAlign.BaseLeft;
+                case 3: return TextAlign.RightBase;
 
                 case 4: return TextAlign.LeftHCenter;
                 case 5: return TextAlign.VCenterHCenter;

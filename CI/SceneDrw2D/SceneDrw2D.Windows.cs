@@ -160,5 +160,6 @@ namespace CI.SceneDrw2D.Scene2D
 		RightHCenter,
 		MiddleCenter,
 		BottomLeft,
+		RightBase,
 	}
 }

@@ -352,6 +352,7 @@ public sealed class Scene2DRenderer : IScene2DRenderer
 			{
 				TextAlign.BaseLeft or TextAlign.LeftBase => (0, -formatted.Baseline),
 				TextAlign.HCenterBase => (-formatted.Width / 2, -formatted.Baseline),
+				TextAlign.RightBase => (-formatted.Width, -formatted.Baseline),
 				TextAlign.LeftHCenter => (0, -formatted.Height / 2),
 				TextAlign.RightHCenter => (-formatted.Width, -formatted.Height / 2),
 				TextAlign.BottomLeft => (0, -formatted.Height),
