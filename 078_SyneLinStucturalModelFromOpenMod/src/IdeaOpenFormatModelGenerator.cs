@@ -463,7 +463,7 @@ namespace SyneLin.StucturalModelFromOpenModel
         // and registers a fresh descriptor for it.
         if (File.Exists(ideaOpenModelResultProjectPath))
         {
-          fs = new FileStream(ideaOpenModelResultProjectPath, FileMode.Open);
+          fs = new FileStream(ideaOpenModelResultProjectPath, FileMode.Open, FileAccess.Read);
           using (fs)
           {
             // Documents containing a DTD throw; the catch below turns that into false.
@@ -602,7 +602,7 @@ namespace SyneLin.StucturalModelFromOpenModel
                 modelMembers.GetElements().TryGetValue( item.Id, out modelMember );
                 // Members without 1D elements get no design member and are left out of the
                 // sub-structure.
-                if (modelMember.Elements1D.Count == 0)
+                if (modelMember == null || modelMember.Elements1D.Count == 0)
                   continue;
                 // An existing design member is reused. A new one takes the model member's Id and
                 // Name and contains only that member.
@@ -622,7 +622,7 @@ namespace SyneLin.StucturalModelFromOpenModel
               IConnectionPoint cp;
               cpAll.GetElements().TryGetValue( item.Id, out cp);
               // A connection selected twice is listed once.
-              if (!nodes.Contains(cp))
+              if (cp != null && !nodes.Contains(cp))
                 nodes.Add(cp);
 
               break;
