@@ -47,9 +47,9 @@ internal class ActualXmlDefaultValueConverter : IActualXmlValueConverter
 	/// </summary>
 	public String? Write(Type superType, Object value)
 	{
-		// Don't write anything for primitive nullable types
+		// Don't write anything for primitive nullable types that hold no value
 		var underlyingType = Nullable.GetUnderlyingType(superType);
-		if (underlyingType is not null)
+		if (underlyingType is not null && value is null)
 		{
 			return null;
 		}
