@@ -460,6 +460,8 @@ namespace PrideZa.Common.EyeshotRenderer.Core.Labels
                     // Build the occlusion grid: at each cell keep the highest-priority label, then most
                     // in-front, then first encountered (stable tiebreak). This puts important labels first
                     // so they win cells and shift unimportant ones when space is tight.
+                    lock (_occupiedLock)
+                    {
                     for (int x = 0; x < _occupiedSwap.GetLength(0); x++)
                     {
                         for (int y = 0; y < _occupiedSwap.GetLength(1); y++)
@@ -502,6 +504,7 @@ namespace PrideZa.Common.EyeshotRenderer.Core.Labels
                         var tmpSwap = _occupiedSwap;
                         _occupiedSwap = tmp;
                         _occupied = tmpSwap;
+                    }
                     }
                 }
 
