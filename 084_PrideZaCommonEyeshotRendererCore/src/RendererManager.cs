@@ -25,6 +25,11 @@ namespace PrideZa.Common.EyeshotRenderer.Core
         private readonly Dictionary<Guid, IRenderer3D> _renderers = new();
 
         /// <summary>
+        /// Scene whose handlers are attached while its level-of-detail initialisation is awaited.
+        /// </summary>
+        private SceneViewModel3DBase _loadingScene;
+
+        /// <summary>
         /// Initializes a new instance of the <see cref="RendererManager"/> class.
         /// </summary>
         /// <param name="layerManager">Layer manager.</param>
@@ -49,6 +54,17 @@ namespace PrideZa.Common.EyeshotRenderer.Core
             // recorded.
             _logger.ReplacingScene(Scene, scene);
 
+            if (_loadingScene != null)
+            {
+                _loadingScene.LayerAdded -= Scene_LayerAdded;
+                _loadingScene.LayerRemoved -= Scene_LayerRemoved;
+
+                _loadingScene.EntitiesAdded -= Scene_EntitiesAdded;
+                _loadingScene.EntitiesRemoved -= Scene_EntitiesRemoved;
+            }
+
+            _loadingScene = scene;
+
             // Handlers are detached from the old scene first, so its events no longer reach
             // renderers that are about to be cleaned up.
             if (Scene != null)
@@ -58,6 +74,11 @@ namespace PrideZa.Common.EyeshotRenderer.Core
 
                 Scene.EntitiesAdded -= Scene_EntitiesAdded;
                 Scene.EntitiesRemoved -= Scene_EntitiesRemoved;
+
+                foreach (LayerViewModel3D layer in Scene.Layers)
+                {
+                    RemoveLayer(layer);
+                }
 
                 foreach (IRenderer3D r in _renderers.Values)
                 {
@@ -83,6 +104,11 @@ namespace PrideZa.Common.EyeshotRenderer.Core
                 await _levelOfDetailManager.Init(scene);
 #pragma warning restore CA1849 // Call async methods when in an async method
 
+                if (_loadingScene != scene)
+                {
+                    return;
+                }
+
                 foreach (LayerViewModel3D layer in scene.Layers)
                 {
                     AddLayer(layer);
@@ -98,6 +124,7 @@ namespace PrideZa.Common.EyeshotRenderer.Core
 
             // Assigned only after loading finishes, so while Init is awaited Scene still returns
             // the previous scene.
+            _loadingScene = null;
             Scene = scene;
         }
 
