@@ -187,6 +187,7 @@ namespace PrideZa.Common.EyeshotRenderer.Core
                 {
                     // Detaches from model refreshes so RefreshStats no longer runs after disposal.
                     _model.Refreshed -= Model_Refreshed;
+                    _presentationSettings.DebugSettings.PropertyChanged -= DebugSettings_PropertyChanged;
                     _logger.DisposedStatisticsRenderer();
                 }
 
