@@ -227,9 +227,12 @@ public sealed class SceneUpdateManager : BindableBase, ISceneUpdateManager, IAsy
     private void PingQueueNotEmpty()
     {
         // If semaphore is at count 0, bump it to 1
-        if (_disableUpdates == false && CanBeReleased())
+        lock (_syncLock)
         {
-            _workWaitEvent.Release();
+            if (_disableUpdates == false && CanBeReleased())
+            {
+                _workWaitEvent.Release();
+            }
         }
     }
 
