@@ -171,6 +171,7 @@ public sealed class UndoHistory : IUndoHistory, IDisposable
     {
         UndoStep? recorded = null;
         string? droppedName = null;
+        string? oldestDropped = null;
 
         lock (_lock)
         {
@@ -202,7 +203,7 @@ public sealed class UndoHistory : IUndoHistory, IDisposable
                 // example, with 100 the 101st step removes the oldest.
                 if (_undo.Count > _options.MaxSteps)
                 {
-                    _diagnostics.OldestStepDropped(_undo[0].DisplayName);
+                    oldestDropped = _undo[0].DisplayName;
                     _undo.RemoveAt(0);
                 }
             }
@@ -217,6 +218,11 @@ public sealed class UndoHistory : IUndoHistory, IDisposable
         // the event it is reading about has not been applied to yet.
         if (recorded != null)
         {
+            if (oldestDropped != null)
+            {
+                _diagnostics.OldestStepDropped(oldestDropped);
+            }
+
             _diagnostics.StepRecorded(recorded.DisplayName, step.Recorder.Commits, recorded.Changes.Count);
         }
         else
