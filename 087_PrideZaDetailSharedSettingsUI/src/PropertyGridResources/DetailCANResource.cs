@@ -27,16 +27,16 @@ public sealed class DetailCANResource(IKeyBuilder keyBuilder, DetailSettingsGrid
     : DetailProjectSettingResourceBase<DetailCAN>(keyBuilder, gridOptions)
 {
     /// <summary>
-    /// These header texts are read once, when the type is first used, and every instance shares
-    /// them. A later change of UI language does not refresh them.
+    /// These header texts are read each time they are used, so they follow the current UI
+    /// language.
     /// </summary>
-    private static readonly string clause8_HeaderSection = Properties.Resources.Clause8;
-    private static readonly string clause10_HeaderSection = Properties.Resources.Clause10;
-    private static readonly string clause18_HeaderSection = Properties.Resources.Clause18;
-    private static readonly string annexA_HeaderSection = Properties.Resources.AnnexA;
-    private static readonly string annexD_HeaderSection = Properties.Resources.AnnexD;
-    private static readonly string clause13_HeaderSection = Properties.Resources.Clause13;
-    private static readonly string clause25_HeaderSection = Properties.Resources.Clause25;
+    private static string clause8_HeaderSection => Properties.Resources.Clause8;
+    private static string clause10_HeaderSection => Properties.Resources.Clause10;
+    private static string clause18_HeaderSection => Properties.Resources.Clause18;
+    private static string annexA_HeaderSection => Properties.Resources.AnnexA;
+    private static string annexD_HeaderSection => Properties.Resources.AnnexD;
+    private static string clause13_HeaderSection => Properties.Resources.Clause13;
+    private static string clause25_HeaderSection => Properties.Resources.Clause25;
 
 
 
