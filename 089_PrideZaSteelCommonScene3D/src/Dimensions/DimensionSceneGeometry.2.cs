@@ -90,7 +90,7 @@ namespace PrideZa.SteelCommon.Scene3D.Dimensions
 					IList<IPoint3D> dimensionLine2 = new List<IPoint3D>(); // indicates points
 					IPoint3D transformed7 = plate.LCS.TransformToLCS(new CI.Geometry3D.Point3D(openingPosition));
 					transformed7.X += facX * opening.OffsetX;
-					transformed7.Y += facX * opening.OffsetY;
+					transformed7.Y += opening.OffsetY;
 					IPoint3D pointG = plate.LCS.TransformToGCS(transformed7);
 					// The rotated frame is centred on the opening and turned by Rotation about the
 					// plate Z axis, so Param1 is measured along the turned X. It is added as a
