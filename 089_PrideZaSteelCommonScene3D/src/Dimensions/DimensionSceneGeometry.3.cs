@@ -98,12 +98,17 @@ public sealed partial class DimensionSceneGeometry
             if (bpPlate.OriginalGeometry.Openings.Any())
             {
                 BoundingBox3D openingOuterGeometryBBox = new();
-                // Only the first opening is dimensioned. Its arcs contribute only their end
-                // points.
+                // Only the first opening is dimensioned. Its arcs also contribute their
+                // intermediate points.
                 foreach (ISegment3D segment in bpPlate.OriginalGeometry.Openings.First().Segments)
                 {
                     openingOuterGeometryBBox.Inflate(bpPlate.LCS.TransformToLCS(segment.StartPoint));
                     openingOuterGeometryBBox.Inflate(bpPlate.LCS.TransformToLCS(segment.EndPoint));
+
+                    if (segment is ArcSegment3D arcSegment)
+                    {
+                        openingOuterGeometryBBox.Inflate(bpPlate.LCS.TransformToLCS(arcSegment.IntermedPoint));
+                    }
                 }
 
                 // The opening is represented by two opposite corners of its local box, mapped back
