@@ -162,7 +162,7 @@ namespace PrideZa.SteelCommon.Scene3D.Dimensions
 					foreach (IPlate fastenedPlate in connectionLids)
 					{
 						fastenerPlates = model.GetFastenerGridsOnPlate(fastenedPlate);
-						if (insertedPlateFastenerGrids != null)
+						if (fastenerPlates != null && fastenerPlates.Any(g => ReferenceEquals(g.Parameters, fastenerParamConnectionTonguePlate)))
 							break;
 					}
 
@@ -177,11 +177,14 @@ namespace PrideZa.SteelCommon.Scene3D.Dimensions
 							}
 						}
 
-						var gcsPointsChainDim1Tmp2 = GetDimensionLinePointsFromBegin(false, fastenerGrid2.LCS,
-							fastenerParamConnectionTonguePlate).ToList();
-						if (gcsPointsChainDim1Tmp2.Count > 0)
+						if (fastenerGrid2 != null)
 						{
-							gcsPointsChainDim1.AddRange(gcsPointsChainDim1Tmp2);
+							var gcsPointsChainDim1Tmp2 = GetDimensionLinePointsFromBegin(false, fastenerGrid2.LCS,
+								fastenerParamConnectionTonguePlate).ToList();
+							if (gcsPointsChainDim1Tmp2.Count > 0)
+							{
+								gcsPointsChainDim1.AddRange(gcsPointsChainDim1Tmp2);
+							}
 						}
 					}
 
@@ -238,8 +241,8 @@ namespace PrideZa.SteelCommon.Scene3D.Dimensions
 					p15 = connectionLidPlate.LCS.TransformToGCS(p16);
 
 					// Bolt points join the tongue-edge chain only when the tongue fastening and
-					// the lid grids are available. The edges-only chain below is always added.
-					if (fastenerParamConnectionTonguePlate != null && fastenerPlates != null)
+					// its grid on a lid are available. The edges-only chain below is always added.
+					if (fastenerParamConnectionTonguePlate != null && fastenerPlates != null && fastenerGrid2 != null)
 					{
 						var tonguePlateBoltPoints = GetDimensionLinePointsWithoutBegin(true, fastenerGrid2.LCS, fastenerParamConnectionTonguePlate).ToList();
 						if (tonguePlateBoltPoints.Count > 0)
