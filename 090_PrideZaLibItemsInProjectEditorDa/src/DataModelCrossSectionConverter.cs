@@ -70,9 +70,9 @@ public sealed class DataModelCrossSectionConverter
 
 		CssRef? libraryRef = ToCssRef(crossSection.LibraryReference);
 		// Shapes that have a sub-shape id are built as composed info, with the library link as
-		// parent and no component reference.
+		// component reference and no parent.
 		CssInfo info = CssData.Shapes.ShapeId.GetSubShapeId(shape.GetType()) is not null
-			? new CssInfoComposed(shape, slotList, crossSection.UserName, componentRef: null, parentRef: libraryRef)
+			? new CssInfoComposed(shape, slotList, crossSection.UserName, componentRef: libraryRef, parentRef: null)
 			: new CssInfo(shape, slotList, crossSection.UserName, libraryRef);
 		ICssModel model = _modelFactory.Create(
 			info,
