@@ -65,7 +65,7 @@ public static class SymLinksHelper
 		DirectoryInfo symLinkDirectoryInfo = new DirectoryInfo(path);
 
 		// https://stackoverflow.com/questions/3034315/how-to-determine-if-directory-is-a-symlink-in-c-sharp
-		SafeFileHandle directoryHandle = CreateFile(symLinkDirectoryInfo.FullName, 0, 2, IntPtr.Zero, CREATION_DISPOSITION_OPEN_EXISTING, FILE_FLAG_BACKUP_SEMANTICS, IntPtr.Zero);
+		using SafeFileHandle directoryHandle = CreateFile(symLinkDirectoryInfo.FullName, 0, 2, IntPtr.Zero, CREATION_DISPOSITION_OPEN_EXISTING, FILE_FLAG_BACKUP_SEMANTICS, IntPtr.Zero);
 		if (directoryHandle.IsInvalid)
 		{
 			throw new Win32Exception(Marshal.GetLastWin32Error(), $"CreateFile failed for '{symLinkDirectoryInfo.FullName}'.");
@@ -94,7 +94,11 @@ public static class SymLinksHelper
 		string realPath;
 		// Strips the "\\?\" prefix the call adds, e.g. "\\?\D:\Suite\Plugins" becomes
 		// "D:\Suite\Plugins".
-		if (result.Length >= 4 && result[0] == '\\' && result[1] == '\\' && result[2] == '?' && result[3] == '\\')
+		if (result.ToString().StartsWith(@"\\?\UNC\", StringComparison.OrdinalIgnoreCase))
+		{
+			realPath = @"\" + result.ToString().Substring(7);
+		}
+		else if (result.Length >= 4 && result[0] == '\\' && result[1] == '\\' && result[2] == '?' && result[3] == '\\')
 		{
 			realPath = result.ToString().Substring(4);
 		}
