@@ -107,7 +107,13 @@ public sealed class ChangeList : IChangeListener
 				// Readers are marked by work on their own queue, keyed by the group's id.
 				queue.Add(readers.Id, "Readers", _ =>
 				{
-					foreach (var reader in readers.Renderers)
+					List<IDescribedRenderer> snapshot;
+					using (_readersGate.EnterScope())
+					{
+						snapshot = new List<IDescribedRenderer>(readers.Renderers);
+					}
+
+					foreach (var reader in snapshot)
 					{
 						Mark(reader);
 					}
