@@ -13,6 +13,7 @@ using PrideZa.Common.EyeshotRenderer.Core.ShapeFactories;
 using PrideZa.Stability.Presentation3D.ViewModels;
 using System.Drawing;
 using System.Text;
+using System.Globalization;
 using PrideZa.Common.EyeshotRenderer.Core.Entities;
 using PrideZa.Common.EyeshotRenderer.Core.Updates;
 using devDept.Eyeshot.Entities;
@@ -127,8 +128,8 @@ namespace PrideZa.Stability.Renderer3D.Renderers
 			sb.Append(ViewModel.MemberId);
 			foreach (var segment in ViewModel.Geometry.Segments)
 			{
-				sb.Append($"_S{segment.StartPoint.X:0.#####},{segment.StartPoint.Y:0.#####},{segment.StartPoint.Z:0.#####}");
-				sb.Append($"E{segment.EndPoint.X:0.#####},{segment.EndPoint.Y:0.#####},{segment.EndPoint.Z:0.#####}");
+				sb.Append(string.Format(CultureInfo.InvariantCulture, "_S{0:0.#####},{1:0.#####},{2:0.#####}", segment.StartPoint.X, segment.StartPoint.Y, segment.StartPoint.Z));
+				sb.Append(string.Format(CultureInfo.InvariantCulture, "E{0:0.#####},{1:0.#####},{2:0.#####}", segment.EndPoint.X, segment.EndPoint.Y, segment.EndPoint.Z));
 			}
 			return sb.ToString();
 		}
