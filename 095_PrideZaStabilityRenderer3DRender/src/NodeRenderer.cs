@@ -174,8 +174,8 @@ public class NodeRenderer : RendererEyeshotBase<NodeViewModel3D>
         if (this.label is not null)
         {
             // ?? binds more loosely than &&, so a forced value wins outright; otherwise the label
-            // needs NodeLabelsVisible and a node that is not hidden.
-            this.label.Visible = forcedValue ?? this.ViewModel.Scene.NodeLabelsVisible && !this.ViewModel.IsHidden;
+            // needs a visible layer, NodeLabelsVisible and a node that is not hidden.
+            this.label.Visible = forcedValue ?? this.ViewModel.Layer.Visible && this.ViewModel.Scene.NodeLabelsVisible && !this.ViewModel.IsHidden;
             // A render is requested only when a label exists.
             this.ScreenUpdateManager.RequestRender();
         }
