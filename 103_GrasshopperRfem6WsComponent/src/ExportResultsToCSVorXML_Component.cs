@@ -196,9 +196,8 @@ namespace GrasshopperRfem6WsComponent
             
             unit.RegisterInputParam(new Param_String(), "Ws Address", "Ws Address", "Enter the Web Service address otherwise default is used", GH_ParamAccess.item);
 
-            // The list of choices comes from Rhino.UnitSystem and is attached to the first
-            // registered input, "Read log".
-            unit.Inputs[0].EnumInput = UtilitiesHelper.GetEnumValues(typeof(Rhino.UnitSystem));
+            // The first registered input, "Read log", is a boolean, so it takes no enum list.
+            unit.Inputs[0].EnumInput = null;
 
             // Optional inputs
             unit.Inputs.ForEach(i => i.Parameter.Optional = true);
