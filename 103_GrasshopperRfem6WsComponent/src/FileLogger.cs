@@ -15,8 +15,11 @@ namespace GrasshopperRfem6WsComponent
             DataLogger.Current.AddText(message);
         }
 
+        private static readonly object StartLock = new object();
+
         private static void StartLogging()
         {
+            lock (StartLock)
             if (DataLogger.Current == DataLogger.DummyDataLogger)
             {
                 // Log files go under the local profile data folder; a logger is set up only while
