@@ -38,8 +38,8 @@ public class CloseModelByName_SubComponent : SubComponent
   {
     unit.RegisterInputParam(new Param_Boolean(), "Read log", "Read log", "if read transfer log", GH_ParamAccess.item);
     unit.RegisterInputParam(new Param_String(), "Ws Address", "Ws Address", "Enter the Web Service address otherwise default is used", GH_ParamAccess.item);
-    // Inputs[0] here is "Read log", so it receives the UnitSystem enum list.
-    unit.Inputs[0].EnumInput = UtilitiesHelper.GetEnumValues(typeof(UnitSystem));
+    // Inputs[0] here is "Read log", a boolean, so it takes no enum list.
+    unit.Inputs[0].EnumInput = null;
 
     // Both inputs are optional, so the defaults (no log, localhost:8081) apply when they are left
     // unwired.
