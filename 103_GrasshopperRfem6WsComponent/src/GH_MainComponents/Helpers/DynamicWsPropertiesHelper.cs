@@ -1,6 +1,7 @@
 using Zennefen.WS.Rfem6.Model;
 using System;
 using System.Linq;
+using System.Globalization;
 using System.Reflection;
 
 namespace GrasshopperRfem6WsComponent.GH_MainComponents.Helpers
@@ -78,7 +79,8 @@ namespace GrasshopperRfem6WsComponent.GH_MainComponents.Helpers
 									else if ( methodParams.First().ParameterType == typeof( double ) )
 									{
 										// An unparsable number is passed on as 0.
-										double.TryParse( value, out var valueDouble );
+										if ( !double.TryParse( value, NumberStyles.Float, CultureInfo.InvariantCulture, out var valueDouble ) )
+											double.TryParse( value, out valueDouble );
 										propertySettingMethod.Invoke( settingsObj, new object[] { valueDouble } );
 										isValueChanged = true;
 									}
@@ -147,7 +149,8 @@ namespace GrasshopperRfem6WsComponent.GH_MainComponents.Helpers
 							}
 							else if ( methodParams.First().ParameterType == typeof( double ) )
 							{
-								double.TryParse( propertyValue, out var valueDouble );
+								if ( !double.TryParse( propertyValue, NumberStyles.Float, CultureInfo.InvariantCulture, out var valueDouble ) )
+									double.TryParse( propertyValue, out valueDouble );
 								propertySettingMethod.Invoke( wsSettingObject, new object[] { valueDouble } );
 							}
 							else if ( methodParams.First().ParameterType == typeof( int ) )
