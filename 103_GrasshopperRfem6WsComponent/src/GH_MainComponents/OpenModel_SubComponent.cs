@@ -42,7 +42,7 @@ namespace GrasshopperRfem6WsComponent.GH_MainComponents {
             unit.RegisterInputParam(new Param_Boolean(), "Read log", "Read log", "if read transfer log", GH_ParamAccess.item);
             unit.RegisterInputParam(new Param_String(), "Ws Address", "Ws Address", "Enter the WebService address otherwise default is used", GH_ParamAccess.item);
 
-            unit.Inputs[0].EnumInput = UtilitiesHelper.GetEnumValues(typeof(UnitSystem));
+            unit.Inputs[0].EnumInput = null;
 
             // Every extra input is optional, so the component can solve with only the parent's own
             // inputs.
