@@ -49,7 +49,7 @@ namespace GrasshopperRfem6WsComponent.GH_MainComponents {
             unit.RegisterInputParam(new Param_String(), "Ws Address", "Ws Address", "Enter the Web Service address otherwise default is used", GH_ParamAccess.item);
             // The timeout is given in minutes.
             unit.RegisterInputParam(new Param_Integer(), "Timeout", "Timeout", "Connection timeout in minutes", GH_ParamAccess.item);
-            unit.Inputs[0].EnumInput = UtilitiesHelper.GetEnumValues(typeof(Rhino.UnitSystem));
+            unit.Inputs[0].EnumInput = null;
 
             // All inputs are optional, which lets calculation run with default values.
             unit.Inputs.ForEach(i => i.Parameter.Optional = true);
