@@ -555,7 +555,7 @@ namespace GrasshopperRfem6WsComponent.GH_MainComponents
                         {
                             var nodes = nodeNumbers.Select(no => RfemModel.get_node(no)).ToList();
                             var duplicateNodes = false;
-                            nodes.ForEach(node => duplicateNodes |= !exportCache.Nodes.Add(new Node() { No = node.no, X = node.global_coordinate_1, Y = node.global_coordinate_2, Z = node.coordinate_3 }));
+                            nodes.ForEach(node => duplicateNodes |= !exportCache.Nodes.Add(new Node() { No = node.no, X = node.global_coordinate_1, Y = node.global_coordinate_2, Z = node.global_coordinate_3 }));
                         }
                     }
                 }
