@@ -616,9 +616,8 @@ namespace GrasshopperRfem6WsComponent
         private void ProcessOpening(Goo_Opening opening, bool idSpecified)
         {
             var openingWS = RfemWsCache.Mapper.Map<Zennefen.WS.Rfem6.Model.opening>(opening);
-            // This check reads surfacesSpecified, while the geometry branch below reads
-            // surfaceSpecified.
-            if (!(opening.surfacesSpecified) && !idSpecified)
+            // This check reads surfaceSpecified, the same flag as the geometry branch below.
+            if (!(opening.surfaceSpecified) && !idSpecified)
             {
                 ProcessingExportWarning = $"If not used GH Surface input, You need to pass a Surface Number.";
                 return;
