@@ -45,7 +45,7 @@ namespace GrasshopperRfem6WsComponent
 			get {return string.Empty;}
 		}
 		/// <summary>
-		/// This number field has no Specified flag, and Duplicate does not copy it.
+		/// This number field has no Specified flag.
 		/// </summary>
 		public int no
 		{get; set;}
@@ -54,13 +54,12 @@ namespace GrasshopperRfem6WsComponent
 		{
 			return new Goo_Imperfection_Case_Imperfection_Cases_Items() 
 			{
-				name = name, nameSpecified = nameSpecified, factor = factor, factorSpecified = factorSpecified, operator_type = operator_type, operator_typeSpecified = operator_typeSpecified, 
+				no = no, name = name, nameSpecified = nameSpecified, factor = factor, factorSpecified = factorSpecified, operator_type = operator_type, operator_typeSpecified = operator_typeSpecified, 
 			};
 		}
 
 		/// <summary>
-		/// Returns the number field, and a duplicate always gives 0 here because Duplicate leaves
-		/// that field unset.
+		/// Returns the number field.
 		/// </summary>
 		public override bool CastTo<Q>(ref Q target)
 		{
