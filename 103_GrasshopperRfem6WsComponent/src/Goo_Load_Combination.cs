@@ -51,15 +51,15 @@ namespace GrasshopperRfem6WsComponent
 
         public override IGH_Goo Duplicate()
         {
-            // The items array and its entries are shared with the copy, not cloned, so editing an
-            // item's factor through one instance affects both.
+            // The items array and its entries are cloned for the copy, so editing an
+            // item's factor through one instance does not affect the other.
             return new Goo_Load_Combination()
             {
                 no = this.no,
                 noSpecified = this.noSpecified,
                 name = this.name,
                 nameSpecified = this.nameSpecified,
-                items = this.items,
+                items = this.items == null ? null : Array.ConvertAll(this.items, i => i == null ? null : (Goo_Load_Combination_Items)i.Duplicate()),
                 itemsSpecified = this.itemsSpecified,
                 static_analysis_settings = this.static_analysis_settings,
                 static_analysis_settingsSpecified = this.static_analysis_settingsSpecified,
