@@ -238,6 +238,7 @@ namespace GrasshopperRfem6WsComponent
         {
             return new Goo_Thickness_Layers_Reference_Table
             {
+               no = no,
                thickness_type_or_id = thickness_type_or_id,
                thickness_type_or_idSpecified = thickness_type_or_idSpecified,
                material = material,
