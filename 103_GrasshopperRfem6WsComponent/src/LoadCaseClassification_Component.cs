@@ -100,6 +100,8 @@ namespace GrasshopperRfem6WsComponent
 
              // Init menu content
             UpdateDropDownMenu(FamilyDrop, UtilitiesDataSource.StandardGroupSource);
+            UpdateDropDownMenu(NameDrop, ActionCategoriesSource);
+            UpdateDropDownMenu(DesignDrop, DesignSituationTypeSource);
             
             // Events
             FamilyDrop.ValueChanged += DropDown_ValueChanged;
