@@ -318,7 +318,7 @@ namespace RhinoZennefenPlugin
 
                         // An empty Boolean result leaves planeBrep as it was, so a failed cut
                         // keeps the uncut surface instead of losing it.
-                        Brep result = Brep.CreateBooleanDifference(planeBrep, plane, 0.001).FirstOrDefault();
+                        Brep result = Brep.CreateBooleanDifference(planeBrep, plane, 0.001)?.FirstOrDefault();
                         if (!(result is null))
                         {
                             planeBrep = result;
@@ -589,7 +589,7 @@ namespace RhinoZennefenPlugin
 
             Plane.FitPlaneToPoints(points, out Plane p);
             Brep result = Brep.CreateTrimmedPlane(p, poly);
-            result.Compact();
+            result?.Compact();
 
             return result;
         }
