@@ -21,8 +21,7 @@ namespace RhinoZennefenPlugin
         public static bool TrimmedNurbsWith5PlusAsQuadreangle = false;
         /// <summary>
         /// The extrusions are converted to breps and handled like the other breps. If any face
-        /// throws, the exception ends the loop, so the faces after it are skipped and the message
-        /// is only logged.
+        /// throws, the message is logged and the remaining faces are still processed.
         /// </summary>
         public static void MakeSurfacesFromBreps(IEnumerable<Brep> brepsSource, IEnumerable<Extrusion> extrusions, RfemWsCache exportCache, string layerComment = null)
         {
@@ -34,7 +33,14 @@ namespace RhinoZennefenPlugin
                 {
                     foreach (BrepFace face in brep.Faces) //foreach surface of curvature
                     {
-                        MakeSurfaceFromFace(exportCache, layerComment, face);
+                        try
+                        {
+                            MakeSurfaceFromFace(exportCache, layerComment, face);
+                        }
+                        catch (Exception ex)
+                        {
+                            Logger.Write("Error in handling brep face, message: " + ex.Message, LogLevel.Info);
+                        }
                     }
                 }
             }
