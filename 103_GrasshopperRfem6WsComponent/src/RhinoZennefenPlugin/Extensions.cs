@@ -101,9 +101,9 @@ namespace RhinoZennefenPlugin
         /// <returns></returns>
         public static ControlPoint GetRhinoControlPoint(this line_nurbs_control_points controlPoint)
         {
-            // Takes the point from coordinates rather than global_coordinates, unlike the setters
+            // Takes the point from global_coordinates, like the setters
             // below.
-            Point3d point = controlPoint.coordinates.GetRhinoPoint3d();
+            Point3d point = controlPoint.global_coordinates.GetRhinoPoint3d();
             return new ControlPoint(point, controlPoint.weight);
         }
 
@@ -127,7 +127,7 @@ namespace RhinoZennefenPlugin
         /// <returns></returns>
         public static ControlPoint GetRhinoControlPoint(this surface_nurbs_control_points controlPoint)
         {
-            Point3d point = controlPoint.coordinates.GetRhinoPoint3d();
+            Point3d point = controlPoint.global_coordinates.GetRhinoPoint3d();
             return new ControlPoint(point, controlPoint.weight);
         }
 
