@@ -53,9 +53,9 @@ namespace RhinoZennefenPlugin
             {
                 return 1;
             }
-            // The lower bound is inclusive while the upper is exclusive, so a difference of
-            // exactly -tolerance sorts as smaller but +tolerance counts as equal on that axis.
-            if (diffX <= -this.tolerance)
+            // Both bounds are exclusive, so a difference of exactly -tolerance or +tolerance
+            // counts as equal on that axis.
+            if (diffX < -this.tolerance)
             {
                 return -1;
             }
@@ -63,7 +63,7 @@ namespace RhinoZennefenPlugin
             {
                 return 1;
             }
-            if (diffY <= -this.tolerance)
+            if (diffY < -this.tolerance)
             {
                 return -1;
             }
@@ -71,7 +71,7 @@ namespace RhinoZennefenPlugin
             {
                 return 1;
             }
-            if (diffZ <= -this.tolerance)
+            if (diffZ < -this.tolerance)
             {
                 return -1;
             }
