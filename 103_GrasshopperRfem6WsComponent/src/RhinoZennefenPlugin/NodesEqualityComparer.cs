@@ -21,12 +21,12 @@ namespace RhinoZennefenPlugin
         }
 
         /// <summary>
-        /// The node's own hash is used, so hash-based collections may not group nodes that only
-        /// match within the tolerance.
+        /// All nodes share one hash, so hash-based collections group nodes by the tolerance check
+        /// in Equals.
         /// </summary>
         public int GetHashCode(Node obj)
         {
-            return obj.GetHashCode();
+            return 0;
         }
     }
 }
