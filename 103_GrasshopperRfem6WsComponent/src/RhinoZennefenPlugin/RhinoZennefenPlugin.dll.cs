@@ -294,109 +294,109 @@ namespace RhinoZennefenPlugin
                         object_numbers_material = rfemModel.get_all_object_numbers(objectType).ToList();
 
                     if (allowedObjects["Cross Sections"])
-                        object_numbers_cross_section = rfemModel.get_all_object_numbers(object_types.MODEL_OBJECT_CROSS_SECTION).ToList();
+                        object_numbers_cross_section = rfemModel.get_all_object_numbers(objectType = object_types.MODEL_OBJECT_CROSS_SECTION).ToList();
 
                     if (allowedObjects["Thicknesses"])
-                        object_numbers_thickness = rfemModel.get_all_object_numbers(object_types.MODEL_OBJECT_THICKNESS).ToList();
+                        object_numbers_thickness = rfemModel.get_all_object_numbers(objectType = object_types.MODEL_OBJECT_THICKNESS).ToList();
 
                     if (allowedObjects["Nodes"])
-                        object_numbers_node = rfemModel.get_all_object_numbers(object_types.MODEL_OBJECT_NODE).ToList();
+                        object_numbers_node = rfemModel.get_all_object_numbers(objectType = object_types.MODEL_OBJECT_NODE).ToList();
 
                     if (allowedObjects["Lines"])
-                        object_numbers_line = rfemModel.get_all_object_numbers(object_types.MODEL_OBJECT_LINE).ToList();
+                        object_numbers_line = rfemModel.get_all_object_numbers(objectType = object_types.MODEL_OBJECT_LINE).ToList();
 
                     if (allowedObjects["Members"])
-                        object_numbers_member = rfemModel.get_all_object_numbers(object_types.MODEL_OBJECT_MEMBER).ToList();
+                        object_numbers_member = rfemModel.get_all_object_numbers(objectType = object_types.MODEL_OBJECT_MEMBER).ToList();
 
                     if (allowedObjects["Surfaces"])
-                        object_numbers_surface = rfemModel.get_all_object_numbers(object_types.MODEL_OBJECT_SURFACE).ToList();
+                        object_numbers_surface = rfemModel.get_all_object_numbers(objectType = object_types.MODEL_OBJECT_SURFACE).ToList();
 
                     if (allowedObjects["Openings"])
-                        object_numbers_opening = rfemModel.get_all_object_numbers(object_types.MODEL_OBJECT_OPENING).ToList();
+                        object_numbers_opening = rfemModel.get_all_object_numbers(objectType = object_types.MODEL_OBJECT_OPENING).ToList();
 
                     if (allowedObjects["Solids"])
-                        object_numbers_solid = rfemModel.get_all_object_numbers(object_types.MODEL_OBJECT_SOLID).ToList();
+                        object_numbers_solid = rfemModel.get_all_object_numbers(objectType = object_types.MODEL_OBJECT_SOLID).ToList();
 
                     if (allowedObjects["Member Sets"])
-                        object_numbers_member_set = rfemModel.get_all_object_numbers(object_types.MODEL_OBJECT_MEMBER_SET).ToList();
+                        object_numbers_member_set = rfemModel.get_all_object_numbers(objectType = object_types.MODEL_OBJECT_MEMBER_SET).ToList();
 
                     if (allowedObjects["Nodal Supports"])
-                        object_numbers_nodal_support = rfemModel.get_all_object_numbers(object_types.MODEL_OBJECT_NODAL_SUPPORT).ToList();
+                        object_numbers_nodal_support = rfemModel.get_all_object_numbers(objectType = object_types.MODEL_OBJECT_NODAL_SUPPORT).ToList();
 
                     if (allowedObjects["Nodal Mesh Refinements"])
-                        object_numbers_nodal_mesh_refinement = rfemModel.get_all_object_numbers(object_types.MODEL_OBJECT_NODAL_MESH_REFINEMENT).ToList();
+                        object_numbers_nodal_mesh_refinement = rfemModel.get_all_object_numbers(objectType = object_types.MODEL_OBJECT_NODAL_MESH_REFINEMENT).ToList();
 
                     if (allowedObjects["Surface Results Adjustments"])
-                        object_numbers_surface_results_adjustment = rfemModel.get_all_object_numbers(object_types.MODEL_OBJECT_SURFACE_RESULTS_ADJUSTMENT).ToList();
+                        object_numbers_surface_results_adjustment = rfemModel.get_all_object_numbers(objectType = object_types.MODEL_OBJECT_SURFACE_RESULTS_ADJUSTMENT).ToList();
 
                     if (allowedObjects["Surfaces Contacts"])
-                        object_numbers_surfaces_contact = rfemModel.get_all_object_numbers(object_types.MODEL_OBJECT_SURFACES_CONTACT).ToList();
+                        object_numbers_surfaces_contact = rfemModel.get_all_object_numbers(objectType = object_types.MODEL_OBJECT_SURFACES_CONTACT).ToList();
 
                     if (allowedObjects["Rigid Links"])
-                        object_numbers_rigid_link = rfemModel.get_all_object_numbers(object_types.MODEL_OBJECT_RIGID_LINK).ToList();
+                        object_numbers_rigid_link = rfemModel.get_all_object_numbers(objectType = object_types.MODEL_OBJECT_RIGID_LINK).ToList();
 
                     if (allowedObjects["Nodal Releases"])
-                        object_numbers_nodal_release = rfemModel.get_all_object_numbers(object_types.MODEL_OBJECT_NODAL_RELEASE).ToList();
+                        object_numbers_nodal_release = rfemModel.get_all_object_numbers(objectType = object_types.MODEL_OBJECT_NODAL_RELEASE).ToList();
 
                     if (allowedObjects["Line Releases"])
-                        object_numbers_line_release = rfemModel.get_all_object_numbers(object_types.MODEL_OBJECT_LINE_RELEASE).ToList();
+                        object_numbers_line_release = rfemModel.get_all_object_numbers(objectType = object_types.MODEL_OBJECT_LINE_RELEASE).ToList();
 
                     if (allowedObjects["Line Supports"])
-                        object_numbers_line_support = rfemModel.get_all_object_numbers(object_types.MODEL_OBJECT_LINE_SUPPORT).ToList();
+                        object_numbers_line_support = rfemModel.get_all_object_numbers(objectType = object_types.MODEL_OBJECT_LINE_SUPPORT).ToList();
 
                     if (allowedObjects["Line Mesh Refinements"])
-                        object_numbers_line_mesh_refinement = rfemModel.get_all_object_numbers(object_types.MODEL_OBJECT_LINE_MESH_REFINEMENT).ToList();
+                        object_numbers_line_mesh_refinement = rfemModel.get_all_object_numbers(objectType = object_types.MODEL_OBJECT_LINE_MESH_REFINEMENT).ToList();
 
                     if (allowedObjects["Line Hinges"])
-                        object_numbers_line_hinge = rfemModel.get_all_object_numbers(object_types.MODEL_OBJECT_LINE_HINGE).ToList();
+                        object_numbers_line_hinge = rfemModel.get_all_object_numbers(objectType = object_types.MODEL_OBJECT_LINE_HINGE).ToList();
 
                     if (allowedObjects["Member Hinges"])
-                        object_numbers_member_hinge = rfemModel.get_all_object_numbers(object_types.MODEL_OBJECT_MEMBER_HINGE).ToList();
+                        object_numbers_member_hinge = rfemModel.get_all_object_numbers(objectType = object_types.MODEL_OBJECT_MEMBER_HINGE).ToList();
 
                     if (allowedObjects["Member Eccentricities"])
-                        object_numbers_member_eccentricity = rfemModel.get_all_object_numbers(object_types.MODEL_OBJECT_MEMBER_ECCENTRICITY).ToList();
+                        object_numbers_member_eccentricity = rfemModel.get_all_object_numbers(objectType = object_types.MODEL_OBJECT_MEMBER_ECCENTRICITY).ToList();
 
                     if (allowedObjects["Member Nonlinearities"])
-                        object_numbers_member_nonlinearity = rfemModel.get_all_object_numbers(object_types.MODEL_OBJECT_MEMBER_NONLINEARITY).ToList();
+                        object_numbers_member_nonlinearity = rfemModel.get_all_object_numbers(objectType = object_types.MODEL_OBJECT_MEMBER_NONLINEARITY).ToList();
 
                     if (allowedObjects["Member Definable Stiffnesses"])
-                        object_numbers_member_definable_stiffness = rfemModel.get_all_object_numbers(object_types.MODEL_OBJECT_MEMBER_DEFINABLE_STIFFNESS).ToList();
+                        object_numbers_member_definable_stiffness = rfemModel.get_all_object_numbers(objectType = object_types.MODEL_OBJECT_MEMBER_DEFINABLE_STIFFNESS).ToList();
 
                     if (allowedObjects["Surface Supports"])
-                        object_numbers_surface_support = rfemModel.get_all_object_numbers(object_types.MODEL_OBJECT_SURFACE_SUPPORT).ToList();
+                        object_numbers_surface_support = rfemModel.get_all_object_numbers(objectType = object_types.MODEL_OBJECT_SURFACE_SUPPORT).ToList();
 
                     if (allowedObjects["Surface Eccentricities"])
-                        object_numbers_surface_eccentricity = rfemModel.get_all_object_numbers(object_types.MODEL_OBJECT_SURFACE_ECCENTRICITY).ToList();
+                        object_numbers_surface_eccentricity = rfemModel.get_all_object_numbers(objectType = object_types.MODEL_OBJECT_SURFACE_ECCENTRICITY).ToList();
 
                     if (allowedObjects["Surface Mesh Refinements"])
-                        object_numbers_surface_mesh_refinement = rfemModel.get_all_object_numbers(object_types.MODEL_OBJECT_SURFACE_MESH_REFINEMENT).ToList();
+                        object_numbers_surface_mesh_refinement = rfemModel.get_all_object_numbers(objectType = object_types.MODEL_OBJECT_SURFACE_MESH_REFINEMENT).ToList();
 
                     if (allowedObjects["Solid Gases"])
-                        object_numbers_solid_gas = rfemModel.get_all_object_numbers(object_types.MODEL_OBJECT_SOLID_GAS).ToList();
+                        object_numbers_solid_gas = rfemModel.get_all_object_numbers(objectType = object_types.MODEL_OBJECT_SOLID_GAS).ToList();
 
                     if (allowedObjects["Surfaces Contact Types"])
-                        object_numbers_surfaces_contact_type = rfemModel.get_all_object_numbers(object_types.MODEL_OBJECT_SURFACES_CONTACT_TYPE).ToList();
+                        object_numbers_surfaces_contact_type = rfemModel.get_all_object_numbers(objectType = object_types.MODEL_OBJECT_SURFACES_CONTACT_TYPE).ToList();
 
                     if (allowedObjects["Nodal Release Types"])
-                        object_numbers_nodal_release_type = rfemModel.get_all_object_numbers(object_types.MODEL_OBJECT_NODAL_RELEASE_TYPE).ToList();
+                        object_numbers_nodal_release_type = rfemModel.get_all_object_numbers(objectType = object_types.MODEL_OBJECT_NODAL_RELEASE_TYPE).ToList();
 
                     if (allowedObjects["Line Release Types"])
-                        object_numbers_line_release_type = rfemModel.get_all_object_numbers(object_types.MODEL_OBJECT_LINE_RELEASE_TYPE).ToList();
+                        object_numbers_line_release_type = rfemModel.get_all_object_numbers(objectType = object_types.MODEL_OBJECT_LINE_RELEASE_TYPE).ToList();
 
                     if (allowedObjects["Imperfection Cases"])
-                        object_numbers_imperfection_case = rfemModel.get_all_object_numbers(object_types.MODEL_OBJECT_IMPERFECTION_CASE).ToList();
+                        object_numbers_imperfection_case = rfemModel.get_all_object_numbers(objectType = object_types.MODEL_OBJECT_IMPERFECTION_CASE).ToList();
 
                     if (allowedObjects["Load Cases"])
-                        object_numbers_load_case = rfemModel.get_all_object_numbers(object_types.MODEL_OBJECT_LOAD_CASE).ToList();
+                        object_numbers_load_case = rfemModel.get_all_object_numbers(objectType = object_types.MODEL_OBJECT_LOAD_CASE).ToList();
 
                     if (allowedObjects["Design Situations"])
-                        object_numbers_design_situation = rfemModel.get_all_object_numbers(object_types.MODEL_OBJECT_DESIGN_SITUATION).ToList();
+                        object_numbers_design_situation = rfemModel.get_all_object_numbers(objectType = object_types.MODEL_OBJECT_DESIGN_SITUATION).ToList();
 
                     if (allowedObjects["Load Combinations"])
-                        object_numbers_load_combination = rfemModel.get_all_object_numbers(object_types.MODEL_OBJECT_LOAD_COMBINATION).ToList();
+                        object_numbers_load_combination = rfemModel.get_all_object_numbers(objectType = object_types.MODEL_OBJECT_LOAD_COMBINATION).ToList();
 
                     if (allowedObjects["Static Analysis Settings"])
-                        object_numbers_static_analysis_settings = rfemModel.get_all_object_numbers(object_types.MODEL_OBJECT_STATIC_ANALYSIS_SETTINGS).ToList();
+                        object_numbers_static_analysis_settings = rfemModel.get_all_object_numbers(objectType = object_types.MODEL_OBJECT_STATIC_ANALYSIS_SETTINGS).ToList();
 
                     // Filtering has to happen between fetching the numbers and fetching the
                     // objects.
