@@ -49,9 +49,9 @@ namespace GrasshopperRfem6WsComponent
         {
             unit.RegisterOutputParam(new Param_Integer(), "Member imperfection No.", "No.", "Index number", GH_ParamAccess.item);
             unit.RegisterOutputParam(new Param_Integer(), "Imperfection Case No.", "Imp case No.", "Imperfection case index number the member imperfection is assigned to", GH_ParamAccess.item);
-            // Declared with item access, yet PerformAutomaticRead writes a list to it with
+            // Declared with list access, as PerformAutomaticRead writes a list to it with
             // SetDataList.
-            unit.RegisterOutputParam(new Param_Integer(), "Members No.", "Mem No.", "Member index numbers the imperfection is assigned to", GH_ParamAccess.item);
+            unit.RegisterOutputParam(new Param_Integer(), "Members No.", "Mem No.", "Member index numbers the imperfection is assigned to", GH_ParamAccess.list);
             unit.RegisterOutputParam(new Param_Integer(), "Imperfection type", "Imp Type", "Imperfection type (Value List)", GH_ParamAccess.item);
             unit.RegisterOutputParam(new Param_Integer(), "Definition type", "Def Type", "Defintion type (Value List)", GH_ParamAccess.item);
             unit.RegisterOutputParam(new Param_String(), "Coordinate system No.", "CS", "Coordinate system (\"Local\" or index number of the coordinate system \"1\"=Global)", GH_ParamAccess.item);
