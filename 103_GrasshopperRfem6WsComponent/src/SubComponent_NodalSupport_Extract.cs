@@ -42,9 +42,9 @@ namespace GrasshopperRfem6WsComponent
             // Outputs
             unit.RegisterOutputParam(new Grasshopper.Kernel.Parameters.Param_Point(), "GH Node", "GH Node", "", Grasshopper.Kernel.GH_ParamAccess.item);
             unit.RegisterOutputParam(new Grasshopper.Kernel.Parameters.Param_Integer(), "Support No.", "No.", "Optional index number", Grasshopper.Kernel.GH_ParamAccess.item);
-            // Registered with item access, yet PerformAutomaticRead writes the whole node array to
+            // Registered with list access, as PerformAutomaticRead writes the whole node array to
             // it through SetDataList.
-            unit.RegisterOutputParam(new Grasshopper.Kernel.Parameters.Param_Integer(), "Nodes No.", "Nodes No.", "Index numbers of nodes as alternative to GH Node-input", Grasshopper.Kernel.GH_ParamAccess.item);
+            unit.RegisterOutputParam(new Grasshopper.Kernel.Parameters.Param_Integer(), "Nodes No.", "Nodes No.", "Index numbers of nodes as alternative to GH Node-input", Grasshopper.Kernel.GH_ParamAccess.list);
             unit.RegisterOutputParam(new Grasshopper.Kernel.Parameters.Param_Number(), "Translational Spring X", "u-X", "u-X [N/m] | Free: 0 | Rigid: inf", Grasshopper.Kernel.GH_ParamAccess.item);
             unit.RegisterOutputParam(new Grasshopper.Kernel.Parameters.Param_Number(), "Translational Spring Y", "u-Y", "u-Y [N/m] | Free: 0 | Rigid: inf", Grasshopper.Kernel.GH_ParamAccess.item);
             unit.RegisterOutputParam(new Grasshopper.Kernel.Parameters.Param_Number(), "Translational Spring Z", "u-Z", "u-Z [N/m] | Free: 0 | Rigid: inf", Grasshopper.Kernel.GH_ParamAccess.item);
