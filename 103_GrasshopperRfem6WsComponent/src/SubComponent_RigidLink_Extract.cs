@@ -44,8 +44,8 @@ namespace GrasshopperRfem6WsComponent
             unit.RegisterOutputParam(new Param_Integer(), "Line 1 No.", "Line 1 No.", "Index number of 1st line for rigid link type \"Line to line\" and \"Line to surface\"", GH_ParamAccess.item);
             unit.RegisterOutputParam(new Param_Integer(), "Line 2 No.", "Line 2 No.", "Index number of 2nd line for rigid link type \"Line to Line\"", GH_ParamAccess.item);
             unit.RegisterOutputParam(new Param_Integer(), "Surface No.", "Surf No.", "Index number of surface for rigid link type \"Line to surface\"", GH_ParamAccess.item);
-            unit.RegisterOutputParam(new Param_Integer(), "Nodes No.", "Nodes No.", "Index numbers of nodes for rigid link type \"Diaphragm\"", GH_ParamAccess.item);
-            unit.RegisterOutputParam(new Param_Integer(), "Lines No.", "Lines No.", "Index numbers of lines for rigid link type \"Diaphragm\"", GH_ParamAccess.item);
+            unit.RegisterOutputParam(new Param_Integer(), "Nodes No.", "Nodes No.", "Index numbers of nodes for rigid link type \"Diaphragm\"", GH_ParamAccess.list);
+            unit.RegisterOutputParam(new Param_Integer(), "Lines No.", "Lines No.", "Index numbers of lines for rigid link type \"Diaphragm\"", GH_ParamAccess.list);
             unit.RegisterOutputParam(new Param_String(), "Comment", "Comment", "Optional comment", GH_ParamAccess.item);
         }
         private static void PerformAutomaticRead(IGH_DataAccess DA, Goo_Rigid_Link gooObject)
