@@ -44,13 +44,13 @@ namespace GrasshopperRfem6WsComponent
                 "Optional index number",
                 GH_ParamAccess.item);
 
-            // This is registered with item access, but PerformAutomaticRead fills it with
+            // This is registered with list access, and PerformAutomaticRead fills it with
             // SetDataList.
             unit.RegisterOutputParam(new Param_Integer(),
                 "Surfaces No.",
                 "Surf No.",
                 "Index numbers of surfaces",
-                GH_ParamAccess.item);
+                GH_ParamAccess.list);
 
             unit.RegisterOutputParam(new Param_Number(),
                 "Translational Spring X",
