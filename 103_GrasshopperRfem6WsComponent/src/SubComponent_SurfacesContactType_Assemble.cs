@@ -61,7 +61,7 @@ namespace GrasshopperRfem6WsComponent
             unit.RegisterInputParam(new Param_Integer(), "Elastic Friction Type", "Type elastic", "Optional input for elastic friction type (ValueList) - Definition via Friction coefficient or limit stress");
 
             // This input and the one at index 10 are both named "Elastic Shear Stiffness".
-            // Name-based reads below use the same string for both.
+            // The read below takes this one by name and the one at index 10 by index.
             unit.RegisterInputParam(new Param_Number(), "Elastic Shear Stiffness", "C_el", "Optional input of shear stiffness for rigid friction type [N/m³]");
 
             unit.RegisterInputParam(new Param_Number(), "Elastic Friction Coefficient", "µ_el", "Optional friction coefficient for elastic friction type");
@@ -132,15 +132,15 @@ namespace GrasshopperRfem6WsComponent
 
             gooObject.elastic_friction_typeSpecified = DA.GetData("Elastic Friction Type", ref _elastic_friction_type_enum);
 
-            // Read by name; with two inputs called "Elastic Shear Stiffness", this and the read
-            // below use the same name string.
+            // Read by name; with two inputs called "Elastic Shear Stiffness", the name resolves to
+            // the first, so the second is read below by its index.
             gooObject.elastic_behavior_shear_stiffnessSpecified = DA.GetData("Elastic Shear Stiffness", ref _elastic_behavior_shear_stiffness);
 
             gooObject.elastic_friction_coefficientSpecified = DA.GetData("Elastic Friction Coefficient", ref _elastic_friction_coefficient);
 
             gooObject.elastic_friction_limit_stressSpecified = DA.GetData("Elastic Limit Stress", ref _elastic_friction_limit_stress);
 
-            gooObject.elastic_friction_shear_stiffnessSpecified = DA.GetData("Elastic Shear Stiffness", ref _elastic_friction_shear_stiffness);
+            gooObject.elastic_friction_shear_stiffnessSpecified = DA.GetData(10, ref _elastic_friction_shear_stiffness);
 
             gooObject.commentSpecified = DA.GetData("Comment", ref _comment);
             #endregion
