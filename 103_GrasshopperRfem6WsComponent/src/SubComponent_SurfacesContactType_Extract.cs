@@ -42,7 +42,7 @@ namespace GrasshopperRfem6WsComponent
 
         /// <summary>
         /// The order of registration sets the order of the output sockets. Lookups in
-        /// PerformAutomaticRead go by name, not by position.
+        /// PerformAutomaticRead go by name, except for the second "Elastic Shear Stiffness".
         /// </summary>
         protected void SetOutput(EvaluationUnit unit)
         {
@@ -88,8 +88,9 @@ namespace GrasshopperRfem6WsComponent
                 "Optional input for elastic friction type (ValueList) - Definition via Friction coefficient or limit stress",
                 GH_ParamAccess.item);
 
-            // This output and the one at the end of the elastic group share both the name and the
-            // nickname "C_el". Any lookup by name can reach only one of them.
+            // This output and the one at the end of the elastic group (index 10) share both the
+            // name and the nickname "C_el". A lookup by name reaches this one, so the other is
+            // written by its index.
             unit.RegisterOutputParam(new Param_Number(),
                 "Elastic Shear Stiffness",
                 "C_el",
@@ -127,7 +128,7 @@ namespace GrasshopperRfem6WsComponent
         /// </summary>
         static void PerformAutomaticRead(IGH_DataAccess DA, Goo_Surfaces_Contact_Type gooObject)
         {
-            // Each SetData call looks up its output by the exact name string registered in
+            // Each SetData call by name looks up its output by the exact name string registered in
             // SetOutput, so a renamed output has to be renamed here too.
             DA.SetData("Nodal Release Type No.", gooObject.no);
             DA.SetData("Contact Perpendicular", gooObject.perpendicular_to_surface);
@@ -139,10 +140,9 @@ namespace GrasshopperRfem6WsComponent
             DA.SetData("Elastic Shear Stiffness", gooObject.elastic_behavior_shear_stiffness);
             DA.SetData("Elastic Friction Coefficient", gooObject.elastic_friction_coefficient);
             DA.SetData("Elastic Limit Stress", gooObject.elastic_friction_limit_stress);
-            // "Elastic Shear Stiffness" is registered twice, so this name-keyed call and the one
-            // above both go to the same output and this one is the value that gets through. The
-            // second registered output gets nothing from here.
-            DA.SetData("Elastic Shear Stiffness", gooObject.elastic_friction_shear_stiffness);
+            // The second "Elastic Shear Stiffness" output, registered at the end of the elastic
+            // group, is written by its index, since its name resolves to the first.
+            DA.SetData(10, gooObject.elastic_friction_shear_stiffness);
             DA.SetData("Comment", gooObject.comment);
         }
     }
