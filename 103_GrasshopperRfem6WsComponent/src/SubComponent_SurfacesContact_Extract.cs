@@ -44,19 +44,19 @@ namespace GrasshopperRfem6WsComponent
                 "Optional index number",
                 GH_ParamAccess.item);
 
-            // This is registered with item access, but PerformAutomaticRead fills it with
+            // This is registered with list access, as PerformAutomaticRead fills it with
             // SetDataList.
             unit.RegisterOutputParam(new Param_Integer(),
                 "Surfaces_Group 1",
                 "Surfaces 1",
                 "Surface index numbers for first group of surfaces",
-                GH_ParamAccess.item);
+                GH_ParamAccess.list);
 
             unit.RegisterOutputParam(new Param_Integer(),
                 "Surfaces_Group 2",
                 "Surfaces 2",
                 "Surface index numbers for second group of surfaces",
-                GH_ParamAccess.item);
+                GH_ParamAccess.list);
 
             unit.RegisterOutputParam(new Param_Integer(),
                 "Surface Contact Type",
