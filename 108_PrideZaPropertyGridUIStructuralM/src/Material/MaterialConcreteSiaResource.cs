@@ -108,7 +108,7 @@ namespace PrideZa.PropertyGrid.UI.StructuralModel.Material
                 .WithGroup(groupProperties)
                 .WithName(() => @"τ_(ck)")
                 .WithTooltip(() => Localization.ConcreteDescription_ExpEpscu3_Characteristic_value_of_shear_stress_limit)
-                .WithUnit(PGUnitType.Strain)
+                .WithUnit(PGUnitType.Stress)
                 .ShouldBePositive();
 
             // Aggregate size is the one numeric entry with a localized name instead of a symbol,
