@@ -405,6 +405,11 @@ namespace PrideZa.ConnectionCheckEN.Calculators
                 }
 
                 BearingGeometryDataEN bearingGeometryData = bearingGeometryDatas.FirstOrDefault(x => x.RelatedPlate.UniqueId == plate.Plate.UniqueId);
+                if (bearingGeometryData is null)
+                {
+                    continue;
+                }
+
                 ThinPlateValidity criteria = new ThinPlateValidity(plate.Plate.Name);
                 criteria.AddValidityCriterion(new ThinPlateValidityDistance(
                     $"e_1", "1.0 \\cdot d_0", bearingGeometryData.BoltEdgeDist_e1, 1 * ctx.BoreHoleDiameter));
