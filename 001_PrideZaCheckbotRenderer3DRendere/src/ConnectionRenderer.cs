@@ -49,7 +49,7 @@ public class ConnectionRenderer : RendererEyeshotBase<ConnectionViewModel3D>
         Bind(x => x.IsHighlighted, OnHighlighted);
         Bind(x => x.IsSelected, OnSelected);
 
-        Bind(x => x.Scene.ConnectionsVisible, UpdateVisibility);
+        Bind(x => x.Scene.ConnectionsVisible, () => { UpdateVisibility(); ScreenUpdateManager.RequestRegenerate(); });
 
         Bind(x => x.DesignGroup.IsSelected, OnSelected);
 
@@ -189,9 +189,10 @@ public class ConnectionRenderer : RendererEyeshotBase<ConnectionViewModel3D>
 
     private bool GetLabelVisibility()
     {
-        // The label shows when either label mode is on, and never while the joint is hidden.
+        // The label shows when either label mode is on, and never while the joint or its layer
+        // is hidden.
         return (ViewModel.Scene.ConnectionLabelsVisible || ViewModel.Scene.GroupLabelsVisible) &&
-               !ViewModel.IsHidden;
+               ViewModel.Layer.Visible && !ViewModel.IsHidden;
     }
 
     private void UpdateLabelText()

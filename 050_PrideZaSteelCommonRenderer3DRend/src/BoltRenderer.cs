@@ -47,7 +47,7 @@ public sealed class BoltRenderer : RendererEyeshotBase<BoltViewModel3D>
 		Bind(x => x.IsHighlighted, UpdateColor);
 		Bind(x => x.IsSelected, UpdateColor);
 		Bind(SceneController.PresentationSettings, x => x.PaletteSettings.Bolts, UpdateColor);
-		Bind(x => x.Scene.ConnectionsVisible, UpdateVisibility);
+		Bind(x => x.Scene.ConnectionsVisible, () => { UpdateVisibility(); ScreenUpdateManager.RequestRegenerate(); });
 
 		// Any input to the layout or the positions triggers a full rebuild.
 		Bind(x => x.Length, RebuildEntities);

@@ -45,7 +45,7 @@ public sealed class ConcreteBlockRenderer : RendererEyeshotBase<ConcreteBlockVie
 		Bind(SceneController.PresentationSettings, x => x.PaletteSettings.Concrete, UpdateColor);
 		Bind(x => x.Geometry, RebuildEntity);
 		Bind(x => x.Thickness, RebuildEntity);
-		Bind(x => x.Scene.ConnectionsVisible, UpdateVisibility);
+		Bind(x => x.Scene.ConnectionsVisible, () => { UpdateVisibility(); ScreenUpdateManager.RequestRegenerate(); });
 	}
 
 	protected override void CreateSceneEntities(SceneUpdateItem updateItem)

@@ -38,7 +38,7 @@ public sealed class WeldRenderer : RendererEyeshotBase<WeldViewModel3D>
 		Bind(x => x.IsSelected, UpdateColor);
 		Bind(SceneController.PresentationSettings, x => x.PaletteSettings.Welds, UpdateColor);
 		Bind(x => x.Beads, RebuildEntity);
-		Bind(x => x.Scene.ConnectionsVisible, UpdateVisibility);
+		Bind(x => x.Scene.ConnectionsVisible, () => { UpdateVisibility(); ScreenUpdateManager.RequestRegenerate(); });
 	}
 
 	protected override void CreateSceneEntities(SceneUpdateItem updateItem)

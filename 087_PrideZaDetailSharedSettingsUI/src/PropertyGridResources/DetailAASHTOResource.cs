@@ -22,16 +22,15 @@ namespace PrideZa.DetailSharedSettings.UI.PropertyGridResources
     public sealed class DetailAASHTOResource : DetailProjectSettingResourceBase<DetailAASHTO>
     {
         /// <summary>
-        /// These are static readonly, so each header text is read from the resources only once,
-        /// when the type is first used. A later change of UI culture does not relabel these section
-        /// headers. The names passed straight into Setup are read again every time Setup runs.
+        /// Each header text is read from the resources each time it is used, so a later change of
+        /// UI culture relabels these section headers, like the names passed straight into Setup.
         /// </summary>
-        static readonly string Article5_5HeaderSection = Properties.Resources.Article5_5;
-        static readonly string Article5_6HeaderSection = Properties.Resources.Article5_6;
-        static readonly string Article5_9HeaderSection = Properties.Resources.Article5_9;
-        static readonly string Article5_10HeaderSection = Properties.Resources.Article5_10;
-        static readonly string Article6_5HeaderSection = Properties.Resources.Article6_5;
-        static readonly string Chapter17HeaderSection = Properties.Resources.Chapter17;
+        static string Article5_5HeaderSection => Properties.Resources.Article5_5;
+        static string Article5_6HeaderSection => Properties.Resources.Article5_6;
+        static string Article5_9HeaderSection => Properties.Resources.Article5_9;
+        static string Article5_10HeaderSection => Properties.Resources.Article5_10;
+        static string Article6_5HeaderSection => Properties.Resources.Article6_5;
+        static string Chapter17HeaderSection => Properties.Resources.Chapter17;
 
         #region Setup AASHTO
 

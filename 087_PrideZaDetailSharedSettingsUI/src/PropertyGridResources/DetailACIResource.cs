@@ -37,19 +37,18 @@ namespace PrideZa.DetailSharedSettings.UI.PropertyGridResources
 		private SharedSettingsGroup<DetailACI> chapter24Group;
 
 		/// <summary>
-		/// These headers are static readonly, so each resource string is read once, when the type
-		/// is first initialized. A later change of the resource culture does not update them, while
-		/// the Resources reads made inside Setup happen on every call.
+		/// These headers read their resource string each time they are used, so a later change of
+		/// the resource culture updates them, like the Resources reads made inside Setup.
 		/// </summary>
-		private static readonly string Chapter17HeaderSection = Resources.Chapter17;
-		private static readonly string Chapter21HeaderSection = Resources.Setup_MaterialFactorsACI;
-		private static readonly string Chapter22HeaderSection = Resources.Setup_MaterialFactors2ACI;
-		private static readonly string Chapter24HeaderSection = Resources.Setup_CheckStressACI;
-		private static readonly string Chapter25HeaderSection = Resources.Setup_DetailingRulesACI;
-		private static readonly string ChapterDHeaderSection = Resources.ChapterD;
-		private static readonly string ChapterEHeaderSection = Resources.ChapterE;
-		private static readonly string ChapterFHeaderSection = Resources.ChapterF;
-		private static readonly string ChapterGHeaderSection = Resources.ChapterG;
+		private static string Chapter17HeaderSection => Resources.Chapter17;
+		private static string Chapter21HeaderSection => Resources.Setup_MaterialFactorsACI;
+		private static string Chapter22HeaderSection => Resources.Setup_MaterialFactors2ACI;
+		private static string Chapter24HeaderSection => Resources.Setup_CheckStressACI;
+		private static string Chapter25HeaderSection => Resources.Setup_DetailingRulesACI;
+		private static string ChapterDHeaderSection => Resources.ChapterD;
+		private static string ChapterEHeaderSection => Resources.ChapterE;
+		private static string ChapterFHeaderSection => Resources.ChapterF;
+		private static string ChapterGHeaderSection => Resources.ChapterG;
 
 		public DetailACIResource(IKeyBuilder keyBuilder, DetailSettingsGridOptions gridOptions)
 			: base(keyBuilder, gridOptions)

@@ -29,23 +29,22 @@ namespace PrideZa.DetailSharedSettings.UI.PropertyGridResources
 		#region Fields
 
 		/// <summary>
-		/// The section headers are read once, when the type is first used. Later changes to the
-		/// resource lookup do not reach these cached strings, unlike the names and tooltips, which
-		/// are read on each Setup call.
+		/// The section headers are read each time they are used, like the names and tooltips, so
+		/// they follow the current UI language.
 		/// </summary>
-		private static readonly string Section2HeaderSection = Resources.Setup_AUS_Section2;
+		private static string Section2HeaderSection => Resources.Setup_AUS_Section2;
 
-		private static readonly string Section3HeaderSection = Resources.Setup_AUS_Section3;
+		private static string Section3HeaderSection => Resources.Setup_AUS_Section3;
 
-		private static readonly string Section8HeaderSection = Resources.Setup_AUS_Section8;
+		private static string Section8HeaderSection => Resources.Setup_AUS_Section8;
 
-		private static readonly string Section17HeaderSection = Resources.Setup_AUS_Section17;
+		private static string Section17HeaderSection => Resources.Setup_AUS_Section17;
 
-		private static readonly string Section6HeaderSection = Resources.Section6;
+		private static string Section6HeaderSection => Resources.Section6;
 
-		private static readonly string Section_4100_3HeaderSection = Resources.Section_4100_3;
+		private static string Section_4100_3HeaderSection => Resources.Section_4100_3;
 
-		private static readonly string designCodeSelectionHeaderSection = Resources.DesignCodeSelection;
+		private static string designCodeSelectionHeaderSection => Resources.DesignCodeSelection;
 
 		/// <summary>
 		/// The groups below stay null until Setup assigns them. They are only used inside Setup,

@@ -634,29 +634,29 @@ namespace PrideZa.DetailSharedSettings.UI.PropertyGridResources
 		private SharedSettingsGroup<DetailEN> EN_1994_1_1_2004_chapter2Group;
 
 		/// <summary>
-		/// Static header texts are read from Resources once, when the type is first used.
+		/// Static header texts are read from Resources each time they are used.
 		/// </summary>
-		private static string Chapter2HeaderSection = Resources.Setup_MaterialFactorsEN;
-		private static string Chapter3HeaderSection = Resources.Setup_MaterialFactorsEN_Part2;
-		private static string Chapter5HeaderSection = Resources.Setup_StressLimitation;
-		private static string Chapter7HeaderSection = Resources.Setup_StressLimitation_Part2;
-		private static string Chapter8HeaderSection = Resources.Setup_DetailingRulesEN;
+		private static string Chapter2HeaderSection => Resources.Setup_MaterialFactorsEN;
+		private static string Chapter3HeaderSection => Resources.Setup_MaterialFactorsEN_Part2;
+		private static string Chapter5HeaderSection => Resources.Setup_StressLimitation;
+		private static string Chapter7HeaderSection => Resources.Setup_StressLimitation_Part2;
+		private static string Chapter8HeaderSection => Resources.Setup_DetailingRulesEN;
 
-		private static string EN_1992_4_2018_Chapter4HeaderSection = Resources.Chapter4;
-		private static string EN_1992_4_2018_Chapter6HeaderSection = Resources.Chapter6;
-		private static string EN_1992_4_2018_Chapter7HeaderSection = Resources.Chapter7;
+		private static string EN_1992_4_2018_Chapter4HeaderSection => Resources.Chapter4;
+		private static string EN_1992_4_2018_Chapter6HeaderSection => Resources.Chapter6;
+		private static string EN_1992_4_2018_Chapter7HeaderSection => Resources.Chapter7;
 
 		/// <summary>
 		/// The Chapter2 and Chapter6 header texts repeat across design codes. The category they sit
 		/// in keeps them apart.
 		/// </summary>
-		private static string EN_1993_1_8_2005_Chapter2HeaderSection = Resources.Chapter2;
-		private static string EN_1993_1_8_2005_Chapter3HeaderSection = Resources.Chapter3;
-		private static string EN_1993_1_8_2005_Chapter6HeaderSection = Resources.Chapter6;
+		private static string EN_1993_1_8_2005_Chapter2HeaderSection => Resources.Chapter2;
+		private static string EN_1993_1_8_2005_Chapter3HeaderSection => Resources.Chapter3;
+		private static string EN_1993_1_8_2005_Chapter6HeaderSection => Resources.Chapter6;
 
-		private static string EN_1994_1_1_2004_Chapter2HeaderSection = Resources.Chapter2;
+		private static string EN_1994_1_1_2004_Chapter2HeaderSection => Resources.Chapter2;
 
-		private  static string designCodeSelectionHeaderSection = Resources.DesignCodeSelection;
+		private static string designCodeSelectionHeaderSection => Resources.DesignCodeSelection;
 
 		private SharedSettingsGroup<DetailEN> anchorCheck_group;
 	}

@@ -38,8 +38,8 @@ public class ExportPrintoutReportToPDForHTML_SubComponent : SubComponent
   {
     unit.RegisterInputParam(new Param_Boolean(), "Read log", "Read log", "if read transfer log", GH_ParamAccess.item);
     unit.RegisterInputParam(new Param_String(), "Ws Address", "Ws Address", "Enter the Web Service address otherwise default is used", GH_ParamAccess.item);
-    // The enum list is attached to Inputs[0], which is "Read log".
-    unit.Inputs[0].EnumInput = UtilitiesHelper.GetEnumValues(typeof(UnitSystem));
+    // Inputs[0] here is "Read log", a boolean, so it takes no enum list.
+    unit.Inputs[0].EnumInput = null;
 
     // All inputs are optional so the export works with the default address and no log.
     unit.Inputs.ForEach(i => i.Parameter.Optional = true);

@@ -289,7 +289,7 @@ namespace SyneLin.MprlClient.ViewModel
                     {
                         foreach (RatioRelaxation obj in Relaxations)
                         {
-                            string rstr = string.Format("{0} {1}", Properties.Resources.Ratio, obj.Ratio);
+                            string rstr = string.Format("{0}", obj.Ratio);
                             IList<DeltaRatio> deltasObj = obj.Deltas;
                             // Every per-row table needs at least two time rows with strictly
                             // rising times; times 0, 1000, 1000 fail. The message names the ratio

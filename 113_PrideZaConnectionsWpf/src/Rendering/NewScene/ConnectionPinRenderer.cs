@@ -52,7 +52,7 @@ namespace PrideZa.Connections.Wpf.Rendering.NewScene
             // A change in the bolt palette colour recolours the existing references in place,
             // while changes to positions or cylinders rebuild every pin.
             this.Bind<PresentationSettingsViewModel, Color>(this.SceneController.PresentationSettings, x => x.PaletteSettings.Bolts, this.UpdateColor);
-            this.Bind(x => x.Scene.ConnectionsVisible, this.UpdateVisibility);
+            this.Bind(x => x.Scene.ConnectionsVisible, () => { this.UpdateVisibility(); this.ScreenUpdateManager.RequestRegenerate(); });
             this.Bind(x => x.Positions, this.RebuildEntities);
             this.Bind(x => x.Cylinders, this.RebuildEntities);
         }
