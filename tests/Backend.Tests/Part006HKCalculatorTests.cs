@@ -99,6 +99,27 @@ public class Part006HKCalculatorTests
         Assert.Equal(100e3 / (0.5 * 0.030 * 0.020 * pbs), ctx.UnityCheckBearing, 9);
     }
 
+    [Fact]
+    public void AnchorBearingRatioIsTheHigherOfAnchorSideAndPlateSide()
+    {
+        // Two shear planes load three plates with 40, 100 and 60 kN. The thin first plate has the
+        // lowest resistance (anchor side), but the thick second plate with a short edge is used
+        // far more on the plate side.
+        var anchor = TestModel.Connector(5, "M24 4.6", 0.024, 353e-6, 400e6, 240e6);
+        var plates = TestModel.Parts(TestModel.Plate(10, 0.010, S275), TestModel.Plate(11, 0.030, S275), TestModel.Plate(12, 0.040, S275));
+        var grid = new TestAnchorGrid { Fasteners = { anchor }, BasePlate = plates[0].Plate };
+        var planes = new SyneLin.Connections.Model.BoltInternalForcesShearPlanes { new(0.0, 40e3, 0.0), new(0.0, -60e3, 0.0) };
+        var ctx = new AnchorCheckResDataExt();
+
+        var calculator = new AnchorCalculatorHK(ctx);
+        calculator.Initialize(anchor, grid, plates, new[] { 0.100, 0.020, 0.100 }, new[] { 0.100, 0.100, 0.100 }, new KeyValuePair<int, string>(2, "LC2"), planes);
+        calculator.ExecuteChecks();
+
+        double pbs = 0.67 * (430e6 + 275e6);
+        Assert.Equal(0.024 * 0.010 * 460e6, ctx.BearingResistance, 6);
+        Assert.Equal(100e3 / (0.5 * 0.020 * 0.030 * pbs), ctx.UnityCheckBearing, 9);
+    }
+
     [Theory]
     // Simplified: sqrt(σ² + τx² + τy²) / pw = sqrt(100² + 50²) / 220.
     [InlineData(false, 0.5081972676135885)]
@@ -119,5 +140,22 @@ public class Part006HKCalculatorTests
 
         Assert.Equal(unityCheck, ctx.UnityCheckWeld, 9);
         Assert.Equal(0.05, ctx.LengthElem, 12);
+    }
+
+    [Fact]
+    public void DirectionalWeldCountsAnElementInLongitudinalShearOnly()
+    {
+        var ctx = new WeldCheckResDataExt { Thickness = 0.005, Rnd = 220e6 };
+        var elements = new WeldStressValuesElements
+        {
+            [1] = new WeldStressValuesElement { SigmaPerpendicular = 0.0, Taux = 60e6, Tauy = 0.0, ElementArea = 2.5e-4 },
+        };
+        var method = new WeldDirectionalCalculationMethodHK();
+
+        method.Calculate(ctx, elements);
+        method.UnityCheckWeldExt(ctx);
+
+        // (FL / a pw)² with no transverse term.
+        Assert.Equal(Math.Pow(60e6 / 220e6, 2), ctx.UnityCheckWeld, 12);
     }
 }

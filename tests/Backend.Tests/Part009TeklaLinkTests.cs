@@ -131,6 +131,14 @@ public class Part009TeklaLinkTests : IDisposable
         Assert.Equal(type == OpenWeldType.NotSpecified ? "WELD_TYPE_FLARE_BEVEL_GROOVE" : null, mapping.SourceTypeName);
     }
 
+    [Fact]
+    public void Concrete_beam_offset_in_z_without_a_known_height_shifts_by_the_offset_alone()
+    {
+        var eccentricity = MemberGeometry.Eccentricity(50, 100, SyneLin.OpenModel.CrossSection.CrossSectionType.RECT_CONCRETE, null);
+
+        Assert.Equal((0, -0.025, -0.1), (eccentricity.X, Math.Round(eccentricity.Y, 9), Math.Round(eccentricity.Z, 9)));
+    }
+
     private Process StartLink(string model, StringBuilder log, params string[] args)
     {
         var start = new ProcessStartInfo(Path.Combine(AppContext.BaseDirectory, "PrideZa.TeklaStructures.Plugin"))

@@ -290,6 +290,18 @@ public class Part017MultiplayerServerTests
         Assert.Empty(await asCarol.GetFromJsonAsync<List<ShareInvitation>>("api/sharing/invitations"));
     }
 
+    [Fact]
+    public void Presence_moves_with_a_connection_that_joins_another_project()
+    {
+        var presence = new PresenceRegistry();
+        presence.Join("p1", "c1", new ShareUser { Id = "ann", Name = "Ann" });
+        presence.Join("p2", "c1", new ShareUser { Id = "ann", Name = "Ann" });
+
+        Assert.Empty(presence.GetUsers("p1"));
+        presence.Leave("c1");
+        Assert.Empty(presence.GetUsers("p2"));
+    }
+
     /// <summary>A licence directory that knows the given people and nobody's e-mail behind a token.</summary>
     private sealed class DirectoryOf(params DirectoryUser[] users) : ILicenseDirectoryClient
     {

@@ -67,6 +67,22 @@ public class Part019PluginSystemTests
         await second.EnsureRunning(plugin);
         Assert.Equal(PluginStatus.Started, second.GetStatus(plugin));
     }
+
+    [Fact]
+    public async Task A_second_caller_waiting_on_a_start_that_crashes_gets_the_failure_too()
+    {
+        var (plugin, _) = NewPlugin<Part019CrashingPlugin>();
+        await using var host = new PluginHost(new Configuration());
+
+        // The second call comes while the first is still launching the runner, so it waits on the first's start.
+        Task first = host.EnsureRunning(plugin);
+        Task second = host.EnsureRunning(plugin);
+
+        await Assert.ThrowsAsync<PluginCrashedException>(() => first);
+        Assert.Same(second, await Task.WhenAny(second, Task.Delay(TimeSpan.FromSeconds(30))));
+        await Assert.ThrowsAsync<PluginCrashedException>(() => second);
+        Assert.Equal(PluginStatus.Stopped, host.GetStatus(plugin));
+    }
 }
 
 /// <summary>A plug-in that takes every event.</summary>
@@ -95,4 +111,10 @@ public class Part019MutePlugin : Part019EchoPlugin
         Write(evt.GetType().Name);
         return new TaskCompletionSource<bool>().Task;
     }
+}
+
+/// <summary>A plug-in whose runner dies while loading it.</summary>
+public class Part019CrashingPlugin : Part019EchoPlugin
+{
+    public Part019CrashingPlugin() => throw new InvalidOperationException("The plug-in cannot start.");
 }

@@ -201,6 +201,16 @@ public class Part029GeometricConvertersTests
     }
 
     [Fact]
+    public void Unnamed_operations_are_numbered_after_the_names_already_in_the_list()
+    {
+        var operations = new List<Operation> { new StiffeningPlateOperation { Name = "Plate 1" }, new StiffeningPlateOperation() };
+
+        PrideZa.DataModel.Converters.Geometric.Operations.OperationNaming.FillDefaultNames(operations);
+
+        Assert.Equal(new[] { "Plate 1", "Plate 2" }, operations.Select(o => o.Name));
+    }
+
+    [Fact]
     public async Task Untransferred_welds_are_reported_with_their_reason()
     {
         var root = new DataModelRoot();

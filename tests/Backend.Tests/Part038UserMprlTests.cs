@@ -130,4 +130,13 @@ public sealed class Part038UserMprlTests : IDisposable
         Assert.True(File.Exists(Path.Combine(_folder, oldFile)));
         Assert.True(File.Exists(Path.Combine(_folder, "UserMprl", "v3", "user_mprl.sqlite")));
     }
+
+    [Fact]
+    public async Task A_read_only_context_opens_a_library_whose_schema_is_not_made_yet()
+    {
+        using (UserMprlContext context = new UserMprlContextFactory(isReadonly: true).CreateDbContext())
+        {
+            Assert.Empty(await context.Tables.ToListAsync());
+        }
+    }
 }

@@ -92,6 +92,18 @@ public sealed class Part039ConversionLibraryTests : IDisposable
         Assert.True(watch.Elapsed >= TimeSpan.FromMilliseconds(180), watch.Elapsed.ToString());
     }
 
+    [Fact]
+    public async Task A_choice_for_a_key_without_a_design_code_is_saved_and_found_again()
+    {
+        await Library().SaveAsync([new NewConversionEntry(Key(" HEA200 ", code: null), Target("HEA 200"), null)]);
+
+        var results = await Library().FindCandidatesAsync([Key("HEA200", code: null), Key("HEA200")], Css);
+
+        var hit = Assert.Single(results[0].Candidates);
+        Assert.Equal(((string)null, "HEA200"), (hit.Key.DesignCode, hit.Key.SourceName));
+        Assert.Empty(results[1].Candidates);
+    }
+
     // ---- rules ----
 
     [Theory]

@@ -1,3 +1,4 @@
+using System.Collections.Immutable;
 using PrideZa.DataModel;
 using PrideZa.DataModel.Attributes;
 using PrideZa.DataModel.Collections;
@@ -65,6 +66,11 @@ public class Part044DataModelTests
             get => GetRefNullable<Node>();
             init => SetRef(value);
         }
+    }
+
+    public record Pairing : Entity
+    {
+        public (int, int) Pair { get; init; }
     }
 
     public record Catalog : Entity
@@ -324,6 +330,37 @@ public class Part044DataModelTests
         Assert.Equal(new[] { b, c, d }, builder.Create());
 
         Assert.Equal(new[] { a, b, c }, list);
+    }
+
+    [Fact]
+    public void EntityList_answers_the_standard_list_lookups_on_empty_and_longer_lists()
+    {
+        var a = new Node { X = 1 };
+        var b = new Node { X = 2 };
+        IImmutableList<Node> list = EntityList.Create(a, b, a);
+        IImmutableList<Node> empty = EntityList<Node>.Empty;
+
+        // The standard extensions search backward from the last item, and an empty list holds nothing.
+        Assert.Equal(2, list.LastIndexOf(a));
+        Assert.Equal(-1, empty.IndexOf(a));
+        Assert.Empty(empty.Remove(a));
+    }
+
+    [Fact]
+    public async Task Entity_with_a_value_tuple_property_is_stored_and_its_change_reported()
+    {
+        var pairing = new Pairing { Pair = (1, 2) };
+        var root = new DataModelRoot([pairing]);
+        var repository = root.GetRepository();
+        var heard = new List<string>();
+        using var subscription = root.Notifications.On<Pairing>()
+            .Updated((p, properties) => heard.AddRange(properties))
+            .Subscribe(NotificationExecution.Sync);
+
+        await root.ExecuteInTransactionAsync(() => repository.Update(repository.GetById<Pairing>(pairing.Id) with { Pair = (3, 4) }));
+
+        Assert.Equal((3, 4), repository.GetById<Pairing>(pairing.Id).Pair);
+        Assert.Equal(new[] { nameof(Pairing.Pair) }, heard);
     }
 
     [Fact]

@@ -142,6 +142,32 @@ public class Part046ModelCoordinatorRendererTests
     }
 
     [Fact]
+    public async Task Real_shape_cut_by_a_round_plate_cuts_by_the_box_around_its_arcs()
+    {
+        var design = new ModelCoordinatorDesignSceneViewModel3D(_settings, _forces, _logger);
+        await using var scene = new DesignScene(_engine, _changes, design, _presentation, _logger);
+
+        // A disc of radius 0.2 centred at x = 0.3, drawn as two half arcs: its box spans x 0.1 to 0.5.
+        Point2D east = new(0.2, 0), west = new(-0.2, 0);
+        var disc = new PlateViewModel3D(design, new Region2D(new PolyLine2D([new ArcSegment2D(east, new(0, 0.2), west), new ArcSegment2D(west, new(0, -0.2), east)])), 0.1, _logger)
+        {
+            LCS = CoordinateSystem.Default with { Origin = new Point3D(0.3, 0, 0) },
+        };
+        // A plate 0.4 wide and 0.2 high around the origin: the box takes its part beyond x = 0.1.
+        var plate = new PlateViewModel3D(design, Rectangle(0.4, 0.2), 0.02, _logger)
+        {
+            Name = "P1",
+            Cuts = [new PlateCutOperation(disc, CutMethod.RealShape)],
+        };
+        design.AddViewModelEntity(plate);
+        await Idle(scene);
+
+        Assert.True(scene.View.Draws(plate));
+        Assert.Equal(0.1, Visible(scene.View).Max.X, 6);
+        Assert.Empty(_logger.Failures);
+    }
+
+    [Fact]
     public async Task Mapping_scene_marks_the_member_ends_of_a_mapped_segment()
     {
         var physical = new ModelCoordinatorMappingPhysicalSceneViewModel3D(_settings, _forces, _logger);

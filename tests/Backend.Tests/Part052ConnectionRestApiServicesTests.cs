@@ -100,6 +100,29 @@ namespace Backend.Tests
 			await Assert.ThrowsAsync<InvalidOperationException>(() => cache.CreateProjectAsync(CodeType.EN, Guid.NewGuid()));
 		}
 
+		[Fact]
+		public async Task A_project_that_failed_to_open_is_not_returned_as_opened_later()
+		{
+			// A project file holding no project data.
+			var file = new MemoryStream();
+			using (var archive = new System.IO.Compression.ZipArchive(file, System.IO.Compression.ZipArchiveMode.Create, leaveOpen: true))
+			{
+				using var writer = new StreamWriter(archive.CreateEntry("readme.txt").Open());
+				writer.Write("no project here");
+			}
+
+			string folder = Directory.CreateTempSubdirectory("con052-").FullName;
+			var factory = new SharedSettingsProviderFactory(() => new ServiceCollection().AddSingleton<InMemoryProvider>().BuildServiceProvider());
+			using (var data = new IdeaConProjAndResultsDataOnDisk(null, factory, null, folder, Guid.NewGuid(), null))
+			{
+				await data.OpenAsync(file);
+				await Assert.ThrowsAsync<InvalidDataException>(() => data.GetProjectAsync());
+				await Assert.ThrowsAsync<InvalidDataException>(() => data.GetProjectAsync());
+			}
+
+			Directory.Delete(folder, true);
+		}
+
 		[Theory]
 		[InlineData("<?xml version=\"1.0\"?><!-- model --><OpenModel><ConnectionPoint><ConnectionPoint><Id>4</Id><Name>J4</Name></ConnectionPoint></ConnectionPoint></OpenModel>", "J4", true)]
 		[InlineData("<OpenModelContainer><OpenModel><ConnectionPoint><ConnectionPoint><Id>5</Id><Name>J5</Name></ConnectionPoint></ConnectionPoint></OpenModel></OpenModelContainer>", "J5", false)]

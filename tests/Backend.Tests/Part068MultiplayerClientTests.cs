@@ -249,6 +249,20 @@ public class Part068MultiplayerClientTests
         Assert.Empty(await bob.GetMyProjectsAsync("bob", "bob@acme.test"));
     }
 
+    [Fact]
+    public async Task Sharing_changes_fail_when_the_server_cannot_be_reached()
+    {
+        // A port that was free a moment ago: nothing listens there.
+        var listener = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+        listener.Start();
+        int port = ((System.Net.IPEndPoint)listener.LocalEndpoint).Port;
+        listener.Stop();
+        var client = new SharingApiClient(new Uri($"http://127.0.0.1:{port}/"), () => Task.FromResult("token"), NullLogger.Instance);
+
+        await Assert.ThrowsAsync<HttpRequestException>(() => client.InviteAsync(new InviteRequest { ProjectId = "p1", Emails = { "bob@acme.test" } }));
+        await Assert.ThrowsAsync<HttpRequestException>(() => client.RemoveAccessAsync("p1", "bob"));
+    }
+
     private sealed class People(params DirectoryUser[] users) : ILicenseDirectoryClient
     {
         public Task<IReadOnlyList<DirectoryUser>> GetLicenseUsersAsync(string bearerToken, CancellationToken cancellationToken) => Task.FromResult<IReadOnlyList<DirectoryUser>>(users);

@@ -163,6 +163,36 @@ public class Part072ConnectionConvertersTests
     }
 
     [Fact]
+    public void CircularOpeningGoesToLegacyAsACircle()
+    {
+        var steel = new MaterialSteelEN { Name = "S355", E = 210e9, Fy = 355e6, Fu = 490e6 };
+        var css = new SingleComponentCrossSection { Material = steel, Shape = new SteelRolledI { Width = 0.15, Height = 0.3, FlangeThickness = 0.0107, WebThickness = 0.0071 } };
+        Member beam = Bar("B", css);
+        var opening = new OpeningOperation
+        {
+            Name = "OP1", IsActive = true, CrossSectionPart = new MemberPlateTarget { Member = beam, PlateIndex = 2 },
+            Shape = OpeningShape.Circular, XPosition = 0.2, Diameter = 0.05, StiffenerPlateData = new Plate { Material = steel, Thickness = 0.01 },
+        };
+        var project = new Project
+        {
+            Name = "P",
+            Connections = EntityList.Create(new Connection
+            {
+                Name = "CON1", DesignCode = DesignCode.EN, AnalysisType = AnalysisType.UltimateLimitState,
+                Members = EntityList.Create(beam), Operations = EntityList.Create<Operation>(opening), LoadEffects = EntityList.Create<AnalysisLoadEffects>(),
+            }),
+        };
+        var library = new LibraryDataMock();
+
+        IIdeaProjectModel legacy = new DataModelSide.ConvertersFactory(Original(CodeType.EN), library, library, library, new MemberMap())
+            .CreateProjectConverter().Convert(project, new HashSet<Guid>());
+
+        OpCommandData command = Assert.Single(Assert.Single(legacy.DataContract.Connections.Values).OpCommands.Values);
+        Assert.Equal(SyneLin.Connections.Data.PlateShapeCode.Circle, command.Data.ReadEnum<SyneLin.Connections.Data.PlateShapeCode>((int)OpeningLibCmd.OpeningCmdItemIds.Shape, SyneLin.WsLib.TypeValue.Int));
+        Assert.Equal(0.05, command.Data.ReadDouble((int)OpeningLibCmd.OpeningCmdItemIds.Diameter));
+    }
+
+    [Fact]
     public void ProjectWithoutConnectionsBecomesEurocodeProjectWithTheOriginalLibrary()
     {
         IIdeaProjectModel original = Original(CodeType.AISC);

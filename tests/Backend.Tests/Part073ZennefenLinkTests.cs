@@ -56,6 +56,8 @@ public class Part073ZennefenLinkTests : IDisposable
         Assert.Equal(
             ["CO1 ungrouped", "LC1 Self weight grouped", "LC2 Imposed grouped", "RC1 ungrouped"],
             model.LoadCase.Select(lc => $"{lc.Name} {model.LoadGroup.Single(g => g.Id == lc.LoadGroup.Id).Name}").Order());
+        // LC1 is a permanent case with self weight on.
+        Assert.Equal(SyneLin.OpenModel.Loading.LoadCaseSubType.subtypePermanentSelfWeight, model.LoadCase.Single(lc => lc.Name == "LC1 Self weight").Type);
 
         // The internal forces along member 2 at five sections, for each load case and combination,
         // with y and z turned from the model's local z down to z up.
@@ -129,6 +131,40 @@ public class Part073ZennefenLinkTests : IDisposable
         }
 
         Assert.Equal([true], dialogs.Asked);
+    }
+
+    [Fact]
+    public void A_held_progress_update_goes_out_once_the_interval_has_passed_with_no_further_update()
+    {
+        long now = 0;
+        var inner = new RecordingProgress();
+        var messaging = new CoalescedProgressMessaging(inner, () => Interlocked.Read(ref now));
+
+        messaging.SetStageProgress(10);
+        Interlocked.Exchange(ref now, 50);
+        messaging.SetStageProgress(20);
+        Assert.Equal([10.0], inner.Sent);
+
+        Interlocked.Exchange(ref now, CoalescedProgressMessaging.IntervalMs + 50);
+        Assert.True(SpinWait.SpinUntil(() => inner.Sent.Count == 2, TimeSpan.FromSeconds(5)));
+        Assert.Equal([10.0, 20.0], inner.Sent);
+    }
+
+    /// <summary>Records the progress percentages it is sent.</summary>
+    private sealed class RecordingProgress : IProgressMessaging
+    {
+        public ConcurrentQueue<double> Sent { get; } = new();
+        public bool GetCancellationFlag() => false;
+        public string GetLocalizedText(LocalisedMessage msg) => string.Empty;
+        public System.Globalization.CultureInfo GetCurrentCulture() => System.Globalization.CultureInfo.InvariantCulture;
+        public void SendMessageLocalised(MessageSeverity severity, LocalisedMessage msg, string suffix = "") { }
+        public void SendMessage(MessageSeverity severity, string text) { }
+        public int SendMessageInteractive(MessageSeverity severity, string text, string[] buttons) => 0;
+        public void CancelMessage() { }
+        public void InitProgressDialog() { }
+        public void SetStageLocalised(int stage, int stageMax, LocalisedMessage msg, params object[] args) { }
+        public void SetStage(int stage, int stageMax, string name) { }
+        public void SetStageProgress(double percentage) => Sent.Enqueue(percentage);
     }
 
     /// <summary>Hands in the keys in turn; gives up when they are used up.</summary>

@@ -236,4 +236,20 @@ public class Part078StructModelFromOpenModelTests
         Assert.Equal(CI.StructModel.Structure.MemberType.Beam, beam.MemberData.MemberType);
         Assert.Equal(CI.StructModel.Structure.Member1DType.Horizontal, ((IMember1D)beam.DesignMember.Members[0]).Member1DType);
     }
+
+    [Fact]
+    public void A_sub_structure_leaves_out_selected_items_that_the_model_does_not_hold()
+    {
+        var generator = new IDEAOpenFormatModelGenerator();
+        IServiceInputParam project = new StructModelFactory().Create(NewDirectory(), null, false);
+        generator.Import(Frame(Steel()), null, ref project, skipResults: true);
+
+        ISubStructure subStructure = generator.SubStructureGenerator(
+            [new PrideZa.Plugin.BIMItemId { Id = 2, Type = PrideZa.Plugin.BIMItemType.Member }, new PrideZa.Plugin.BIMItemId { Id = 99, Type = PrideZa.Plugin.BIMItemType.Member },
+             new PrideZa.Plugin.BIMItemId { Id = 1, Type = PrideZa.Plugin.BIMItemType.Connection }, new PrideZa.Plugin.BIMItemId { Id = 99, Type = PrideZa.Plugin.BIMItemType.Connection }],
+            project, isStabilityProject: true);
+
+        Assert.Equal("B1", subStructure.Geometry.RealMembers.Single().DesignMember.Name);
+        Assert.Equal("CON1", subStructure.Geometry.ConnectionPoints.Single().Name);
+    }
 }

@@ -141,6 +141,21 @@ public class Part090LibItemsAdapterTests
     }
 
     [Fact]
+    public void A_composed_section_linked_to_a_library_table_keeps_its_link_when_saved()
+    {
+        var tableId = Guid.NewGuid();
+        var materials = new DataModelMaterialSource([S355], CountryCode.ECEN);
+        var converter = Converter();
+        var original = new SingleComponentCrossSection { UserName = "2IPE300", Shape = new SteelComposedBox2I { Subshape = Ipe300() }, Material = S355, LibraryReference = new NameTableMprlReference { DatabaseTableUniqueId = tableId, Name = "IPE300" } };
+
+        ICssModel model = converter.ToModel((CrossSection)original, materials);
+        var saved = (SingleComponentCrossSection)converter.ToEditedCrossSection(model, original, materials);
+
+        var link = Assert.IsType<NameTableMprlReference>(saved.LibraryReference);
+        Assert.Equal((tableId, "IPE300"), (link.DatabaseTableUniqueId, link.Name));
+    }
+
+    [Fact]
     public void A_general_section_edited_by_the_general_editor_takes_its_new_part_materials()
     {
         var userId = Guid.NewGuid();

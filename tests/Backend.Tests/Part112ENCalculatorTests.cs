@@ -122,6 +122,28 @@ public class Part112ENCalculatorTests
         Assert.Equal(passes, ctx.CheckStatus);
     }
 
+    [Fact]
+    public void ThinPlateWithoutBearingGeometryIsLeftOutOfBearingAndThinPlateRules()
+    {
+        var bolt = Bolt("M20 8.8", 800e6, 640e6);
+        var p1 = TestModel.Plate(1, 0.010, S355);
+        var thin = TestModel.Plate(2, 0.002, S355);
+        var plates = TestModel.Parts(p1, thin);
+        var grid = new TestConnectorGrid { Fasteners = { bolt }, ConnectedParts = plates };
+        var bearing = new List<BoltBearingGeometry> { new() { RelatedPlate = p1, BoltEdgeDist_e1 = 0.040, BoltInterDist_p1 = 0.070, BoltEdgeDist_e2 = 0.030, BoltInterDist_p2 = 0.060, HoleDiameter = 0.022 } };
+        var ctx = new BoltCheckResDataExt();
+
+        var calculator = new BoltCalculatorEN(ctx, Settings(), new CodeEditionData { SteelEdition = SteelCodeEdition.EN_1993_1_8_2005 });
+        calculator.Initialize(bolt, plates, Lc1, TestModel.OnePlane(0.0, 40e3), new Matrix44(), grid, bearing, false, new TestConnectorData());
+        calculator.ExecuteChecks();
+
+        // Only the plate with bearing geometry is checked in bearing (as in the test above).
+        double fb = (2.8 * 0.030 / 0.022 - 1.7) * (0.040 / 3 / 0.022) * 510e6 * 0.020 * 0.010 / 1.25;
+        Assert.Equal(fb, ctx.BoltBearingResistance, 6);
+        Assert.True(ctx.IsAnyThinPlateInConnectedPlates);
+        Assert.Empty(ctx.ThinPlatesValidityEN);
+    }
+
     [Theory]
     // Far from the edges: NRd,s = 0.85 fu As / γMs (γMs = 1.2 fu / fy = 2) governs.
     [InlineData(40e3, 0.5, 0.36, true)]
