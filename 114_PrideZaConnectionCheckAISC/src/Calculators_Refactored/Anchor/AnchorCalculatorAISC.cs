@@ -661,7 +661,7 @@ namespace PrideZa.ConnectionCheckAISC.Calculators_Refactored.Anchor
 		private void InteractionTensionShearSteelBasicCheck()
 		{
 			// Quadratic steel interaction. Ratios of 0.6 in tension and 0.6 in shear give 0.72.
-			ctx.InteractionTensionShearSteelBasic = Math.Pow(ctx.UnityCheckTension, 2.0) + Math.Pow(ctx.UnityCheckShearRes, 2.0);
+			ctx.InteractionTensionShearSteelBasic = Math.Pow(Math.Max(ctx.UnityCheckTension, 0.0), 2.0) + Math.Pow(ctx.UnityCheckShearRes, 2.0);
 			UnityCheckManager.Update(ctx, ctx.InteractionTensionShearSteelBasic, UnityCheckType.Bending);
 		}
 
