@@ -85,7 +85,7 @@ namespace PrideZa.Connections.Report.Formulas.AISC
 			}
 			else
 			{
-				formBuilder.AddNewExplanation($"F_{{cr}} = {S.ToStr(0.877, true)} \\cdot F_y =", S.ToStr(ctx.Fcr, Converters.BoltSigma), S.StressUnitStr, explanationsProvider.GetString("Fcr"), appendDot: false);
+				formBuilder.AddNewExplanation($"F_{{cr}} = {S.ToStr(0.877, true)} \\cdot F_e =", S.ToStr(ctx.Fcr, Converters.BoltSigma), S.StressUnitStr, explanationsProvider.GetString("Fcr"), appendDot: false);
 			}
 			// F_e uses an effective length of 2·l, matching the L_c entry below. For example, a 50
 			// mm gap l gives L_c = 100 mm.

@@ -48,7 +48,8 @@ namespace PrideZa.ConnectionCheckAISC.Calculators_Refactored.Anchor
             // Euler stress based on the thread-reduced radius of gyration. For example, E = 200000
             // and LcStandOff / r = 12 give Fe ≈ 9.87 · 200000 / 144 ≈ 13708.
             ctx.Fe = (Math.Pow(Math.PI, 2) * ctx.ConnectorE) / Math.Pow(ctx.LcStandOff / ctx.r, 2);
-            ctx.Fcr = ctx.LcStandOff / ctx.le <= 4.71 * Math.Sqrt(ctx.ConnectorE / ctx.ConnectorFy) ? Math.Pow(0.658, ctx.ConnectorFy / ctx.Fe) * ctx.ConnectorFy : 0.877 * ctx.ConnectorFy;
+            ctx.FcrStandOffFstEq = ctx.LcStandOff / ctx.r <= 4.71 * Math.Sqrt(ctx.ConnectorE / ctx.ConnectorFy);
+            ctx.Fcr = ctx.FcrStandOffFstEq ? Math.Pow(0.658, ctx.ConnectorFy / ctx.Fe) * ctx.ConnectorFy : 0.877 * ctx.Fe;
             ctx.CompressionResistance = (ctx.Fcr * ctx.AnchorAreaRedByThread) / ctx.Omega;
         }
 
