@@ -69,7 +69,7 @@ namespace PrideZa.Connections.Report.Formulas.AISC
             formulasBlock.NewPlainHtml( explanationsResourceProvider.GetString("Where"), false);
             formulasBlock.AddNewExplanation("\\phi_c =", S.ToStr(ctx.PhiLRFD, ConverterType.TORES01), null, explanationsResourceProvider.GetString("phiB"), false, true);
             // FcrStandOffFstEq only chooses which critical-stress expression is shown, the 0.658
-            // exponent form or the 0.877·Fy form. The printed Fcr value comes from the result in
+            // exponent form or the 0.877·Fe form. The printed Fcr value comes from the result in
             // both branches.
             if (ctx.FcrStandOffFstEq)
             {
@@ -77,7 +77,7 @@ namespace PrideZa.Connections.Report.Formulas.AISC
             }
             else
             {
-                formulasBlock.AddNewExplanation("F_{cr} = " + S.ToStr(0.877, true) + " \\cdot F_y =", S.ToStr(ctx.Fcr, ConverterType.TORESUX), S.StressUnitStr, explanationsResourceProvider.GetString("Fcr"), false, true);
+                formulasBlock.AddNewExplanation("F_{cr} = " + S.ToStr(0.877, true) + " \\cdot F_e =", S.ToStr(ctx.Fcr, ConverterType.TORESUX), S.StressUnitStr, explanationsResourceProvider.GetString("Fcr"), false, true);
             }
             // The slenderness uses an effective length of twice the gap l, matching Lc = 2·l
             // below. For l = 50 the report shows Lc = 100, but both values are read from the

@@ -46,9 +46,9 @@ namespace PrideZa.ConnectionCheckAISC.Calculators_Refactored.Anchor
             ctx.r = Math.Sqrt(ctx.Is / ctx.AnchorAreaRedByThread);
             ctx.Fe = (Math.Pow(Math.PI, 2) * ctx.ConnectorE) / Math.Pow(ctx.LcStandOff / ctx.r, 2);
             // Stored on ctx so the result can show which Fcr equation applied. True selects the
-            // 0.658 power form, false selects 0.877·Fy.
-            ctx.FcrStandOffFstEq = ctx.LcStandOff / ctx.le <= 4.71 * Math.Sqrt(ctx.ConnectorE / ctx.ConnectorFy);
-            ctx.Fcr = ctx.FcrStandOffFstEq ? Math.Pow(0.658, ctx.ConnectorFy / ctx.Fe) * ctx.ConnectorFy : 0.877 * ctx.ConnectorFy;
+            // 0.658 power form, false selects 0.877·Fe.
+            ctx.FcrStandOffFstEq = ctx.LcStandOff / ctx.r <= 4.71 * Math.Sqrt(ctx.ConnectorE / ctx.ConnectorFy);
+            ctx.Fcr = ctx.FcrStandOffFstEq ? Math.Pow(0.658, ctx.ConnectorFy / ctx.Fe) * ctx.ConnectorFy : 0.877 * ctx.Fe;
             ctx.CompressionResistance = ctx.PhiLRFD * ctx.Fcr * ctx.AnchorAreaRedByThread;
         }
 
