@@ -125,8 +125,9 @@ namespace PrideZa.ConnectionCheckAISC.Calculators_Refactored.BasePlateShear
                 foreach (Point p in cornerPoints)
                 {
                     IPoint3D LCScorner = this.anchorGrid.LCS.TransformToGCS(AnalyticGeometryCalculator.ConvertPointToIPoint3D(p));
+                    IPoint3D LCSorigin = this.anchorGrid.LCS.TransformToGCS(AnalyticGeometryCalculator.ConvertPointToIPoint3D(new Point(0, 0)));
                     biggestCrossSectionDimension = System.Math.Max(
-                        System.Math.Abs(new Vector3D(LCScorner.X, LCScorner.Y, LCScorner.Z) | projectionVector) * 2, biggestCrossSectionDimension);
+                        System.Math.Abs(new Vector3D(LCScorner.X - LCSorigin.X, LCScorner.Y - LCSorigin.Y, LCScorner.Z - LCSorigin.Z) | projectionVector) * 2, biggestCrossSectionDimension);
                 }
             }
             else
