@@ -18,7 +18,7 @@ namespace PrideZa.ConnectionCheckAISC.Calculators_Refactored.SlipResistantBolt
         public void GetFactorKsc(PreloadedBoltCheckResDataExt ctx)
         {
             // e.g. T = 10, Du = 1.13, Tb = 50.9 gives ksc = 1 - 15 / 57.5 ≈ 0.74.
-            ctx.CoeffKsc = 1.0 - 1.5 * ctx.BoltTensionForce / ctx.ConstDu / ctx.Tb / 1.0;
+            ctx.CoeffKsc = System.Math.Max(0.0, 1.0 - 1.5 * ctx.BoltTensionForce / ctx.ConstDu / ctx.Tb / 1.0);
         }
 
         public void BoltTensionResistanceCheck(PreloadedBoltCheckResDataExt ctx)
