@@ -105,7 +105,7 @@ namespace PrideZa.ConnectionCheckAISC
         /// </summary>
         void SetMaxWeldElemForceAndAngle()
         {
-            double unityCheck = 0;
+            double unityCheck = double.MinValue;
             ctx.Fn = double.MinValue;
             foreach (var elem in WeldStressElems.Values)
             {
