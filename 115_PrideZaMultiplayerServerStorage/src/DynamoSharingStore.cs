@@ -54,11 +54,41 @@ namespace PrideZa.Multiplayer.Server.Storage
 
 		public bool TryClaimOwnership(string projectId, ShareUser owner)
 		{
-			ProjectSharing sharing = LoadProject(projectId);
+			ProjectSharing sharing = LoadProject(projectId, out AttributeValue stored);
 			// Returns false without writing when the project already has members.
 			if (!EnsureOwnerIn(sharing, owner))
 			{
 				return false;
+			}
+
+			try
+			{
+				// The claim is written only while the row still holds the unclaimed sharing read
+				// above (or none), so of two concurrent claims only the first wins. An existing
+				// unclaimed row stays claimable and keeps its other attributes.
+				var values = new Dictionary<string, AttributeValue> { [":new"] = new AttributeValue { S = JsonSerializer.Serialize(sharing, Json) } };
+				if (stored != null)
+				{
+					values[":old"] = stored;
+				}
+
+				_dynamo.UpdateItemAsync(new UpdateItemRequest
+				{
+					TableName = _table,
+					Key = Key(projectId, ProjectSk),
+					UpdateExpression = "SET #s = :new",
+					ConditionExpression = stored == null ? "attribute_not_exists(#s)" : "#s = :old",
+					ExpressionAttributeNames = new Dictionary<string, string> { ["#s"] = AttrSharing },
+					ExpressionAttributeValues = values
+				}).GetAwaiter().GetResult();
+			}
+			catch (ConditionalCheckFailedException)
+			{
+				return false;
+			}
+			catch (Exception ex)
+			{
+				throw new StorageException($"Dynamo TryClaimOwnership failed: UpdateItem on table {_table} project {projectId}.", ex);
 			}
 
 			SaveProject(sharing);
@@ -98,6 +128,11 @@ namespace PrideZa.Multiplayer.Server.Storage
 				}
 			};
 
+			var result = new List<CompanyProjectInfo>();
+			Dictionary<string, AttributeValue> exclusiveStart = null;
+			do
+			{
+			request.ExclusiveStartKey = exclusiveStart;
 			QueryResponse response;
 			try
 			{
@@ -110,7 +145,6 @@ namespace PrideZa.Multiplayer.Server.Storage
 					ex);
 			}
 
-			var result = new List<CompanyProjectInfo>();
 			foreach (var item in response.Items)
 			{
 				ProjectSharing sharing = ReadSharing(item);
@@ -126,6 +160,12 @@ namespace PrideZa.Multiplayer.Server.Storage
 					});
 				}
 			}
+
+			exclusiveStart = response.LastEvaluatedKey != null && response.LastEvaluatedKey.Count > 0
+				? response.LastEvaluatedKey
+				: null;
+			}
+			while (exclusiveStart != null);
 
 			return result;
 		}
@@ -278,20 +318,30 @@ namespace PrideZa.Multiplayer.Server.Storage
 				}
 			};
 
-			QueryResponse response;
-			try
+			var items = new List<Dictionary<string, AttributeValue>>();
+			do
 			{
-				response = _dynamo.QueryAsync(request).GetAwaiter().GetResult();
+				QueryResponse response;
+				try
+				{
+					response = _dynamo.QueryAsync(request).GetAwaiter().GetResult();
+				}
+				catch (Exception ex)
+				{
+					throw new StorageException(
+						$"Dynamo GetInvitationsFor failed: Query {EmailIndex} on table {_table} for {email}.",
+						ex);
+				}
+
+				items.AddRange(response.Items);
+				request.ExclusiveStartKey = response.LastEvaluatedKey != null && response.LastEvaluatedKey.Count > 0
+					? response.LastEvaluatedKey
+					: null;
 			}
-			catch (Exception ex)
-			{
-				throw new StorageException(
-					$"Dynamo GetInvitationsFor failed: Query {EmailIndex} on table {_table} for {email}.",
-					ex);
-			}
+			while (request.ExclusiveStartKey != null);
 			// Invite rows found by the index are only candidates. The project row's Pending list
 			// decides which are still open. Grouping by project loads each project once.
-			var stale = response.Items.Select(ReadInvite).OfType<ShareInvitation>().GroupBy(invite => invite.ProjectId, StringComparer.Ordinal);
+			var stale = items.Select(ReadInvite).OfType<ShareInvitation>().GroupBy(invite => invite.ProjectId, StringComparer.Ordinal);
 			var result = new List<ShareInvitation>();
 			foreach (var project in stale)
 			{
@@ -410,8 +460,12 @@ namespace PrideZa.Multiplayer.Server.Storage
 			return sharing.Access.Count > 0 && sharing.Access.Any(a => ShareIdentity.Matches(a, userId, userEmail));
 		}
 
-		private ProjectSharing LoadProject(string projectId)
+		private ProjectSharing LoadProject(string projectId) => LoadProject(projectId, out _);
+
+		/// <param name="stored">The row's Sharing attribute as read, or null when the row or the attribute is absent.</param>
+		private ProjectSharing LoadProject(string projectId, out AttributeValue stored)
 		{
+			stored = null;
 			GetItemResponse response;
 			try
 			{
@@ -429,6 +483,7 @@ namespace PrideZa.Multiplayer.Server.Storage
 
 			if (response.IsItemSet && response.Item.Count > 0)
 			{
+				response.Item.TryGetValue(AttrSharing, out stored);
 				ProjectSharing sharing = ReadSharing(response.Item);
 				if (sharing != null)
 				{
