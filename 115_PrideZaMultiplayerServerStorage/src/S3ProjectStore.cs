@@ -117,6 +117,15 @@ public sealed class S3ProjectStore : IProjectStore
         // Callers rely on ascending ServerVersion order. This sort holds that order regardless of
         // the order in which the listing returned keys.
         result.Sort((a, b) => a.ServerVersion.CompareTo(b.ServerVersion));
+        // Only the unbroken run above the baseline is returned. A version whose object has not
+        // landed yet stops the run, so a caller never advances past an op it has not seen. Ops
+        // folded into the snapshot are gone for good, so the run may start above its version.
+        var next = result.Count > 0 && result[0].ServerVersion != fromVersionExclusive + 1
+            ? Math.Max(fromVersionExclusive, GetSnapshot(projectId)?.ServerVersion ?? 0) + 1
+            : fromVersionExclusive + 1;
+        var contiguous = 0;
+        while (contiguous < result.Count && result[contiguous].ServerVersion <= next) next = Math.Max(next, result[contiguous++].ServerVersion + 1);
+        result.RemoveRange(contiguous, result.Count - contiguous);
         _logger.LogDebug(
             "[MP-SRV] S3 GetDiffs: project {ProjectId} above v{From} -> {Count} op(s) (s3://{Bucket}/{Prefix}).",
             projectId, fromVersionExclusive, result.Count, _bucket, OpPrefix(projectId));
