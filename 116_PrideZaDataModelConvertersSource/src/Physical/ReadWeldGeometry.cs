@@ -5,8 +5,7 @@ using PrideZa.DataModel.Source.Physical.Entities;
 namespace PrideZa.DataModel.Converters.Source.Physical
 {
     /// <summary>
-    /// Start and End give the midpoint used to find a carrying plate. Lines are dropped when the
-    /// edge part is unknown.
+    /// Start and End give the midpoint used to find a carrying plate.
     /// </summary>
     internal sealed record ReadWeldGeometry(
         IReadOnlyList<WeldLine> Lines,

@@ -157,7 +157,7 @@ namespace PrideZa.DataModel.Converters.Source.Physical
                 WeldType = weldType,
                 Start = geometryReadResult.Start,
                 End = geometryReadResult.End,
-                Lines = edgePartIndex >= 0 ? geometryReadResult.Lines : Array.Empty<WeldLine>(),
+                Lines = geometryReadResult.Lines,
                 SourceTypeName = source.SourceTypeName,
 
                 Intermittent = intermittent,
