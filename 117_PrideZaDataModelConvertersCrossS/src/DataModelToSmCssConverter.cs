@@ -301,10 +301,10 @@ namespace PrideZa.DataModel.Converters.CrossSections
 
         private static ICrossSection CreateCFRhsCss(SteelColdFormedRhs s, CssFactory factory, IMaterial mat)
         {
-            // The outer corner radius is derived as twice the inner radius, so an inner radius of
-            // 3 mm gives 6 mm. The web buckling depth is fixed at 0. Height comes before width, as
+            // The outer corner radius is derived as the inner radius plus the wall thickness, so an
+            // inner radius of 3 mm with a 2 mm wall gives 5 mm. The web buckling depth is fixed at 0. Height comes before width, as
             // for the rolled hollow section.
-            var cs = factory.CreateCssSteelRectangularHollow(s.Height, s.Width, s.Thickness, s.InnerRadius, s.InnerRadius * 2.0, 0, mat);
+            var cs = factory.CreateCssSteelRectangularHollow(s.Height, s.Width, s.Thickness, s.InnerRadius, s.InnerRadius + s.Thickness, 0, mat);
             // The same factory method builds the rolled hollow section, which does not set
             // Fabrication. Setting it here is what marks this section as cold-formed.
             cs.Fabrication = FabricationType.ColdFormed;
