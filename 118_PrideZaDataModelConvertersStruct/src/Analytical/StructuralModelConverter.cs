@@ -260,7 +260,7 @@ namespace PrideZa.DataModel.Converters.StructuralModel.Analytical
 
             var ret = new ResultsOnElement
             {
-                Loadings = orderedLoadings.Select(x => x.Value).ToEntityList(),
+                Loadings = orderedLoadings.Where(x => element.LoadCases.ContainsKey(x.Key)).Select(x => x.Value).ToEntityList(),
                 PositionsOnElement = sections,
                 SectionCount = sections.Count,
                 Values = values
