@@ -206,9 +206,9 @@ namespace AnalysisModelCreatorConnection
         {
             var nominalStrength = GenericCalculatorAISC.GetStraightAnchorTensileStrength(connector.Properties.fy, connector.Properties.fu);
 
-            if (IsLRFD())
+            if (IsLRFD() || IsASD())
             {
-                double phi = this.steelSettings.Calculation.Analysis.CodeFactors.LRFD.StrengthReductionFactorForAnchorsInTension;
+                double phi = IsLRFD() ? this.steelSettings.Calculation.Analysis.CodeFactors.LRFD.StrengthReductionFactorForAnchorsInTension : 1.0 / omegaTensileShear;
 
                 if (anchorGrid.AnchorTypeData.IsStraightAnchor() ||
                     anchorGrid.AnchorTypeData.IsWasherPlateOrHookAnchor() ||
@@ -227,10 +227,6 @@ namespace AnalysisModelCreatorConnection
                 {
                     throw new InvalidOperationException($"Unhandled anchor type: {anchorGrid.AnchorTypeData}");
                 }
-            }
-            else if (IsASD())
-            {
-                return nominalStrength * connector.Properties.ConnectorTensileArea;
             }
             else
             {
@@ -640,9 +636,9 @@ namespace AnalysisModelCreatorConnection
         {
             var nominalStrength = GenericCalculatorAISC.GetStraightAnchorTensileStrength(connector.Properties.fy, connector.Properties.fu);
 
-            if (subcode.IsLRFD())
+            if (subcode.IsLRFD() || subcode.IsASD())
             {
-                double phi = this.steelSettings.Calculation.Analysis.CodeFactors.LRFD.StrengthReductionFactorForAnchorsInShear;
+                double phi = subcode.IsLRFD() ? this.steelSettings.Calculation.Analysis.CodeFactors.LRFD.StrengthReductionFactorForAnchorsInShear : 1.0 / omegaTensileShear;
 
                 // In shear, headed studs get their own formula, unlike tension where they share
                 // the straight-anchor one.
@@ -662,10 +658,6 @@ namespace AnalysisModelCreatorConnection
                 {
                     throw new InvalidOperationException($"Unhandled anchor type: {anchorGrid.AnchorTypeData}");
                 }
-            }
-            else if (subcode.IsASD())
-            {
-                return nominalStrength * connector.Properties.ConnectorTensileArea;
             }
             else
             {
