@@ -294,7 +294,7 @@ public class CodeBridgeCAN : ICodeBridge
 	}
 
 	/// <inheritdoc/>
-	public double AnchorShearResistance(BoltData boltData, IConnector connector, IOpenAnchorGrid anchorGrid) => connector.Properties.ConnectorTensileArea * connector.Properties.fu;
+	public double AnchorShearResistance(BoltData boltData, IConnector connector, IOpenAnchorGrid anchorGrid) => 0.6 * this.steelSettings.Calculation.Analysis.CodeFactors.BoltsPhib * connector.Properties.ConnectorTensileArea * connector.Properties.fu;
 
 	/// <inheritdoc/>
 	public bool IsQuadLinearMaterialModel() => false;
