@@ -109,6 +109,12 @@ namespace Zennefen.GrpcLinkView
 				result = new ZennefenValidationResult(false, null);
 			}
 
+			if (ApiKeyTextBox.Text?.Trim() != key)
+			{
+				// The text changed while this check ran; its result no longer applies.
+				return;
+			}
+
 			if (result.Success)
 			{
 				// ApiKey is assigned only here. Callers treat a null or empty ApiKey as no
