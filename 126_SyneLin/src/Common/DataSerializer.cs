@@ -15,7 +15,7 @@ namespace SyneLin.Common
             if (!File.Exists(fileName))
                 return null;
 
-            using FileStream fs = new(fileName, FileMode.Open);
+            using FileStream fs = new(fileName, FileMode.Open, FileAccess.Read, FileShare.Read);
             object result = ReadXML(fs, t);
             fs.Close();
             return result;
@@ -141,7 +141,7 @@ namespace SyneLin.Common
             if (!File.Exists(fileName))
                 return null;
 
-            using FileStream fileStream = new(fileName, FileMode.Open);
+            using FileStream fileStream = new(fileName, FileMode.Open, FileAccess.Read, FileShare.Read);
             object result = ReadBIN(fileStream, t);
             fileStream.Close();
 
