@@ -24,7 +24,7 @@ namespace SyneLin.WsLib
 
         public override string? ToString ()
         {
-            return Description.ToString ();
+            return Description?.ToString ();
         }
     }
 
@@ -81,7 +81,7 @@ namespace SyneLin.WsLib
             DoubleParam dp = other as DoubleParam;
             // Absolute tolerance of 1E-10 on magnitudes: 2.0 and 2.00000000005 compare equal, 2.0
             // and 2.000000001 do not.
-            if ( Math.Abs ( Math.Abs ( Value ) - Math.Abs ( dp.Value ) ) > 1E-10 )
+            if ( dp == null || Math.Abs ( Math.Abs ( Value ) - Math.Abs ( dp.Value ) ) > 1E-10 )
                 return false;
             else
                 return true;
@@ -115,7 +115,7 @@ namespace SyneLin.WsLib
         bool IEquatable<Object>.Equals ( Object other )
         {
             IntParam dp = other as IntParam;
-            return Value.Equals ( dp.Value );
+            return dp != null && Value.Equals ( dp.Value );
         }
 
         /// <summary>
@@ -146,7 +146,7 @@ namespace SyneLin.WsLib
         bool IEquatable<Object>.Equals ( Object other )
         {
             InsignedLongParam dp = other as InsignedLongParam;
-            return Value.Equals ( dp.Value );
+            return dp != null && Value.Equals ( dp.Value );
         }
 
         /// <summary>
@@ -180,7 +180,7 @@ namespace SyneLin.WsLib
         bool IEquatable<Object>.Equals ( Object other )
         {
             BoolParam dp = other as BoolParam;
-            return Value.Equals ( dp.Value );
+            return dp != null && Value.Equals ( dp.Value );
         }
 
         public override string? ToString ()
@@ -198,7 +198,7 @@ namespace SyneLin.WsLib
         bool IEquatable<Object>.Equals ( Object other )
         {
             StringParam dp = other as StringParam;
-            return Value.Equals ( dp.Value );
+            return dp != null && string.Equals ( Value, dp.Value );
         }
 
         /// <summary>
@@ -229,7 +229,7 @@ namespace SyneLin.WsLib
         bool IEquatable<Object>.Equals ( Object other )
         {
             GuidParam dp = other as GuidParam;
-            return Value.Equals ( dp.Value );
+            return dp != null && Value.Equals ( dp.Value );
         }
 
         public override string? ToString ()
@@ -247,7 +247,7 @@ namespace SyneLin.WsLib
         bool IEquatable<Object>.Equals ( Object other )
         {
             UnsignedLongParam dp = other as UnsignedLongParam;
-            return Value.Equals ( dp.Value );
+            return dp != null && Value.Equals ( dp.Value );
         }
 
         /// <summary>
@@ -279,7 +279,7 @@ namespace SyneLin.WsLib
         bool IEquatable<Object>.Equals ( Object other )
         {
             ObjectParam dp = other as ObjectParam;
-            return Value.Equals ( dp.Value );
+            return dp != null && object.Equals ( Value, dp.Value );
         }
 
         public override string? ToString ()
