@@ -60,15 +60,21 @@ internal abstract class AbstractStore<TState> where TState : class
 			// and are merged back in afterwards.
 			List<Subscription> collection = _subscriptions;
 			_subscriptions = new List<Subscription>();
-			foreach (Subscription item in collection)
+			try
 			{
-				item.OnNext(state);
+				foreach (Subscription item in collection)
+				{
+					item.OnNext(state);
+				}
 			}
-			// Unsubscribe skips removal while processing, so subscriptions disposed during
-			// notification are only deactivated and get pruned here.
-			collection.RemoveAll((Subscription x) => !x.IsActive());
-			collection.AddRange(_subscriptions);
-			_subscriptions = collection;
+			finally
+			{
+				// Unsubscribe skips removal while processing, so subscriptions disposed during
+				// notification are only deactivated and get pruned here.
+				collection.RemoveAll((Subscription x) => !x.IsActive());
+				collection.AddRange(_subscriptions);
+				_subscriptions = collection;
+			}
 		}
 		finally
 		{
