@@ -29,7 +29,11 @@ namespace PrideZa.PropertyGrid.Presentation.Properties
 		public void Dispatch(object action)
 		{
 			Ensure.NotNull(action, nameof(action));
-			_reducer.Invoke(State, action);
+			PropertyPresenterState<T> state = State;
+			PropertyPresenterState<T> next = _reducer.Invoke(state, action);
+			// A state the store pushed while the action was reported is newer than the local one.
+			if (ReferenceEquals(State, state) && !ReferenceEquals(next, state))
+				Broadcast(next);
 		}
 
 		protected override void OnReceived(PropertyState state)
