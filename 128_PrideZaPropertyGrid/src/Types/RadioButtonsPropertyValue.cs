@@ -85,10 +85,10 @@ namespace PrideZa.PropertyGrid.Types
 
 			for (int i = 0; i < Options.Count; i++)
 			{
-				if (!Options[i].DisplayValue!.Equals(other.Options[i].DisplayValue))
+				if (!EqualityComparer<TDisplayValue>.Default.Equals(Options[i].DisplayValue, other.Options[i].DisplayValue))
 					return false;
 
-				if (!Options[i].Value!.Equals(other.Options[i].Value))
+				if (!EqualityComparer<TValueType>.Default.Equals(Options[i].Value, other.Options[i].Value))
 					return false;
 			}
 
@@ -136,10 +136,17 @@ namespace PrideZa.PropertyGrid.Types
 			return false;
 		}
 
-		public override int GetHashCode() => HashCode.Combine(SelectedOption, Options);
+		public override int GetHashCode()
+		{
+			var hash = new HashCode();
+			hash.Add(SelectedOption);
+			foreach (var option in Options)
+				hash.Add(option);
+			return hash.ToHashCode();
+		}
 
 		public bool Equals(RadioButtonsPropertyValue<TValueType>? other)
-			=> EqualityComparer<TValueType>.Default.Equals(SelectedOption, other!.SelectedOption) && Options.Equals(other.Options);
+			=> EqualityComparer<TValueType>.Default.Equals(SelectedOption, other!.SelectedOption) && Options.SequenceEqual(other.Options);
 
 	}
 }
