@@ -14,6 +14,12 @@ using PrideZa.ConnectionBasicTypes;
 using PrideZa.ConnectionBasicTypes.SharedSettings.Models;
 using PrideZa.ConnectionCheckAISC;
 using PrideZa.ConnectionCheckAISC.Calculators_Refactored;
+using PrideZa.ConnectionCheckAISC.Calculators_Refactored.Anchor;
+using PrideZa.ConnectionCheckAISC.Calculators_Refactored.BasePlateShear;
+using PrideZa.ConnectionCheckAISC.Calculators_Refactored.SlipResistantBolt;
+using PrideZa.ConnectionCheck.GeometricCalculations.ConeBreakoutAreas;
+using CI.Geometry2D;
+using CI.StructModel.Libraries.CrossSection;
 using Xunit;
 
 namespace Backend.Tests;
@@ -156,6 +162,113 @@ public class Part114AISCCalculatorTests
         Assert.Equal(baseMetal, ctx.BaseMetalResistance, 6);
         Assert.Equal(force / weldResistance, ctx.MaxUnityCheck, 9);
         Assert.Equal(passes, ctx.CheckStatus);
+    }
+
+    [Fact]
+    public void Weld_of_a_load_case_without_force_takes_an_element_with_zero_force_and_the_full_length()
+    {
+        var weld = new TestWeld
+        {
+            UniqueId = 4,
+            Thickness = 0.005,
+            Material = new TestWeldMaterial { WeldingMaterial = new WeldingMaterialAISC { Name = "E70", fu = 482e6 }, BaseMaterials = { A36, A36 }, BaseThicknesses = { 0.010, 0.010 } },
+        };
+        var stresses = new WeldStressValuesElements { [1] = new WeldStressValuesElement { ElementArea = 1e-4 }, [2] = new WeldStressValuesElement { ElementArea = 1e-4 } };
+        var ctx = new WeldCheckResDataExt();
+
+        var calculator = new WeldCalculatorAISC(ctx, SteelCodeEdition.AISC_360_16_LRFD, Settings());
+        calculator.Initialize(weld, stresses, new(1, "LC1"));
+        calculator.ExecuteChecks();
+
+        Assert.Equal((0.0, 2 * 1e-4 / 0.005, 0.0, true), (ctx.Fn, ctx.Length, ctx.MaxUnityCheck, ctx.CheckStatus));
+    }
+
+    [Theory]
+    [InlineData(SteelCodeEdition.AISC_360_16_LRFD)]
+    [InlineData(SteelCodeEdition.AISC_360_16_ASD)]
+    public void Slip_resistance_of_a_bolt_pulled_over_its_pretension_is_zero(SteelCodeEdition edition)
+    {
+        using var services = new ServiceCollection().AddSteelProjectSettings().BuildServiceProvider();
+        var steel = new SteelSettingsProvider(new SharedSettingsServiceProvider(services), CodeType.AISC).Get<SteelUS>();
+        var bolt = TestModel.Connector(1, "M20 A325", 0.020, 245e-6, 830e6, 660e6);
+        ((TestConnectorProperties)bolt.Properties).GradeName = "A325";
+        ((TestConnectorProperties)bolt.Properties).HeadDiameter = 0.030;
+        var plates = TestModel.Parts(TestModel.Plate(1, 0.010, A36), TestModel.Plate(2, 0.010, A36));
+        var ctx = new PreloadedBoltCheckResDataExt();
+
+        // Du Tb = 1.13 · 0.7 · 830 MPa · 245 mm² = 161 kN: 200 kN of tension leaves ksc = 1 - T / (Du Tb) (LRFD)
+        // and 1 - 1.5 T / (Du Tb) (ASD) below zero.
+        var calculator = new SlipResistantBoltCalculatorAISC(ctx, edition, steel);
+        calculator.Initialize(bolt, plates, new(1, "LC1"), TestModel.OnePlane(200e3, 10e3), new TestConnectorGrid { Fasteners = { bolt }, ConnectedParts = plates }, new List<int>());
+        calculator.ExecuteChecks();
+
+        Assert.Equal((0.0, 0.0, double.PositiveInfinity, false), (ctx.CoeffKsc, ctx.BoltShearResistance, ctx.UnityCheckShear, ctx.CheckStatus));
+    }
+
+    [Theory]
+    [InlineData(SteelCodeEdition.AISC_360_16_LRFD)]
+    [InlineData(SteelCodeEdition.AISC_360_16_ASD)]
+    public void Slender_stand_off_anchor_in_compression_takes_the_elastic_buckling_stress(SteelCodeEdition edition)
+    {
+        // M12 rod (84.3 mm² at the thread, Fy 640 MPa) under a 20 mm plate on 150 mm of nuts:
+        // Lc = 2 · (10 + 150 + 6) mm = 332 mm, r = d / 4 = 2.59 mm, Lc / r = 128 > 4.71 √(E / Fy) = 83.
+        double area = 84.3e-6, lc = 2 * (0.010 + 0.150 + 0.006);
+        var ctx = new AnchorCheckResDataExt { BasePlateTh = 0.020, BasePlateContactTh = 0.150, ConnectorDiameter = 0.012, AnchorAreaRedByThread = area, AnchorDiamRedByThread = Math.Sqrt(4 * area / Math.PI), ConnectorE = 200e9, ConnectorFy = 640e6 };
+        IStandOffAnchorSubcodeChecksAISC checks = edition.IsLRFD() ? new StandOffAnchorChecksLRFD() : new StandOffAnchorChecksASD();
+
+        checks.GetCoefficients(ctx, Settings());
+        checks.StandOffCompressionCapacity(ctx);
+
+        double fe = Math.PI * Math.PI * 200e9 / Math.Pow(lc / (ctx.AnchorDiamRedByThread / 4), 2);
+        Assert.Equal(0.877 * fe, ctx.Fcr, 3);
+        Assert.Equal(edition.IsLRFD() ? 0.75 * 0.877 * fe * area : 0.877 * fe * area / 2.0, ctx.CompressionResistance, 6);
+    }
+
+    [Fact]
+    public void Shear_lug_bearing_width_does_not_depend_on_where_the_base_plate_stands()
+    {
+        // A 200 × 20 mm lug, 150 mm deep, at the middle of a 2 × 2 m block whose corner is the global origin;
+        // the shear pushes along Y, so the 200 mm face bears.
+        var outline = GeomOperation.GetPolylineFromPointList(new List<IPoint3D> { new Point3D(0, 0, 0), new Point3D(2, 0, 0), new Point3D(2, 2, 0), new Point3D(0, 2, 0) }, true);
+        var block = new Block { Geometry = new Region3D { Outline = outline }, Material = new MatConcreteACI { Fcc = 30e6 } };
+        var section = new CrossSection();
+        section.Components.Items.Add(new CssComponent(new Rectangle2D(0.200, 0.020), null));
+        var lug = new ShearLug { CrossSection = section, Length = 0.150 };
+        var grid = new TestAnchorGrid { BasePlate = TestModel.Plate(1, 0.020, A36), ConcreteBlock = block, ShearForceTransfer = SyneLin.Connections.Data.ShearForceTransferMethod.ShearLug };
+        grid.LCS.Origin = new Point3D(1, 1, 0);
+        var ctx = new BasePlateShearCheckResDataExt { PhiBr = BasePlateShearChecksLRFD.PhiShearLugBearing, PhiS = BasePlateShearChecksLRFD.PhiShearLugBreakout, V = 100e3 };
+
+        var decorator = new ShearIronCalculationDecoratorLRFD(ctx);
+        decorator.Initialize(lug, new Vector3D(0, 100e3, 0), grid, new Dictionary<int, BoltInternalForcesShearPlanes>(), new ShearLugShearBreakoutAreaCalculator(lug, grid, block).GetSegmentProjectionAreas());
+        decorator.ExecuteChecks();
+
+        Assert.Equal(0.200 * 0.150, ctx.ShearLugProjectionArea, 9);
+        Assert.Equal(0.6 * 1.3 * 30e6 * 0.200 * 0.150, ctx.Pbr, 3);
+    }
+
+    private sealed class ShearLug : IShearIron
+    {
+        public int UniqueId => 1;
+        public ICrossSection CrossSection { get; init; }
+        public double Length { get; init; }
+        public double Rotation => 0;
+    }
+
+    private sealed class Block : IConcreteBlock
+    {
+        public int UniqueId => 1;
+        public int Id => UniqueId;
+        public string Name => "CB1";
+        public int OperationId => 0;
+        public int OperationSubId => 0;
+        public bool IsValidForAnalysis => true;
+        public object Parameters => null;
+        public IRegion3D Geometry { get; init; }
+        public IMatrix44 LCS { get; } = new Matrix44();
+        public double Depth => 0.6;
+        public CI.StructModel.Libraries.Material.IMatConcrete Material { get; init; }
+        public int GetSurfaceCount() => 1;
+        public IMatrix44 GetSelectedSurfaceLCS(int surfaceIndex) => LCS;
     }
 
     [Fact]

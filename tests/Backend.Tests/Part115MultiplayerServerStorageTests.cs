@@ -139,10 +139,73 @@ public class Part115MultiplayerServerStorageTests : IClassFixture<MotoServerFixt
         Assert.Equal(3, store.CurrentVersion("p1"));
     }
 
-    private DynamoSharingStore NewSharingStore() => new(_aws.Dynamo, NewTable(
+    [Fact]
+    public void ProjectStore_DiffPull_StopsBelowAnOpNotYetLanded_AndStartsAboveTheSnapshot()
+    {
+        var bucket = "b" + Guid.NewGuid().ToString("N");
+        _aws.S3.PutBucketAsync(bucket).GetAwaiter().GetResult();
+        var table = NewTable();
+        var hooked = new HookedS3(_aws.S3);
+        var writer = new S3ProjectStore(hooked, bucket, _aws.Dynamo, table);
+        var store = new S3ProjectStore(_aws.S3, bucket, _aws.Dynamo, table);
+        store.Append(Op("o1", "m1"));
+
+        // o2 is stamped v2; before its object lands, o3 is stored as v3 and a client pulls above v1.
+        IReadOnlyList<SyncOperation> pulled = null;
+        hooked.BeforeNextPut = () => { store.Append(Op("o3", "m3")); pulled = store.GetDiffs("p1", 1); };
+        Assert.Equal(2, writer.Append(Op("o2", "m2")).ServerVersion);
+        Assert.Empty(pulled);
+        Assert.Equal(new[] { 2L, 3L }, store.GetDiffs("p1", 1).Select(o => o.ServerVersion));
+
+        // Ops folded into a snapshot are no gap: a pull from below it gets the ops above it.
+        store.SaveSnapshot(new ProjectSnapshot { ProjectId = "p1", State = "state@2", ServerVersion = 2 });
+        Assert.Equal(new[] { 3L }, store.GetDiffs("p1", 0).Select(o => o.ServerVersion));
+    }
+
+    /// <summary>Runs a hook just before the next object PUT, as a concurrent writer would.</summary>
+    private sealed class HookedS3(IAmazonS3 s3) : AmazonS3Client(new BasicAWSCredentials("test", "test"),
+        new AmazonS3Config { ServiceURL = s3.Config.ServiceURL, ForcePathStyle = true, AuthenticationRegion = "us-east-1" })
+    {
+        public Action BeforeNextPut;
+
+        public override Task<Amazon.S3.Model.PutObjectResponse> PutObjectAsync(Amazon.S3.Model.PutObjectRequest request, CancellationToken cancellationToken = default)
+        {
+            var hook = BeforeNextPut;
+            BeforeNextPut = null;
+            hook?.Invoke();
+            return base.PutObjectAsync(request, cancellationToken);
+        }
+    }
+
+    /// <summary>Runs a hook right after the next GetItem, and can cap every query page at a given size.</summary>
+    private sealed class HookedDynamo(IAmazonDynamoDB dynamo) : AmazonDynamoDBClient(new BasicAWSCredentials("test", "test"),
+        new AmazonDynamoDBConfig { ServiceURL = dynamo.Config.ServiceURL, AuthenticationRegion = "us-east-1" })
+    {
+        public Action AfterNextGet;
+        public int? PageSize;
+
+        public override async Task<GetItemResponse> GetItemAsync(GetItemRequest request, CancellationToken cancellationToken = default)
+        {
+            var response = await base.GetItemAsync(request, cancellationToken);
+            var hook = AfterNextGet;
+            AfterNextGet = null;
+            hook?.Invoke();
+            return response;
+        }
+
+        public override Task<QueryResponse> QueryAsync(QueryRequest request, CancellationToken cancellationToken = default)
+        {
+            request.Limit = PageSize;
+            return base.QueryAsync(request, cancellationToken);
+        }
+    }
+
+    private string NewSharingTable() => NewTable(
         ("Visibility-OwnerDomain-index", "Visibility", "OwnerDomain"),
         ("Email-index", "Email", null),
-        ("InviteId-index", "InviteId", null)));
+        ("InviteId-index", "InviteId", null));
+
+    private DynamoSharingStore NewSharingStore() => new(_aws.Dynamo, NewSharingTable());
 
     private static readonly ShareUser Ann = new() { Id = "u-ann", Name = "Ann", Email = "ann@firm.example" };
     private static readonly ShareUser Bob = new() { Id = "u-bob", Name = "Bob", Email = "bob@other.example" };
@@ -190,5 +253,43 @@ public class Part115MultiplayerServerStorageTests : IClassFixture<MotoServerFixt
         Assert.True(store.CanAccessCompany("p1", "dee@Firm.Example"));
         Assert.False(store.CanAccessCompany("p1", Bob.Email));
         Assert.False(store.CanAccessCompany("p2", "dee@firm.example"));
+    }
+
+    [Fact]
+    public void SharingStore_ConcurrentClaims_OnlyTheFirstWins_AndAnUnclaimedRowStaysClaimable()
+    {
+        var table = NewSharingTable();
+        var dynamo = new HookedDynamo(_aws.Dynamo);
+        var store = new DynamoSharingStore(dynamo, table);
+
+        // Ann's claim reads the empty project; Bob's claim lands before Ann's write.
+        bool bobClaimed = false;
+        dynamo.AfterNextGet = () => bobClaimed = store.TryClaimOwnership("p1", Bob);
+        Assert.False(store.TryClaimOwnership("p1", Ann));
+        Assert.True(bobClaimed);
+        Assert.Equal(("u-bob", "Owner"), (store.GetSharing("p1").Access.Single().User.Id, store.GetSharing("p1").Access.Single().Role));
+
+        // A stored row with no members yet is still claimed, and keeps its name.
+        _aws.Dynamo.PutItemAsync(table, new Dictionary<string, AttributeValue>
+        {
+            ["PK"] = new("p2"), ["SK"] = new("PROJECT"), ["Sharing"] = new("{\"projectId\":\"p2\"}"), ["ProjectName"] = new("Depot"),
+        }).GetAwaiter().GetResult();
+        Assert.True(store.TryClaimOwnership("p2", Ann));
+        Assert.Equal(("Depot", "u-ann"), (store.GetProjectsForUser(Ann.Id, null).Single().ProjectName, store.GetSharing("p2").Access.Single().User.Id));
+    }
+
+    [Fact]
+    public void SharingStore_CompanyProjectsAndInvitations_SpanningSeveralQueryPages_AreAllReturned()
+    {
+        var dynamo = new HookedDynamo(_aws.Dynamo) { PageSize = 1 };
+        var store = new DynamoSharingStore(dynamo, NewSharingTable());
+        foreach (var project in new[] { "p1", "p2", "p3" })
+        {
+            store.SetVisibility(project, "Company", project.ToUpperInvariant(), Ann);
+            store.Invite(new InviteRequest { ProjectId = project, From = Ann, Emails = [Bob.Email], Role = "Editor" });
+        }
+
+        Assert.Equal(new[] { "p1", "p2", "p3" }, store.GetCompanyProjects("firm.example").Select(p => p.ProjectId).OrderBy(p => p));
+        Assert.Equal(new[] { "p1", "p2", "p3" }, store.GetInvitationsFor(Bob.Email).Select(i => i.ProjectId).OrderBy(p => p));
     }
 }

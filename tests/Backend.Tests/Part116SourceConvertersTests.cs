@@ -201,6 +201,21 @@ public class Part116SourceConvertersTests
     }
 
     [Fact]
+    public void A_weld_whose_edge_part_is_unknown_keeps_its_lines()
+    {
+        var (model, connection) = OpenModelWithConnection(memberName: "B1");
+        var set = IomToPhysicalConvProviderFactory.Create(Loggers<IPhysicalSourceConvertersLoggers>());
+        var ctx = Context(set.Provider, model, new ConversionNotes());
+        var source = connection.Welds[0];
+        source.EdgePart = null;
+
+        var weld = set.WeldConverter.Convert(ctx, source, (ConnectionPoint)connection.ConnectionPoint.Element, connection);
+
+        var line = Assert.Single(weld.Lines);
+        Assert.Equal((-1, -0.1, 0.1), (weld.EdgePartIndex, line.Start.Y, line.End.Y));
+    }
+
+    [Fact]
     public void Analytical_converters_turn_members_and_loads_into_source_entities_and_copy_members_to_physical()
     {
         var (model, _) = OpenModelWithConnection(memberName: "B1");

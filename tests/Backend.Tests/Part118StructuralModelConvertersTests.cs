@@ -96,6 +96,33 @@ namespace Backend.Tests
 			Assert.IsType<SingleMaterialCrossSection>(Assert.Single(physical.CrossSections.Values));
 		}
 
+		/// <summary>An element with results under the second load case only keeps that load case's values under it.</summary>
+		[Fact]
+		public void ElementWithResultsOfSomeLoadCasesKeepsThemUnderTheirOwnLoadCases()
+		{
+			StructuralModel model = BeamModel(workingDirectory);
+			IContainerStorage storage = model.ContainerStorage;
+			var second = new LoadCaseItem { Name = "LC2", LoadGroup = storage.GetContainer<ILoadGroup>().First(), LoadType = LoadCaseType.Permanent, Type = LoadCaseSubType.PermanentStandard };
+			storage.GetContainer<ILoadCase>().Add(second);
+			string results = Path.Combine(workingDirectory, DefaultFileNames.AnalysisModelDirectory, DefaultFileNames.K2SolverRelativeResultLocation);
+			Directory.CreateDirectory(results);
+			string Section(double at, double n) =>
+				$"<ResultOnSection><AbsoluteRelative>{at}</AbsoluteRelative><Results><ResultOfInternalForces><Loading><Id>{second.Id}</Id><LoadingType>LoadCase</LoadingType></Loading><N>{n}</N><Qy>0</Qy><Qz>0</Qz><Mx>0</Mx><My>0</My><Mz>0</Mz></ResultOfInternalForces></Results></ResultOnSection>";
+			File.WriteAllText(Path.Combine(results, ResultsToSMCreator.InternalForcesFileName),
+				"<?xml version=\"1.0\" encoding=\"utf-8\"?><OpenModelResult><ResultOnMembers><ResultOnMembers><Members><ResultOnMember><Member><Id>1</Id><MemberType>Element1D</MemberType></Member><Results>"
+				+ Section(0, -700) + Section(1, -300) + "</Results></ResultOnMember></Members></ResultOnMembers></ResultOnMembers></OpenModelResult>");
+			IConverterLogger logger = RecordingLogger.Create();
+			var context = Context(SmToAnalyticalConvProviderFactory.Create(logger), model);
+			var converter = new PrideZa.DataModel.Converters.StructuralModel.Analytical.StructuralModelConverter(new ResultsFromSMReader(), logger);
+
+			var analytical = converter.ConvertResults(context, converter.Convert(context, model), model);
+
+			ResultsOnElement onElement = analytical.Elements1D[1].ResultsOnElement;
+			var secondCase = analytical.LoadCases.Values.Single(c => c.Name == "LC2");
+			Assert.Same(secondCase, Assert.Single(onElement.Loadings));
+			Assert.Equal(new[] { -700f, -300f }, onElement.GetInternalForces(secondCase.Id).Select(f => f.N));
+		}
+
 		public static TheoryData<IMaterial, Type> CodeMaterials => new TheoryData<IMaterial, Type>
 		{
 			{ new MatSteelAUS { Name = "300", fy = 300e6, fu = 440e6 }, typeof(SrcMaterials.Steel.MaterialSteelAUS) },

@@ -124,6 +124,23 @@ public sealed class Part119CodeBridgeTests : IDisposable
     }
 
     [Theory]
+    // AISC ASD: ACI futa (800 MPa here) or fy (reinforcement) on As, divided by Ω 2.0; shear takes 0.6
+    // except for headed studs. CSA S16: tension as the bolt, shear 0.6 φb (0.8) fu As.
+    [InlineData(CodeType.AISC, SteelCodeEdition.AISC_360_16_ASD, AnchorType.Circular, 800e6 * As / 2.0, 0.6 * 800e6 * As / 2.0)]
+    [InlineData(CodeType.AISC, SteelCodeEdition.AISC_360_16_ASD, AnchorType.HeadedStud, 800e6 * As / 2.0, 800e6 * As / 2.0)]
+    [InlineData(CodeType.AISC, SteelCodeEdition.AISC_360_16_ASD, AnchorType.ReinforcementAnchor, 640e6 * As / 2.0, 0.6 * 640e6 * As / 2.0)]
+    [InlineData(CodeType.CAN, SteelCodeEdition.EN_1993_1_8_2005, AnchorType.Circular, 0.75 * 0.8 * 800e6 * A, 0.6 * 0.8 * 800e6 * As)]
+    public void AnchorTensionAndShearResistanceTakeTheCodeFactors(CodeType code, SteelCodeEdition edition, AnchorType anchorType, double tension, double shear)
+    {
+        ICodeBridge bridge = Bridge(code, edition);
+        BoltData bolt = M20Bolt(out _);
+        var anchors = new TestAnchorGrid { Fasteners = { bolt.Connector }, AnchorTypeData = anchorType };
+
+        Assert.Equal(tension, bridge.AnchorTensionResistance(bolt, anchors, bolt.Connector), 6);
+        Assert.Equal(shear, bridge.AnchorShearResistance(bolt, bolt.Connector, anchors), 6);
+    }
+
+    [Theory]
     // Slip as a force limit: CHN and AUS 0.98 Fpre μ with Uls = 3 FLS / KS; IND Fpre μ / γMf (1.25);
     // HKG Fpre μ; EN leaves the bush as it is.
     [InlineData(CodeType.CHINA, 0.98 * 100e3 * 0.3, 3 * 0.98 * 100e3 * 0.3 / 1e8, 3)]

@@ -150,6 +150,22 @@ public class Part126SyneLinTests
     }
 
     [Fact]
+    public void Params_compare_unequal_to_null_and_other_types_and_print_a_missing_text()
+    {
+        IEquatable<object>[] values = { new DoubleParam(), new IntParam(), new InsignedLongParam(), new BoolParam(), new StringParam { Value = "a" }, new GuidParam(), new UnsignedLongParam(), new ObjectParam { Value = 1 } };
+        foreach (IEquatable<object> value in values)
+        {
+            Assert.False(value.Equals(null));
+            Assert.False(value.Equals("other"));
+        }
+        IEquatable<object> noText = new StringParam();
+        Assert.True(noText.Equals(new StringParam()));
+        Assert.False(noText.Equals(new StringParam { Value = "a" }));
+        Assert.True(((IEquatable<object>)new ObjectParam()).Equals(new ObjectParam()));
+        Assert.Null(new EnumRec<int>().ToString());
+    }
+
+    [Fact]
     public void WsLibData_Clone_and_Copy_share_no_record_with_the_source()
     {
         var source = new WsLibData { TypeId = Guid.NewGuid(), LibData = Item() };

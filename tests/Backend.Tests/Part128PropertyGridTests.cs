@@ -226,5 +226,41 @@ namespace Backend.Tests
 			Assert.True(grid.SetValue(property, 0.5));
 			Assert.Empty(StateOf<double>(grid, idEnd).ValidationErrors);
 		}
+
+		[Fact]
+		public void Observer_that_throws_once_keeps_the_stores_subscribed()
+		{
+			var (grid, root) = CreateGrid();
+			Property friction = grid.Context.Properties.Keys.Single(x => x.Id.EndsWith("Analysis.Friction"));
+			var store = (IPropertyPresenterStore<double>)((CapturingPresenter)grid.Controller.PresenterFactory.Create(friction)).PropertyStore;
+			bool fail = true;
+			using var subscription = store.Subscribe(System.Reactive.Observer.Create<PropertyPresenterState<double>>(_ =>
+			{
+				if (fail)
+					throw new System.InvalidOperationException("control failed");
+			}));
+
+			Assert.Throws<System.InvalidOperationException>(() => grid.SetValue(friction, 0.5));
+			fail = false;
+
+			Assert.True(grid.SetValue(friction, 0.6));
+			Assert.Equal(0.6, root.Analysis.Friction);
+			Assert.Equal(0.6, StateOf<double>(grid, "Analysis.Friction").PropertyValue.SingleValue);
+		}
+
+		[Fact]
+		public void Radio_button_value_equals_its_copy_with_the_same_selection()
+		{
+			var plain = new RadioButtonsPropertyValue<string>("bolt", new[] { "bolt", "weld" });
+			var plainCopy = plain.CreateCopyWithSelectedOption("bolt");
+			Assert.Equal(plain, plainCopy);
+			Assert.Equal(plain.GetHashCode(), plainCopy.GetHashCode());
+			Assert.NotEqual(plain, plain.CreateCopyWithSelectedOption("weld"));
+
+			// An option shown without text (display value null) is compared, not dereferenced.
+			var shown = new RadioButtonsPropertyValue<int, string>(1, new[] { 0, 1 }, x => x == 0 ? null : x.ToString());
+			Assert.Equal(shown, shown.CreateCopyWithSelectedOption(shown.Options[1]));
+			Assert.NotEqual(shown, shown.CreateCopyWithSelectedOption(shown.Options[0]));
+		}
 	}
 }
