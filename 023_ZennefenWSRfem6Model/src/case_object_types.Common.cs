@@ -1,7 +1,8 @@
-// Two pieces of the client (RFEMModelClient.15.cs, RfemModelClient.34.cs) name case_object_types
-// under these namespaces. Each copy has its own XML type name, because XmlSerializer allows one
-// CLR type per XML type in a contract; an enum's type name never appears in the messages. Like
-// the enums in RfemModelEnums.cs whose values no caller names, each holds only UNKNOWN.
+// Two pieces of the client (RfemModelClient.PushoverMembersNodesAndSolids.cs,
+// RfemModelClient.TimeHistorySurfaces.cs) name case_object_types under these namespaces. Each copy
+// has its own XML type name, because XmlSerializer allows one CLR type per XML type in a contract;
+// an enum's type name never appears in the messages. Like the enums in RfemModelEnums.cs whose
+// values no caller names, each holds only UNKNOWN.
 namespace Zennefen.WS.Rfem6.Common {
     
     [System.SerializableAttribute()]
