@@ -188,7 +188,7 @@ public sealed class DataModelRoot : IDataModelRoot, IDisposable, ITransactionMan
         }
 
         // Ids of the entities whose failed write has already been given another try.
-        var resealed = new List<Guid>();
+        var retried = new List<Guid>();
 
         for (int attempt = 0; attempt < MaxPatchAttempts; attempt++)
         {
@@ -205,14 +205,14 @@ public sealed class DataModelRoot : IDataModelRoot, IDisposable, ITransactionMan
                 return EntityPatchResult.Rejected(rejections);
             }
 
-            if (!patch.TryWrite(transaction, resealed, out List<EntityPatchConflict> conflicts))
+            if (!patch.TryWrite(transaction, retried, out List<EntityPatchConflict> conflicts))
             {
                 // Only the first conflict decides whether the patch gets another try.
                 Guid id = conflicts[0].EntityId;
 
                 // A failed write of an entity's properties gets one more try, which does not
                 // count as an attempt; anything else rejects the patch.
-                if (!patch.WritesPropertiesOf(id) || resealed.Contains(id))
+                if (!patch.WritesPropertiesOf(id) || retried.Contains(id))
                 {
                     return EntityPatchResult.Rejected(conflicts);
                 }
@@ -220,7 +220,7 @@ public sealed class DataModelRoot : IDataModelRoot, IDisposable, ITransactionMan
                 // The retried ids persist across attempts, so each entity is retried at most once.
                 // A patch writing the properties of 3 entities runs the loop at most 8 + 3 = 11
                 // times.
-                resealed.Add(id);
+                retried.Add(id);
                 attempt--;
                 continue;
             }

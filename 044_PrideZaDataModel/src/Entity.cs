@@ -46,7 +46,7 @@ public abstract record Entity : IEquatable<Entity>
     /// The storage this entity was read from: its references resolve their ids against it.
     /// </summary>
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    internal IEntityAccessor? EntityAcessor { get; private init; }
+    internal IEntityAccessor? EntityAccessor { get; private init; }
 
     /// <summary>
     /// The shape of this entity: its properties and their slots.
@@ -64,7 +64,7 @@ public abstract record Entity : IEquatable<Entity>
         IsDirty = true;
 
         _entityDescription = PropertyDescriptionCache.Get(GetType());
-        EntityAcessor = null;
+        EntityAccessor = null;
 
         int entityCount = _entityDescription.EntityCount;
         // Types without reference or collection properties get an empty array instead of a new
@@ -99,7 +99,7 @@ public abstract record Entity : IEquatable<Entity>
         _entityDescription = sameShape ? other._entityDescription : PropertyDescriptionCache.Get(type);
 
         // The copy reads through a snapshot of the original's accessor.
-        EntityAcessor = other.EntityAcessor?.GetSnapshot();
+        EntityAccessor = other.EntityAccessor?.GetSnapshot();
 
         IsDirty = true;
 
@@ -121,18 +121,18 @@ public abstract record Entity : IEquatable<Entity>
 
         // An unattached copy shares the original's collections; an attached one attaches them
         // to its own accessor.
-        if (EntityAcessor == null)
+        if (EntityAccessor == null)
         {
             CopySlots(_entityCollections, other._entityCollections);
         }
         else
         {
-            CopyLists(_entityCollections, other._entityCollections, EntityAcessor);
+            CopyLists(_entityCollections, other._entityCollections, EntityAccessor);
         }
     }
 
     /// <summary>
-    /// Resolves the referenced entity against the <see cref="EntityAcessor"/> this entity was
+    /// Resolves the referenced entity against the <see cref="EntityAccessor"/> this entity was
     /// read from; throws when there is none.
     /// </summary>
     protected T GetRef<T>([CallerMemberName] string propertyName = "")
@@ -147,7 +147,7 @@ public abstract record Entity : IEquatable<Entity>
 
         // Fetch is called on the array element itself, so a resolved entity is remembered for
         // later reads. Fetch throws when the id cannot be resolved or there is no accessor.
-        T? result = _entityCrates[index].Fetch<T>(EntityAcessor);
+        T? result = _entityCrates[index].Fetch<T>(EntityAccessor);
 
         // Null reaches here only from an unset reference.
         if (result == null)
@@ -167,7 +167,7 @@ public abstract record Entity : IEquatable<Entity>
             ThrowHelpers.ThrowPropertyNotFound(propertyName);
         }
 
-        return _entityCrates[index].Fetch<T>(EntityAcessor);
+        return _entityCrates[index].Fetch<T>(EntityAccessor);
     }
 
     protected void SetRef<T>(T? value, [CallerMemberName] string propertyName = "")
@@ -313,7 +313,7 @@ public abstract record Entity : IEquatable<Entity>
         // the new accessor.
         var attached = this with
         {
-            EntityAcessor = entityAccessor,
+            EntityAccessor = entityAccessor,
             IsDirty = false,
         };
 
@@ -352,7 +352,7 @@ public abstract record Entity : IEquatable<Entity>
 
         for (int i = 0; i < _entityCrates.Length; i++)
         {
-            if (!_entityCrates[i].Equals(other._entityCrates[i], EntityAcessor))
+            if (!_entityCrates[i].Equals(other._entityCrates[i], EntityAccessor))
             {
                 return false;
             }
@@ -482,7 +482,7 @@ public abstract record Entity : IEquatable<Entity>
     /// </summary>
     internal Entity ToStored(Func<int, IEntityCollectionInternal?, IEntityCollectionInternal?> storedCollection)
     {
-        Entity stored = this with { EntityAcessor = null, IsDirty = false };
+        Entity stored = this with { EntityAccessor = null, IsDirty = false };
 
         for (int i = 0; i < stored._entityCrates.Length; i++)
         {
@@ -655,7 +655,7 @@ public abstract record Entity : IEquatable<Entity>
                 if (p.RelationFlags.HasFlag(RelationFlags.Aggregate))
                 {
                     // An aggregate is replaced by a deep clone of itself.
-                    Entity? entity = crate.Fetch<Entity>(EntityAcessor);
+                    Entity? entity = crate.Fetch<Entity>(EntityAccessor);
 
                     if (entity != null)
                     {
@@ -688,7 +688,7 @@ public abstract record Entity : IEquatable<Entity>
             // Every element is cloned by this same method, so aggregates nested at any depth are
             // cloned too.
             result._entityCollections[p.Index] = entityList.MapLocal(
-                EntityAcessor,
+                EntityAccessor,
                 e => e.DeepCloneAggregates(idRemap, transform));
         }
 

@@ -171,13 +171,13 @@ public sealed class EntityPatch
     /// <summary>
     /// Writes the patch into <paramref name="transaction"/>: the restores, then each entity's
     /// property writes, then the removals. An entity whose write failed before, named in
-    /// <paramref name="resealed"/>, is written after the others, in the order of its retries.
+    /// <paramref name="retried"/>, is written after the others, in the order of its retries.
     /// </summary>
     /// <returns>
     /// False, with the entity whose write the storage refused in <paramref name="conflicts"/>, when
     /// one is refused; the transaction is then spent.
     /// </returns>
-    internal bool TryWrite(Transaction transaction, List<Guid> resealed, out List<EntityPatchConflict> conflicts)
+    internal bool TryWrite(Transaction transaction, List<Guid> retried, out List<EntityPatchConflict> conflicts)
     {
         conflicts = [];
         foreach (var entity in _restores)
@@ -189,7 +189,7 @@ public sealed class EntityPatch
         }
 
         // OrderBy is stable: the entities not retried keep their order ahead of the retried ones.
-        foreach (var entityId in _writes.Select(write => write.EntityId).Distinct().OrderBy(id => IndexOf(resealed, id)))
+        foreach (var entityId in _writes.Select(write => write.EntityId).Distinct().OrderBy(id => IndexOf(retried, id)))
         {
             var writes = _writes.Where(write => write.EntityId == entityId).ToList();
             var type = writes[0].Expected.EntityType;

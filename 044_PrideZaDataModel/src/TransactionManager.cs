@@ -104,7 +104,7 @@ internal class TransactionManager : ITransactionManager
 		CancellationToken cancellationToken)
 	{
 		// Handle changes outside transaction (since changes were already committed to root)
-		var t = _currentTransaction.Value;
+		var savedStack = _currentTransaction.Value;
 		// An empty stack makes handlers run with no current transaction, so their reads see the
 		// root. The old stack returns once HandleChange returns its task.
 		_currentTransaction.Value = new();
@@ -114,7 +114,7 @@ internal class TransactionManager : ITransactionManager
 		}
 		finally
 		{
-			_currentTransaction.Value = t;
+			_currentTransaction.Value = savedStack;
 		}
 	}
 

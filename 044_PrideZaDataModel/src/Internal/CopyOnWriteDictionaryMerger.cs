@@ -552,11 +552,11 @@ namespace PrideZa.DataModel.Internal
 			if (isCollision) {
 				foreach (var collisionEntry in entry.AsCollision()) {
 					// Keyed by entity id, so a repeated id keeps only the last entry.
-					target[((Entity)collisionEntry.Value).Id] = collisionEntry;
+					target[collisionEntry.Value.Id] = collisionEntry;
 				}
 			}
 			else {
-				target[((Entity)entry.Value).Id] = entry;
+				target[entry.Value.Id] = entry;
 			}
 		}
 
@@ -570,7 +570,7 @@ namespace PrideZa.DataModel.Internal
 			}
 			var slaveEntry = slave.GetEntry(bitmask);
 			// A different id with the same hash cannot be split by going deeper.
-			return slaveEntry.Key.Hash == masterEntry.Key.Hash && ((Entity)slaveEntry.Value).Id != ((Entity)masterEntry.Value).Id;
+			return slaveEntry.Key.Hash == masterEntry.Key.Hash && slaveEntry.Value.Id != masterEntry.Value.Id;
 		}
 
 		/// <summary>
@@ -580,7 +580,7 @@ namespace PrideZa.DataModel.Internal
 		private readonly bool SlaveKeyOutlivesMasterEntry(in CopyOnWriteDictionary<Guid, Entity>.Entry masterEntry, CopyOnWriteDictionary<Guid, Entity>.Node slave, uint bitmask)
 		{
 			var slaveEntry = slave.GetEntry(bitmask);
-			if (((Entity)slaveEntry.Value).Id == ((Entity)masterEntry.Value).Id) {
+			if (slaveEntry.Value.Id == masterEntry.Value.Id) {
 				return false;
 			}
 			// A key unknown to the base was added by the slave.
@@ -595,11 +595,11 @@ namespace PrideZa.DataModel.Internal
 			var node = CopyOnWriteDictionary<Guid, Entity>.Node.EmptyNode;
 			if (isCollision) {
 				foreach (var collisionEntry in entry.AsCollision()) {
-					node = node.Add(collisionEntry.Key, (Entity)collisionEntry.Value, shift, out _, ownerId);
+					node = node.Add(collisionEntry.Key, collisionEntry.Value, shift, out _, ownerId);
 				}
 			}
 			else {
-				node = node.Add(entry.Key, (Entity)entry.Value, shift, out _, ownerId);
+				node = node.Add(entry.Key, entry.Value, shift, out _, ownerId);
 			}
 			return node;
 		}
@@ -675,7 +675,7 @@ namespace PrideZa.DataModel.Internal
 				if (WasDeletedByMaster(slaveEntry)) {
 					removed++;
 					if (_trackChanges) {
-						RecordRemoved((Entity)slaveEntry.Value);
+						RecordRemoved(slaveEntry.Value);
 					}
 					return;
 				}
@@ -690,7 +690,7 @@ namespace PrideZa.DataModel.Internal
 				if (WasDeletedByMaster(collisionEntry)) {
 					removed++;
 					if (_trackChanges) {
-						RecordRemoved((Entity)collisionEntry.Value);
+						RecordRemoved(collisionEntry.Value);
 					}
 				}
 				else {
@@ -714,11 +714,11 @@ namespace PrideZa.DataModel.Internal
 		{
 			if (isCollision) {
 				foreach (var collisionEntry in entry.AsCollision()) {
-					RecordAdded((Entity)collisionEntry.Value);
+					RecordAdded(collisionEntry.Value);
 				}
 			}
 			else {
-				RecordAdded((Entity)entry.Value);
+				RecordAdded(entry.Value);
 			}
 		}
 
@@ -734,8 +734,8 @@ namespace PrideZa.DataModel.Internal
 			// single-single: a matched entity with a different instance is an update, the same instance is silent;
 			// different entities mean the master's was added and the slave's removed
 			if (!masterIsCollision && !slaveIsCollision) {
-				var m = (Entity)masterEntry.Value;
-				var s = (Entity)slaveEntry.Value;
+				var m = masterEntry.Value;
+				var s = slaveEntry.Value;
 				// The same id with a different instance is an update; the same instance is silent.
 				if (m.Id == s.Id) {
 					if (!ReferenceEquals(m, s)) {
@@ -754,11 +754,11 @@ namespace PrideZa.DataModel.Internal
 
 			if (masterIsCollision) {
 				foreach (var masterCollisionEntry in masterEntry.AsCollision()) {
-					ProcessMasterVsSlaveMap((Entity)masterCollisionEntry.Value, slaveEntities);
+					ProcessMasterVsSlaveMap(masterCollisionEntry.Value, slaveEntities);
 				}
 			}
 			else {
-				ProcessMasterVsSlaveMap((Entity)masterEntry.Value, slaveEntities);
+				ProcessMasterVsSlaveMap(masterEntry.Value, slaveEntities);
 			}
 
 			// Slave entities no master entity matched are reported as removed.
@@ -814,12 +814,12 @@ namespace PrideZa.DataModel.Internal
 			if (isCollision) {
 				var entries = entry.AsCollision();
 				for (int i = 0; i < entries.Length; i++) {
-					var entity = (Entity)entries[i].Value;
+					var entity = entries[i].Value;
 					dict[entity.Id] = entity;
 				}
 			}
 			else {
-				var entity = (Entity)entry.Value;
+				var entity = entry.Value;
 				dict[entity.Id] = entity;
 			}
 		}

@@ -96,7 +96,7 @@ internal partial class Storage
     {
         refused = false;
         Dictionary<Guid, Entity?>? mergedChange;
-        Dictionary<Guid, EntityUpdates>? updateEntites;
+        Dictionary<Guid, EntityUpdates>? updatedEntities;
         Dictionary<Guid, Type>? removedTypes;
         CopyOnWriteDictionary<Guid, Entity> originalData;
         Storage? snapshot;
@@ -128,7 +128,7 @@ internal partial class Storage
                 CopyOnWriteDictionaryMerger merger = new(storage.Data, Data, storage.Data.BaseRoot, trackChanges);
                 CopyOnWriteDictionary<Guid, Entity> mergedData = merger.Merge(
                     out mergedChange,
-                    out updateEntites,
+                    out updatedEntities,
                     out removedTypes);
 
                 (Index<Guid, Guid, RelationData> mergedReferences, Index<Guid, Guid, RelationData> mergedReferencedBy) =
@@ -144,7 +144,7 @@ internal partial class Storage
                 // mergedChange is null when changes are not tracked, so changed is then false.
                 // When it is not null, the other two outputs are read as non-null.
                 changed = mergedChange is not null
-                    && (mergedChange.Count > 0 || updateEntites!.Count > 0 || removedTypes!.Count > 0);
+                    && (mergedChange.Count > 0 || updatedEntities!.Count > 0 || removedTypes!.Count > 0);
 
                 // If nothing was committed to this store since the fork, the fork was built from
                 // exactly what this store is now, so they stand on the same commit.
@@ -176,7 +176,7 @@ internal partial class Storage
         }
 
         return new DataChanges(
-            mergedChange, updateEntites, removedTypes, new StorageAccessor(snapshot), context, originalData);
+            mergedChange, updatedEntities, removedTypes, new StorageAccessor(snapshot), context, originalData);
     }
 
     /// <summary>
@@ -191,9 +191,7 @@ internal partial class Storage
         // Collects the ids the fork set or removed relative to the root it was forked from.
         CopyOnWriteDictionaryDiff.Collect(fork.Data.Root, forkedFrom, setIds, removedIds);
 
-        IEnumerable<Guid> read = setIds.Concat(removedIds);
-
-        foreach (Guid id in read)
+        foreach (Guid id in setIds.Concat(removedIds))
         {
             CopyOnWriteDictionary<Guid, Entity>.Node? node = forkedFrom;
             Entity? atFork = null;

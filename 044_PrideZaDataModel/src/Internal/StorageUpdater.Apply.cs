@@ -182,12 +182,12 @@ namespace PrideZa.DataModel.Internal
 		/// </summary>
 		/// <param name="keptAlive">Entities found to be held from outside; they are not offered again.</param>
 		/// <param name="releaser">The entity whose update released the removal.</param>
-		/// <param name="stillReceived">What the releaser still refers to after its update.</param>
+		/// <param name="stillHeld">What the releaser still refers to after its update.</param>
 		private Dictionary<Guid, HashSet<Guid>> FindUnownedDependents(
 			HashSet<Guid> toRemove,
 			HashSet<Guid> keptAlive,
 			Entity releaser,
-			HashSet<Guid> stillReceived)
+			HashSet<Guid> stillHeld)
 		{
 			Dictionary<Guid, HashSet<Guid>> dependents = new();
 			foreach (Guid removedId in toRemove)
@@ -198,7 +198,7 @@ namespace PrideZa.DataModel.Internal
 						|| toRemove.Contains(holderId)
 						|| keptAlive.Contains(holderId)
 						|| dependents.ContainsKey(holderId)
-						|| !LosesEveryHolder(holderId, toRemove, releaser, stillReceived))
+						|| !LosesEveryHolder(holderId, toRemove, releaser, stillHeld))
 					{
 						continue;
 					}
@@ -217,7 +217,7 @@ namespace PrideZa.DataModel.Internal
 		/// removal or by the releaser through a relation the update dropped. An entity nothing holds is
 		/// not taken for a dependent.
 		/// </summary>
-		private bool LosesEveryHolder(Guid id, HashSet<Guid> toRemove, Entity releaser, HashSet<Guid> stillReceived)
+		private bool LosesEveryHolder(Guid id, HashSet<Guid> toRemove, Entity releaser, HashSet<Guid> stillHeld)
 		{
 			bool held = false;
 			foreach ((Guid sourceId, RelationData relation) in ReferencedBy.Get(id))
@@ -226,7 +226,7 @@ namespace PrideZa.DataModel.Internal
 					continue;
 
 				held = true;
-				if (toRemove.Contains(sourceId) || (sourceId == releaser.Id && !stillReceived.Contains(id)))
+				if (toRemove.Contains(sourceId) || (sourceId == releaser.Id && !stillHeld.Contains(id)))
 					continue;
 
 				return false;

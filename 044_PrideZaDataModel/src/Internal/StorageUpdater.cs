@@ -44,12 +44,12 @@ namespace PrideZa.DataModel.Internal
 			HashSet<Guid> keptAlive = new();
 
 			// what is still referenced after the update
-			HashSet<Guid> stillReceived = new(heldNow);
+			HashSet<Guid> stillHeld = new(heldNow);
 
 			while (true)
 			{
 				// the dependent entities none of whose referrals would survive the removal
-				Dictionary<Guid, HashSet<Guid>> dependents = FindUnownedDependents(toRemove, keptAlive, releaser, stillReceived);
+				Dictionary<Guid, HashSet<Guid>> dependents = FindUnownedDependents(toRemove, keptAlive, releaser, stillHeld);
 				if (dependents.Count == 0)
 					break;
 
@@ -456,7 +456,7 @@ namespace PrideZa.DataModel.Internal
 			Dictionary<Guid, RelationFlags>? seenEdges = null;
 
 			// collections stored unchanged, their targets are kept after the loop
-			List<(int Position, RelationFlags Flags, IEntityCollectionInternal Collection)>? loadedCollections = null;
+			List<(int Position, RelationFlags Flags, IEntityCollectionInternal Collection)>? skippedCollections = null;
 
 			for (int position = 0; position < description.Properties.Length; position++)
 			{
@@ -488,7 +488,7 @@ namespace PrideZa.DataModel.Internal
 						// Checks against the index before it is updated. An owned child moved from
 						// one property of this entity to another in the same update still has its
 						// old edge stored at a different position, and is rejected.
-						ValidateReferenceConstrains(entity.Id, crate.Id, crate.Type, relation);
+						ValidateReferenceConstraints(entity.Id, crate.Id, crate.Type, relation);
 
 						if (crate.TryGetLocal(out Entity? local))
 						{
@@ -518,7 +518,7 @@ namespace PrideZa.DataModel.Internal
 					// a collection still stored as before is only remembered
 					if (computedCollection is not null && computedCollection.IsStoredAs(existingValue))
 					{
-						(loadedCollections ??= []).Add((position, property.RelationFlags, computedCollection));
+						(skippedCollections ??= []).Add((position, property.RelationFlags, computedCollection));
 						continue;
 					}
 
@@ -543,7 +543,7 @@ namespace PrideZa.DataModel.Internal
 								ValidateOwnedOnce(refId, refEntity?.GetType(), entryRelation, ref ownedInSlot);
 							ValidateEdgeAgreement(refId, refEntity?.GetType(), entryRelation, ref seenEdges);
 							newReferences[refId] = entryRelation;
-							ValidateReferenceConstrains(entity.Id, refId, refEntity?.GetType(), entryRelation);
+							ValidateReferenceConstraints(entity.Id, refId, refEntity?.GetType(), entryRelation);
 
 							if (refEntity is not null)
 							{
@@ -567,7 +567,7 @@ namespace PrideZa.DataModel.Internal
 				// Another property's old value may refer to the same target. Without this, that
 				// target would look dropped, would lose its index entries and, if owned, would be
 				// removed.
-				KeepTargetsSkippedCollectionsHold(oldReferences, newReferences, loadedCollections);
+				KeepTargetsSkippedCollectionsHold(oldReferences, newReferences, skippedCollections);
 
 				ValidateAgainstStoredEdges(entity.Id, oldReferences, newReferences);
 
@@ -725,7 +725,7 @@ namespace PrideZa.DataModel.Internal
 					ValidateEdgeAgreement(crate.Id, crate.Type, relation, ref seenEdges);
 					// Called before this edge is appended, so the edge is not checked against
 					// itself.
-					ValidateReferenceConstrains(entity.Id, crate.Id, crate.Type, relation, references);
+					ValidateReferenceConstraints(entity.Id, crate.Id, crate.Type, relation, references);
 
 					references.Add((entity.Id, crate.Id, relation));
 
@@ -753,7 +753,7 @@ namespace PrideZa.DataModel.Internal
 							if (ownsEntries)
 								ValidateOwnedOnce(refId, refEntity?.GetType(), entryRelation, ref ownedInSlot);
 							ValidateEdgeAgreement(refId, refEntity?.GetType(), entryRelation, ref seenEdges);
-							ValidateReferenceConstrains(entity.Id, refId, refEntity?.GetType(), entryRelation, references);
+							ValidateReferenceConstraints(entity.Id, refId, refEntity?.GetType(), entryRelation, references);
 
 							if (refEntity != null)
 							{
@@ -769,7 +769,7 @@ namespace PrideZa.DataModel.Internal
 
 			// The edges are written only after the loop, so the recursive SetInternal calls above
 			// see none of this entity's edges. The pending list handed to
-			// ValidateReferenceConstrains still catches one target owned through two properties of
+			// ValidateReferenceConstraints still catches one target owned through two properties of
 			// this entity.
 			foreach ((Guid sourceId, Guid targetId, RelationData relation) in references)
 			{
@@ -862,16 +862,16 @@ namespace PrideZa.DataModel.Internal
 		/// <param name="refId">Id of the entity which is referenced.</param>
 		/// <param name="refType">Type of the referenced entity if known, null otherwise.</param>
 		/// <param name="newRelation">The relation of the reference.</param>
-		private void ValidateReferenceConstrains(Guid id, Guid refId, Type? refType, RelationData newRelation)
+		private void ValidateReferenceConstraints(Guid id, Guid refId, Type? refType, RelationData newRelation)
 		{
-			ValidateReferenceConstrains(id, refId, refType, newRelation, null);
+			ValidateReferenceConstraints(id, refId, refType, newRelation, null);
 		}
 
 		/// <summary>
 		/// Checks an aggregated entity has a single aggregating parent, against the stored back-references
 		/// and the references gathered so far.
 		/// </summary>
-		private void ValidateReferenceConstrains(
+		private void ValidateReferenceConstraints(
 			Guid id,
 			Guid refId,
 			Type? refType,

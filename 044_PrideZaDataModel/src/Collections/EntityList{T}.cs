@@ -228,8 +228,8 @@ namespace PrideZa.DataModel.Collections
         {
             // Splits the vector at index and joins the two parts around the new crates, keeping
             // the original order on both sides.
-            var b = _items.Slice(0, index);
-            var e = _items.Slice(index, _items.Count);
+            var before = _items.Slice(0, index);
+            var after = _items.Slice(index, _items.Count);
 
             var middle = RrbVector<EntityCrate>.Empty;
             foreach (var item in items)
@@ -237,7 +237,7 @@ namespace PrideZa.DataModel.Collections
                 middle = middle.Append(new EntityCrate(item));
             }
 
-            return With(b.Concat(middle).Concat(e));
+            return With(before.Concat(middle).Concat(after));
         }
 
         public int LastIndexOf(T item, int index, int count, IEqualityComparer<T>? equalityComparer)
@@ -311,22 +311,22 @@ namespace PrideZa.DataModel.Collections
 
             // Buffers the items to remove in an array that starts at 4 and doubles when full (4,
             // 8, 16...), so the enumerable is read only once.
-            var tempIdx = 0;
-            var temp = new T[4];
+            var toRemoveCount = 0;
+            var toRemove = new T[4];
             foreach (T item in items)
             {
-                if (tempIdx == temp.Length)
+                if (toRemoveCount == toRemove.Length)
                 {
-                    var newTemp = new T[temp.Length * 2];
-                    Array.Copy(temp, newTemp, tempIdx);
-                    temp = newTemp;
+                    var grown = new T[toRemove.Length * 2];
+                    Array.Copy(toRemove, grown, toRemoveCount);
+                    toRemove = grown;
                 }
 
-                temp[tempIdx++] = item;
+                toRemove[toRemoveCount++] = item;
             }
 
             // Nothing to remove returns the same instance without resolving any crate.
-            if (tempIdx == 0)
+            if (toRemoveCount == 0)
             {
                 return this;
             }
@@ -340,9 +340,9 @@ namespace PrideZa.DataModel.Collections
                 // cannot be found.
                 T entity = item.Entity != null ? (T)item.Entity : _entityAccessor.GetByIdOrThrow<T>(item.Id);
                 bool shouldRemove = false;
-                for (int i = 0; i < tempIdx; i++)
+                for (int i = 0; i < toRemoveCount; i++)
                 {
-                    if (equalityComparer.Equals(temp[i], entity))
+                    if (equalityComparer.Equals(toRemove[i], entity))
                     {
                         shouldRemove = true;
                         break;
@@ -362,10 +362,10 @@ namespace PrideZa.DataModel.Collections
         {
             // Keeps the crates before index and those from index + count onward; index 2 with
             // count 3 on 7 items keeps positions 0, 1, 5 and 6.
-            var b = _items.Slice(0, index);
-            var e = _items.Slice(index + count, _items.Count);
+            var before = _items.Slice(0, index);
+            var after = _items.Slice(index + count, _items.Count);
 
-            return With(b.Concat(e));
+            return With(before.Concat(after));
         }
 
         public EntityList<T> Replace(T oldValue, T newValue, IEqualityComparer<T>? equalityComparer)
@@ -466,9 +466,9 @@ namespace PrideZa.DataModel.Collections
         private EntityList<T> AttachedTo(IEntityAccessor? entityAccessor)
         {
             var builder = RrbVector<EntityCrate>.CreateBuilder();
-            foreach (var e in _items)
+            foreach (var crate in _items)
             {
-                builder.Append(e.ToAttached(entityAccessor));
+                builder.Append(crate.ToAttached(entityAccessor));
             }
 
             return new EntityList<T>(entityAccessor, builder.Create());
@@ -479,9 +479,9 @@ namespace PrideZa.DataModel.Collections
         /// </summary>
         private bool HoldsLocals()
         {
-            foreach (var e in _items)
+            foreach (var crate in _items)
             {
-                if (e.TryGetLocal(out _))
+                if (crate.TryGetLocal(out _))
                 {
                     return true;
                 }
@@ -498,7 +498,7 @@ namespace PrideZa.DataModel.Collections
             {
                 // Resolves with the given accessor and falls back to the list's own accessor when
                 // none is given.
-                var entity = crate.Fetch<T>(entityAccessor ?? _entityAccessor) as Entity;
+                var entity = crate.Fetch<T>(entityAccessor ?? _entityAccessor);
                 // Found entities are cloned into local crates; crates that cannot be resolved are
                 // copied unchanged. The result has no accessor.
                 builder.Append(entity == null ? crate : new EntityCrate(clone(entity)));
@@ -513,9 +513,9 @@ namespace PrideZa.DataModel.Collections
             // Checking first lets an absent id return the same instance without building a new
             // vector.
             bool found = false;
-            foreach (var e in _items)
+            foreach (var crate in _items)
             {
-                if (e.Id == id)
+                if (crate.Id == id)
                 {
                     found = true;
                     break;
@@ -528,13 +528,13 @@ namespace PrideZa.DataModel.Collections
             }
 
             var builder = RrbVector<EntityCrate>.CreateBuilder();
-            foreach (var e in _items)
+            foreach (var crate in _items)
             {
                 // Removes every crate with the id, not only the first, and never resolves any
                 // entity.
-                if (e.Id != id)
+                if (crate.Id != id)
                 {
-                    builder.Append(e);
+                    builder.Append(crate);
                 }
             }
 

@@ -589,7 +589,7 @@ public partial class EntityDictionary<TKey, TValue>
             var valueId = item.Value;
             bool keyChanged = false;
             var valueOrNull = _locals.TryGetValue(item.Value, out var local)
-                ? (TValue?)local
+                ? local
                 : accessor?.GetById<TValue>(item.Value);
 
             // Values that resolve nowhere keep their id and get no local.
@@ -626,7 +626,7 @@ public partial class EntityDictionary<TKey, TValue>
 
         // The copy carries no accessor, so only entries cloned here can be read until it is
         // attached.
-        return new EntityDictionary<TKey, TValue>((IEntityAccessor?)null, items, locals, keyLocals);
+        return new EntityDictionary<TKey, TValue>(null, items, locals, keyLocals);
     }
 
     /// <summary>A pruned copy, or this instance if nothing referenced <paramref name="id"/>.</summary>
