@@ -129,7 +129,6 @@ public static class FastenerSceneGeometryFactory
         // A basis is mirrored when Cross(X, Y) points against Z. Example: X=(1,0,0), Y=(0,1,0),
         // Z=(0,0,-1) gives Cross=(0,0,1), Dot=-1, so Y and the fastener Y coordinates are negated.
         var isLeftHanded = Dot(Cross(axisX, axisY), axisZ) < 0;
-        var mirrorY = isLeftHanded;
         if (isLeftHanded)
         {
             axisY = new Vector3D(-axisY.DirectionX, -axisY.DirectionY, -axisY.DirectionZ);
@@ -156,7 +155,7 @@ public static class FastenerSceneGeometryFactory
         var positions = connectors
             .Select(fastener => new Point3D(
                 -fastener.PositionInGrid.X,
-                mirrorY ? -fastener.PositionInGrid.Y : fastener.PositionInGrid.Y,
+                isLeftHanded ? -fastener.PositionInGrid.Y : fastener.PositionInGrid.Y,
                 -insertionDepth))
             .ToList();
 

@@ -62,13 +62,13 @@ public static class LateralTorsionalRestraintSceneGeometryFactory
 
 		IMatrix44 plateLcs = plate.LCS;
 		// Half the plate thickness plus 0.03, times scale; thickness 0.02 at scale 1 gives 0.04.
-		double plateThickness = ((plate.Thickness * 0.5) + HeightAbovePlate) * scale;
+		double outlineHeight = ((plate.Thickness * 0.5) + HeightAbovePlate) * scale;
 		double radius = ArcRadius * scale;
 		bool hatchContinuous = area.RestraintType == RestraintType.DiscreteLT;
 		double spacing = hatchContinuous ? area.DiscreteSpacing : ContinuousSpacing;
 		// Negative when the area lies inside the beam, putting all geometry on the plate's
 		// negative Z side.
-		double offset = IsLtrInsideBeam(area) ? -plateThickness : plateThickness;
+		double offset = IsLtrInsideBeam(area) ? -outlineHeight : outlineHeight;
 		// Hatch and marks follow only the first segment; the outline runs from the first start to
 		// the last end.
 		ISegment3D start = line.Segments.First();

@@ -190,9 +190,9 @@ public static class WeldSceneGeometryFactory
 		}
 	}
 
-	private static void AddFilletBead(List<WeldBead> beads, IWeld weld, bool opositeSide)
+	private static void AddFilletBead(List<WeldBead> beads, IWeld weld, bool oppositeSide)
 	{
-		WeldTools.GetSolidWeldGeometry(weld, opositeSide, out IList<IPoint3D>? begin, out IList<IPoint3D>? end);
+		WeldTools.GetSolidWeldGeometry(weld, oppositeSide, out IList<IPoint3D>? begin, out IList<IPoint3D>? end);
 		AddBead(beads, begin, end);
 	}
 
@@ -202,7 +202,7 @@ public static class WeldSceneGeometryFactory
 	private static void OffsetPjpFaces(IList<IPoint3D>? beg, IList<IPoint3D>? end)
 	{
 		// Every offset is 0.00001, applied directly to the points returned by WeldTools.
-		const double nanometers = 0.00001;
+		const double tinyOffset = 0.00001;
 		// Indices 0 to 2 are read from both faces, so each needs at least three points.
 		if (beg == null || end == null || beg.Count < 3 || end.Count < 3)
 		{
@@ -212,24 +212,24 @@ public static class WeldSceneGeometryFactory
 		// Points 0 and 2 of both faces move along the direction from point 1 to point 0. Point 0
 		// then also moves along the direction from point 2 to point 0.
 		Vector3D normalBeg = new Vector3D(beg[0].X - beg[1].X, beg[0].Y - beg[1].Y, beg[0].Z - beg[1].Z).Normalize;
-		Move(beg[0], normalBeg, nanometers);
-		Move(beg[2], normalBeg, nanometers);
-		Move(end[0], normalBeg, nanometers);
-		Move(end[2], normalBeg, nanometers);
+		Move(beg[0], normalBeg, tinyOffset);
+		Move(beg[2], normalBeg, tinyOffset);
+		Move(end[0], normalBeg, tinyOffset);
+		Move(end[2], normalBeg, tinyOffset);
 
 		Vector3D normalEndBegDiff = new Vector3D(beg[0].X - beg[2].X, beg[0].Y - beg[2].Y, beg[0].Z - beg[2].Z).Normalize;
-		Move(beg[0], normalEndBegDiff, nanometers);
-		Move(end[0], normalEndBegDiff, nanometers);
+		Move(beg[0], normalEndBegDiff, tinyOffset);
+		Move(end[0], normalEndBegDiff, tinyOffset);
 
 		Vector3D normalBegEndDiff = new Vector3D(beg[0].X - end[0].X, beg[0].Y - end[0].Y, beg[0].Z - end[0].Z).Normalize;
-		Move(beg[0], normalBegEndDiff, nanometers);
-		Move(beg[1], normalBegEndDiff, nanometers);
-		Move(beg[2], normalBegEndDiff, nanometers);
+		Move(beg[0], normalBegEndDiff, tinyOffset);
+		Move(beg[1], normalBegEndDiff, tinyOffset);
+		Move(beg[2], normalBegEndDiff, tinyOffset);
 		// The end face moves the opposite way from the begin face, so the faces end up 2 × 0.00001
 		// further apart along the bead.
-		Move(end[0], normalBegEndDiff, -nanometers);
-		Move(end[1], normalBegEndDiff, -nanometers);
-		Move(end[2], normalBegEndDiff, -nanometers);
+		Move(end[0], normalBegEndDiff, -tinyOffset);
+		Move(end[1], normalBegEndDiff, -tinyOffset);
+		Move(end[2], normalBegEndDiff, -tinyOffset);
 	}
 
 	private static void Move(IPoint3D point, Vector3D direction, double amount)

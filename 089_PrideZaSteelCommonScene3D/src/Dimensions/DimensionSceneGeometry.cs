@@ -2,6 +2,7 @@ using CI;
 using CI.Geometry3D;
 using CI.StructModel.Libraries.CrossSection;
 using SyneLin.Connections;
+using SyneLin.Connections.Commands;
 using SyneLin.Connections.Data;
 using SyneLin.Connections.Model;
 using SyneLin.OpenModel;
@@ -67,13 +68,13 @@ namespace PrideZa.SteelCommon.Scene3D.Dimensions
                     {
                         plates = new List<IPlate>()
                     {
-                    ((ICompoundConnectionPart)beamPart).Plates.Values.First(),
-                    ((ICompoundConnectionPart)beamPart).Plates.Values.Last(),
+                    beamPart.Plates.Values.First(),
+                    beamPart.Plates.Values.Last(),
                     };
                     }
                     else
                     {
-                        plates = ((ICompoundConnectionPart)beamPart).Plates.Values.ToList();
+                        plates = beamPart.Plates.Values.ToList();
                     }
 
                     for (int j = 0; j < plates.Count; j++)
@@ -142,12 +143,12 @@ namespace PrideZa.SteelCommon.Scene3D.Dimensions
                             gcsBottomDimPoints.Add(plate.OriginalGeometry.Outline[0].StartPoint);
 
                             // add beam
-                            if (assemblyPlate.Assembly is IConnectedBeam beamAssemblyPartIla)
+                            if (assemblyPlate.Assembly is IConnectedBeam assemblyBeam)
                             {
-                                ICircumscribedBox assemblyPlateBox = beamAssemblyPartIla.BoundingBoxInLcs;
+                                ICircumscribedBox assemblyPlateBox = assemblyBeam.BoundingBoxInLcs;
                                 // assembly must not have rotation angle, then LCS are only shifted
-                                IPoint3D assemblyLcsBegin = beamAssemblyPartIla.LCS.TransformToGCS(new Point3D(0, assemblyPlateBox.MinimumValue.Y, assemblyPlateBox.MinimumValue.Z));
-                                IPoint3D assemblyLcsEnd = beamAssemblyPartIla.LCS.TransformToGCS(new Point3D(0, assemblyPlateBox.MaximumValue.Y, assemblyPlateBox.MaximumValue.Z));
+                                IPoint3D assemblyLcsBegin = assemblyBeam.LCS.TransformToGCS(new Point3D(0, assemblyPlateBox.MinimumValue.Y, assemblyPlateBox.MinimumValue.Z));
+                                IPoint3D assemblyLcsEnd = assemblyBeam.LCS.TransformToGCS(new Point3D(0, assemblyPlateBox.MaximumValue.Y, assemblyPlateBox.MaximumValue.Z));
                                 IPoint3D begin = plate.LCS.TransformToLCS(assemblyLcsBegin);
                                 IPoint3D end = plate.LCS.TransformToLCS(assemblyLcsEnd);
                                 // Rect normalizes the two corners, so Left ≤ Right and Top ≤
@@ -442,9 +443,9 @@ namespace PrideZa.SteelCommon.Scene3D.Dimensions
 
         public void AddAddedMemberDimensions(IConnectionModel model, IAddedMemberParam param, int openOperationId, List<ConnectionDimension> dimensions)
         {
-            // The open operation matches the beam whose OperationId, minus 1073741824, equals it.
+            // The open operation matches the beam whose OperationId, minus the added-member offset, equals it.
             // With no match, nothing is added.
-            IConnectedBeam plateAssociatedBeam = model.Beams.Values.FirstOrDefault(b => b.OperationId - 1073741824 == openOperationId);
+            IConnectedBeam plateAssociatedBeam = model.Beams.Values.FirstOrDefault(b => b.OperationId - ConnectedBeamTools.AddedMemberOperationIdOffset == openOperationId);
             if (plateAssociatedBeam != null)
             {
                 // A NaN box length means the beam has no usable extent, so no dimension is made.
@@ -460,30 +461,30 @@ namespace PrideZa.SteelCommon.Scene3D.Dimensions
                 double beamHalfHeight = Math.Max(bounding.Top, bounding.Bottom);
                 Vector3D yShift = plateAssociatedBeam.LCS.AxisZ * beamHalfHeight;
 
-                double plate1InY = param.AddedMemberLen1;
-                double plate2InY = param.AddedMemberLen2;
+                double addedMemberLen1 = param.AddedMemberLen1;
+                double addedMemberLen2 = param.AddedMemberLen2;
                 IPoint3D beamCoordinates = null;
                 // With no second length the chain starts at the end of the first reference line
                 // segment. Otherwise it starts len1 back from the connection point along -X.
-                if (Extension.IsZero(plate2InY))
+                if (Extension.IsZero(addedMemberLen2))
                 {
                     beamCoordinates = new Point3D(plateAssociatedBeam.ReferenceLine[0].EndPoint);
                 }
                 else
                 {
-                    beamCoordinates = GeomOperation.Add(plateAssociatedBeam.ConnectionPoint, -(plateAssociatedBeam.LCS.AxisX * plate1InY));
+                    beamCoordinates = GeomOperation.Add(plateAssociatedBeam.ConnectionPoint, -(plateAssociatedBeam.LCS.AxisX * addedMemberLen1));
                 }
                 Point3D coord32 = new Point3D(beamCoordinates);
                 IPoint3D transToPlane1 = plateAssociatedBeam.LCS.TransformToLCS(coord32);
                 // The points run start, start + len1, then + len2 along beam X. With len1 0.2 and
                 // len2 0.1 that gives CP - 0.2, CP and CP + 0.1. With len2 0 the last two points
                 // coincide.
-                transToPlane1.X += plate1InY;
+                transToPlane1.X += addedMemberLen1;
                 Point3D p1Point1 = new Point3D(plateAssociatedBeam.LCS.TransformToGCS(transToPlane1));
 
                 Point3D coord42 = new Point3D(p1Point1);
                 IPoint3D transToPlane2 = plateAssociatedBeam.LCS.TransformToLCS(coord42);
-                transToPlane2.X += plate2InY;
+                transToPlane2.X += addedMemberLen2;
                 Point3D p2Point1 = new Point3D(plateAssociatedBeam.LCS.TransformToGCS(transToPlane2));
 
                 // transforming and creation of dimension points
@@ -516,12 +517,12 @@ namespace PrideZa.SteelCommon.Scene3D.Dimensions
             IFastenerGrid boltGrid = null;
 
             // Only the first connected plate is used to find the grid and the collision outline.
-            IPlate plateInExample = param.ConnectedPlates.FirstOrDefault();
-            if (plateInExample == null)
+            IPlate firstConnectedPlate = param.ConnectedPlates.FirstOrDefault();
+            if (firstConnectedPlate == null)
                 return;
 
             // find holes on opened online contact holes
-            var boltGridPlate = model.GetFastenerGridsOnPlate(plateInExample);
+            var boltGridPlate = model.GetFastenerGridsOnPlate(firstConnectedPlate);
 
             if (boltGridPlate != null)
             {
@@ -538,17 +539,17 @@ namespace PrideZa.SteelCommon.Scene3D.Dimensions
                 return;
 
             List<IPoint3D> plateOriginalGeometryPoints = new List<IPoint3D>();
-            GeomOperation.ConvertPolylineToPointList(plateInExample.Geometry.Outline, plateOriginalGeometryPoints, false);
+            GeomOperation.ConvertPolylineToPointList(firstConnectedPlate.Geometry.Outline, plateOriginalGeometryPoints, false);
 
             IList<IList<IPoint3D>> minus = new List<IList<IPoint3D>>();
 
             Matrix44 transformMatrix = new Matrix44(boltGrid.LCS);
-            IList<IPoint3D> upperPoinDim = GetDimensionLinePointsForAnchoringAroundPoint(false, transformMatrix, param.Fastening);
+            IList<IPoint3D> upperPointDim = GetDimensionLinePointsForAnchoringAroundPoint(false, transformMatrix, param.Fastening);
             // Chains with fewer than two points are left out, but both dimensions are still added,
             // possibly with no chains.
-            if (upperPoinDim.Count > 1)
+            if (upperPointDim.Count > 1)
             {
-                minus.Add(upperPoinDim);
+                minus.Add(upperPointDim);
             }
             IList<IList<IPoint3D>> minus2 = new List<IList<IPoint3D>>();
             IList<IPoint3D> bottomPointDim = GetDimensionLinePointsForAnchoringAroundPoint(true, transformMatrix, param.Fastening);

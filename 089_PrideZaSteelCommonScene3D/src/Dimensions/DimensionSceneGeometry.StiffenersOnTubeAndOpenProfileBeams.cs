@@ -69,9 +69,7 @@ namespace PrideZa.SteelCommon.Scene3D.Dimensions
                 dimensions.Add(dimensionStiffWidth);
 
 
-                IStiffenerParam stiffener = stiff;
-
-                double profileWidth = stiffener.Member.CrossSection.Bounds.Width;
+                double profileWidth = stiff.Member.CrossSection.Bounds.Width;
                 double actualStiffenerWidth = maxX - minX;
 
                 if (stiff.TubeStiffShape == PlateShapeCode.ContinuousStiffenerType)
@@ -176,8 +174,8 @@ namespace PrideZa.SteelCommon.Scene3D.Dimensions
                     // The outer points treat the plate as centred in the profile width: each side
                     // margin is (profileWidth - plate width) / 2, plus Gap. With profile 0.3,
                     // plate 0.2 and Gap 0.01, they land 0.06 beyond minX and 0.06 beyond maxX.
-                    o3.Add(firstStiff.LCS.TransformToGCS(new CI.Geometry3D.Point3D(minX - ((profileWidth - actualStiffenerWidth) / 2) - stiffener.Gap, minY, minZ)));
-                    o3.Add(firstStiff.LCS.TransformToGCS(new CI.Geometry3D.Point3D(maxX + ((profileWidth - actualStiffenerWidth) / 2) + stiffener.Gap, minY, minZ)));
+                    o3.Add(firstStiff.LCS.TransformToGCS(new CI.Geometry3D.Point3D(minX - ((profileWidth - actualStiffenerWidth) / 2) - stiff.Gap, minY, minZ)));
+                    o3.Add(firstStiff.LCS.TransformToGCS(new CI.Geometry3D.Point3D(maxX + ((profileWidth - actualStiffenerWidth) / 2) + stiff.Gap, minY, minZ)));
                     var d3 = new List<IList<CI.Geometry3D.IPoint3D>>();
                     d3.Add(o3);
                     ConnectionDimension dimensionStiffWidth3 = new LinearDimension(d3);
@@ -188,10 +186,10 @@ namespace PrideZa.SteelCommon.Scene3D.Dimensions
 
                     // Any non-zero Gap, of either sign, adds one dimension per side that spans
                     // only the gap, from the margin line out to margin plus Gap.
-                    if (Math.Abs(stiffener.Gap) > 0)
+                    if (Math.Abs(stiff.Gap) > 0)
                     {
                         var o31 = new List<CI.Geometry3D.IPoint3D>();
-                        o31.Add(firstStiff.LCS.TransformToGCS(new CI.Geometry3D.Point3D(minX - ((profileWidth - actualStiffenerWidth) / 2) - stiffener.Gap, maxY, minZ)));
+                        o31.Add(firstStiff.LCS.TransformToGCS(new CI.Geometry3D.Point3D(minX - ((profileWidth - actualStiffenerWidth) / 2) - stiff.Gap, maxY, minZ)));
                         o31.Add(firstStiff.LCS.TransformToGCS(new CI.Geometry3D.Point3D(minX - ((profileWidth - actualStiffenerWidth) / 2), maxY, minZ)));
 
                         var d31 = new List<IList<CI.Geometry3D.IPoint3D>>();
@@ -203,7 +201,7 @@ namespace PrideZa.SteelCommon.Scene3D.Dimensions
                         dimensions.Add(dimensionStiffWidth31);
 
                         var o32 = new List<CI.Geometry3D.IPoint3D>();
-                        o32.Add(firstStiff.LCS.TransformToGCS(new CI.Geometry3D.Point3D(maxX + ((profileWidth - actualStiffenerWidth) / 2) + stiffener.Gap, maxY, minZ)));
+                        o32.Add(firstStiff.LCS.TransformToGCS(new CI.Geometry3D.Point3D(maxX + ((profileWidth - actualStiffenerWidth) / 2) + stiff.Gap, maxY, minZ)));
                         o32.Add(firstStiff.LCS.TransformToGCS(new CI.Geometry3D.Point3D(maxX + ((profileWidth - actualStiffenerWidth) / 2), maxY, minZ)));
 
                         var d32 = new List<IList<CI.Geometry3D.IPoint3D>>();
@@ -230,15 +228,15 @@ namespace PrideZa.SteelCommon.Scene3D.Dimensions
                         dimensions.Add(dimensionStiffWidth4);
 
 
-                        double profileHeight = stiffener.Member.CrossSection.Bounds.Height;
+                        double profileHeight = stiff.Member.CrossSection.Bounds.Height;
                         double actualStiffHeight = maxY - minY;
                         var o5 = new List<CI.Geometry3D.IPoint3D>();
                         o5.Add(firstStiff.LCS.TransformToGCS(new CI.Geometry3D.Point3D(minX, minY, minZ)));
                         o5.Add(firstStiff.LCS.TransformToGCS(new CI.Geometry3D.Point3D(maxX, maxY, maxZ)));
                         // This works like the width margins: with profile height 0.4, plate height
                         // 0.3 and Gap 0, the outer points lie 0.05 below minY and 0.05 above maxY.
-                        o5.Add(firstStiff.LCS.TransformToGCS(new CI.Geometry3D.Point3D(minX, minY - (profileHeight - actualStiffHeight) / 2 - stiffener.Gap, minZ)));
-                        o5.Add(firstStiff.LCS.TransformToGCS(new CI.Geometry3D.Point3D(maxX, maxY + (profileHeight - actualStiffHeight) / 2 + stiffener.Gap, minZ)));
+                        o5.Add(firstStiff.LCS.TransformToGCS(new CI.Geometry3D.Point3D(minX, minY - (profileHeight - actualStiffHeight) / 2 - stiff.Gap, minZ)));
+                        o5.Add(firstStiff.LCS.TransformToGCS(new CI.Geometry3D.Point3D(maxX, maxY + (profileHeight - actualStiffHeight) / 2 + stiff.Gap, minZ)));
                         
                         var d5 = new List<IList<CI.Geometry3D.IPoint3D>>();
                         d5.Add(o5);
@@ -248,11 +246,11 @@ namespace PrideZa.SteelCommon.Scene3D.Dimensions
                         dimensionStiffWidth5.DimensionPosition = offsetDistance - 0.02;
                         dimensions.Add(dimensionStiffWidth5);
 
-                        if (Math.Abs(stiffener.Gap) > 0)
+                        if (Math.Abs(stiff.Gap) > 0)
                         {
 
                             var o51 = new List<CI.Geometry3D.IPoint3D>();
-                            o51.Add(firstStiff.LCS.TransformToGCS(new CI.Geometry3D.Point3D(maxX, minY - (profileHeight - actualStiffHeight) / 2 - stiffener.Gap, minZ)));
+                            o51.Add(firstStiff.LCS.TransformToGCS(new CI.Geometry3D.Point3D(maxX, minY - (profileHeight - actualStiffHeight) / 2 - stiff.Gap, minZ)));
                             o51.Add(firstStiff.LCS.TransformToGCS(new CI.Geometry3D.Point3D(maxX, minY - (profileHeight - actualStiffHeight) / 2, minZ)));
 
                             var d51 = new List<IList<CI.Geometry3D.IPoint3D>>();
@@ -264,7 +262,7 @@ namespace PrideZa.SteelCommon.Scene3D.Dimensions
                             dimensions.Add(dimensionStiffWidth51);
 
                             var o52 = new List<CI.Geometry3D.IPoint3D>();
-                            o52.Add(firstStiff.LCS.TransformToGCS(new CI.Geometry3D.Point3D(maxX, maxY + (profileHeight - actualStiffHeight) / 2 + stiffener.Gap, minZ)));
+                            o52.Add(firstStiff.LCS.TransformToGCS(new CI.Geometry3D.Point3D(maxX, maxY + (profileHeight - actualStiffHeight) / 2 + stiff.Gap, minZ)));
                             o52.Add(firstStiff.LCS.TransformToGCS(new CI.Geometry3D.Point3D(maxX, maxY + (profileHeight - actualStiffHeight) / 2, minZ)));
 
                             var d52 = new List<IList<CI.Geometry3D.IPoint3D>>();
@@ -354,11 +352,11 @@ namespace PrideZa.SteelCommon.Scene3D.Dimensions
                 o3.Add(firstStiff.LCS.TransformToGCS(new CI.Geometry3D.Point3D(maxX, maxY + topOffset + stiff.Gap, maxZ)));
                 var d3 = new List<IList<CI.Geometry3D.IPoint3D>>();
                 d3.Add(o3);
-                ConnectionDimension dimensionStiffWidth2 = new LinearDimension(d3);
-                dimensionStiffWidth2.LCS = new CI.Geometry3D.Matrix44(firstStiff.LCS.AxisY, firstStiff.LCS.AxisX);
-                dimensionStiffWidth2.OppositeSide = false;
-                dimensionStiffWidth2.CollisionPoints = bbx;
-                dimensions.Add(dimensionStiffWidth2);
+                ConnectionDimension dimensionStiffHeight = new LinearDimension(d3);
+                dimensionStiffHeight.LCS = new CI.Geometry3D.Matrix44(firstStiff.LCS.AxisY, firstStiff.LCS.AxisX);
+                dimensionStiffHeight.OppositeSide = false;
+                dimensionStiffHeight.CollisionPoints = bbx;
+                dimensions.Add(dimensionStiffHeight);
 
                 // The test uses the offsets after any negation, so positive offsets on a bottom
                 // stiffener also trigger it. It adds a plain plate-height dimension at position
@@ -370,12 +368,12 @@ namespace PrideZa.SteelCommon.Scene3D.Dimensions
                     o22.Add(firstStiff.LCS.TransformToGCS(new CI.Geometry3D.Point3D(maxX, maxY, maxZ)));
                     var d22 = new List<IList<CI.Geometry3D.IPoint3D>>();
                     d22.Add(o22);
-                    ConnectionDimension dimensionStiffWidth22 = new LinearDimension(d22);
-                    dimensionStiffWidth22.LCS = new CI.Geometry3D.Matrix44(firstStiff.LCS.AxisY, firstStiff.LCS.AxisX);
-                    dimensionStiffWidth22.OppositeSide = false;
-                    dimensionStiffWidth22.CollisionPoints = bbx;
-                    dimensionStiffWidth22.DimensionPosition = 0.1;
-                    dimensions.Add(dimensionStiffWidth22);
+                    ConnectionDimension dimensionStiffPlateHeight = new LinearDimension(d22);
+                    dimensionStiffPlateHeight.LCS = new CI.Geometry3D.Matrix44(firstStiff.LCS.AxisY, firstStiff.LCS.AxisX);
+                    dimensionStiffPlateHeight.OppositeSide = false;
+                    dimensionStiffPlateHeight.CollisionPoints = bbx;
+                    dimensionStiffPlateHeight.DimensionPosition = 0.1;
+                    dimensions.Add(dimensionStiffPlateHeight);
                 }
 
                 if (stiff.Rotation != 0)
@@ -389,10 +387,10 @@ namespace PrideZa.SteelCommon.Scene3D.Dimensions
                     start.Y += 0.05;
                     var start2 = firstStiff.LCS.TransformToGCS(start);
                     // The angle is passed negated. A Rotation of 0 produces no angular dimension.
-                    var dimensionStiffWidth3 = new AngularDimension(firstStiff.OriginalGeometry.Outline.Segments.Last().EndPoint,
+                    var dimensionStiffRotation = new AngularDimension(firstStiff.OriginalGeometry.Outline.Segments.Last().EndPoint,
                         start2, -stiff.Rotation, new CI.Geometry3D.Vector3D(0, 1, 0));
-                    dimensionStiffWidth3.LCS = new CI.Geometry3D.Matrix44(firstStiff.LCS.AxisZ, firstStiff.LCS.AxisY);
-                    dimensions.Add(dimensionStiffWidth3);
+                    dimensionStiffRotation.LCS = new CI.Geometry3D.Matrix44(firstStiff.LCS.AxisZ, firstStiff.LCS.AxisY);
+                    dimensions.Add(dimensionStiffRotation);
                 }
             }
         }

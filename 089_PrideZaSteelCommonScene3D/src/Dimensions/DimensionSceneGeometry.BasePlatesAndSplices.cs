@@ -58,7 +58,7 @@ public sealed partial class DimensionSceneGeometry
                 allHorPointLines.Add(boltCirclePoints);
 
             allHorPointLines.Add(horLine);
-            AddDimensionLineToCash(dimensions, allHorPointLines, bpPlate.LCS, true, collisionPoints, 0.08);
+            AddDimensionLineToCache(dimensions, allHorPointLines, bpPlate.LCS, true, collisionPoints, 0.08);
 
             IMatrix44 lcs = new Matrix44(bpPlate.LCS);
             // The vertical chain uses the plate system turned a quarter turn about its own Z axis.
@@ -72,7 +72,7 @@ public sealed partial class DimensionSceneGeometry
                 allVerPointLines.Add(boltCirclePointsVer);
 
             allVerPointLines.Add(verLine);
-            AddDimensionLineToCash(dimensions, allVerPointLines, lcs, false, collisionPoints, 0.08);
+            AddDimensionLineToCache(dimensions, allVerPointLines, lcs, false, collisionPoints, 0.08);
         }
         else
         {
@@ -143,12 +143,12 @@ public sealed partial class DimensionSceneGeometry
 
             allPointLines.Add(outerDim);
 
-            AddDimensionLineToCash(dimensions, allPointLines, bpPlate.LCS, true, plateOutlinePointList, 0.08);
+            AddDimensionLineToCache(dimensions, allPointLines, bpPlate.LCS, true, plateOutlinePointList, 0.08);
 
             // The same point lines are dimensioned a second time with X and Y swapped, which gives
             // the chain in the other plan direction.
             IMatrix44 rotatedLCS = new Matrix44(bpPlate.LCS.AxisY, bpPlate.LCS.AxisX);
-            AddDimensionLineToCash(dimensions, allPointLines, rotatedLCS, true, plateOutlinePointList, 0.08);
+            AddDimensionLineToCache(dimensions, allPointLines, rotatedLCS, true, plateOutlinePointList, 0.08);
         }
 
         // Block-edge and bolt-to-block dimensions are drawn only when the block protrudes by more
@@ -173,7 +173,7 @@ public sealed partial class DimensionSceneGeometry
                 // The block's Z axis comes first, so the depth line is laid out vertically in the
                 // X–Z plane.
                 IMatrix44 rotatedLCS = new Matrix44(crtBlock.LCS.AxisZ, crtBlock.LCS.AxisX);
-                AddDimensionLineToCash(dimensions, [outerDim], rotatedLCS, true, projectedOutline, 0.08);
+                AddDimensionLineToCache(dimensions, [outerDim], rotatedLCS, true, projectedOutline, 0.08);
             }
 
             Rect profileBoundary = GetProfileBoundary(bpPlate, bp.OffsetLeft, bp.OffsetRight, bp.OffsetTop, bp.OffsetBottom);
@@ -182,7 +182,7 @@ public sealed partial class DimensionSceneGeometry
             if (boltCirclePointsH.Any())
             {
                 IList<IPoint3D> allPointLines = CombinePoints(crtBlock, crtBlockBBox, boltCirclePointsH, bp.AnchoredTo);
-                AddDimensionLineToCash(dimensions, [allPointLines], bpPlate.LCS, false, projectedOutline, 0.08);
+                AddDimensionLineToCache(dimensions, [allPointLines], bpPlate.LCS, false, projectedOutline, 0.08);
             }
 
             List<IPoint3D> boltCirclePointsV = GetDimensionLinePointsForAnchoring(true, bpPlate, bp.PlateSizeMethod, bp.Fastening, bp.Column, profileBoundary, false);
@@ -192,7 +192,7 @@ public sealed partial class DimensionSceneGeometry
                 // the horizontal one.
                 IMatrix44 rotatedLCS = new Matrix44(-bpPlate.LCS.AxisY, bpPlate.LCS.AxisX);
                 IList<IPoint3D> allPointLines = CombinePoints(crtBlock, crtBlockBBox, boltCirclePointsV, bp.AnchoredTo);
-                AddDimensionLineToCash(dimensions, [allPointLines], rotatedLCS, false, projectedOutline, 0.08);
+                AddDimensionLineToCache(dimensions, [allPointLines], rotatedLCS, false, projectedOutline, 0.08);
             }
         }
 
@@ -211,7 +211,7 @@ public sealed partial class DimensionSceneGeometry
             ];
 
             IMatrix44 rotatedLCS = new Matrix44(crtBlock.LCS.AxisZ, crtBlock.LCS.AxisX);
-            AddDimensionLineToCash(dimensions, [baseLineConcrete], rotatedLCS, false, projectedOutline, 0.08);
+            AddDimensionLineToCache(dimensions, [baseLineConcrete], rotatedLCS, false, projectedOutline, 0.08);
         }
     }
 

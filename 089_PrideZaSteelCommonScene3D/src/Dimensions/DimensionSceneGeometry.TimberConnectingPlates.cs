@@ -44,15 +44,15 @@ namespace PrideZa.SteelCommon.Scene3D.Dimensions
 			IList<IList<IPoint3D>> publicLCSPoints_2 = new List<IList<IPoint3D>>();
 			IList<IPoint3D> gcsPointsChainDim1 = new List<IPoint3D>();
 			IList<IPoint3D> gcsPointsChainDim1_2 = new List<IPoint3D>();
-			IList<IPoint3D> overallDimInsertedPlarePoints = new List<IPoint3D>();
-			IList<IPoint3D> overallDimInsertedPlarePoints_2 = new List<IPoint3D>();
+			IList<IPoint3D> overallDimInsertedPlatePoints = new List<IPoint3D>();
+			IList<IPoint3D> overallDimInsertedPlatePoints_2 = new List<IPoint3D>();
 			IList<IPoint3D> privateLCSPointsChainDim1 = new List<IPoint3D>();
 			IList<IPoint3D> privateLCSPointsChainDim2 = new List<IPoint3D>();
 			IList<IPoint3D> privateLCSPointsChainDim2_2 = new List<IPoint3D>();
 			IList<IPoint3D> privateLCSPointsChainDim2_3 = new List<IPoint3D>();
-			IList<IPoint3D> allElementsCollisionPoints = new List<IPoint3D>();
-			IList<IPoint3D> allElementsCollisionPoints_2 = new List<IPoint3D>();
-			IList<IPoint3D> allElementsCollisionPoints3 = new List<IPoint3D>();
+			IList<IPoint3D> tongueWidthChainWithBolts = new List<IPoint3D>();
+			IList<IPoint3D> tongueWidthChain = new List<IPoint3D>();
+			IList<IPoint3D> tonguePlateBoxCorners = new List<IPoint3D>();
 			List<IPoint3D> allElementsCollisionPoints3_2 = new List<IPoint3D>();
 			List<IPoint3D> allElementsCollisionPoints3_3 = new List<IPoint3D>();
 			List<IPoint3D> allElementsCollisionPoints3_4 = new List<IPoint3D>();
@@ -247,17 +247,17 @@ namespace PrideZa.SteelCommon.Scene3D.Dimensions
 						var tonguePlateBoltPoints = GetDimensionLinePointsWithoutBegin(true, fastenerGrid2.LCS, fastenerParamConnectionTonguePlate).ToList();
 						if (tonguePlateBoltPoints.Count > 0)
 						{
-							allElementsCollisionPoints.AddRange(tonguePlateBoltPoints);
+							tongueWidthChainWithBolts.AddRange(tonguePlateBoltPoints);
 						}
 
-						allElementsCollisionPoints.Add(p13);
-						allElementsCollisionPoints.Add(p15);
-						privateLCSPoints.Add(allElementsCollisionPoints);
+						tongueWidthChainWithBolts.Add(p13);
+						tongueWidthChainWithBolts.Add(p15);
+						privateLCSPoints.Add(tongueWidthChainWithBolts);
 					}
 
-					allElementsCollisionPoints_2.Add(p13);
-					allElementsCollisionPoints_2.Add(p15);
-					privateLCSPoints.Add(allElementsCollisionPoints_2);
+					tongueWidthChain.Add(p13);
+					tongueWidthChain.Add(p15);
+					privateLCSPoints.Add(tongueWidthChain);
 
 					var lenDimHeight2_1 = new LinearDimension(privateLCSPoints)
 					{
@@ -365,9 +365,9 @@ namespace PrideZa.SteelCommon.Scene3D.Dimensions
 				var startPoint1 = insertedPlate.LCS.TransformToGCS(new Point3D(boundingBox.MaximumValue.X, boundingBox.MaximumValue.Y, 0));
 				var endPoint1 = insertedPlate.LCS.TransformToGCS(new Point3D(boundingBox.MinimumValue.X, boundingBox.MinimumValue.Y, 0));
 
-				overallDimInsertedPlarePoints.Add(startPoint1);
-				overallDimInsertedPlarePoints.Add(endPoint1);
-				gcsChainPoints2.Add(overallDimInsertedPlarePoints);
+				overallDimInsertedPlatePoints.Add(startPoint1);
+				overallDimInsertedPlatePoints.Add(endPoint1);
+				gcsChainPoints2.Add(overallDimInsertedPlatePoints);
 
 				var lenDimSizeX = new LinearDimension(gcsChainPoints2)
 				{
@@ -391,9 +391,9 @@ namespace PrideZa.SteelCommon.Scene3D.Dimensions
 				p2.Y += tcpl.PlateHeight;
 				p1 = insertedPlate.LCS.TransformToGCS(p2);
 
-				overallDimInsertedPlarePoints_2.Add(endPoint1);
-				overallDimInsertedPlarePoints_2.Add(p1);
-				overallDimSizeWPoints.Add(overallDimInsertedPlarePoints_2);
+				overallDimInsertedPlatePoints_2.Add(endPoint1);
+				overallDimInsertedPlatePoints_2.Add(p1);
+				overallDimSizeWPoints.Add(overallDimInsertedPlatePoints_2);
 
 				var lenDimSizeW = new LinearDimension(overallDimSizeWPoints)
 				{
@@ -423,10 +423,10 @@ namespace PrideZa.SteelCommon.Scene3D.Dimensions
 
 			// The minimum and maximum corners of the tongue box. The two dimensions below measure
 			// this same pair in different frames.
-			allElementsCollisionPoints3.Add(connectionTonguePlate.LCS.TransformToGCS(boundingBox2.MinimumValue));
-			allElementsCollisionPoints3.Add(connectionTonguePlate.LCS.TransformToGCS(boundingBox2.MaximumValue));
+			tonguePlateBoxCorners.Add(connectionTonguePlate.LCS.TransformToGCS(boundingBox2.MinimumValue));
+			tonguePlateBoxCorners.Add(connectionTonguePlate.LCS.TransformToGCS(boundingBox2.MaximumValue));
 			var connectionTonguePlateLCS = new Matrix44(connectionTonguePlate.LCS);
-			publicLCSPoints.Add(allElementsCollisionPoints3);
+			publicLCSPoints.Add(tonguePlateBoxCorners);
 
 			var lenDimWallTh = new LinearDimension(publicLCSPoints)
 			{
@@ -441,8 +441,8 @@ namespace PrideZa.SteelCommon.Scene3D.Dimensions
 			// *****************************************************
 			var plateLCS = new Matrix44(connectionTonguePlate.LCS.AxisY, connectionTonguePlate.LCS.AxisX);
 			// The same list instance as in publicLCSPoints, so any change to
-			// allElementsCollisionPoints3 affects both dimensions.
-			publicLCSPoints_2.Add(allElementsCollisionPoints3);
+			// tonguePlateBoxCorners affects both dimensions.
+			publicLCSPoints_2.Add(tonguePlateBoxCorners);
 
 			var lenDimCPLPlateTh = new LinearDimension(publicLCSPoints_2)
 			{

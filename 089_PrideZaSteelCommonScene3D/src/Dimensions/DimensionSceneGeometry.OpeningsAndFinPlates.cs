@@ -395,7 +395,7 @@ namespace PrideZa.SteelCommon.Scene3D.Dimensions
 		private void DrawDimensionLinesFinPlate(IFinPlateParam finParam, IEnumerable<IConnectionPart> plates, IConnectionModel model, List<ConnectionDimension> dimensions)
 		{
 			// find fin plate
-			IConnectionPart plateFoundPart = plates.FirstOrDefault((IConnectionPart x) => x is IPlate plate && (int)plate.PartType == 512);
+			IConnectionPart plateFoundPart = plates.FirstOrDefault((IConnectionPart x) => x is IPlate plate && plate.PartType == ConnectionPartType.FinPlate);
 			if (plateFoundPart == null)
 			{
 				// no finplate, weird
@@ -406,7 +406,7 @@ namespace PrideZa.SteelCommon.Scene3D.Dimensions
 			{
 				// The grid is matched to this fin plate by OperationId. A missing grid is
 				// tolerated only when the connection is not bolted.
-				IFastenerGrid fastenerGridFound = model.GetFastenerGridsOnPlate(plateFound)?.FirstOrDefault((IFastenerGrid x) => ((IConnectionPart)x).OperationId == finParam.OperationId);
+				IFastenerGrid fastenerGridFound = model.GetFastenerGridsOnPlate(plateFound)?.FirstOrDefault((IFastenerGrid x) => x.OperationId == finParam.OperationId);
 				if (finParam.ConnectionType == SyneLin.Connections.Data.ConnectionType.Bolted && fastenerGridFound == null)
 				{
 					// no fasteners found, but should be present

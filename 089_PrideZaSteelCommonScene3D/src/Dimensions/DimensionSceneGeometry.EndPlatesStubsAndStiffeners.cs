@@ -51,11 +51,11 @@ public sealed partial class DimensionSceneGeometry
 
                 var pointRight = end_plate.LCS.TransformToLCS(end_plate.OriginalGeometry.Outline[0].EndPoint);
                 pointRight.X -= ep.OffsetRight;
-                var pointRigtGCS = end_plate.LCS.TransformToGCS(pointRight);
+                var pointRightGCS = end_plate.LCS.TransformToGCS(pointRight);
 
                 dimensionPointPolyline.Add(end_plate.OriginalGeometry.Outline[0].StartPoint);
                 dimensionPointPolyline.Add(pointLeftGCS);
-                dimensionPointPolyline.Add(pointRigtGCS);
+                dimensionPointPolyline.Add(pointRightGCS);
                 dimensionPointPolyline.Add(end_plate.OriginalGeometry.Outline[0].EndPoint);
 
                 System.Collections.Generic.IList<System.Collections.Generic.IList<CI.Geometry3D.IPoint3D>> dimensionPointPolylines = new System.Collections.Generic.List<System.Collections.Generic.IList<CI.Geometry3D.IPoint3D>>();
@@ -195,7 +195,7 @@ public sealed partial class DimensionSceneGeometry
     /// <param name="dimensions">The dimensions.</param>
     private void DrawDimensionLinesForStub(IBeamSegmentStubParam stub, IEnumerable<IConnectionPart> plates, IConnectionModel model, List<ConnectionDimension> dimensions)
     {
-        System.Collections.Generic.List<CI.Geometry3D.IPoint3D> collisionPoitns = new System.Collections.Generic.List<CI.Geometry3D.IPoint3D>();
+        System.Collections.Generic.List<CI.Geometry3D.IPoint3D> collisionPoints = new System.Collections.Generic.List<CI.Geometry3D.IPoint3D>();
         foreach (SyneLin.Connections.Model.IPlate plate in plates)
         {
             // Only Temporary plates give collision points. This is the same part type
@@ -203,17 +203,17 @@ public sealed partial class DimensionSceneGeometry
             if (plate.PartType == SyneLin.Connections.Model.ConnectionPartType.Temporary)
             {
                 // Convert outline to list of points.
-                CI.Geometry3D.GeomOperation.ConvertPolylineToPointList(plate.Geometry.Outline, collisionPoitns, false, 15);
+                CI.Geometry3D.GeomOperation.ConvertPolylineToPointList(plate.Geometry.Outline, collisionPoints, false, 15);
             }
         }
         // create dimension fo distance of connection point to the first plate
-        CI.Geometry3D.IPoint3D connectionPointLCS = (stub.Plate2Plate.Member1 as SyneLin.Connections.Model.ICompoundConnectionPart).LCS.TransformToLCS(stub.Plate2Plate.Member1.ConnectionPoint);
+        CI.Geometry3D.IPoint3D connectionPointLCS = stub.Plate2Plate.Member1.LCS.TransformToLCS(stub.Plate2Plate.Member1.ConnectionPoint);
         // Equals(1) is an exact comparison. At position 1 the offset goes toward negative local X,
         // otherwise toward positive. With PositionOnMember1 = 120 at position 1, a connection
         // point at X = 500 moves to X = 380.
         var direction = stub.Plate2Plate.Member1.PositionOnRefLine.Equals(1) ? -1 : 1;
         connectionPointLCS.X += direction * stub.Plate2Plate.PositionOnMember1;
-        CI.Geometry3D.IPoint3D endPointGCS = (stub.Plate2Plate.Member1 as SyneLin.Connections.Model.ICompoundConnectionPart).LCS.TransformToGCS(connectionPointLCS);
+        CI.Geometry3D.IPoint3D endPointGCS = stub.Plate2Plate.Member1.LCS.TransformToGCS(connectionPointLCS);
         System.Collections.Generic.List<System.Collections.Generic.IList<CI.Geometry3D.IPoint3D>> dimensionPolylines = new System.Collections.Generic.List<System.Collections.Generic.IList<CI.Geometry3D.IPoint3D>>();
         System.Collections.Generic.IList<CI.Geometry3D.IPoint3D> polyline = new System.Collections.Generic.List<CI.Geometry3D.IPoint3D>();
         polyline.Add(stub.Plate2Plate.Member1.ConnectionPoint);
@@ -222,9 +222,9 @@ public sealed partial class DimensionSceneGeometry
         var dim = new LinearDimension(dimensionPolylines);
         // The frame is built from the member's X and Z axes, so the single segment lies along the
         // member.
-        dim.LCS = new CI.Geometry3D.Matrix44((stub.Plate2Plate.Member1 as SyneLin.Connections.Model.ICompoundConnectionPart).LCS.AxisX, (stub.Plate2Plate.Member1 as SyneLin.Connections.Model.ICompoundConnectionPart).LCS.AxisZ);
+        dim.LCS = new CI.Geometry3D.Matrix44(stub.Plate2Plate.Member1.LCS.AxisX, stub.Plate2Plate.Member1.LCS.AxisZ);
         dim.OppositeSide = true;
-        dim.CollisionPoints = collisionPoitns;
+        dim.CollisionPoints = collisionPoints;
         dimensions.Add(dim);
         // The end plate dimensions for Plate2Plate follow this one, using the same plates and
         // model.
@@ -243,7 +243,7 @@ public sealed partial class DimensionSceneGeometry
     {
         // The pattern test skips parts that are not IPlate instead of throwing. This return comes
         // before obj is checked, so no dimension is added without a Temporary plate.
-        var endPlate = (SyneLin.Connections.Model.IPlate)plates.FirstOrDefault(x => (x as SyneLin.Connections.Model.IPlate) is SyneLin.Connections.Model.IPlate tempPlate && tempPlate.PartType == SyneLin.Connections.Model.ConnectionPartType.Temporary);
+        var endPlate = (SyneLin.Connections.Model.IPlate)plates.FirstOrDefault(x => x is SyneLin.Connections.Model.IPlate tempPlate && tempPlate.PartType == SyneLin.Connections.Model.ConnectionPartType.Temporary);
         if (endPlate == null)
             return;
         SyneLin.Connections.Model.IConnectedBeam member = null;
@@ -359,7 +359,7 @@ public sealed partial class DimensionSceneGeometry
             if (connectionType == SyneLin.Connections.Data.ConnectionType.BoltedConnection)
             {
                 // H1
-                var p1 = model.GetFastenerGridsOnPlate(endPlate)?.FirstOrDefault(x => ((SyneLin.Connections.Model.IConnectionPart)x).OperationId == operationId);
+                var p1 = model.GetFastenerGridsOnPlate(endPlate)?.FirstOrDefault(x => x.OperationId == operationId);
                 if (p1 != null)
                 {
                     // pl is added before the plate ends are appended. It is the same list object,
@@ -376,7 +376,7 @@ public sealed partial class DimensionSceneGeometry
                 dimensionPointPolylines.Add(plateStartEndPoints); // the line is added here to have it on top of others
 
                 // H2
-                var p2 = model.GetFastenerGridsOnPlate(endPlate)?.FirstOrDefault(x => ((SyneLin.Connections.Model.IConnectionPart)x).OperationId == operationId);
+                var p2 = model.GetFastenerGridsOnPlate(endPlate)?.FirstOrDefault(x => x.OperationId == operationId);
                 if (p2 != null)
                 {
                     var pl = GetDimensionLinePointsFromBegin(false, ((SyneLin.Connections.Model.IContact)p2).LCS, fastening).ToList();
@@ -645,7 +645,7 @@ public sealed partial class DimensionSceneGeometry
             dimensionPolylines.Add(dimensionPolyline);
 
             var dim = new LinearDimension(dimensionPolylines);
-            dim.LCS = new CI.Geometry3D.Matrix44((stiff.Member as SyneLin.Connections.Model.ICompoundConnectionPart).LCS.AxisX, (stiff.Member as SyneLin.Connections.Model.ICompoundConnectionPart).LCS.AxisZ);
+            dim.LCS = new CI.Geometry3D.Matrix44(stiff.Member.LCS.AxisX, stiff.Member.LCS.AxisZ);
             dim.OppositeSide = true;
             dim.CollisionPoints = collisionPointsPlate;
             dimensions.Add(dim);

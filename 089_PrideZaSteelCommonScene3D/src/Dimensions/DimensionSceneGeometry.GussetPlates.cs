@@ -109,7 +109,7 @@ public sealed partial class DimensionSceneGeometry
 		}
 
 		layersX.Add(extent);
-		AddDimensionLineToCash(dimensions, layersX, plate.LCS, false, collisionPoints, 0.08);
+		AddDimensionLineToCache(dimensions, layersX, plate.LCS, false, collisionPoints, 0.08);
 
 		List<IList<IPoint3D>> layersY = new List<IList<IPoint3D>>();
 		if (chainY.Count > 1)
@@ -123,6 +123,6 @@ public sealed partial class DimensionSceneGeometry
 		}
 
 		layersY.Add(extent);
-		AddDimensionLineToCash(dimensions, layersY, new Matrix44(plate.LCS.AxisY, plate.LCS.AxisX), false, collisionPoints, 0.08);
+		AddDimensionLineToCache(dimensions, layersY, new Matrix44(plate.LCS.AxisY, plate.LCS.AxisX), false, collisionPoints, 0.08);
 	}
 }

@@ -130,8 +130,8 @@ public sealed partial class DimensionSceneGeometry
         ICircumscribedBox memberBox = member.BoundingBoxInLcs;
         // Corners are taken at member-local X 0, so the boundary is the member's cross-section box
         // seen in the plate plane.
-        IPoint3D minPoint = ((ICompoundConnectionPart)member).LCS.TransformToGCS(new Point3D(0.0, memberBox.MinimumValue.Y, memberBox.MinimumValue.Z));
-        IPoint3D maxPoint = ((ICompoundConnectionPart)member).LCS.TransformToGCS(new Point3D(0.0, memberBox.MaximumValue.Y, memberBox.MaximumValue.Z));
+        IPoint3D minPoint = member.LCS.TransformToGCS(new Point3D(0.0, memberBox.MinimumValue.Y, memberBox.MinimumValue.Z));
+        IPoint3D maxPoint = member.LCS.TransformToGCS(new Point3D(0.0, memberBox.MaximumValue.Y, memberBox.MaximumValue.Z));
         IPoint3D minPointLcs = plate.LCS.TransformToLCS(minPoint);
         IPoint3D maxPointLcs = plate.LCS.TransformToLCS(maxPoint);
         // Rect normalizes its two corners, so Left and Top are always the smaller plate X and Y.
@@ -402,19 +402,19 @@ public sealed partial class DimensionSceneGeometry
     {
         // Positions come from every bolt of the rectangular grid, so a coordinate shared by
         // several bolts is listed once per bolt. Duplicates are not removed here.
-        List<Point> posistions = ConnectionFactory.CreateRectangularPoints(fastening, new Rect()).ToList();
-        if (posistions.Count == 0)
+        List<Point> positions = ConnectionFactory.CreateRectangularPoints(fastening, new Rect()).ToList();
+        if (positions.Count == 0)
         {
             return new IPoint3D[0];
         }
         List<double> allPositions = new List<double>();
         if (vertical)
         {
-            allPositions.AddRange(posistions.Select((Point p) => p.Y));
+            allPositions.AddRange(positions.Select((Point p) => p.Y));
         }
         else
         {
-            allPositions.AddRange(posistions.Select((Point p) => p.X));
+            allPositions.AddRange(positions.Select((Point p) => p.X));
         }
         // Adding the grid start at 0 keeps it in the chain even when no bolt sits there.
         if (!allPositions.Contains(0.0))
@@ -436,19 +436,19 @@ public sealed partial class DimensionSceneGeometry
 
     private IList<IPoint3D> GetDimensionLinePointsWithoutBegin(bool vertical, IMatrix44 LCS, IFastening fastening)
     {
-        List<Point> posistions = ConnectionFactory.CreateRectangularPoints(fastening, new Rect()).ToList();
-        if (posistions.Count == 0)
+        List<Point> positions = ConnectionFactory.CreateRectangularPoints(fastening, new Rect()).ToList();
+        if (positions.Count == 0)
         {
             return new IPoint3D[0];
         }
         List<double> allPositions = new List<double>();
         if (vertical)
         {
-            allPositions.AddRange(posistions.Select((Point p) => p.Y));
+            allPositions.AddRange(positions.Select((Point p) => p.Y));
         }
         else
         {
-            allPositions.AddRange(posistions.Select((Point p) => p.X));
+            allPositions.AddRange(positions.Select((Point p) => p.X));
         }
         // Unlike GetDimensionLinePointsFromBegin, 0 is not added, so the chain spans only the
         // bolts themselves.

@@ -190,13 +190,11 @@ public sealed partial class DimensionSceneGeometry
 		dimPoints.Add(segmentPoints);
 
 		// Create LinearDimension
-		LinearDimension dimension = new (dimPoints)
+		return new LinearDimension(dimPoints)
 		{
 			DimensionPosition = dimensionPosition,
 			LCS = lcs
 		};
-
-		return dimension;
 	}
 
 	private IList<IPoint3D> CreateSegmentPoints(ISegment3D segment)
@@ -323,17 +321,17 @@ public sealed partial class DimensionSceneGeometry
 		return crtBlock;
 	}
 
-	private BoundingBox3D GetConcreteBlockBoundingBox(IPlate ctrBlock)
+	private BoundingBox3D GetConcreteBlockBoundingBox(IPlate crtBlock)
 	{
 		var boundingBox = new BoundingBox3D();
 
 		// Loop through all outline segments to calculate the bounding box.
-		foreach (var segment in ctrBlock.Geometry.Outline.Segments)
+		foreach (var segment in crtBlock.Geometry.Outline.Segments)
 		{
 			// The box is in block LCS. Only segment end points are used, which covers the
 			// straight-edged blocks built here.
-			var startPoint = ctrBlock.LCS.TransformToLCS(segment.StartPoint);
-			var endPoint = ctrBlock.LCS.TransformToLCS(segment.EndPoint);
+			var startPoint = crtBlock.LCS.TransformToLCS(segment.StartPoint);
+			var endPoint = crtBlock.LCS.TransformToLCS(segment.EndPoint);
 
 			boundingBox.Inflate(startPoint);
 			boundingBox.Inflate(endPoint);
@@ -356,7 +354,7 @@ public sealed partial class DimensionSceneGeometry
 		return innerPoints;
 	}
 
-	private void AddDimensionLineToCash(List<ConnectionDimension> dimensions, IList<IList<IPoint3D>> dimPoints, IMatrix44 lcs, bool oppositeSide = false, IList<IPoint3D>? collisionPoints = null, double dimensionPosition = 0.08)
+	private void AddDimensionLineToCache(List<ConnectionDimension> dimensions, IList<IList<IPoint3D>> dimPoints, IMatrix44 lcs, bool oppositeSide = false, IList<IPoint3D>? collisionPoints = null, double dimensionPosition = 0.08)
 	{
 		// Nothing is added for null input or when every point list has fewer than two points.
 		if (dimPoints != null && dimPoints.Any(x => x.Count > 1))
