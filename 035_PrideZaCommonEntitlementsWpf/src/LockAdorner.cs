@@ -87,7 +87,7 @@ internal sealed class LockAdorner : Adorner
 	/// </summary>
 	internal static (double Size, Rect Placement) Place(LockStyle style, Size size)
 	{
-		(double iconSize, bool iconAtBottom, double right, double edge) = style switch
+		(double iconSize, bool iconAtTop, double right, double edge) = style switch
 		{
 			// Tiles get the full glyph, inset from the bottom right corner.
 			LockStyle.Tile => (20d, false, 2d, 5d),
@@ -102,9 +102,9 @@ internal sealed class LockAdorner : Adorner
 		// The glyph is kept at or after the element's left and top edges. For example, a tile 100
 		// wide and 40 high gets x = 100 - 20 - 2 = 78 and y = 40 - 20 - 5 = 15. An element 10 wide
 		// gets x = 0.
-		double right1 = Math.Max(0, size.Width - iconSize - right);
-		double top = iconAtBottom ? edge : Math.Max(0, size.Height - iconSize - edge);
-		return (iconSize, new Rect(right1, top, iconSize, iconSize));
+		double left = Math.Max(0, size.Width - iconSize - right);
+		double top = iconAtTop ? edge : Math.Max(0, size.Height - iconSize - edge);
+		return (iconSize, new Rect(left, top, iconSize, iconSize));
 	}
 
 	private static T Freeze<T>(T freezable) where T : Freezable

@@ -34,12 +34,12 @@ namespace PrideZa.TeklaStructures.Plugin
 		/// null when the version is unknown, the registry key is missing or the directory does not
 		/// exist.
 		/// </summary>
-		private static string teklaInstalationDirectory;
+		private static string teklaInstallationDirectory;
 		// The directory of the plugin assembly, probed for assemblies Tekla does not ship.
 		private static string pluginDirectory;
 
 		// The registry key format follows https://github.com/tekla/open-api-samples, TeklaInstallation.cs
-		private const string TeklaStructuresSetupey = @"SOFTWARE\Trimble\Tekla Structures\{0}\setup";
+		private const string TeklaStructuresSetupKey = @"SOFTWARE\Trimble\Tekla Structures\{0}\setup";
 
 		[DllImport("user32.dll", CharSet = CharSet.Unicode)]
 		private static extern int MessageBoxW(IntPtr window, string text, string caption, uint type);
@@ -306,7 +306,7 @@ namespace PrideZa.TeklaStructures.Plugin
 		{
 			// The version comes first because the installation directory is looked up by it.
 			teklaVersion = GetTeklaVersionFromExecutingAssembly();
-			teklaInstalationDirectory = TryGetTeklaInstalationDirectory(teklaVersion);
+			teklaInstallationDirectory = TryGetTeklaInstallationDirectory(teklaVersion);
 			pluginDirectory = TryGetPluginDirectory();
 		}
 
@@ -316,8 +316,8 @@ namespace PrideZa.TeklaStructures.Plugin
 			// Tekla.* and Trimble.* names try the Tekla installation first, so the installed copy
 			// wins over one in the plugin folder. Other assemblies prefer the plugin directory.
 			var resolvedAssembly = IsTeklaAssembly(assemblyName)
-				? (TryLoadAssemblyFrom(teklaInstalationDirectory, assemblyName, "the Tekla installation directory") ?? TryLoadAssemblyFrom(pluginDirectory, assemblyName, "the plugin directory"))
-				: (TryLoadAssemblyFrom(pluginDirectory, assemblyName, "the plugin directory") ?? TryLoadAssemblyFrom(teklaInstalationDirectory, assemblyName, "the Tekla installation directory"));
+				? (TryLoadAssemblyFrom(teklaInstallationDirectory, assemblyName, "the Tekla installation directory") ?? TryLoadAssemblyFrom(pluginDirectory, assemblyName, "the plugin directory"))
+				: (TryLoadAssemblyFrom(pluginDirectory, assemblyName, "the plugin directory") ?? TryLoadAssemblyFrom(teklaInstallationDirectory, assemblyName, "the Tekla installation directory"));
 			// Routine probes are not logged.
 			if (resolvedAssembly == null && !IsRoutinelyMissing(assemblyName))
 			{
@@ -326,7 +326,7 @@ namespace PrideZa.TeklaStructures.Plugin
 				{
 					if (unresolvedAssemblies.Add(assemblyName.Name))
 					{
-						ideaLogger.LogDebug($"Assembly {args.Name} was not resolved, neither the Tekla installation directory '{teklaInstalationDirectory}' nor the plugin directory '{pluginDirectory}' contains it");
+						ideaLogger.LogDebug($"Assembly {args.Name} was not resolved, neither the Tekla installation directory '{teklaInstallationDirectory}' nor the plugin directory '{pluginDirectory}' contains it");
 					}
 				}
 			}
@@ -424,7 +424,7 @@ namespace PrideZa.TeklaStructures.Plugin
 		}
 
 		/// <returns>null when the directory cannot be determined.</returns>
-		private static string TryGetTeklaInstalationDirectory(string version)
+		private static string TryGetTeklaInstallationDirectory(string version)
 		{
 			if (version == null)
 			{
@@ -432,7 +432,7 @@ namespace PrideZa.TeklaStructures.Plugin
 			}
 			try
 			{
-				return GetTeklaInstalationDirectory(version);
+				return GetTeklaInstallationDirectory(version);
 			}
 			catch (Exception exception)
 			{
@@ -447,7 +447,7 @@ namespace PrideZa.TeklaStructures.Plugin
 		private static void LogTeklaEnvironment()
 		{
 			// Called after InitializeAssemblyResolution, so these fields are already set.
-			ideaLogger.LogInformation($"Plugin is built for Tekla {teklaVersion ?? "<unknown>"}, its installation directory is '{teklaInstalationDirectory ?? "<not found>"}', the plugin directory is '{pluginDirectory}'");
+			ideaLogger.LogInformation($"Plugin is built for Tekla {teklaVersion ?? "<unknown>"}, its installation directory is '{teklaInstallationDirectory ?? "<not found>"}', the plugin directory is '{pluginDirectory}'");
 			try
 			{
 				using (var current = Process.GetCurrentProcess())
@@ -473,13 +473,13 @@ namespace PrideZa.TeklaStructures.Plugin
 		}
 
 		/// <returns>null when the installation directory does not exist; throws when the registry key is missing.</returns>
-		private static string GetTeklaInstalationDirectory(string version)
+		private static string GetTeklaInstallationDirectory(string version)
 		{
 			ideaLogger.LogDebug($"Find Tekla installation directory  {version}");
 
 			string keyName = string.Empty;
 			// For version "2026.0" this gives SOFTWARE\Trimble\Tekla Structures\2026.0\setup.
-			keyName = string.Format(TeklaStructuresSetupey, version);
+			keyName = string.Format(TeklaStructuresSetupKey, version);
 			ideaLogger.LogDebug($"Finding setup by key name {keyName}");
 
 			// The 64-bit view is opened explicitly, so a 32-bit process still reads the 64-bit
