@@ -253,7 +253,7 @@ public sealed class SharingController : ControllerBase
     }
 
     /// <summary>
-    /// The projects the caller may open (REQ-SHARE-003). The parameters are ignored in a verified mode, where the
+    /// The projects the caller may open. The parameters are ignored in a verified mode, where the
     /// caller is taken from their token.
     /// </summary>
     [HttpGet("projects/mine")]
@@ -434,8 +434,8 @@ public sealed class SharingController : ControllerBase
 
     /// <summary>
     /// The inviter revokes an unanswered invitation ("cancel"): the invitee's still-open dialog learns immediately
-    /// that the invitation is gone, instead of clicking Accept on one the server already deleted (the silent no-op
-    /// of REQ-SHARE-004). Keyed by project + recipient, so no invitation id needs to travel out of band.
+    /// that the invitation is gone, instead of clicking Accept on one the server already deleted (a silent no-op).
+    /// Keyed by project + recipient, so no invitation id needs to travel out of band.
     /// </summary>
     [HttpDelete("projects/{projectId}/invitations")]
     public async Task<IActionResult> Revoke(string projectId, [FromQuery] string? email)
@@ -457,7 +457,7 @@ public sealed class SharingController : ControllerBase
     }
 
     /// <summary>
-    /// Removes a collaborator's <c>[AccessControl]</c> grant (Remove user, REQ-SHARE-005). The store does not remove
+    /// Removes a collaborator's <c>[AccessControl]</c> grant (Remove user). The store does not remove
     /// the project's Owner. When a grant was removed, the project group is notified so every viewer's share panel
     /// converges on the persisted list.
     /// </summary>

@@ -7,13 +7,13 @@ namespace PrideZa.ModelCoordinator.ConnectionSimilarity.Engine;
 
 sealed record Record(double V, bool Mirrored, int[] Mt, double[,] R, double[] T);
 
-/// <summary>Step 10 returns, per cluster: members, reference, and per member
+/// <summary>The result per cluster: members, reference, and per member
 /// (V, Mirrored, Mt, R, T).</summary>
 sealed record Group(List<int> Members, int Reference,
                     Dictionary<int, Record> Records,
                     Dictionary<int, double> CentreDistance);
 
-/// <summary>Step 9: sorting keys are compared lexicographically, mixing strings
+/// <summary>Sorting keys are compared lexicographically, mixing strings
 /// and floats, so the key is a comparable type rather than a tuple of mixed
 /// values.</summary>
 sealed class Signature : IComparable<Signature>

@@ -7,7 +7,7 @@ using System.Text.RegularExpressions;
 
 namespace PrideZa.ModelCoordinator.ConnectionSimilarity.Engine;
 
-/// <summary>Step 2 + 7: everything that describes one reading, computed once.</summary>
+/// <summary>Everything that describes one reading, computed once.</summary>
 sealed class Features
 {
     public required int N { get; init; }
