@@ -87,16 +87,16 @@ public class AnchorCalculatorHK : IAnchorCalculator
         // The decisive plate is the one with the lowest resistance-to-force ratio, not the lowest
         // resistance. A plate with zero bear force gives an infinite ratio and is never picked. If
         // every force is zero, the decisive plate stays NotDetermined.
-        double num = double.MaxValue;
+        double minRatio = double.MaxValue;
         for (int i = 0; i < allConnectedPlates.Count; i++)
         {
             IOpenPlate openPlate = allConnectedPlates[i].Plate;
             DecisivePlate decisivePlate = DecisivePlate.FromPlate(openPlate, ConnectorCalculatorHelper.IsHoleInPlateSlotted(connector, openPlate));
-            double num2 = ctx.ConnectorDiameter * decisivePlate.Thickness * ctx.Pbb_HK;
-            if (num2 / ctx.BoltBearForces[i] < num)
+            double bearingResistance = ctx.ConnectorDiameter * decisivePlate.Thickness * ctx.Pbb_HK;
+            if (bearingResistance / ctx.BoltBearForces[i] < minRatio)
             {
-                num = num2 / ctx.BoltBearForces[i];
-                ctx.BearingResistance_Anchor = num2;
+                minRatio = bearingResistance / ctx.BoltBearForces[i];
+                ctx.BearingResistance_Anchor = bearingResistance;
                 ctx.BearingForce_Anhor = ctx.BoltBearForces[i];
                 fastenerBearingDecisivePlate = decisivePlate;
             }
@@ -107,41 +107,41 @@ public class AnchorCalculatorHK : IAnchorCalculator
 
     public void BearingResistanceCheck_ConParts()
     {
-        DecisivePlate decisivePlate2 = DecisivePlate.NotDetermined;
-        double num = double.MaxValue;
+        DecisivePlate bearingDecisivePlate = DecisivePlate.NotDetermined;
+        double minRatio = double.MaxValue;
         for (int i = 0; i < allConnectedPlates.Count; i++)
         {
             IOpenPlate openPlate = allConnectedPlates[i].Plate;
             DecisivePlate decisivePlate = DecisivePlate.FromPlate(openPlate, ConnectorCalculatorHelper.IsHoleInPlateSlotted(connector, openPlate));
-            double num2 = edgeDistances[i];
-            double num3 = interDistances[i];
+            double edgeDistance = edgeDistances[i];
+            double interDistance = interDistances[i];
             // Plates without a plate bearing strength are skipped. If all are skipped,
             // BearingResistance_ConParts keeps whatever ctx already held.
             if (GenericCalculatorHK.GetPlateBearingStrength(openPlate.Material.AsSteel(), decisivePlate.Thickness, out var fpbn))
             {
                 double bearingResistanceReductionFactor = GenericCalculatorHK.GetBearingResistanceReductionFactor(connector, openPlate);
-                double num4 = bearingResistanceReductionFactor * ctx.ConnectorDiameter * decisivePlate.Thickness * fpbn;
-                double num5 = 0.5 * bearingResistanceReductionFactor * num2 * decisivePlate.Thickness * fpbn;
+                double diameterResistance = bearingResistanceReductionFactor * ctx.ConnectorDiameter * decisivePlate.Thickness * fpbn;
+                double edgeResistance = 0.5 * bearingResistanceReductionFactor * edgeDistance * decisivePlate.Thickness * fpbn;
                 // The third limit is the smaller of a plate term using the inter-distance and
                 // ultimate strength and a term using twice the connector diameter and connector
                 // fu.
-                double num6 = Math.Min(1.5 * num3 * decisivePlate.Thickness * decisivePlate.UltimateStrength, 2.0 * ctx.ConnectorDiameter * decisivePlate.Thickness * ctx.ConnectorFu);
-                double num7 = Enumerable.Min(new double[3] { num4, num5, num6 });
-                if (num7 / ctx.BoltBearForces[i] < num)
+                double interDistanceResistance = Math.Min(1.5 * interDistance * decisivePlate.Thickness * decisivePlate.UltimateStrength, 2.0 * ctx.ConnectorDiameter * decisivePlate.Thickness * ctx.ConnectorFu);
+                double bearingResistance = Enumerable.Min(new double[3] { diameterResistance, edgeResistance, interDistanceResistance });
+                if (bearingResistance / ctx.BoltBearForces[i] < minRatio)
                 {
-                    num = num7 / ctx.BoltBearForces[i];
-                    ctx.BearingResistance_ConParts = num7;
-                    ctx.BoltMinEdgeDist = num2;
-                    ctx.BoltMinInterDist = num3;
+                    minRatio = bearingResistance / ctx.BoltBearForces[i];
+                    ctx.BearingResistance_ConParts = bearingResistance;
+                    ctx.BoltMinEdgeDist = edgeDistance;
+                    ctx.BoltMinInterDist = interDistance;
                     ctx.BearingForce_ConParts = ctx.BoltBearForces[i];
-                    decisivePlate2 = decisivePlate;
+                    bearingDecisivePlate = decisivePlate;
                     ctx.CriticalPlateBearingStrength_ConParts = fpbn;
                     ctx.BoltHoleBearResRedFactor = bearingResistanceReductionFactor;
                 }
             }
         }
 
-        ctx.BearingDecisivePlate = decisivePlate2;
+        ctx.BearingDecisivePlate = bearingDecisivePlate;
     }
 
     public void UnityCheckSBearing()

@@ -118,10 +118,10 @@ public class BoltCalculatorHK
     {
         // Filler plates are matched by plate UniqueId among the connected plates, and their
         // thicknesses are summed into one pack thickness.
-        List<IOpenConnectorGridPart> list = AllConnectedPlates.ToList().FindAll((IOpenConnectorGridPart p) => FillerPlatesIDs.Contains(p.Plate.UniqueId));
-        if (list != null && list.Count > 0)
+        List<IOpenConnectorGridPart> fillerPlates = AllConnectedPlates.ToList().FindAll((IOpenConnectorGridPart p) => FillerPlatesIDs.Contains(p.Plate.UniqueId));
+        if (fillerPlates != null && fillerPlates.Count > 0)
         {
-            ctx.FillerPlatesPackTh = list.Sum((IOpenConnectorGridPart p) => p.Plate.Thickness);
+            ctx.FillerPlatesPackTh = fillerPlates.Sum((IOpenConnectorGridPart p) => p.Plate.Thickness);
             return true;
         }
 
@@ -136,8 +136,8 @@ public class BoltCalculatorHK
     private void BoltShearResistanceCheck()
     {
         // Threads in the shear plane use the tensile area. Otherwise the gross shank area is used.
-        double num = (ctx.ShearPlaneThread ? ctx.ConnectorTensileArea : ctx.ConnectorGrossArea);
-        ctx.BoltShearResistance = ctx.Ps_HK * num;
+        double shearArea = (ctx.ShearPlaneThread ? ctx.ConnectorTensileArea : ctx.ConnectorGrossArea);
+        ctx.BoltShearResistance = ctx.Ps_HK * shearArea;
         if (ImplementPlatePackagingReduction())
         {
             ctx.BoltShearResistance *= ctx.BetaPacking;
@@ -154,15 +154,15 @@ public class BoltCalculatorHK
         // recorded.
         for (int i = 0; i < BoltBearingResistancesByPlateID.Count; i++)
         {
-            KeyValuePair<int, double> keyValuePair = BoltBearingResistancesByPlateID.ElementAtOrDefault(i);
-            KeyValuePair<int, double> keyValuePair2 = ConPartsBearingResistancesByPlateID.TryGetValue(keyValuePair.Key, out var value) ? new KeyValuePair<int, double>(keyValuePair.Key, value) : keyValuePair;
-            if (keyValuePair.Value < keyValuePair2.Value)
+            KeyValuePair<int, double> boltEntry = BoltBearingResistancesByPlateID.ElementAtOrDefault(i);
+            KeyValuePair<int, double> conPartsEntry = ConPartsBearingResistancesByPlateID.TryGetValue(boltEntry.Key, out var value) ? new KeyValuePair<int, double>(boltEntry.Key, value) : boltEntry;
+            if (boltEntry.Value < conPartsEntry.Value)
             {
-                ctx.BoltBearingResistancesByPlateID.Add(keyValuePair.Key, keyValuePair.Value);
+                ctx.BoltBearingResistancesByPlateID.Add(boltEntry.Key, boltEntry.Value);
             }
             else
             {
-                ctx.BoltBearingResistancesByPlateID.Add(keyValuePair2.Key, keyValuePair2.Value);
+                ctx.BoltBearingResistancesByPlateID.Add(conPartsEntry.Key, conPartsEntry.Value);
             }
         }
     }
@@ -174,18 +174,18 @@ public class BoltCalculatorHK
     private void BearingResistanceCheck_Bolt()
     {
         DecisivePlate fastenerBearingDecisivePlate = DecisivePlate.NotDetermined;
-        double num = double.MaxValue;
+        double minRatio = double.MaxValue;
         for (int i = 0; i < AllConnectedPlates.Count; i++)
         {
             IOpenPlate openPlate = AllConnectedPlates[i].Plate;
             DecisivePlate decisivePlate = DecisivePlate.FromPlate(openPlate, ConnectorCalculatorHelper.IsHoleInPlateSlotted(Connector, openPlate));
             // Example: d = 20, t = 10, pbb = 1000 gives 200000.
-            double num2 = ctx.ConnectorDiameter * decisivePlate.Thickness * ctx.Pbb_HK;
-            BoltBearingResistancesByPlateID.Add(openPlate.UniqueId, num2);
-            if (num2 / ctx.BoltBearForces[i] < num)
+            double bearingResistance = ctx.ConnectorDiameter * decisivePlate.Thickness * ctx.Pbb_HK;
+            BoltBearingResistancesByPlateID.Add(openPlate.UniqueId, bearingResistance);
+            if (bearingResistance / ctx.BoltBearForces[i] < minRatio)
             {
-                num = num2 / ctx.BoltBearForces[i];
-                ctx.BearingResistance_Bolt = num2;
+                minRatio = bearingResistance / ctx.BoltBearForces[i];
+                ctx.BearingResistance_Bolt = bearingResistance;
                 ctx.BearingForce_Bolt = ctx.BoltBearForces[i];
                 fastenerBearingDecisivePlate = decisivePlate;
             }
@@ -196,41 +196,41 @@ public class BoltCalculatorHK
 
     private void BearingResistanceCheck_ConParts()
     {
-        DecisivePlate decisivePlate2 = DecisivePlate.NotDetermined;
-        double num = double.MaxValue;
+        DecisivePlate bearingDecisivePlate = DecisivePlate.NotDetermined;
+        double minRatio = double.MaxValue;
         for (int i = 0; i < AllConnectedPlates.Count; i++)
         {
             IOpenPlate openPlate = AllConnectedPlates[i].Plate;
             DecisivePlate decisivePlate = DecisivePlate.FromPlate(openPlate, ConnectorCalculatorHelper.IsHoleInPlateSlotted(Connector, openPlate));
-            double num2 = EdgeDistances[i];
-            double num3 = InterDistances[i];
+            double edgeDistance = EdgeDistances[i];
+            double interDistance = InterDistances[i];
             // Plates with no bearing strength get no entry in ConPartsBearingResistancesByPlateID.
             if (GenericCalculatorHK.GetPlateBearingStrength(openPlate.Material.AsSteel(), decisivePlate.Thickness, out var fpbn))
             {
                 double bearingResistanceReductionFactor = GenericCalculatorHK.GetBearingResistanceReductionFactor(Connector, openPlate);
-                double num4 = bearingResistanceReductionFactor * ctx.ConnectorDiameter * decisivePlate.Thickness * fpbn;
-                double num5 = 0.5 * bearingResistanceReductionFactor * num2 * decisivePlate.Thickness * fpbn;
-                double num6 = Math.Min(1.5 * num3 * decisivePlate.Thickness * decisivePlate.UltimateStrength, 2.0 * ctx.ConnectorDiameter * decisivePlate.Thickness * ctx.ConnectorFu);
+                double diameterResistance = bearingResistanceReductionFactor * ctx.ConnectorDiameter * decisivePlate.Thickness * fpbn;
+                double edgeResistance = 0.5 * bearingResistanceReductionFactor * edgeDistance * decisivePlate.Thickness * fpbn;
+                double interDistanceResistance = Math.Min(1.5 * interDistance * decisivePlate.Thickness * decisivePlate.UltimateStrength, 2.0 * ctx.ConnectorDiameter * decisivePlate.Thickness * ctx.ConnectorFu);
                 // Example with reduction factor 1, d = 20, t = 10, fpbn = 460 and edge distance
                 // 30: the d term gives 92000 and the edge term gives 0.5*30*10*460 = 69000. The
                 // edge term governs unless the third term is lower.
-                double num7 = Enumerable.Min(new double[3] { num4, num5, num6 });
-                ConPartsBearingResistancesByPlateID.Add(openPlate.UniqueId, num7);
-                if (num7 / ctx.BoltBearForces[i] < num)
+                double bearingResistance = Enumerable.Min(new double[3] { diameterResistance, edgeResistance, interDistanceResistance });
+                ConPartsBearingResistancesByPlateID.Add(openPlate.UniqueId, bearingResistance);
+                if (bearingResistance / ctx.BoltBearForces[i] < minRatio)
                 {
-                    num = num7 / ctx.BoltBearForces[i];
-                    ctx.BearingResistance_ConParts = num7;
-                    ctx.BoltMinEdgeDist = num2;
-                    ctx.BoltMinInterDist = num3;
+                    minRatio = bearingResistance / ctx.BoltBearForces[i];
+                    ctx.BearingResistance_ConParts = bearingResistance;
+                    ctx.BoltMinEdgeDist = edgeDistance;
+                    ctx.BoltMinInterDist = interDistance;
                     ctx.BearingForce_ConParts = ctx.BoltBearForces[i];
-                    decisivePlate2 = decisivePlate;
+                    bearingDecisivePlate = decisivePlate;
                     ctx.CriticalPlateBearingStrength_ConParts = fpbn;
                     ctx.BoltHoleBearResRedFactor = bearingResistanceReductionFactor;
                 }
             }
         }
 
-        ctx.BearingDecisivePlate = decisivePlate2;
+        ctx.BearingDecisivePlate = bearingDecisivePlate;
     }
 
     private void UnityCheckTensionExt()

@@ -108,7 +108,7 @@ namespace PrideZa.Diagnostics.Internal
 		internal Func<long> NowMs { get; set; } = () => Stopwatch.GetTimestamp() * 1000 / Stopwatch.Frequency;
 
 
-		private long appModesReadAtMs = long.MinValue;
+		private long appModesReadAtMs = AppModesNotRead;
 
 		private string userAccountId;
 
@@ -171,10 +171,10 @@ namespace PrideZa.Diagnostics.Internal
 			{
 				if (ideaSessionIdProvider != null)
 				{
-					string text = ideaSessionIdProvider.GetSessionId();
-					if (sessionId != text)
+					string providerSessionId = ideaSessionIdProvider.GetSessionId();
+					if (sessionId != providerSessionId)
 					{
-						IdeaDiagnostics.SetGlobalScopeTag("session.id", text);
+						IdeaDiagnostics.SetGlobalScopeTag("session.id", providerSessionId);
 					}
 
 					return sessionId;
@@ -230,7 +230,7 @@ namespace PrideZa.Diagnostics.Internal
 				appModesSource = source;
 				// Resetting the stamp to the sentinel makes the following RefreshAppModes call
 				// read the new source immediately instead of waiting out the interval.
-				Interlocked.Exchange(ref appModesReadAtMs, long.MinValue);
+				Interlocked.Exchange(ref appModesReadAtMs, AppModesNotRead);
 			}
 
 			RefreshAppModes();
@@ -247,13 +247,13 @@ namespace PrideZa.Diagnostics.Internal
 				return;
 			}
 
-			Func<IReadOnlyList<KeyValuePair<string, string>>> func;
-			IReadOnlyList<KeyValuePair<string, string>> readOnlyList;
+			Func<IReadOnlyList<KeyValuePair<string, string>>> source;
+			IReadOnlyList<KeyValuePair<string, string>> modes;
 			lock (dataLock)
 			{
-				func = appModesSource;
-				long num = NowMs();
-				if (!IsAppModesRefreshDue(func, num))
+				source = appModesSource;
+				long now = NowMs();
+				if (!IsAppModesRefreshDue(source, now))
 				{
 					return;
 				}
@@ -261,12 +261,12 @@ namespace PrideZa.Diagnostics.Internal
 				// The read time is stamped before the source is called, so concurrent callers in
 				// the same 5000 ms window do not call it again. A source that throws is therefore
 				// retried only after the interval has passed.
-				Interlocked.Exchange(ref appModesReadAtMs, num);
+				Interlocked.Exchange(ref appModesReadAtMs, now);
 			}
 
 			try
 			{
-				readOnlyList = func()?.ToArray();
+				modes = source()?.ToArray();
 			}
 			catch (Exception)
 			{
@@ -277,24 +277,24 @@ namespace PrideZa.Diagnostics.Internal
 			// has already forced a fresh read from the new source.
 			lock (dataLock)
 			{
-				if (appModesSource != func)
+				if (appModesSource != source)
 				{
 					return;
 				}
 
-				appModes = readOnlyList;
+				appModes = modes;
 				// Entries are joined as "key=value;key=value", for example "view=3d;units=si". A
 				// null list clears the tag value.
-				globalSentryScope.SetTag("idea.app.modes", readOnlyList == null ? null : ToSentryTagValue(string.Join(";", readOnlyList.Select((KeyValuePair<string, string> c) => c.Key + "=" + c.Value))));
+				globalSentryScope.SetTag("idea.app.modes", modes == null ? null : ToSentryTagValue(string.Join(";", modes.Select((KeyValuePair<string, string> c) => c.Key + "=" + c.Value))));
 			}
 		}
 
 		private bool IsAppModesRefreshDue(Func<IReadOnlyList<KeyValuePair<string, string>>> source, long now)
 		{
-			long num = Interlocked.Read(ref appModesReadAtMs);
+			long readAtMs = Interlocked.Read(ref appModesReadAtMs);
 			// long.MinValue means "never read" and is tested first. Subtracting it from now would
 			// overflow and never signal a due refresh.
-			return source != null && (num == long.MinValue || now - num >= 5000);
+			return source != null && (readAtMs == AppModesNotRead || now - readAtMs >= AppModesRefreshIntervalMs);
 		}
 
 		internal static string ToSeqPropertyName(string componentKey)
@@ -317,17 +317,15 @@ namespace PrideZa.Diagnostics.Internal
 				return value;
 			}
 
-			uint num = 2166136261u;
-			string text;
-			string text2 = value;
-			foreach (char c in text2)
+			uint hash = 2166136261u;
+			foreach (char c in value)
 			{
 				// Hashes UTF-16 code units, not bytes. The multiplication must wrap modulo 2^32.
-				num = (num ^ c) * 16777619;
+				hash = (hash ^ c) * 16777619;
 			}
 
-			text = "#" + num.ToString("x8");
-			return value.Substring(0, 200 - text.Length) + text;
+			string suffix = "#" + hash.ToString("x8");
+			return value.Substring(0, 200 - suffix.Length) + suffix;
 		}
 
 		internal bool PipelineBuild => ideaEnvironmentTypeProvider.RunningPipelineBuild();
@@ -380,15 +378,15 @@ namespace PrideZa.Diagnostics.Internal
 						parentProcessName = null;
 					}
 				}
-				catch (Exception ex2)
+				catch (Exception ex)
 				{
-					ideaLogger.LogDebug("Getting of the parent process failed", ex2);
+					ideaLogger.LogDebug("Getting of the parent process failed", ex);
 				}
 
-				string value = ((applicationName == null) ? "n/a" : ("'" + applicationName + "'"));
-				object value2 = ((parentProcessId != 0) ? ((object)parentProcessId) : ((object)"n/a"));
-				string value3 = ((parentProcessName != null) ? ("'" + parentProcessName + "', ") : "n/a");
-				ideaLogger.LogInformation("Initializing diagnostics for the process: processId = {ProcessId}, applicationName = {ApplicationName}, command line = '{ProcessCommandLine}', parentProcessId = {ParentProcessId}, parentProcessName = {ParentProcessName}, pipelineBuild = {PipelineBuild}", processId, value, string.Join(", ", commandLineArgs), value2, value3, PipelineBuild);
+				string applicationNameText = ((applicationName == null) ? "n/a" : ("'" + applicationName + "'"));
+				object parentProcessIdText = ((parentProcessId != 0) ? ((object)parentProcessId) : ((object)"n/a"));
+				string parentProcessNameText = ((parentProcessName != null) ? ("'" + parentProcessName + "', ") : "n/a");
+				ideaLogger.LogInformation("Initializing diagnostics for the process: processId = {ProcessId}, applicationName = {ApplicationName}, command line = '{ProcessCommandLine}', parentProcessId = {ParentProcessId}, parentProcessName = {ParentProcessName}, pipelineBuild = {PipelineBuild}", processId, applicationNameText, string.Join(", ", commandLineArgs), parentProcessIdText, parentProcessNameText, PipelineBuild);
 				ideaTestType = Environment.GetEnvironmentVariable("IDEA_TEST_TYPE");
 				ideaTestCase = Environment.GetEnvironmentVariable("IDEA_TEST_CASE");
 				if (ideaTestType != null)
@@ -414,18 +412,18 @@ namespace PrideZa.Diagnostics.Internal
 						{
 							clientId = ideaCurrentUserInformationGetter.GetUniqueUserIdentifier();
 						}
-						catch (Exception ex3)
+						catch (Exception ex)
 						{
-							ideaLogger.LogWarning("Determining the unique client id value failed with error", ex3);
+							ideaLogger.LogWarning("Determining the unique client id value failed with error", ex);
 						}
 
 						try
 						{
 							localeStr = ideaWindowsVersionGetter.GetCurrentThreadUILocale();
 						}
-						catch (Exception ex4)
+						catch (Exception ex)
 						{
-							ideaLogger.LogWarning("Determining the current thread locale failed with error ", ex4);
+							ideaLogger.LogWarning("Determining the current thread locale failed with error ", ex);
 						}
 
 						ulong totalPhysKb = 0uL;
@@ -434,9 +432,9 @@ namespace PrideZa.Diagnostics.Internal
 						{
 							ideaWindowsVersionGetter.GetSystemMemoryInfo(out var _, out totalPhysKb, out var _, out totalPageFileKb, out var _);
 						}
-						catch (Exception ex5)
+						catch (Exception ex)
 						{
-							ideaLogger.LogWarning("Determining the physical and page file memory sizes failed with error ", ex5);
+							ideaLogger.LogWarning("Determining the physical and page file memory sizes failed with error ", ex);
 						}
 
 						try
@@ -444,9 +442,9 @@ namespace PrideZa.Diagnostics.Internal
 							machineName = ideaWindowsVersionGetter.GetMachineName();
 							ideaLogger.LogInformation("Machine name is '{Machine}'", machineName);
 						}
-						catch (Exception ex6)
+						catch (Exception ex)
 						{
-							ideaLogger.LogWarning("Determining the device name failed with error ", ex6);
+							ideaLogger.LogWarning("Determining the device name failed with error ", ex);
 						}
 
 						Version version = null;
@@ -463,9 +461,9 @@ namespace PrideZa.Diagnostics.Internal
 								ideaLogger.LogInformation("Application version could not be detected");
 							}
 						}
-						catch (Exception ex7)
+						catch (Exception ex)
 						{
-							ideaLogger.LogWarning("Could not determine the current application version with error ", ex7);
+							ideaLogger.LogWarning("Could not determine the current application version with error ", ex);
 						}
 
 						if (!string.IsNullOrEmpty(sentryDsn))
@@ -482,9 +480,9 @@ namespace PrideZa.Diagnostics.Internal
 									ideaSentryCollector.Init(sentryDsn, GetGlobalTagsBeforeSend, environmentTypeStr, ideaDiagnosticsSettings);
 									this.ideaSentryCollector = ideaSentryCollector;
 								}
-								catch (Exception ex8)
+								catch (Exception ex)
 								{
-									ideaLogger.LogWarning("Initialization of Sentry failed", ex8);
+									ideaLogger.LogWarning("Initialization of Sentry failed", ex);
 									this.ideaSentryCollector = new NullSentryCollector();
 								}
 
@@ -504,9 +502,9 @@ namespace PrideZa.Diagnostics.Internal
 								{
 									ideaSentryScopeData.SetTag("device.username", ideaCurrentUserInformationGetter.GetUserName());
 								}
-								catch (Exception ex9)
+								catch (Exception ex)
 								{
-									ideaLogger.LogWarning("Determining the device user name failed with error ", ex9);
+									ideaLogger.LogWarning("Determining the device user name failed with error ", ex);
 								}
 
 								// Zero means the memory query failed or reported nothing, and then
@@ -526,7 +524,7 @@ namespace PrideZa.Diagnostics.Internal
 							}
 						}
 
-						using (IPerformanceTransaction performanceTransaction2 = ideaPerformanceLogger.StartPerformanceTransaction("diagnostics.init.serilog"))
+						using (IPerformanceTransaction serilogInitTransaction = ideaPerformanceLogger.StartPerformanceTransaction("diagnostics.init.serilog"))
 						{
 							try
 							{
@@ -558,37 +556,37 @@ namespace PrideZa.Diagnostics.Internal
 										Directory.CreateDirectory(logDirectoryPath);
 									}
 
-									string text = logToFileName;
+									string logFileName = logToFileName;
 									if (perProcessLogFile)
 									{
 										// The file name includes the process id. Deleting stale
 										// files of other processes is best effort and never stops
 										// initialization.
-										text = PerProcessLogFile.GetFileName(logToFileName, processId);
+										logFileName = PerProcessLogFile.GetFileName(logToFileName, processId);
 										try
 										{
-											int value4 = PerProcessLogFile.DeleteStale(logDirectoryPath, logToFileName, DateTime.UtcNow, PerProcessLogFile.RetentionPeriod);
-											ideaLogger.LogDebug($"Deleted {value4} stale per-process log file(s) of \"{logToFileName}\".");
+											int deletedCount = PerProcessLogFile.DeleteStale(logDirectoryPath, logToFileName, DateTime.UtcNow, PerProcessLogFile.RetentionPeriod);
+											ideaLogger.LogDebug($"Deleted {deletedCount} stale per-process log file(s) of \"{logToFileName}\".");
 										}
-										catch (Exception ex10)
+										catch (Exception ex)
 										{
-											ideaLogger.LogWarning("Deleting stale per-process log files failed.", ex10);
+											ideaLogger.LogWarning("Deleting stale per-process log files failed.", ex);
 										}
 									}
 
-									string text2 = System.IO.Path.Combine(logDirectoryPath, text);
-									ideaLogger.LogDebug("Activating rolling file logging to \"" + text2 + "\".");
+									string logFilePath = System.IO.Path.Combine(logDirectoryPath, logFileName);
+									ideaLogger.LogDebug("Activating rolling file logging to \"" + logFilePath + "\".");
 									// Each file rolls at 512 KiB, or 8 MiB when the default level
 									// is Trace. With 4 files retained, about 2 MiB or 32 MiB stays
 									// on disk. shared: true lets several processes append to the
 									// same file.
-									long value5 = 524288L;
+									long fileSizeLimitBytes = 524288L;
 									if (this.ideaDiagnosticsSettings.DefaultLogLevel == LogLevel.Trace)
 									{
-										value5 = 8388608L;
+										fileSizeLimitBytes = 8388608L;
 									}
 
-									config = config.WriteTo.File(text2, LogEventLevel.Verbose, serilogFormat, null, value5, null, buffered: false, shared: true, flushToDiskInterval: null, RollingInterval.Infinite, rollOnFileSizeLimit: true, retainedFileCountLimit: 4);
+									config = config.WriteTo.File(logFilePath, LogEventLevel.Verbose, serilogFormat, null, fileSizeLimitBytes, null, buffered: false, shared: true, flushToDiskInterval: null, RollingInterval.Infinite, rollOnFileSizeLimit: true, retainedFileCountLimit: 4);
 								}
 
 								if (this.ideaDiagnosticsSettings.DebugViewActive)
@@ -633,12 +631,12 @@ namespace PrideZa.Diagnostics.Internal
 									}
 								});
 							}
-							catch (Exception ex11)
+							catch (Exception ex)
 							{
 								// Any failure here leaves the Serilog loggers unset. The init
 								// transaction is cancelled rather than completed.
-								ideaLogger.LogWarning("File logging initialization failed with error ", ex11);
-								performanceTransaction2.Cancel();
+								ideaLogger.LogWarning("File logging initialization failed with error ", ex);
+								serilogInitTransaction.Cancel();
 							}
 						}
 
@@ -680,19 +678,19 @@ namespace PrideZa.Diagnostics.Internal
 								ideaGoogleAnalyticsReporter.SessionId = SessionId;
 							}
 
-							Version version2 = null;
+							Version windowsVersion = null;
 							try
 							{
-								version2 = ideaWindowsVersionGetter.GetWindowsVersion().Version;
+								windowsVersion = ideaWindowsVersionGetter.GetWindowsVersion().Version;
 							}
-							catch (Exception ex12)
+							catch (Exception ex)
 							{
-								ideaLogger.LogWarning("Could not determine the Windows version with error ", ex12);
+								ideaLogger.LogWarning("Could not determine the Windows version with error ", ex);
 							}
 
-							if (version2 != null)
+							if (windowsVersion != null)
 							{
-								ideaGoogleAnalyticsReporter.CustomDimensions[3] = $"Windows/{version2.Major}.{version2.Minor}.{version2.Build}";
+								ideaGoogleAnalyticsReporter.CustomDimensions[3] = $"Windows/{windowsVersion.Major}.{windowsVersion.Minor}.{windowsVersion.Build}";
 							}
 
 							if (applicationVersionStr != null)
@@ -700,9 +698,9 @@ namespace PrideZa.Diagnostics.Internal
 								ideaGoogleAnalyticsReporter.ApplicationVersion = applicationVersionStr;
 							}
 
-							if (version2 != null && version != null)
+							if (windowsVersion != null && version != null)
 							{
-								ideaGoogleAnalyticsReporter.UserAgent = $"PrideZa/{version} (Windows NT {version2.Major}.{version2.Minor})";
+								ideaGoogleAnalyticsReporter.UserAgent = $"PrideZa/{version} (Windows NT {windowsVersion.Major}.{windowsVersion.Minor})";
 							}
 						}
 
@@ -781,67 +779,67 @@ namespace PrideZa.Diagnostics.Internal
 				// after shutdown, while output goes to the cache.
 				useDebugOutput = environmentTypeStr == "development" || environmentTypeStr == "internal-testing";
 				ideaLogger?.LogDebug("Deactivating logging (activating cache), the debug logging is going to be {DebugLoggingActive}", useDebugOutput ? "active" : "inactive");
-				Logger logger = null;
-				Logger logger2 = null;
+				Logger serilogLogger = null;
+				Logger crossPlatformLogger = null;
 				lock (loggingLock)
 				{
 					// A fresh cache is installed before the loggers are detached, so log calls
 					// arriving in between are kept rather than written to disposed loggers.
 					cache = new IdeaCache();
-					logger = globalSerilogLogger;
-					logger2 = globalCrossPlatformSerilogLogger;
+					serilogLogger = globalSerilogLogger;
+					crossPlatformLogger = globalCrossPlatformSerilogLogger;
 					globalCrossPlatformSerilogLogger = null;
 					globalSerilogLogger = null;
 				}
 
 				ideaLogger?.LogDebug("Logging was deactivatged, the debug logging is {DebugLoggingActive}", useDebugOutput ? "active" : "inactive");
-				bool flag = false;
-				int num = 1;
+				bool waitOver = false;
+				int attempt = 1;
 				// Waits for in-flight writes counted by the reference count, for at most 10 checks
 				// with 10 ms sleeps (about 90 ms). After that the loggers are disposed anyway.
 				// dataLock stays held for the whole wait.
-				while (!flag)
+				while (!waitOver)
 				{
 					lock (loggingLock)
 					{
 						if (globalSerilogLoggerReferenceCount == 0)
 						{
-							ideaLogger?.LogTrace("There are no active logging operations, going to destroy the Serilog loggers. (attempt {AttemptCount})", num);
-							flag = true;
+							ideaLogger?.LogTrace("There are no active logging operations, going to destroy the Serilog loggers. (attempt {AttemptCount})", attempt);
+							waitOver = true;
 						}
-						else if (num >= 10)
+						else if (attempt >= 10)
 						{
-							ideaLogger?.LogInformation("There are {Count} active logging operations and {AttemptsCount} attempts were used to wait for them to complete. Going to destroying the Serilog loggers now without a further waiting for the logging to be completed.", globalSerilogLoggerReferenceCount, num);
-							flag = true;
+							ideaLogger?.LogInformation("There are {Count} active logging operations and {AttemptsCount} attempts were used to wait for them to complete. Going to destroying the Serilog loggers now without a further waiting for the logging to be completed.", globalSerilogLoggerReferenceCount, attempt);
+							waitOver = true;
 						}
 						else
 						{
-							ideaLogger?.LogTrace("There are {Count} active logging operations, waiting for them to terminate before disposing Serilog loggers. (attempt {AttemptCount})", globalSerilogLoggerReferenceCount, num);
+							ideaLogger?.LogTrace("There are {Count} active logging operations, waiting for them to terminate before disposing Serilog loggers. (attempt {AttemptCount})", globalSerilogLoggerReferenceCount, attempt);
 						}
 					}
 
-					if (!flag)
+					if (!waitOver)
 					{
 						Thread.Sleep(10);
-						num++;
+						attempt++;
 					}
 				}
 
-				bool flag2 = logger != null;
-				bool flag3 = logger2 != null;
-				if (flag3 && disposing)
+				bool hadSerilogLogger = serilogLogger != null;
+				bool hadCrossPlatformLogger = crossPlatformLogger != null;
+				if (hadCrossPlatformLogger && disposing)
 				{
 					ideaLogger?.LogDebug("Disposing Serilog cross-platform logger.");
-					logger2.Dispose();
+					crossPlatformLogger.Dispose();
 				}
 
-				if (flag2 && disposing)
+				if (hadSerilogLogger && disposing)
 				{
 					ideaLogger?.LogDebug("Disposing Serilog.");
-					logger.Dispose();
+					serilogLogger.Dispose();
 				}
 
-				if ((flag2 || flag3) && disposing)
+				if ((hadSerilogLogger || hadCrossPlatformLogger) && disposing)
 				{
 					ideaLogger?.LogDebug("Flushing Serilog.");
 					// Flushes the static Serilog Log.Logger, which is separate from the two logger
@@ -873,14 +871,14 @@ namespace PrideZa.Diagnostics.Internal
 		{
 			// The old value is captured before the update. Only a change is logged at Information,
 			// with the old value included when it was non-empty.
-			string arg = oldValueFunc();
-			bool flag = arg != newValue;
+			string oldValue = oldValueFunc();
+			bool changed = oldValue != newValue;
 			updateAction();
-			if (flag)
+			if (changed)
 			{
-				if (!string.IsNullOrEmpty(arg))
+				if (!string.IsNullOrEmpty(oldValue))
 				{
-					ideaLogger?.LogInformation(logMessage + " set to '{" + logPropertyName + "}' (was '{" + logPropertyName + "Old}')", newValue, arg);
+					ideaLogger?.LogInformation(logMessage + " set to '{" + logPropertyName + "}' (was '{" + logPropertyName + "Old}')", newValue, oldValue);
 				}
 				else
 				{
@@ -1001,8 +999,8 @@ namespace PrideZa.Diagnostics.Internal
 			{
 				// Matches by Id, so a transaction registered more than once is removed entirely.
 				// Registration does not check for duplicates.
-				int num = activePerformanceTransactions.RemoveAll((IPerformanceTransaction t) => t.Id == performanceTransaction.Id);
-				ideaLogger?.LogTrace("{Count} performance transactions with id {TransactionId} unregistered", num, performanceTransaction.Id);
+				int removedCount = activePerformanceTransactions.RemoveAll((IPerformanceTransaction t) => t.Id == performanceTransaction.Id);
+				ideaLogger?.LogTrace("{Count} performance transactions with id {TransactionId} unregistered", removedCount, performanceTransaction.Id);
 			}
 		}
 
@@ -1080,7 +1078,7 @@ namespace PrideZa.Diagnostics.Internal
 
 		private static LoggerConfiguration EnrichWithPrefectContext(LoggerConfiguration config)
 		{
-			(string, string)[] array = new(string, string)[7]
+			(string, string)[] prefectProperties = new(string, string)[7]
 			{
 				("IDEA_PREFECT_ENVIRONMENT", "PrefectEnvironment"),
 				("IDEA_PREFECT_FLOW_RUN_ID", "PrefectFlowRunId"),
@@ -1090,14 +1088,13 @@ namespace PrideZa.Diagnostics.Internal
 				("IDEA_PROJECT_NAME", "ProjectName"),
 				("IDEA_PROJECT_HASH", "ProjectHash")
 			};
-			(string, string)[] array2 = array;
-			for (int i = 0; i < array2.Length; i++)
+			for (int i = 0; i < prefectProperties.Length; i++)
 			{
-				var (envKey, seqName) = array2[i];
-				string text = Environment.GetEnvironmentVariable(envKey);
-				if (!string.IsNullOrEmpty(text))
+				var (envKey, seqName) = prefectProperties[i];
+				string envValue = Environment.GetEnvironmentVariable(envKey);
+				if (!string.IsNullOrEmpty(envValue))
 				{
-					config = config.Enrich.WithProperty(seqName, text);
+					config = config.Enrich.WithProperty(seqName, envValue);
 				}
 			}
 
