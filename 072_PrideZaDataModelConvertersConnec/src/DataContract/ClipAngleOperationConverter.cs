@@ -57,24 +57,24 @@ namespace PrideZa.DataModel.Converters.Connection.DataContract
 		public Operation Convert()
 		{
 			LibItemData data = OpCommand.Data;
-			PositionRelatedTo val = data.ReadEnum<PositionRelatedTo>(38, (TypeValue)5);
+			PositionRelatedTo positionRelatedTo = data.ReadEnum<PositionRelatedTo>(38, TypeValue.CodeBase);
 			// Each bolt grid has its own id shift. With PositionRelatedTo 1, the first grid is
 			// read with shift 2000 and the second with 3000; any other value gives 0 and 1000, so
 			// the two grids always use different shifts.
-			int num = ((val == (PositionRelatedTo)1) ? 2000 : 0);
-			int idShift = ((val == (PositionRelatedTo)1) ? 3000 : 1000);
+			int boltGridIdShift = ((positionRelatedTo == PositionRelatedTo.Top) ? ShiftIdBoltData3USa : 0);
+			int idShift = ((positionRelatedTo == PositionRelatedTo.Top) ? 3000 : ShiftIdBoltData3b);
 			TargetBase targetBase = OperationTargetHelper.FromComposite(data.ReadObject<ConModeler.ConnectionPlugIn.SelectOpCmdWithFilterSwitchProp>(31), MemberMap, WorkPlaneMap, OperationMap);
 			// The remaining part is applied after the composite target is resolved.
 			// ConvertRemainingPart throws for any code other than part 1 or 2, which stops the
 			// whole conversion.
-			targetBase = OperationTargetHelper.ApplyRemainingPart(targetBase, ConvertRemainingPart(data.ReadEnum<AddedMemberPartCode>(24, (TypeValue)5)));
+			targetBase = OperationTargetHelper.ApplyRemainingPart(targetBase, ConvertRemainingPart(data.ReadEnum<AddedMemberPartCode>(24, TypeValue.CodeBase)));
 			// The second member is resolved from its id alone, through the member and operation
 			// maps, with no work-plane lookup.
 			MemberTargetBase memberTargetBase = OperationTargetHelper.ResolveMember(data.ReadObject<ConModeler.ConnectionPlugIn.SelectOpCmdProp>(25).ActualId, MemberMap, OperationMap);
-			memberTargetBase = OperationTargetHelper.ApplyRemainingPart(memberTargetBase, ConvertRemainingPart(data.ReadEnum<AddedMemberPartCode>(26, (TypeValue)5)));
+			memberTargetBase = OperationTargetHelper.ApplyRemainingPart(memberTargetBase, ConvertRemainingPart(data.ReadEnum<AddedMemberPartCode>(26, TypeValue.CodeBase)));
 			// The connected-to item goes through FromSimple, which is not given the work-plane
 			// map.
-			TargetBase targetBase2 = OperationTargetHelper.FromSimple(data.ReadObject<ConModeler.ConnectionPlugIn.SelectOpCmdWithFilterSwitchProp>(32), MemberMap, OperationMap);
+			TargetBase connectedToTarget = OperationTargetHelper.FromSimple(data.ReadObject<ConModeler.ConnectionPlugIn.SelectOpCmdWithFilterSwitchProp>(32), MemberMap, OperationMap);
 
 			// For each bolt grid, the base grid and its editor data are read with the same shift,
 			// so both come from one id range.
@@ -84,22 +84,22 @@ namespace PrideZa.DataModel.Converters.Connection.DataContract
 				IsActive = OpCommand.IsActive,
 				Member = targetBase,
 				Member2 = memberTargetBase,
-				ConnectedTo = targetBase2,
+				ConnectedTo = connectedToTarget,
 				Profile = crossSectionProvider.GetCrossSection(data.ReadObject<ConModeler.ConnectionPlugIn.CssOpCmdProp>(4)),
 				ProfileConversely = data.ReadBool(9),
-				Position = ConvertPosition(data.ReadEnum<PositionCode>(7, (TypeValue)5)),
+				Position = ConvertPosition(data.ReadEnum<PositionCode>(7, TypeValue.CodeBase)),
 				BehindMemberPlate = data.ReadBool(33),
-				OriginDimensions = ConvertOriginDimensions(val),
+				OriginDimensions = ConvertOriginDimensions(positionRelatedTo),
 				OffsetTop = data.ReadDouble(39),
 				Length = data.ReadDouble(5),
 				Shift = data.ReadDouble(6),
 				Gap = data.ReadDouble(27),
-				ConnectionType = ConvertConnectionType(data.ReadEnum<CleatConnectionType>(8, (TypeValue)5)),
+				ConnectionType = ConvertConnectionType(data.ReadEnum<CleatConnectionType>(8, TypeValue.CodeBase)),
 				Notch = data.ReadBool(10),
 				NotchOffset = data.ReadDouble(11),
 				MemberWeld = WeldDataConverter.ConvertFromLibData(data, materialProvider),
 				ConnectedToWeld = WeldDataConverter.ConvertFromObject(data.ReadObject<ConModeler.ConnectionPlugIn.WeldDataCmdProp>(21), materialProvider),
-				BoltGrid = FastenerEditorConverter.ApplyBoltEditorData(BoltGridConverter.ConvertFromLibData(data, fastenerProvider, num), data, num),
+				BoltGrid = FastenerEditorConverter.ApplyBoltEditorData(BoltGridConverter.ConvertFromLibData(data, fastenerProvider, boltGridIdShift), data, boltGridIdShift),
 				SameBoltsOnLegs = data.ReadBool(12),
 				BoltGrid2 = FastenerEditorConverter.ApplyBoltEditorData(BoltGridConverter.ConvertFromLibData(data, fastenerProvider, idShift), data, idShift)
 			};
@@ -145,7 +145,7 @@ namespace PrideZa.DataModel.Converters.Connection.DataContract
 		/// </summary>
 		private static OriginDimensions ConvertOriginDimensions(PositionRelatedTo positionRelatedTo)
 		{
-			if (positionRelatedTo == (PositionRelatedTo)1)
+			if (positionRelatedTo == PositionRelatedTo.Top)
 			{
 				return OriginDimensions.BoltLine;
 			}

@@ -88,14 +88,14 @@ internal class NegativeVolumeMemberOperationConverter : IOperationConverter
 		AddedMemberPositioning positioning = _operation.Positioning;
 		switch (positioning)
 		{
-			case AddedMemberJointPositioning positioning2:
-				ConvertJointMode(data, positioning2);
+			case AddedMemberJointPositioning jointPositioning:
+				ConvertJointMode(data, jointPositioning);
 				break;
-			case AddedMemberOnMemberPositioning positioning3:
-				ConvertMemberMode(data, positioning3);
+			case AddedMemberOnMemberPositioning memberPositioning:
+				ConvertMemberMode(data, memberPositioning);
 				break;
-			case AddedMemberOnPlatePositioning positioning4:
-				ConvertPlateMode(data, positioning4);
+			case AddedMemberOnPlatePositioning platePositioning:
+				ConvertPlateMode(data, platePositioning);
 				break;
 			default:
 				throw new SwitchExpressionException("Positioning");
@@ -217,7 +217,7 @@ internal class NegativeVolumeMemberOperationConverter : IOperationConverter
 		// Picks the plate index from either plate target kind; any other or missing target gives
 		// -1. With the one-based shift below, index 2 is written as 3 and no plate is written as
 		// 0.
-		int? num = onPlate switch
+		int? plateIndex = onPlate switch
 		{
 			PrideZa.DataModel.Connection.Targets.MemberPlateTarget memberPlateTarget => memberPlateTarget.PlateIndex, 
 			PrideZa.DataModel.Connection.Targets.NegativeVolumeMemberPlateTarget negativeVolumeMemberPlateTarget => negativeVolumeMemberPlateTarget.PlateIndex, 
@@ -225,7 +225,7 @@ internal class NegativeVolumeMemberOperationConverter : IOperationConverter
 		};
 		libData.WriteObject(20, new SelectOpCmdProp
 		{
-			ActualId = num.Value + 1
+			ActualId = plateIndex.Value + 1
 		});
 	}
 

@@ -60,7 +60,7 @@ namespace PrideZa.DataModel.Converters.Connection.DataModel
 
 		public OpCommandData Convert(int operationId)
 		{
-			OpCommandData val = new OpCommandData
+			OpCommandData opCommandData = new OpCommandData
 			{
 				Id = operationId,
 				Data = Defaults.Copy(),
@@ -68,69 +68,69 @@ namespace PrideZa.DataModel.Converters.Connection.DataModel
 				Name = operation.Name,
 				IsActive = operation.IsActive
 			};
-			LibItemData data = val.Data;
+			LibItemData data = opCommandData.Data;
 			// The common fields are written before the mode switch, so every mode writer can rely
 			// on them being present.
-			data.WriteObject((ushort)1, crossSectionProvider.GetCrossSection(operation.CrossSection));
+			data.WriteObject(1, crossSectionProvider.GetCrossSection(operation.CrossSection));
 			// For a null or unknown positioning, ConvertRelatedTo throws here, before the switch
 			// below is reached.
-			data.WriteEnum((ushort)15, ConvertRelatedTo(operation.Positioning));
-			data.WriteEnum((ushort)34, AddedMemberType.Plate);
-			data.WriteEnum((ushort)31, DefineBy.Points);
-			data.WriteBool((ushort)12, operation.MirrorY);
-			data.WriteBool((ushort)13, operation.MirrorZ);
+			data.WriteEnum(15, ConvertRelatedTo(operation.Positioning));
+			data.WriteEnum(34, AddedMemberType.Plate);
+			data.WriteEnum(31, DefineBy.Points);
+			data.WriteBool(12, operation.MirrorY);
+			data.WriteBool(13, operation.MirrorZ);
 			switch (operation.Positioning)
 			{
-			case AddedMemberJointPositioning positioning4:
-				ConvertJointMode(data, positioning4);
+			case AddedMemberJointPositioning jointPositioning:
+				ConvertJointMode(data, jointPositioning);
 				break;
-			case AddedMemberOnMemberPositioning positioning3:
-				ConvertMemberMode(data, positioning3);
+			case AddedMemberOnMemberPositioning memberPositioning:
+				ConvertMemberMode(data, memberPositioning);
 				break;
-			case AddedMemberOnPlatePositioning positioning2:
-				ConvertPlateMode(data, positioning2);
+			case AddedMemberOnPlatePositioning platePositioning:
+				ConvertPlateMode(data, platePositioning);
 				break;
 			default:
 				throw new global::System.Runtime.CompilerServices.SwitchExpressionException("Positioning");
 			}
-			return val;
+			return opCommandData;
 		}
 
 		private void ConvertJointMode(LibItemData libData, AddedMemberJointPositioning joint)
 		{
-			libData.WriteDouble((ushort)2, joint.AngleAlpha);
+			libData.WriteDouble(2, joint.AngleAlpha);
 			// The beta angle is stored with its sign flipped, so a beta of 30 is written as -30.
-			libData.WriteDouble((ushort)3, -1.0 * joint.AngleBeta);
-			libData.WriteDouble((ushort)4, joint.RotationRx);
-			libData.WriteDouble((ushort)5, joint.InsertPoint.X);
-			libData.WriteDouble((ushort)6, joint.InsertPoint.Y);
-			libData.WriteDouble((ushort)7, joint.InsertPoint.Z);
-			libData.WriteDouble((ushort)8, joint.Eccentricity.X);
-			libData.WriteDouble((ushort)9, joint.Eccentricity.Y);
-			libData.WriteDouble((ushort)10, joint.Eccentricity.Z);
+			libData.WriteDouble(3, -1.0 * joint.AngleBeta);
+			libData.WriteDouble(4, joint.RotationRx);
+			libData.WriteDouble(5, joint.InsertPoint.X);
+			libData.WriteDouble(6, joint.InsertPoint.Y);
+			libData.WriteDouble(7, joint.InsertPoint.Z);
+			libData.WriteDouble(8, joint.Eccentricity.X);
+			libData.WriteDouble(9, joint.Eccentricity.Y);
+			libData.WriteDouble(10, joint.Eccentricity.Z);
 			// Both lengths are written by every mode writer, not in Convert, so each mode writes
 			// them after its own fields.
-			libData.WriteDouble((ushort)17, operation.Length1);
-			libData.WriteDouble((ushort)18, operation.Length2);
-			RsPlacementDefinitionType value = ConvertPlacement(joint.PlacementDefinition);
-			libData.WriteEnum((ushort)36, value);
+			libData.WriteDouble(17, operation.Length1);
+			libData.WriteDouble(18, operation.Length2);
+			RsPlacementDefinitionType placementDefinitionType = ConvertPlacement(joint.PlacementDefinition);
+			libData.WriteEnum(36, placementDefinitionType);
 			// The three axis vectors are written only for the local-axis placement; with plain
 			// angles the keys keep their template values.
-			if (value == RsPlacementDefinitionType.ByAnglesAndLocalAxis)
+			if (placementDefinitionType == RsPlacementDefinitionType.ByAnglesAndLocalAxis)
 			{
-				libData.WriteObject((ushort)38, new Point3D
+				libData.WriteObject(38, new Point3D
 				{
 					X = joint.AxisX.X,
 					Y = joint.AxisX.Y,
 					Z = joint.AxisX.Z
 				});
-				libData.WriteObject((ushort)39, new Point3D
+				libData.WriteObject(39, new Point3D
 				{
 					X = joint.AxisY.X,
 					Y = joint.AxisY.Y,
 					Z = joint.AxisY.Z
 				});
-				libData.WriteObject((ushort)40, new Point3D
+				libData.WriteObject(40, new Point3D
 				{
 					X = joint.AxisZ.X,
 					Y = joint.AxisZ.Y,
@@ -142,40 +142,40 @@ namespace PrideZa.DataModel.Converters.Connection.DataModel
 		private void ConvertMemberMode(LibItemData libData, AddedMemberOnMemberPositioning member)
 		{
 			// Member mode always uses plain angles and never writes the local axes.
-			libData.WriteEnum((ushort)36, RsPlacementDefinitionType.ByAngles);
+			libData.WriteEnum(36, RsPlacementDefinitionType.ByAngles);
 			// With no OnMember target, key 19 is left untouched rather than written with a
 			// placeholder.
 			if (member.OnMember != null)
 			{
-				SelectOpCmdProp val = new SelectOpCmdProp();
-				val.ActualId = OperationTargetHelper.ResolveMemberId(member.OnMember, memberIdMap, operationIdMap);
-				libData.WriteObject((ushort)19, val);
+				SelectOpCmdProp memberData = new SelectOpCmdProp();
+				memberData.ActualId = OperationTargetHelper.ResolveMemberId(member.OnMember, memberIdMap, operationIdMap);
+				libData.WriteObject(19, memberData);
 			}
 			WritePlateOfMember(libData, member.OnPlate);
 			// Flange maps to Web, and only Web sends the location to key 23; None and
 			// HorizontalStiffener send it to key 24.
-			ConnectionPartType val2 = ConvertMountType(member.MountType);
-			libData.WriteEnum((ushort)21, val2);
-			if (val2 == ConnectionPartType.Web)
+			ConnectionPartType mountType = ConvertMountType(member.MountType);
+			libData.WriteEnum(21, mountType);
+			if (mountType == ConnectionPartType.Web)
 			{
-				libData.WriteEnum((ushort)23, ConvertLocation(member.MountLocation));
+				libData.WriteEnum(23, ConvertLocation(member.MountLocation));
 			}
 			else
 			{
-				libData.WriteEnum((ushort)24, ConvertLocation(member.MountLocation));
+				libData.WriteEnum(24, ConvertLocation(member.MountLocation));
 			}
 			// Edge indices are shifted by one on output, so edge 0 is written as 1.
-			libData.WriteInt((ushort)25, member.PlateEdgeIndex + 1);
-			libData.WriteDouble((ushort)26, member.PositionX);
-			libData.WriteDouble((ushort)29, member.Pitch);
-			libData.WriteDouble((ushort)28, member.Rotation);
+			libData.WriteInt(25, member.PlateEdgeIndex + 1);
+			libData.WriteDouble(26, member.PositionX);
+			libData.WriteDouble(29, member.Pitch);
+			libData.WriteDouble(28, member.Rotation);
 			// Only the Y and Z eccentricities are written here; the X component is used in joint
 			// mode alone.
-			libData.WriteDouble((ushort)9, member.Eccentricity.Y);
-			libData.WriteDouble((ushort)10, member.Eccentricity.Z);
+			libData.WriteDouble(9, member.Eccentricity.Y);
+			libData.WriteDouble(10, member.Eccentricity.Z);
 			WriteAddedMemberPlate(libData, member.AddedMemberPlateIndex);
-			libData.WriteDouble((ushort)17, operation.Length1);
-			libData.WriteDouble((ushort)18, operation.Length2);
+			libData.WriteDouble(17, operation.Length1);
+			libData.WriteDouble(18, operation.Length2);
 			if (operation.Weld != null)
 			{
 				WeldDataConverter.ConvertToLibData(operation.Weld, libData, materialProvider);
@@ -184,30 +184,30 @@ namespace PrideZa.DataModel.Converters.Connection.DataModel
 
 		private void ConvertPlateMode(LibItemData libData, AddedMemberOnPlatePositioning plate)
 		{
-			libData.WriteEnum((ushort)36, RsPlacementDefinitionType.ByAngles);
+			libData.WriteEnum(36, RsPlacementDefinitionType.ByAngles);
 			// The plate reference is written only when OnPlate is a PlateTarget; any other target
 			// type, or null, leaves key 20 unset.
 			if (plate.OnPlate is PlateTarget target)
 			{
-				SelectOpCmdProp val = new SelectOpCmdProp();
-				val.ActualId = OperationTargetHelper.RecomposePlateId(target, operationIdMap);
-				libData.WriteObject((ushort)20, val);
+				SelectOpCmdProp plateData = new SelectOpCmdProp();
+				plateData.ActualId = OperationTargetHelper.RecomposePlateId(target, operationIdMap);
+				libData.WriteObject(20, plateData);
 			}
 			// Unlike member mode, the mount type goes to key 22 and the location always goes to
 			// key 24, whatever the mount type.
-			libData.WriteEnum((ushort)22, ConvertMountType(plate.MountType));
-			libData.WriteEnum((ushort)24, ConvertLocation(plate.MountLocation));
-			libData.WriteInt((ushort)25, plate.PlateEdgeIndex + 1);
-			libData.WriteDouble((ushort)26, plate.PositionX);
+			libData.WriteEnum(22, ConvertMountType(plate.MountType));
+			libData.WriteEnum(24, ConvertLocation(plate.MountLocation));
+			libData.WriteInt(25, plate.PlateEdgeIndex + 1);
+			libData.WriteDouble(26, plate.PositionX);
 			// PositionY is written only in plate mode.
-			libData.WriteDouble((ushort)27, plate.PositionY);
-			libData.WriteDouble((ushort)29, plate.Pitch);
-			libData.WriteDouble((ushort)28, plate.Rotation);
-			libData.WriteDouble((ushort)9, plate.Eccentricity.Y);
-			libData.WriteDouble((ushort)10, plate.Eccentricity.Z);
+			libData.WriteDouble(27, plate.PositionY);
+			libData.WriteDouble(29, plate.Pitch);
+			libData.WriteDouble(28, plate.Rotation);
+			libData.WriteDouble(9, plate.Eccentricity.Y);
+			libData.WriteDouble(10, plate.Eccentricity.Z);
 			WriteAddedMemberPlate(libData, plate.AddedMemberPlateIndex);
-			libData.WriteDouble((ushort)17, operation.Length1);
-			libData.WriteDouble((ushort)18, operation.Length2);
+			libData.WriteDouble(17, operation.Length1);
+			libData.WriteDouble(18, operation.Length2);
 			if (operation.Weld != null)
 			{
 				WeldDataConverter.ConvertToLibData(operation.Weld, libData, materialProvider);
@@ -222,16 +222,16 @@ namespace PrideZa.DataModel.Converters.Connection.DataModel
 		{
 			// Any target that is not one of the two member-plate kinds, null included, yields -1,
 			// which becomes 0 after the shift below.
-			int value = onPlate switch
+			int plateIndex = onPlate switch
 			{
 				MemberPlateTarget plate => plate.PlateIndex, 
 				NegativeVolumeMemberPlateTarget plate => plate.PlateIndex, 
 				_ => -1, 
 			};
-			SelectOpCmdProp val = new SelectOpCmdProp();
+			SelectOpCmdProp plateData = new SelectOpCmdProp();
 			// Editor ids are one higher than the source indices: PlateIndex 2 is written as 3.
-			val.ActualId = value + 1;
-			libData.WriteObject((ushort)20, val);
+			plateData.ActualId = plateIndex + 1;
+			libData.WriteObject(20, plateData);
 		}
 
 		/// <summary>
@@ -239,9 +239,9 @@ namespace PrideZa.DataModel.Converters.Connection.DataModel
 		/// </summary>
 		private static void WriteAddedMemberPlate(LibItemData libData, int addedMemberPlateIndex)
 		{
-			SelectOpCmdProp val = new SelectOpCmdProp();
-			val.ActualId = addedMemberPlateIndex + 1;
-			libData.WriteObject((ushort)16, val);
+			SelectOpCmdProp addedMemberPlateData = new SelectOpCmdProp();
+			addedMemberPlateData.ActualId = addedMemberPlateIndex + 1;
+			libData.WriteObject(16, addedMemberPlateData);
 		}
 
 		/// <summary>

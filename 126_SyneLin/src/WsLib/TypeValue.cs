@@ -11,7 +11,6 @@ namespace SyneLin.WsLib
         Int = 2,
         Bool = 3,
         String = 4,
-        // 072 reads the ids it writes under CodeBase with (TypeValue)5.
         CodeBase = 5,
         Enum = 6,
         Code,
