@@ -38,9 +38,8 @@ public sealed class MaterialConcreteAUSConverter : ModelItemConverter<MatConcret
                 Name = matConcreteAUS.Name,
                 OriginalId = matConcreteAUS.Id,
             };
-            ConcreteAUSMaterialByName concreteAUSMaterialByName2 = concreteAUSMaterialByName;
-            _logger.MaterialSucceeded(concreteAUSMaterialByName2.Id);
-            return concreteAUSMaterialByName2;
+            _logger.MaterialSucceeded(concreteAUSMaterialByName.Id);
+            return concreteAUSMaterialByName;
         }
         MaterialConcreteAUS materialConcreteAUS = new MaterialConcreteAUS
         {
@@ -61,10 +60,9 @@ public sealed class MaterialConcreteAUSConverter : ModelItemConverter<MatConcret
             // Fcm and EpsilonCp are copied as given rather than derived from Fcc.
             EpsilonCp = matConcreteAUS.EpsilonCp,
         };
-        MaterialConcreteAUS materialConcreteAUS2 = materialConcreteAUS;
         // Fc fills both strength slots of the log entry.
-        _logger.Properties(materialConcreteAUS2.Name, materialConcreteAUS2.Fc, materialConcreteAUS2.Fc);
-        _logger.MaterialSucceeded(materialConcreteAUS2.Id);
-        return materialConcreteAUS2;
+        _logger.Properties(materialConcreteAUS.Name, materialConcreteAUS.Fc, materialConcreteAUS.Fc);
+        _logger.MaterialSucceeded(materialConcreteAUS.Id);
+        return materialConcreteAUS;
     }
 }

@@ -37,9 +37,8 @@ public sealed class MaterialConcreteCANConverter : ModelItemConverter<MatConcret
                 Name = matConcreteCAN.Name,
                 OriginalId = matConcreteCAN.Id,
             };
-            ConcreteCANMaterialByName concreteCANMaterialByName2 = concreteCANMaterialByName;
-            _logger.MaterialSucceeded(concreteCANMaterialByName2.Id);
-            return concreteCANMaterialByName2;
+            _logger.MaterialSucceeded(concreteCANMaterialByName.Id);
+            return concreteCANMaterialByName;
         }
         MaterialConcreteCAN materialConcreteCAN = new MaterialConcreteCAN
         {
@@ -64,10 +63,9 @@ public sealed class MaterialConcreteCANConverter : ModelItemConverter<MatConcret
             // dependent value itself whichever way the flag is set.
             CalculateDependentValues = matConcreteCAN.CalculateDependentValues,
         };
-        MaterialConcreteCAN materialConcreteCAN2 = materialConcreteCAN;
         // Fc is logged in both strength slots.
-        _logger.Properties(materialConcreteCAN2.Name, materialConcreteCAN2.Fc, materialConcreteCAN2.Fc);
-        _logger.MaterialSucceeded(materialConcreteCAN2.Id);
-        return materialConcreteCAN2;
+        _logger.Properties(materialConcreteCAN.Name, materialConcreteCAN.Fc, materialConcreteCAN.Fc);
+        _logger.MaterialSucceeded(materialConcreteCAN.Id);
+        return materialConcreteCAN;
     }
 }

@@ -39,9 +39,8 @@ public sealed class MaterialConcreteCHNConverter : ModelItemConverter<MatConcret
                 Name = matConcreteCHN.Name,
                 OriginalId = matConcreteCHN.Id,
             };
-            ConcreteCHNMaterialByName concreteCHNMaterialByName2 = concreteCHNMaterialByName;
-            _logger.MaterialSucceeded(concreteCHNMaterialByName2.Id);
-            return concreteCHNMaterialByName2;
+            _logger.MaterialSucceeded(concreteCHNMaterialByName.Id);
+            return concreteCHNMaterialByName;
         }
         MaterialConcreteCHN materialConcreteCHN = new MaterialConcreteCHN
         {
@@ -59,10 +58,9 @@ public sealed class MaterialConcreteCHNConverter : ModelItemConverter<MatConcret
             Fc = matConcreteCHN.Fck,
             Fck = matConcreteCHN.Fck,
         };
-        MaterialConcreteCHN materialConcreteCHN2 = materialConcreteCHN;
         // Fc, which equals Fck here, is logged in both strength slots before the success message.
-        _logger.Properties(materialConcreteCHN2.Name, materialConcreteCHN2.Fc, materialConcreteCHN2.Fc);
-        _logger.MaterialSucceeded(materialConcreteCHN2.Id);
-        return materialConcreteCHN2;
+        _logger.Properties(materialConcreteCHN.Name, materialConcreteCHN.Fc, materialConcreteCHN.Fc);
+        _logger.MaterialSucceeded(materialConcreteCHN.Id);
+        return materialConcreteCHN;
     }
 }

@@ -55,9 +55,8 @@ public sealed class MaterialConcreteENConverter : ModelItemConverter<MatConcrete
                 Name = matConcreteEc.Name,
                 OriginalId = matConcreteEc.Id,
             };
-            ConcreteENMaterialByName concreteENMaterialByName2 = concreteENMaterialByName;
-            _logger.MaterialSucceeded(concreteENMaterialByName2.Id);
-            return concreteENMaterialByName2;
+            _logger.MaterialSucceeded(concreteENMaterialByName.Id);
+            return concreteENMaterialByName;
         }
         MaterialConcreteEN materialConcreteEN = new MaterialConcreteEN
         {
@@ -98,10 +97,9 @@ public sealed class MaterialConcreteENConverter : ModelItemConverter<MatConcrete
             PlainConcreteDiagram = matConcreteEc.PlainConcreteDiagram,
             DiagramType = _diagramTypeConverter.Convert(matConcreteEc.DiagramType),
         };
-        MaterialConcreteEN materialConcreteEN2 = materialConcreteEN;
         // Fck fills both strength slots in the log, and Fcm and Fctm are not logged.
-        _logger.Properties(materialConcreteEN2.Name, materialConcreteEN2.Fck, materialConcreteEN2.Fck);
-        _logger.MaterialSucceeded(materialConcreteEN2.Id);
-        return materialConcreteEN2;
+        _logger.Properties(materialConcreteEN.Name, materialConcreteEN.Fck, materialConcreteEN.Fck);
+        _logger.MaterialSucceeded(materialConcreteEN.Id);
+        return materialConcreteEN;
     }
 }

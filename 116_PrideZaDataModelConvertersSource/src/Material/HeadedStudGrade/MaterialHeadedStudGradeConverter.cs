@@ -51,10 +51,9 @@ public sealed class MaterialHeadedStudGradeENConverter : ModelItemConverter<Mate
                 Name = materialHeadedStudGradeEc2.Name,
                 OriginalId = materialHeadedStudGradeEc2.Id,
             };
-            HeadedStudGradeENMaterialByName headedStudGradeENMaterialByName2 = headedStudGradeENMaterialByName;
             // Logs the Id of the new entity, while the source Id stays in OriginalId.
-            _logger.MaterialSucceeded(headedStudGradeENMaterialByName2.Id);
-            return headedStudGradeENMaterialByName2;
+            _logger.MaterialSucceeded(headedStudGradeENMaterialByName.Id);
+            return headedStudGradeENMaterialByName;
         }
         // Every parametric value is copied one to one with no unit change or range check, so a
         // zero or negative source value passes through unchanged. The only renamings are
@@ -74,12 +73,11 @@ public sealed class MaterialHeadedStudGradeENConverter : ModelItemConverter<Mate
             Fub = materialHeadedStudGradeEc2.fub,
             Elongation = materialHeadedStudGradeEc2.Elongation,
         };
-        MaterialHeadedStudGradeEN materialHeadedStudGradeEN2 = materialHeadedStudGradeEN;
         // Logs the name with Fub in the first strength slot and Fyb in the second, before the
         // success message.
-        _logger.Properties(materialHeadedStudGradeEN2.Name, materialHeadedStudGradeEN2.Fub, materialHeadedStudGradeEN2.Fyb);
-        _logger.MaterialSucceeded(materialHeadedStudGradeEN2.Id);
-        return materialHeadedStudGradeEN2;
+        _logger.Properties(materialHeadedStudGradeEN.Name, materialHeadedStudGradeEN.Fub, materialHeadedStudGradeEN.Fyb);
+        _logger.MaterialSucceeded(materialHeadedStudGradeEN.Id);
+        return materialHeadedStudGradeEN;
     }
 }
 
@@ -111,9 +109,8 @@ public sealed class MaterialHeadedStudGradeUSAConverter : ModelItemConverter<Mat
                 Name = materialHeadedStudGradeAISC.Name,
                 OriginalId = materialHeadedStudGradeAISC.Id,
             };
-            HeadedStudGradeUSAMaterialByName headedStudGradeUSAMaterialByName2 = headedStudGradeUSAMaterialByName;
-            _logger.MaterialSucceeded(headedStudGradeUSAMaterialByName2.Id);
-            return headedStudGradeUSAMaterialByName2;
+            _logger.MaterialSucceeded(headedStudGradeUSAMaterialByName.Id);
+            return headedStudGradeUSAMaterialByName;
         }
         // Copies field for field exactly like the Ec2 branch, including the fyb and fub renaming,
         // and a field added to one stud converter is not picked up by the other.
@@ -132,10 +129,9 @@ public sealed class MaterialHeadedStudGradeUSAConverter : ModelItemConverter<Mat
             Fub = materialHeadedStudGradeAISC.fub,
             Elongation = materialHeadedStudGradeAISC.Elongation,
         };
-        MaterialHeadedStudGradeUSA materialHeadedStudGradeUSA2 = materialHeadedStudGradeUSA;
         // Uses the same log order as above: Fub first, then Fyb.
-        _logger.Properties(materialHeadedStudGradeUSA2.Name, materialHeadedStudGradeUSA2.Fub, materialHeadedStudGradeUSA2.Fyb);
-        _logger.MaterialSucceeded(materialHeadedStudGradeUSA2.Id);
-        return materialHeadedStudGradeUSA2;
+        _logger.Properties(materialHeadedStudGradeUSA.Name, materialHeadedStudGradeUSA.Fub, materialHeadedStudGradeUSA.Fyb);
+        _logger.MaterialSucceeded(materialHeadedStudGradeUSA.Id);
+        return materialHeadedStudGradeUSA;
     }
 }
