@@ -17,12 +17,12 @@ internal class DimensionLinearPresenter3D : DimensionPresenter3D, IDimensionLine
 {
   private readonly DimLineLinearVM dimLineLinear;
 
-  public DimensionLinearPresenter3D(DimLineLinearVM dimensionLine) : base((DimLineVM) dimensionLine)
+  public DimensionLinearPresenter3D(DimLineLinearVM dimensionLine) : base(dimensionLine)
   {
     this.dimLineLinear = dimensionLine;
   }
 
-  public override Enum TypeStrategy => (Enum) PolylineStrategyTypes.DimensionLine;
+  public override Enum TypeStrategy => PolylineStrategyTypes.DimensionLine;
 
   public IList<IList<IPoint3D>> DimensionGeometry => this.dimLineLinear.DimensionGeometry;
 
@@ -41,6 +41,6 @@ internal class DimensionLinearPresenter3D : DimensionPresenter3D, IDimensionLine
     IDrawStrategy polyLineStrategy = StrategyFactory.GetPolyLineStrategy(this.TypeStrategy, true);
     // Returns null when the factory has no polyline strategy for DimensionLine, so callers must
     // accept a null entity.
-    return polyLineStrategy != null ? polyLineStrategy.BuildDrawElement((IDrawStrategyData) this) : (IDrawEntity) null;
+    return polyLineStrategy != null ? polyLineStrategy.BuildDrawElement(this) : (IDrawEntity) null;
   }
 }

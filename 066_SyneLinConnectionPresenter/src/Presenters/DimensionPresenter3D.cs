@@ -29,7 +29,7 @@ internal abstract class DimensionPresenter3D : IPresenter
 
   public bool FillLabelBackGround => true;
 
-  public Color LabelColor => Color.FromArgb((byte) byte.MaxValue, (byte) 0, (byte) 0, (byte) 0);
+  public Color LabelColor => Color.FromArgb(byte.MaxValue, (byte) 0, (byte) 0, (byte) 0);
 
   public Color LabelBackgroundColor
   {
@@ -71,7 +71,7 @@ internal abstract class DimensionPresenter3D : IPresenter
 
   public IModelItem DataElement
   {
-    get => (IModelItem) this.DimensionLine;
+    get => this.DimensionLine;
     // Any IModelItem that is not a DimLineVM sets DimensionLine to null, and the properties that
     // read it then throw.
     set => this.DimensionLine = value as DimLineVM;
@@ -82,5 +82,5 @@ internal abstract class DimensionPresenter3D : IPresenter
   /// <summary>
   /// Always returns an empty list, never null.
   /// </summary>
-  public IList<IDrawEntity> PrepareAssociatedDrawEntities() => (IList<IDrawEntity>) new List<IDrawEntity>();
+  public IList<IDrawEntity> PrepareAssociatedDrawEntities() => new List<IDrawEntity>();
 }

@@ -25,13 +25,13 @@ public class ForcesPositionPresenter : IPresenter
 
   public IModelItem DataElement
   {
-    get => (IModelItem) this.position;
+    get => this.position;
     set => this.position = value as ForcesPositionVM;
   }
 
   public IPoint3D Point => this.position.Point;
 
-  public double Size => 0.016;
+  public double Size => ArmLength;
 
   public float LineThickness => 2f;
 
@@ -39,7 +39,7 @@ public class ForcesPositionPresenter : IPresenter
 
   public IDrawEntity PrepareDrawEntity()
   {
-    IDrawEntity drawEntity = (IDrawEntity) new DrawEntity();
+    IDrawEntity drawEntity = new DrawEntity();
     this.AddArm(drawEntity, this.position.LCS.AxisY);
     this.AddArm(drawEntity, this.position.LCS.AxisZ);
     return drawEntity;
@@ -52,11 +52,11 @@ public class ForcesPositionPresenter : IPresenter
     // Each arm extends Size to both sides of Point, giving a total length of 2 × 0.016 = 0.032.
     // The direction is normalized, so only its orientation matters.
     Vector3D v = direction.Normalize * this.Size;
-    ILine iline = GraphicModelFactory.CreateLine(GeomOperation.Add(this.Point, -v), GeomOperation.Add(this.Point, v));
-    iline.LineStyle = LinePattern.Solid;
-    ((IEntity) iline).Color = this.Color;
-    ((IEntity) iline).LineWeight = this.LineThickness;
-    ((IEntity) iline).EntityData = (object) drawEntity;
-    drawEntity.Entities.Add((IEntity) iline);
+    ILine armLine = GraphicModelFactory.CreateLine(GeomOperation.Add(this.Point, -v), GeomOperation.Add(this.Point, v));
+    armLine.LineStyle = LinePattern.Solid;
+    armLine.Color = this.Color;
+    armLine.LineWeight = this.LineThickness;
+    armLine.EntityData = drawEntity;
+    drawEntity.Entities.Add(armLine);
   }
 }

@@ -41,7 +41,7 @@ namespace SyneLin.ConnectionPresenter.Presenters
       set => this.myColor = value;
     }
 
-    public Enum TypeStrategy => (Enum) this.LeaderLine.TypeStrategy;
+    public Enum TypeStrategy => this.LeaderLine.TypeStrategy;
 
     public string FontFamilyName => "Tahoma";
 
@@ -77,7 +77,7 @@ namespace SyneLin.ConnectionPresenter.Presenters
 
     public IModelItem DataElement
     {
-      get => (IModelItem) this.LeaderLine;
+      get => this.LeaderLine;
       // A value that is not a LeaderLineVM sets LeaderLine to null, and most properties then
       // throw.
       set => this.LeaderLine = value as LeaderLineVM;
@@ -94,10 +94,10 @@ namespace SyneLin.ConnectionPresenter.Presenters
       IDrawStrategy pointStrategy = StrategyFactory.GetPointStrategy(this.TypeStrategy, true);
       if (pointStrategy != null)
       {
-        IDrawEntity drawEntity = pointStrategy.BuildDrawElement((IDrawStrategyData) this);
+        IDrawEntity drawEntity = pointStrategy.BuildDrawElement(this);
         // Tags the built entity with the leader line view model, so the drawn entity maps back to
         // it.
-        drawEntity.DataElement = (object) this.DataElement;
+        drawEntity.DataElement = this.DataElement;
         return drawEntity;
       }
       // No strategy for this type means nothing is drawn.
@@ -107,6 +107,6 @@ namespace SyneLin.ConnectionPresenter.Presenters
     /// <summary>
     /// Always returns an empty list, never null.
     /// </summary>
-    public IList<IDrawEntity> PrepareAssociatedDrawEntities() => (IList<IDrawEntity>) new List<IDrawEntity>();
+    public IList<IDrawEntity> PrepareAssociatedDrawEntities() => new List<IDrawEntity>();
   }
 }
