@@ -9,6 +9,6 @@ public static class ReportPictureStamp
 	public static bool IsStamped(float dpi)
 	{
 		// The tolerance is half a dot per inch: 299.6 counts as stamped and 299.4 does not.
-		return Math.Abs(dpi - 300f) < 0.5f;
+		return Math.Abs(dpi - Dpi) < 0.5f;
 	}
 }
