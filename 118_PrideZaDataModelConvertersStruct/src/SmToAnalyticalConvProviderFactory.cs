@@ -37,10 +37,10 @@ namespace PrideZa.DataModel.Converters.StructuralModel
       InsertionPointsConverter insertionPointsConverter = new InsertionPointsConverter();
       // TaperConverter imports each span through the context, so the span converter is registered
       // below rather than handed to it.
-      SpanConverter spanConverter = new SpanConverter(new AlignmentConverter(), (IAnalyticalConvertersLoggers) logger);
+      SpanConverter spanConverter = new SpanConverter(new AlignmentConverter(), logger);
       TaperConverter taperConverter = new TaperConverter(logger);
-      Element1DConverter element1DConverter = new Element1DConverter(lcsConverter, (IAnalyticalConvertersLoggers) logger);
-      Member1DConverter member1DConverter = new Member1DConverter(vectorConverter, eccentricityConverter, insertionPointsConverter, taperConverter, (IAnalyticalConvertersLoggers) logger);
+      Element1DConverter element1DConverter = new Element1DConverter(lcsConverter, logger);
+      Member1DConverter member1DConverter = new Member1DConverter(vectorConverter, eccentricityConverter, insertionPointsConverter, taperConverter, logger);
       VariableTypeConverter variableTypeConverter = new VariableTypeConverter();
       LoadGroupTypeConverter groupTypeConverter = new LoadGroupTypeConverter();
       LoadGroupRelationConverter groupRelationConverter = new LoadGroupRelationConverter();
@@ -54,42 +54,40 @@ namespace PrideZa.DataModel.Converters.StructuralModel
       LoadOnSurfaceConverter loadOnSurfaceConverter = new LoadOnSurfaceConverter(region3DConverter, loadCoordSysConverter);
       LoadCaseConverter loadCaseConverter = new LoadCaseConverter(new LoadCaseTypeConverter(), new LoadCaseSubTypeConverter(), variableTypeConverter, logger);
       LoadCombinationConverter loadCombinationConverter = new LoadCombinationConverter(new LoadCombinationTypeConverter(), new LoadCombinationCalcTypeConverter(), new LoadCombiItemConverter(), logger);
-      Element2DConverter element2DConverter = new Element2DConverter(polyLine3DConverter, pointConverter, region3DConverter, new Element2DTypeConverter(), (IAnalyticalConvertersLoggers) logger);
+      Element2DConverter element2DConverter = new Element2DConverter(polyLine3DConverter, pointConverter, region3DConverter, new Element2DTypeConverter(), logger);
       Member2DConverter member2DConverter = new Member2DConverter(logger);
       NodeConverter nodeConverter = new NodeConverter(pointConverter);
       CrossSectionConverter crossSectionConverter = new CrossSectionConverter(new WeldTypeConverter(), polyLine2DConverter, (ICssConverterLogger) logger);
       IMaterialConverterLogger materialLogger = (IMaterialConverterLogger) logger;
       ConverterProvider<IModelItem, Entity> result = new ConverterProvider<IModelItem, Entity>();
-      ConverterProvider<IModelItem, Entity> converterProvider = result;
       // Converters are collected here in the order they are passed to RegisterConverters.
       System.Collections.Generic.List<IAbstractConverter<IModelItem, Entity>> converterList = new System.Collections.Generic.List<IAbstractConverter<IModelItem, Entity>>();
-      converterList.Add((IAbstractConverter<IModelItem, Entity>) member1DConverter);
-      converterList.Add((IAbstractConverter<IModelItem, Entity>) element1DConverter);
-      converterList.Add((IAbstractConverter<IModelItem, Entity>) spanConverter);
-      converterList.Add((IAbstractConverter<IModelItem, Entity>) element2DConverter);
-      converterList.Add((IAbstractConverter<IModelItem, Entity>) nodeConverter);
-      converterList.Add((IAbstractConverter<IModelItem, Entity>) member2DConverter);
-      converterList.Add((IAbstractConverter<IModelItem, Entity>) loadGroupConverter);
-      converterList.Add((IAbstractConverter<IModelItem, Entity>) loadCaseConverter);
-      converterList.Add((IAbstractConverter<IModelItem, Entity>) loadCombinationConverter);
-      converterList.Add((IAbstractConverter<IModelItem, Entity>) loadInPointConverter);
-      converterList.Add((IAbstractConverter<IModelItem, Entity>) loadOnSurfaceConverter);
-      List<IAbstractConverter<IModelItem, Entity>> converters = converterList;
+      converterList.Add(member1DConverter);
+      converterList.Add(element1DConverter);
+      converterList.Add(spanConverter);
+      converterList.Add(element2DConverter);
+      converterList.Add(nodeConverter);
+      converterList.Add(member2DConverter);
+      converterList.Add(loadGroupConverter);
+      converterList.Add(loadCaseConverter);
+      converterList.Add(loadCombinationConverter);
+      converterList.Add(loadInPointConverter);
+      converterList.Add(loadOnSurfaceConverter);
       // The generic steel converter comes before the code-specific material sets: EN, USA, AUS,
       // CAN, HKG, IND, CHN and RUS, in that order.
-      converters.Add((IAbstractConverter<IModelItem, Entity>) new MaterialSteelConverter());
-      converters.AddRange((IEnumerable<IAbstractConverter<IModelItem, Entity>>) ENMaterialConverters.Create(materialLogger));
-      converters.AddRange((IEnumerable<IAbstractConverter<IModelItem, Entity>>) USAMaterialConverters.Create(materialLogger));
-      converters.AddRange((IEnumerable<IAbstractConverter<IModelItem, Entity>>) AUSMaterialConverters.Create(materialLogger));
-      converters.AddRange((IEnumerable<IAbstractConverter<IModelItem, Entity>>) CANMaterialConverters.Create(materialLogger));
-      converters.AddRange((IEnumerable<IAbstractConverter<IModelItem, Entity>>) HKGMaterialConverters.Create(materialLogger));
-      converters.AddRange((IEnumerable<IAbstractConverter<IModelItem, Entity>>) INDMaterialConverters.Create(materialLogger));
-      converters.AddRange((IEnumerable<IAbstractConverter<IModelItem, Entity>>) CHNMaterialConverters.Create(materialLogger));
-      converters.AddRange((IEnumerable<IAbstractConverter<IModelItem, Entity>>) RUSMaterialConverters.Create(materialLogger));
+      converterList.Add(new MaterialSteelConverter());
+      converterList.AddRange(ENMaterialConverters.Create(materialLogger));
+      converterList.AddRange(USAMaterialConverters.Create(materialLogger));
+      converterList.AddRange(AUSMaterialConverters.Create(materialLogger));
+      converterList.AddRange(CANMaterialConverters.Create(materialLogger));
+      converterList.AddRange(HKGMaterialConverters.Create(materialLogger));
+      converterList.AddRange(INDMaterialConverters.Create(materialLogger));
+      converterList.AddRange(CHNMaterialConverters.Create(materialLogger));
+      converterList.AddRange(RUSMaterialConverters.Create(materialLogger));
       // Cross-sections are registered last, after all material converters.
-      converters.Add((IAbstractConverter<IModelItem, Entity>) crossSectionConverter);
-      IAbstractConverter<IModelItem, Entity>[] array = converters.ToArray();
-      converterProvider.RegisterConverters((IEnumerable<IAbstractConverter<IModelItem, Entity>>) array);
+      converterList.Add(crossSectionConverter);
+      IAbstractConverter<IModelItem, Entity>[] array = converterList.ToArray();
+      result.RegisterConverters(array);
       return result;
     }
   }

@@ -38,12 +38,12 @@ namespace PrideZa.DataModel.Converters.StructuralModel
       PolyLine2DConverter polyLine2DConverter = new PolyLine2DConverter(new Segment2DConverter());
       CrossSectionConverter crossSectionConverter = new CrossSectionConverter(new WeldTypeConverter(), polyLine2DConverter, (ICssConverterLogger) logger);
       MemberConverter memberConverter = new MemberConverter((ISmMemberConverterLogger) logger);
-      MemberSegmentConverter memberSegmentConverter = new MemberSegmentConverter(lcsConverter, new Segment3DConverter(pointConverter), insertionPointsConverter, vectorConverter, new EccentricityReferenceConverter(), (IPhysicalConvertersLoggers) logger);
+      MemberSegmentConverter memberSegmentConverter = new MemberSegmentConverter(lcsConverter, new Segment3DConverter(pointConverter), insertionPointsConverter, vectorConverter, new EccentricityReferenceConverter(), logger);
       PinConverter pinConverter = new PinConverter();
       BoltAssemblyConverter boltAssemblyConverter = new BoltAssemblyConverter();
       IMaterialConverterLogger materialLogger = (IMaterialConverterLogger) logger;
       ConverterProvider<IModelItem, Entity> result = new ConverterProvider<IModelItem, Entity>();
-      IAbstractConverter<IModelItem, Entity> steelConverter = (IAbstractConverter<IModelItem, Entity>) new MaterialSteelConverter();
+      IAbstractConverter<IModelItem, Entity> steelConverter = new MaterialSteelConverter();
       IAbstractConverter<IModelItem, Entity>[] materialConverters = MaterialConverters(materialLogger);
       int index = 0;
       // There are six fixed slots (steel, cross-section, member, segment, pin, bolt) plus one per
@@ -52,24 +52,23 @@ namespace PrideZa.DataModel.Converters.StructuralModel
       IAbstractConverter<IModelItem, Entity>[] abstractConverterArray = new IAbstractConverter<IModelItem, Entity>[6 + materialConverters.Length];
       abstractConverterArray[index] = steelConverter;
       ++index;
-      ReadOnlySpan<IAbstractConverter<IModelItem, Entity>> materialSpan = (ReadOnlySpan<IAbstractConverter<IModelItem, Entity>>) materialConverters;
-      var converterProvider = result;
+      ReadOnlySpan<IAbstractConverter<IModelItem, Entity>> materialSpan = materialConverters;
       // The span copy puts every material converter right after steel, and index then points at
       // the first free slot.
       materialSpan.CopyTo(abstractConverterArray.AsSpan<IAbstractConverter<IModelItem, Entity>>(index, materialSpan.Length));
       index += materialSpan.Length;
-      abstractConverterArray[index] = (IAbstractConverter<IModelItem, Entity>) crossSectionConverter;
+      abstractConverterArray[index] = crossSectionConverter;
       ++index;
-      abstractConverterArray[index] = (IAbstractConverter<IModelItem, Entity>) memberConverter;
+      abstractConverterArray[index] = memberConverter;
       ++index;
-      abstractConverterArray[index] = (IAbstractConverter<IModelItem, Entity>) memberSegmentConverter;
+      abstractConverterArray[index] = memberSegmentConverter;
       ++index;
-      abstractConverterArray[index] = (IAbstractConverter<IModelItem, Entity>) pinConverter;
+      abstractConverterArray[index] = pinConverter;
       ++index;
       // This fills the last slot, so index is not advanced again. Adding a converter means raising
       // the fixed count of 6.
-      abstractConverterArray[index] = (IAbstractConverter<IModelItem, Entity>) boltAssemblyConverter;
-      converterProvider.RegisterConverters((IEnumerable<IAbstractConverter<IModelItem, Entity>>) abstractConverterArray);
+      abstractConverterArray[index] = boltAssemblyConverter;
+      result.RegisterConverters(abstractConverterArray);
       return result;
     }
 
@@ -80,9 +79,9 @@ namespace PrideZa.DataModel.Converters.StructuralModel
     public static ConverterProvider<IModelItem, Entity> CreateForMaterials(
       IMaterialConverterLogger logger)
     {
-      ConverterProvider<IModelItem, Entity> self = new ConverterProvider<IModelItem, Entity>();
-      self.RegisterConverters((IEnumerable<IAbstractConverter<IModelItem, Entity>>) MaterialConverters(logger));
-      return self;
+      ConverterProvider<IModelItem, Entity> provider = new ConverterProvider<IModelItem, Entity>();
+      provider.RegisterConverters(MaterialConverters(logger));
+      return provider;
     }
 
     /// <summary>
@@ -93,14 +92,14 @@ namespace PrideZa.DataModel.Converters.StructuralModel
       IMaterialConverterLogger logger)
     {
       System.Collections.Generic.List<IAbstractConverter<IModelItem, Entity>> list = new System.Collections.Generic.List<IAbstractConverter<IModelItem, Entity>>();
-      list.AddRange((IEnumerable<IAbstractConverter<IModelItem, Entity>>) ENMaterialConverters.Create(logger));
-      list.AddRange((IEnumerable<IAbstractConverter<IModelItem, Entity>>) USAMaterialConverters.Create(logger));
-      list.AddRange((IEnumerable<IAbstractConverter<IModelItem, Entity>>) AUSMaterialConverters.Create(logger));
-      list.AddRange((IEnumerable<IAbstractConverter<IModelItem, Entity>>) CANMaterialConverters.Create(logger));
-      list.AddRange((IEnumerable<IAbstractConverter<IModelItem, Entity>>) HKGMaterialConverters.Create(logger));
-      list.AddRange((IEnumerable<IAbstractConverter<IModelItem, Entity>>) INDMaterialConverters.Create(logger));
-      list.AddRange((IEnumerable<IAbstractConverter<IModelItem, Entity>>) CHNMaterialConverters.Create(logger));
-      list.AddRange((IEnumerable<IAbstractConverter<IModelItem, Entity>>) RUSMaterialConverters.Create(logger));
+      list.AddRange(ENMaterialConverters.Create(logger));
+      list.AddRange(USAMaterialConverters.Create(logger));
+      list.AddRange(AUSMaterialConverters.Create(logger));
+      list.AddRange(CANMaterialConverters.Create(logger));
+      list.AddRange(HKGMaterialConverters.Create(logger));
+      list.AddRange(INDMaterialConverters.Create(logger));
+      list.AddRange(CHNMaterialConverters.Create(logger));
+      list.AddRange(RUSMaterialConverters.Create(logger));
       return list.ToArray();
     }
   }

@@ -221,8 +221,8 @@ namespace PrideZa.DataModel.Converters.StructuralModel.Analytical
 
             // The first load case sets the reference positions; it is known to exist because the
             // empty case returned above.
-            var tmp = element.LoadCases.First();
-            tmp.Value.Sections.ForEach(x => sections.Add(x.RelativePosition));
+            var firstLoadCase = element.LoadCases.First();
+            firstLoadCase.Value.Sections.ForEach(x => sections.Add(x.RelativePosition));
             foreach (var (_, loadCase) in element.LoadCases)
             {
                 var positions = loadCase.Sections.Select(x => x.RelativePosition).ToList();

@@ -38,14 +38,14 @@ namespace PrideZa.DataModel.Converters.StructuralModel.Physical
       foreach (IModelItem member in sourceDesignMember.Members)
       {
         if (member is IMember1D member1D)
-          element1Ds.AddRange((IEnumerable<IElement1D>) member1D.Elements1D);
+          element1Ds.AddRange(member1D.Elements1D);
       }
       // Only the first IMember1D supplies the name and MirrorY. The others contribute only their
       // elements.
       IMember1D referenceMember = sourceDesignMember.Members.OfType<IMember1D>().FirstOrDefault<IMember1D>();
       if (referenceMember == null)
         throw new InvalidOperationException($"Design member '{sourceDesignMember.Name ?? "Unknown"}' contains no IMember1D elements.");
-      return (Entity) this.Convert(ctx, referenceMember, (IList<IElement1D>) element1Ds);
+      return this.Convert(ctx, referenceMember, element1Ds);
     }
 
     /// <summary>
@@ -62,7 +62,7 @@ namespace PrideZa.DataModel.Converters.StructuralModel.Physical
       this._logger.MemberStarted(member.Name);
       double rotation = this.GetRotation(element1Ds);
       IReadOnlyList<MemberSegment> memberSegments = this.GetMemberSegments(ctx, element1Ds);
-      Member member1 = new Member()
+      Member physicalMember = new Member()
       {
         ConnectedMemberType = connectedMemberType,
         RotationLcs = rotation,
@@ -70,8 +70,8 @@ namespace PrideZa.DataModel.Converters.StructuralModel.Physical
         MirrorY = member.MirrorY,
         MemberSegments = memberSegments.ToEntityList<MemberSegment>()
       };
-      this._logger.MemberSucceeded(member1.Id, member.Name, memberSegments.Count, rotation, connectedMemberType.ToString());
-      return member1;
+      this._logger.MemberSucceeded(physicalMember.Id, member.Name, memberSegments.Count, rotation, connectedMemberType.ToString());
+      return physicalMember;
     }
 
     /// <summary>
@@ -85,7 +85,7 @@ namespace PrideZa.DataModel.Converters.StructuralModel.Physical
       this._logger.MemberStarted(member.Name);
       double rotation = this.GetRotation(member.Elements1D);
       IReadOnlyList<MemberSegment> memberSegments = this.GetMemberSegments(ctx, member.Elements1D);
-      Member member1 = new Member()
+      Member physicalMember = new Member()
       {
         ConnectedMemberType = connectedMemberType,
         RotationLcs = rotation,
@@ -93,8 +93,8 @@ namespace PrideZa.DataModel.Converters.StructuralModel.Physical
         MirrorY = member.MirrorY,
         MemberSegments = memberSegments.ToEntityList<MemberSegment>()
       };
-      this._logger.MemberSucceeded(member1.Id, member.Name, memberSegments.Count, rotation, connectedMemberType.ToString());
-      return member1;
+      this._logger.MemberSucceeded(physicalMember.Id, member.Name, memberSegments.Count, rotation, connectedMemberType.ToString());
+      return physicalMember;
     }
 
     private IReadOnlyList<MemberSegment> GetMemberSegments(
@@ -103,15 +103,14 @@ namespace PrideZa.DataModel.Converters.StructuralModel.Physical
     {
       List<MemberSegment> memberSegments = new List<MemberSegment>();
       // Null elements are skipped, so the segment count can be lower than the element count.
-      foreach (IElement1D element in (IEnumerable<IElement1D>) elements)
+      foreach (IElement1D element in elements)
       {
         if (element != null)
         {
-          IElement1D element1 = element;
-          memberSegments.Add(ctx.Import<MemberSegment>((IModelItem) element1, (object) null));
+          memberSegments.Add(ctx.Import<MemberSegment>(element, (object) null));
         }
       }
-      return (IReadOnlyList<MemberSegment>) memberSegments;
+      return memberSegments;
     }
 
     /// <summary>
@@ -123,7 +122,7 @@ namespace PrideZa.DataModel.Converters.StructuralModel.Physical
       IElement1D element1D = elements1D.First<IElement1D>();
       if (element1D != null)
         return element1D.RotationRx;
-      throw new InvalidCastException("ReferenceElement.Element is not a Element1D but " + (((object) elements1D.First<IElement1D>())?.GetType().Name ?? "null") + ".");
+      throw new InvalidCastException("ReferenceElement.Element is not a Element1D but " + (elements1D.First<IElement1D>()?.GetType().Name ?? "null") + ".");
     }
   }
 }

@@ -54,28 +54,28 @@ public class StructuralModelConverter
             var materials = new PhysicalMaterialDictionaries();
             foreach (var mat in cs.GetContainer<IMaterial>())
             {
-                var mat2 = ctx.Import<DataModel.Source.Materials.MaterialBase>(mat);
+                var importedMaterial = ctx.Import<DataModel.Source.Materials.MaterialBase>(mat);
                 // Add returns false when the material's type has no matching collection. The whole
                 // conversion then aborts rather than dropping the material.
-                if (!materials.Add(mat.Id, mat2))
-                    throw new NotImplementedException("Unsupported material type: " + mat2.GetType().Name);
+                if (!materials.Add(mat.Id, importedMaterial))
+                    throw new NotImplementedException("Unsupported material type: " + importedMaterial.GetType().Name);
             }
 
             Dictionary<int, BoltAssemblyBase> boltAssemblies = new Dictionary<int, BoltAssemblyBase>();
             foreach (var bolt in cs.GetContainer<IBoltAssembly>())
             {
-                var bolt2 = ctx.Import<DataModel.Source.Physical.Entities.Fasteners.BoltAssembly>(bolt);
+                var importedBoltAssembly = ctx.Import<DataModel.Source.Physical.Entities.Fasteners.BoltAssembly>(bolt);
                 // Keyed by source Id. Dictionary.Add throws on a duplicate Id, which ends the
                 // conversion through the catch below; the same holds for pins, sections and
                 // members.
-                boltAssemblies.Add(bolt.Id, bolt2);
+                boltAssemblies.Add(bolt.Id, importedBoltAssembly);
             }
 
             Dictionary<int, PinBase> pins = new Dictionary<int, PinBase>();
             foreach (var pin in cs.GetContainer<IPin>())
             {
-                var pin2 = ctx.Import<DataModel.Source.Physical.Entities.Pin>(pin);
-                pins.Add(pin.Id, pin2);
+                var importedPin = ctx.Import<DataModel.Source.Physical.Entities.Pin>(pin);
+                pins.Add(pin.Id, importedPin);
             }
 
 
@@ -83,17 +83,17 @@ public class StructuralModelConverter
                 new Dictionary<int, DataModel.Source.CrossSections.CrossSection>();
             foreach (var sect in cs.GetContainer<ICrossSection>())
             {
-                var sect2 = ctx.Import<DataModel.Source.CrossSections.CrossSection>(sect);
-                sections.Add(sect.Id, sect2);
+                var importedSection = ctx.Import<DataModel.Source.CrossSections.CrossSection>(sect);
+                sections.Add(sect.Id, importedSection);
             }
 
-            Dictionary<int, Member> members2 = new Dictionary<int, Member>();
+            Dictionary<int, Member> membersById = new Dictionary<int, Member>();
             foreach (var item in cs.GetContainer<IDesignMember>())
             {
-                Member member = ctx.Import<Member>((CI.DataModel.IModelItem)item);
+                Member member = ctx.Import<Member>(item);
                 // The import result is cast back to Member. The members counter rises once per
-                // entry, so it always equals members2.Count.
-                members2.Add(item.Id, (Member)member);
+                // entry, so it always equals membersById.Count.
+                membersById.Add(item.Id, (Member)member);
                 ++members;
             }
 
@@ -101,7 +101,7 @@ public class StructuralModelConverter
 
             var content = new SourceModelPhysical()
             {
-                Members = EntityDictionary.ToEntityDictionary(members2),
+                Members = EntityDictionary.ToEntityDictionary(membersById),
                 ManufacturingComponents = EntityDictionary.ToEntityDictionary(mpar),
                 CrossSections = EntityDictionary.ToEntityDictionary(sections),
                 SteelMaterials = materials.SteelMaterials,
