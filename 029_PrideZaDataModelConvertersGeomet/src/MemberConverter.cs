@@ -25,7 +25,7 @@ public class MemberConverter(
     protected override Entity ConvertInternal(IConverterContext<Entity, Entity> ctx, Entity obj,
         object additionalData = null)
     {
-        Member sourceMember = (Member)(object)obj;
+        Member sourceMember = (Member)obj;
         if (sourceMember == null)
         {
             throw new ArgumentNullException(nameof(sourceMember));

@@ -27,7 +27,7 @@ public class MemberSegmentConverter(
         Entity obj, object additionalData = null)
     {
         PrideZa.DataModel.Source.Physical.Entities.MemberSegment sourceMemberSegment =
-            (PrideZa.DataModel.Source.Physical.Entities.MemberSegment)(object)obj;
+            (PrideZa.DataModel.Source.Physical.Entities.MemberSegment)obj;
         if (sourceMemberSegment == null)
         {
             throw new ArgumentNullException(nameof(sourceMemberSegment));

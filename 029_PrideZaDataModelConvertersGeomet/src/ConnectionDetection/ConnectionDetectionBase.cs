@@ -1209,9 +1209,9 @@ public abstract class ConnectionDetectionBase : IConnectionDetectionStrategy
 
 						foreach (JointData joint in joints)
 						{
-								bool probe = joint.Contains(start);
-								bool probe2 = joint.Contains(end);
-								if (probe || probe2)
+								bool startInJoint = joint.Contains(start);
+								bool endInJoint = joint.Contains(end);
+								if (startInJoint || endInJoint)
 								{
 										jointMembers[joint].Add((member, false));
 										this.LogJointMember(joint, member, "endpoint", start, end);
@@ -1368,7 +1368,7 @@ public abstract class ConnectionDetectionBase : IConnectionDetectionStrategy
 								groups.Add((tie, choice, tied));
 						}
 				}
-				HashSet<Guid> tied0 = groups.Select(g => g.Weld.Id).ToHashSet();
+				HashSet<Guid> tieWeldIds = groups.Select(g => g.Weld.Id).ToHashSet();
 
 				foreach ((Weld weld, int chosen, List<int> tied) in groups)
 				{
@@ -1378,7 +1378,7 @@ public abstract class ConnectionDetectionBase : IConnectionDetectionStrategy
 						int Depth(int joint) => joints[joint].DetectedMembers.Count(dm => parts.Contains(dm.Member.Id));
 						// Other tie welds are excluded from the count, so their own placement does
 						// not feed back into the ranking.
-						int Fabrication(int joint) => byJoint[joint].Count(c => !tied0.Contains(c.Id) && GetReferencedIds(c).Any(parts.Contains));
+						int Fabrication(int joint) => byJoint[joint].Count(c => !tieWeldIds.Contains(c.Id) && GetReferencedIds(c).Any(parts.Contains));
 						List<int> ranked = tied.OrderByDescending(Depth).ThenByDescending(Fabrication).ThenBy(i =>
 						{
 								Point3D p = joints[i].Joint.Location;
@@ -1386,8 +1386,8 @@ public abstract class ConnectionDetectionBase : IConnectionDetectionStrategy
 						}).ToList();
 						int own = ranked[0];
 						// The runner-up is used only for the trace reason.
-						int chosen2 = ranked[1];
-						string why = Depth(own) != Depth(chosen2) ? "members" : Fabrication(own) != Fabrication(chosen2) ? "fabrication" : "location";
+						int runnerUp = ranked[1];
+						string why = Depth(own) != Depth(runnerUp) ? "members" : Fabrication(own) != Fabrication(runnerUp) ? "fabrication" : "location";
 						if (own != chosen)
 						{
 								byJoint[chosen].Remove(weld);
@@ -1395,7 +1395,7 @@ public abstract class ConnectionDetectionBase : IConnectionDetectionStrategy
 								componentToJoint[weld.Id] = own;
 						}
 						Point3D anchor = Midpoint(weld.Start, weld.End);
-						this._logger?.WeldPlacedByPartsAtTie(weld.Name, JointLabel(joints[own].Joint.Location), Geometry3DMath.Distance(anchor, joints[own].Joint.Location), JointLabel(joints[chosen2].Joint.Location), Geometry3DMath.Distance(anchor, joints[chosen2].Joint.Location), why);
+						this._logger?.WeldPlacedByPartsAtTie(weld.Name, JointLabel(joints[own].Joint.Location), Geometry3DMath.Distance(anchor, joints[own].Joint.Location), JointLabel(joints[runnerUp].Joint.Location), Geometry3DMath.Distance(anchor, joints[runnerUp].Joint.Location), why);
 				}
 		}
 

@@ -125,11 +125,11 @@ public class BoltGridConverter : ModelItemConverter<Source.Physical.Entities.Bol
       DataModel.Common.Geometry3D.LocalCoordinateSystem lcsRaw = source.LCS;
       // Only the origin is shifted; the axes are reused unchanged, and without a
       // ConnectionScopedContext the origin stays in absolute model coordinates.
-      if (additionalData is ConnectionScopedContext ctx2)
+      if (additionalData is ConnectionScopedContext scopedContext)
       {
          lcsRaw = lcsRaw with
          {
-            Origin = new DataModel.Common.Geometry3D.Point3D(lcsRaw.Origin.X - ctx2.ConnectionPoint.X, lcsRaw.Origin.Y - ctx2.ConnectionPoint.Y, lcsRaw.Origin.Z - ctx2.ConnectionPoint.Z)
+            Origin = new DataModel.Common.Geometry3D.Point3D(lcsRaw.Origin.X - scopedContext.ConnectionPoint.X, lcsRaw.Origin.Y - scopedContext.ConnectionPoint.Y, lcsRaw.Origin.Z - scopedContext.ConnectionPoint.Z)
          };
       }
 

@@ -61,8 +61,8 @@ public class CutByPlateConverter : ModelItemConverter<CutByPlate, Entity, PrideZ
       IReadOnlyDictionary<Guid, Entity>? memberGeomEntities =
          (additionalData as ConnectionScopedContext)?.MemberGeometricEntities;
 
-      var modifiedEntity2 = OperationConverterHelpers.ResolveSourceEntity(ctx, source.ModifiedObject, memberGeomEntities);
-      TargetBase modified = OperationConverterHelpers.CreateTarget(modifiedEntity2);
+      var modifiedEntity = OperationConverterHelpers.ResolveSourceEntity(ctx, source.ModifiedObject, memberGeomEntities);
+      TargetBase modified = OperationConverterHelpers.CreateTarget(modifiedEntity);
 
       // A plate modified by a plate keeps its front side; Orientation, ExtendBeforeCut and
       // FlangeWeld are not used in this branch.

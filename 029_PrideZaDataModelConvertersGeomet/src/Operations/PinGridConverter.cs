@@ -98,11 +98,11 @@ public class PinGridConverter : ModelItemConverter<SrcEnt.PinGrid, Entity, PinGr
     LocalCoordinateSystem effectiveLcs = pinGrid.LCS;
     // Only the origin is shifted and the axes are kept. An origin of (1000,200,0) with connection
     // point (1000,0,0) becomes (0,200,0).
-    if (additionalData is ConnectionScopedContext ctxNamed)
+    if (additionalData is ConnectionScopedContext scopedContext)
     {
       effectiveLcs = effectiveLcs with
       {
-        Origin = new Point3D(effectiveLcs.Origin.X - ctxNamed.ConnectionPoint.X, effectiveLcs.Origin.Y - ctxNamed.ConnectionPoint.Y, effectiveLcs.Origin.Z - ctxNamed.ConnectionPoint.Z)
+        Origin = new Point3D(effectiveLcs.Origin.X - scopedContext.ConnectionPoint.X, effectiveLcs.Origin.Y - scopedContext.ConnectionPoint.Y, effectiveLcs.Origin.Z - scopedContext.ConnectionPoint.Z)
       };
     }
 

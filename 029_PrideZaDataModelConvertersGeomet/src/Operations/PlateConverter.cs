@@ -51,12 +51,12 @@ public class PlateConverter : ModelItemConverter<SrcEnt.Plate, Entity, Entity, E
 
     // Only the origin is made relative to the connection point and the axes are kept; without the
     // context the source LCS is used as it stands.
-    if (additionalData is ConnectionScopedContext ctxNamed)
+    if (additionalData is ConnectionScopedContext scopedContext)
     {
       var translatedOrigin = new Point3D(
-        lcs.Origin.X - ctxNamed.ConnectionPoint.X,
-        lcs.Origin.Y - ctxNamed.ConnectionPoint.Y,
-        lcs.Origin.Z - ctxNamed.ConnectionPoint.Z);
+        lcs.Origin.X - scopedContext.ConnectionPoint.X,
+        lcs.Origin.Y - scopedContext.ConnectionPoint.Y,
+        lcs.Origin.Z - scopedContext.ConnectionPoint.Z);
       lcs = lcs with { Origin = translatedOrigin };
     }
 

@@ -117,7 +117,7 @@ internal static class TubeSaddleWeld
 			a.MemberSegments[0].Segment is not LineSegment3D line ||
 			b.MemberSegments[0].Segment is not LineSegment3D other)
 			return false;
-		return DistanceToLine(other.StartPoint, line) <= 0.001 && DistanceToLine(other.EndPoint, line) <= 0.001;
+		return DistanceToLine(other.StartPoint, line) <= AxisTolerance && DistanceToLine(other.EndPoint, line) <= AxisTolerance;
 	}
 
 	/// <summary>
@@ -175,7 +175,7 @@ internal static class TubeSaddleWeld
 			// The midpoint must lie in the wall band from the inner face to the outer face,
 			// widened by 0.005 on each side. For example, radius 0.1 and thickness 0.01 accept
 			// 0.085 to 0.105.
-			if (radial < section.Radius - section.Thickness - 0.005 || radial > section.Radius + 0.005)
+			if (radial < section.Radius - section.Thickness - WallTolerance || radial > section.Radius + WallTolerance)
 				return false;
 			angles.Add(Math.Atan2(radialX * v1 + radialY * v2 + radialZ * v3, radialX * u1 + radialY * u2 + radialZ * u3));
 		}

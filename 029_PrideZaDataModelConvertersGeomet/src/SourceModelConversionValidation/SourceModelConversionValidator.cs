@@ -89,7 +89,7 @@ namespace PrideZa.DataModel.Converters.Geometric.SourceModelConversionValidation
         public IReadOnlyList<SteelMaterialMapping> ValidateSteelMaterials(PrideZa.DataModel.Source.Physical.SourceModelPhysical sourceModel, CI.CountryCode countryCode)
         {
             // Only the model is checked; countryCode is passed into the filter as it is.
-            ArgumentNullException.ThrowIfNull((object)sourceModel, nameof (sourceModel));
+            ArgumentNullException.ThrowIfNull(sourceModel, nameof (sourceModel));
             // A single filter instance is built per call and shared by every steel item in the
             // loop; it limits the lookup to steel entries in material tables for the given
             // country.
@@ -104,27 +104,27 @@ namespace PrideZa.DataModel.Converters.Geometric.SourceModelConversionValidation
             // order; an empty dictionary gives an empty list and no per-item log entries.
             foreach (PrideZa.DataModel.Source.Materials.MaterialBase steelMaterial in sourceModel.SteelMaterials.Values)
             {
-                var valueTuple = this.Resolve((object) steelMaterial, steelMaterial.Name, this._itemNameResolver.SteelMaterials, mprlFilter);
+                var resolution = this.Resolve(steelMaterial, steelMaterial.Name, this._itemNameResolver.SteelMaterials, mprlFilter);
                 // A custom target that is not a target-model MaterialBase becomes null here, and
                 // since Resolve returns no MPRL element on its custom path, such an item is then
                 // recorded as Unresolved.
-                var customTarget = valueTuple.Item1 as PrideZa.DataModel.Materials.MaterialBase;
-                string updatedName = valueTuple.Item2;
-                string mprlName = valueTuple.Item3;
-                SyneLin.MprlModel.IMprlElement mprlElement = valueTuple.Item4;
+                var customTarget = resolution.Item1 as PrideZa.DataModel.Materials.MaterialBase;
+                string updatedName = resolution.Item2;
+                string mprlName = resolution.Item3;
+                SyneLin.MprlModel.IMprlElement mprlElement = resolution.Item4;
                 var mapping = new SteelMaterialMapping(steelMaterial, customTarget, updatedName, mprlName, mprlElement);
                 // The logged state is taken from the finished mapping, so the log and the returned
                 // list always agree for each item.
                 this._logger.MaterialResolved(steelMaterial.Name, DeriveMaterialState(mapping.CustomTarget, mapping.UpdatedName, mapping.MprlElement));
                 result.Add(mapping);
             }
-            return (IReadOnlyList<SteelMaterialMapping>) result;
+            return result;
         }
 
         /// <inheritdoc />
         public IReadOnlyList<ConcreteMaterialMapping> ValidateConcreteMaterials(PrideZa.DataModel.Source.Physical.SourceModelPhysical sourceModel, CI.CountryCode countryCode)
         {
-            ArgumentNullException.ThrowIfNull((object)sourceModel, nameof (sourceModel));
+            ArgumentNullException.ThrowIfNull(sourceModel, nameof (sourceModel));
             // Same flow as the steel check; only the material type in the filter, the item
             // dictionary, the naming table and the log method differ.
             SyneLin.MprlModel.MprlFilter mprlFilter = new SyneLin.MprlModel.MprlFilter()
@@ -136,22 +136,22 @@ namespace PrideZa.DataModel.Converters.Geometric.SourceModelConversionValidation
             var result = new List<ConcreteMaterialMapping>();
             foreach (PrideZa.DataModel.Source.Materials.MaterialBase concreteMaterial in sourceModel.ConcreteMaterials.Values)
             {
-                var valueTuple = this.Resolve((object) concreteMaterial, concreteMaterial.Name, this._itemNameResolver.ConcreteMaterials, mprlFilter);
-                PrideZa.DataModel.Materials.MaterialBase customTarget = valueTuple.Item1 as PrideZa.DataModel.Materials.MaterialBase;
-                string updatedName = valueTuple.Item2;
-                string mprlName = valueTuple.Item3;
-                SyneLin.MprlModel.IMprlElement mprlElement = valueTuple.Item4;
+                var resolution = this.Resolve(concreteMaterial, concreteMaterial.Name, this._itemNameResolver.ConcreteMaterials, mprlFilter);
+                PrideZa.DataModel.Materials.MaterialBase customTarget = resolution.Item1 as PrideZa.DataModel.Materials.MaterialBase;
+                string updatedName = resolution.Item2;
+                string mprlName = resolution.Item3;
+                SyneLin.MprlModel.IMprlElement mprlElement = resolution.Item4;
                 ConcreteMaterialMapping mapping = new ConcreteMaterialMapping(concreteMaterial, customTarget, updatedName, mprlName, mprlElement);
                 this._logger.ConcreteMaterialResolved(concreteMaterial.Name, DeriveMaterialState(mapping.CustomTarget, mapping.UpdatedName, mapping.MprlElement));
                 result.Add(mapping);
             }
-            return (IReadOnlyList<ConcreteMaterialMapping>) result;
+            return result;
         }
 
         /// <inheritdoc />
         public IReadOnlyList<BoltGradeMaterialMapping> ValidateBoltGradeMaterials(PrideZa.DataModel.Source.Physical.SourceModelPhysical sourceModel, CI.CountryCode countryCode)
         {
-            ArgumentNullException.ThrowIfNull((object)sourceModel, nameof (sourceModel));
+            ArgumentNullException.ThrowIfNull(sourceModel, nameof (sourceModel));
             // Bolt grades are searched among material tables with the bolt grade type, not among
             // the fastener tables used for bolt assemblies.
             SyneLin.MprlModel.MprlFilter mprlFilter = new SyneLin.MprlModel.MprlFilter()
@@ -163,22 +163,22 @@ namespace PrideZa.DataModel.Converters.Geometric.SourceModelConversionValidation
             var result = new List<BoltGradeMaterialMapping>();
             foreach (PrideZa.DataModel.Source.Materials.MaterialBase boltGrade in sourceModel.BoltGrades.Values)
             {
-                var valueTuple = this.Resolve((object) boltGrade, boltGrade.Name, this._itemNameResolver.BoltGrades, mprlFilter);
-                PrideZa.DataModel.Materials.MaterialBase customTarget = valueTuple.Item1 as PrideZa.DataModel.Materials.MaterialBase;
-                string updatedName = valueTuple.Item2;
-                string mprlName = valueTuple.Item3;
-                SyneLin.MprlModel.IMprlElement mprlElement = valueTuple.Item4;
+                var resolution = this.Resolve(boltGrade, boltGrade.Name, this._itemNameResolver.BoltGrades, mprlFilter);
+                PrideZa.DataModel.Materials.MaterialBase customTarget = resolution.Item1 as PrideZa.DataModel.Materials.MaterialBase;
+                string updatedName = resolution.Item2;
+                string mprlName = resolution.Item3;
+                SyneLin.MprlModel.IMprlElement mprlElement = resolution.Item4;
                 var mapping = new BoltGradeMaterialMapping(boltGrade, customTarget, updatedName, mprlName, mprlElement);
                 this._logger.BoltGradeMaterialResolved(boltGrade.Name, DeriveMaterialState(mapping.CustomTarget, mapping.UpdatedName, mapping.MprlElement));
                 result.Add(mapping);
             }
-            return (IReadOnlyList<BoltGradeMaterialMapping>) result;
+            return result;
         }
 
         /// <inheritdoc />
         public IReadOnlyList<WeldingMaterialMapping> ValidateWeldingMaterials(PrideZa.DataModel.Source.Physical.SourceModelPhysical sourceModel, CI.CountryCode countryCode)
         {
-            ArgumentNullException.ThrowIfNull((object)sourceModel, nameof (sourceModel));
+            ArgumentNullException.ThrowIfNull(sourceModel, nameof (sourceModel));
             // Welding materials use the same three-step resolution with the welding material
             // filter and table.
             SyneLin.MprlModel.MprlFilter mprlFilter = new SyneLin.MprlModel.MprlFilter()
@@ -190,22 +190,22 @@ namespace PrideZa.DataModel.Converters.Geometric.SourceModelConversionValidation
             var result = new List<WeldingMaterialMapping>();
             foreach (PrideZa.DataModel.Source.Materials.MaterialBase weldingMaterial in sourceModel.WeldingMaterials.Values)
             {
-                var valueTuple = this.Resolve((object) weldingMaterial, weldingMaterial.Name, this._itemNameResolver.WeldingMaterials, mprlFilter);
-                PrideZa.DataModel.Materials.MaterialBase customTarget = valueTuple.Item1 as PrideZa.DataModel.Materials.MaterialBase;
-                string updatedName = valueTuple.Item2;
-                string mprlName = valueTuple.Item3;
-                SyneLin.MprlModel.IMprlElement mprlElement = valueTuple.Item4;
+                var resolution = this.Resolve(weldingMaterial, weldingMaterial.Name, this._itemNameResolver.WeldingMaterials, mprlFilter);
+                PrideZa.DataModel.Materials.MaterialBase customTarget = resolution.Item1 as PrideZa.DataModel.Materials.MaterialBase;
+                string updatedName = resolution.Item2;
+                string mprlName = resolution.Item3;
+                SyneLin.MprlModel.IMprlElement mprlElement = resolution.Item4;
                 var mapping = new WeldingMaterialMapping(weldingMaterial, customTarget, updatedName, mprlName, mprlElement);
                 this._logger.WeldingMaterialResolved(weldingMaterial.Name, DeriveMaterialState(mapping.CustomTarget, mapping.UpdatedName, mapping.MprlElement));
                 result.Add(mapping);
             }
-            return (IReadOnlyList<WeldingMaterialMapping>) result;
+            return result;
         }
 
         /// <inheritdoc />
         public IReadOnlyList<ReinforcementMaterialMapping> ValidateReinforcementMaterials(PrideZa.DataModel.Source.Physical.SourceModelPhysical sourceModel, CI.CountryCode countryCode)
         {
-            ArgumentNullException.ThrowIfNull((object)sourceModel, nameof (sourceModel));
+            ArgumentNullException.ThrowIfNull(sourceModel, nameof (sourceModel));
             // Reinforcement materials use the same three-step resolution with the reinforcement
             // filter and table.
             SyneLin.MprlModel.MprlFilter mprlFilter = new SyneLin.MprlModel.MprlFilter()
@@ -217,22 +217,22 @@ namespace PrideZa.DataModel.Converters.Geometric.SourceModelConversionValidation
             var result = new List<ReinforcementMaterialMapping>();
             foreach (PrideZa.DataModel.Source.Materials.MaterialBase reinforcementMaterial in sourceModel.ReinforcementMaterials.Values)
             {
-                var valueTuple = this.Resolve((object) reinforcementMaterial, reinforcementMaterial.Name, this._itemNameResolver.ReinforcementMaterials, mprlFilter);
-                PrideZa.DataModel.Materials.MaterialBase customTarget = valueTuple.Item1 as PrideZa.DataModel.Materials.MaterialBase;
-                string updatedName = valueTuple.Item2;
-                string mprlName = valueTuple.Item3;
-                SyneLin.MprlModel.IMprlElement mprlElement = valueTuple.Item4;
+                var resolution = this.Resolve(reinforcementMaterial, reinforcementMaterial.Name, this._itemNameResolver.ReinforcementMaterials, mprlFilter);
+                PrideZa.DataModel.Materials.MaterialBase customTarget = resolution.Item1 as PrideZa.DataModel.Materials.MaterialBase;
+                string updatedName = resolution.Item2;
+                string mprlName = resolution.Item3;
+                SyneLin.MprlModel.IMprlElement mprlElement = resolution.Item4;
                 var mapping = new ReinforcementMaterialMapping(reinforcementMaterial, customTarget, updatedName, mprlName, mprlElement);
                 this._logger.ReinforcementMaterialResolved(reinforcementMaterial.Name, DeriveMaterialState(mapping.CustomTarget, mapping.UpdatedName, mapping.MprlElement));
                 result.Add(mapping);
             }
-            return (IReadOnlyList<ReinforcementMaterialMapping>) result;
+            return result;
         }
 
         /// <inheritdoc />
         public IReadOnlyList<CrossSectionMapping> ValidateCrossSections(PrideZa.DataModel.Source.Physical.SourceModelPhysical sourceModel, CI.CountryCode countryCode)
         {
-            ArgumentNullException.ThrowIfNull((object)sourceModel, nameof (sourceModel));
+            ArgumentNullException.ThrowIfNull(sourceModel, nameof (sourceModel));
             // mprl filter config
             SyneLin.MprlModel.MprlFilter mprlFilter = new SyneLin.MprlModel.MprlFilter()
             {
@@ -252,7 +252,7 @@ namespace PrideZa.DataModel.Converters.Geometric.SourceModelConversionValidation
                 this._logger.CrossSectionResolved(crossSection.Name, DeriveCrossSectionState(mapping));
                 result.Add(mapping);
             }
-            return (IReadOnlyList<CrossSectionMapping>) result;
+            return result;
         }
 
         /// <summary>
@@ -292,17 +292,17 @@ namespace PrideZa.DataModel.Converters.Geometric.SourceModelConversionValidation
             object customTarget;
             // A custom result of any other type falls through to the shape-defined result, as if
             // no custom conversion existed.
-            if (this._customConversion.TryGet((object) sourceCss, out customTarget) && customTarget is PrideZa.DataModel.CrossSections.CrossSection crossSectionShapeMapping)
+            if (this._customConversion.TryGet(sourceCss, out customTarget) && customTarget is PrideZa.DataModel.CrossSections.CrossSection customCrossSection)
             {
                 // FullName can be null for some types, so the short type name is logged instead.
-                this._logger.CustomConversionApplied(sourceCss.Name, crossSectionShapeMapping.GetType().FullName ?? ((object) crossSectionShapeMapping).GetType().Name);
+                this._logger.CustomConversionApplied(sourceCss.Name, customCrossSection.GetType().FullName ?? customCrossSection.GetType().Name);
                 // DefinedByShape is false here so that DeriveCrossSectionState reports Custom
                 // rather than Shape.
-                return new CrossSectionMapping((PrideZa.DataModel.Source.CrossSections.CrossSection) sourceCss, false, crossSectionShapeMapping, (string) null, (string) null, (SyneLin.MprlModel.IMprlElement) null);
+                return new CrossSectionMapping(sourceCss, false, customCrossSection, (string) null, (string) null, (SyneLin.MprlModel.IMprlElement) null);
             }
             // DefinedByShape true makes DeriveCrossSectionState return Shape, and ValidateModel
             // counts the item as resolved although it has no target and no element.
-            return new CrossSectionMapping((PrideZa.DataModel.Source.CrossSections.CrossSection) sourceCss, true, (PrideZa.DataModel.CrossSections.CrossSection) null, (string) null, (string) null, (SyneLin.MprlModel.IMprlElement) null);
+            return new CrossSectionMapping(sourceCss, true, (PrideZa.DataModel.CrossSections.CrossSection) null, (string) null, (string) null, (SyneLin.MprlModel.IMprlElement) null);
         }
 
         /// <summary>
@@ -313,20 +313,20 @@ namespace PrideZa.DataModel.Converters.Geometric.SourceModelConversionValidation
         {
             // The cross-section naming table is applied to lookupName, which may be a shape or
             // subshape name rather than the section's Name.
-            ValueTuple<object, string, string, SyneLin.MprlModel.IMprlElement> valueTuple = this.Resolve(sourceCss, lookupName, this._itemNameResolver.CrossSections, mprlFilter);
-            object customTarget = valueTuple.Item1;
-            string updatedName = valueTuple.Item2;
-            string mprlName = valueTuple.Item3;
-            SyneLin.MprlModel.IMprlElement mprlElement = valueTuple.Item4;
+            ValueTuple<object, string, string, SyneLin.MprlModel.IMprlElement> resolution = this.Resolve(sourceCss, lookupName, this._itemNameResolver.CrossSections, mprlFilter);
+            object customTarget = resolution.Item1;
+            string updatedName = resolution.Item2;
+            string mprlName = resolution.Item3;
+            SyneLin.MprlModel.IMprlElement mprlElement = resolution.Item4;
             // A custom target that is not a target-model CrossSection is dropped to null, leaving
             // the item Unresolved because no element was looked up.
-            return new CrossSectionMapping((PrideZa.DataModel.Source.CrossSections.CrossSection) sourceCss, definedByShape, customTarget as PrideZa.DataModel.CrossSections.CrossSection, updatedName, mprlName, mprlElement);
+            return new CrossSectionMapping(sourceCss, definedByShape, customTarget as PrideZa.DataModel.CrossSections.CrossSection, updatedName, mprlName, mprlElement);
         }
 
         /// <inheritdoc />
         public IReadOnlyList<BoltAssemblyMapping> ValidateBoltAssemblies(PrideZa.DataModel.Source.Physical.SourceModelPhysical sourceModel, CI.CountryCode countryCode)
         {
-            ArgumentNullException.ThrowIfNull((object)sourceModel, nameof (sourceModel));
+            ArgumentNullException.ThrowIfNull(sourceModel, nameof (sourceModel));
             // Bolt assemblies are searched among the bolt and weld tables, limited to bolt
             // assembly entries for the given country.
             SyneLin.MprlModel.MprlFilter mprlFilter = new SyneLin.MprlModel.MprlFilter()
@@ -340,26 +340,26 @@ namespace PrideZa.DataModel.Converters.Geometric.SourceModelConversionValidation
             // model are skipped and appear in no count.
             foreach (PrideZa.DataModel.Source.Physical.Entities.Fasteners.BoltAssemblyByName boltAssemblyByName in ByNameBoltAssemblies(sourceModel))
             {
-                string name = ((PrideZa.DataModel.Source.Physical.Entities.Fasteners.BoltAssemblyBase) boltAssemblyByName).Name;
+                string name = boltAssemblyByName.Name;
                 // No naming table is passed, so no rename is tried, UpdatedName is always null,
                 // and the lookup uses the assembly's own name.
-                var valueTuple = this.Resolve((object) boltAssemblyByName, name, (SyneLin.MprlService.ConversionTable.IMprlNameConversionTable) null, mprlFilter);
-                var customTarget = valueTuple.Item1 as PrideZa.DataModel.Connection.Fasteners.BoltAssembly;
-                string mprlName = valueTuple.Item3;
-                SyneLin.MprlModel.IMprlElement mprlElement = valueTuple.Item4;
+                var resolution = this.Resolve(boltAssemblyByName, name, (SyneLin.MprlService.ConversionTable.IMprlNameConversionTable) null, mprlFilter);
+                var customTarget = resolution.Item1 as PrideZa.DataModel.Connection.Fasteners.BoltAssembly;
+                string mprlName = resolution.Item3;
+                SyneLin.MprlModel.IMprlElement mprlElement = resolution.Item4;
                 // The fastener mapping has no UpdatedName slot, which is why Item2 of the tuple is
                 // not read.
-                var mapping = new BoltAssemblyMapping((PrideZa.DataModel.Source.Physical.Entities.Fasteners.BoltAssemblyBase) boltAssemblyByName, customTarget, mprlName, mprlElement);
+                var mapping = new BoltAssemblyMapping(boltAssemblyByName, customTarget, mprlName, mprlElement);
                 this._logger.BoltAssemblyResolved(name, DeriveFastenerState(mapping.CustomTarget, mapping.MprlElement));
                 result.Add(mapping);
             }
-            return (IReadOnlyList<BoltAssemblyMapping>) result;
+            return result;
         }
 
         /// <inheritdoc />
         public PhysicalModelItemsMapping ValidateModel(PrideZa.DataModel.Source.Physical.SourceModelPhysical sourceModel, CI.CountryCode countryCode)
         {
-            ArgumentNullException.ThrowIfNull((object)sourceModel, nameof (sourceModel));
+            ArgumentNullException.ThrowIfNull(sourceModel, nameof (sourceModel));
             // Counts the same filtered sequence the bolt assembly check iterates, so the start
             // entry's fastener total equals the length of the returned list.
             int fastenerCount = Enumerable.Count<PrideZa.DataModel.Source.Physical.Entities.Fasteners.BoltAssemblyByName>(ByNameBoltAssemblies(sourceModel));
@@ -379,15 +379,15 @@ namespace PrideZa.DataModel.Converters.Geometric.SourceModelConversionValidation
             // An item counts as probed when it has a custom target or an MPRL element; for example
             // 10 steel items with 7 matched or renamed, 1 custom and 2 unresolved give 8 probed
             // and 2 not.
-            int steelProbed = Enumerable.Count<SteelMaterialMapping>((IEnumerable<SteelMaterialMapping>) steelMaterials, (Func<SteelMaterialMapping, bool>) (r => r.CustomTarget != null || r.MprlElement != null));
-            int concreteProbed = Enumerable.Count<ConcreteMaterialMapping>((IEnumerable<ConcreteMaterialMapping>) concreteMaterials, (Func<ConcreteMaterialMapping, bool>) (r => r.CustomTarget != null || r.MprlElement != null));
-            int boltGradeProbed = Enumerable.Count<BoltGradeMaterialMapping>((IEnumerable<BoltGradeMaterialMapping>) boltGradeMaterials, (Func<BoltGradeMaterialMapping, bool>) (r => r.CustomTarget != null || r.MprlElement != null));
-            int weldingProbed = Enumerable.Count<WeldingMaterialMapping>((IEnumerable<WeldingMaterialMapping>) weldingMaterials, (Func<WeldingMaterialMapping, bool>) (r => r.CustomTarget != null || r.MprlElement != null));
-            int reinforcementProbed = Enumerable.Count<ReinforcementMaterialMapping>((IEnumerable<ReinforcementMaterialMapping>) reinforcementMaterials, (Func<ReinforcementMaterialMapping, bool>) (r => r.CustomTarget != null || r.MprlElement != null));
+            int steelProbed = Enumerable.Count<SteelMaterialMapping>(steelMaterials, r => r.CustomTarget != null || r.MprlElement != null);
+            int concreteProbed = Enumerable.Count<ConcreteMaterialMapping>(concreteMaterials, r => r.CustomTarget != null || r.MprlElement != null);
+            int boltGradeProbed = Enumerable.Count<BoltGradeMaterialMapping>(boltGradeMaterials, r => r.CustomTarget != null || r.MprlElement != null);
+            int weldingProbed = Enumerable.Count<WeldingMaterialMapping>(weldingMaterials, r => r.CustomTarget != null || r.MprlElement != null);
+            int reinforcementProbed = Enumerable.Count<ReinforcementMaterialMapping>(reinforcementMaterials, r => r.CustomTarget != null || r.MprlElement != null);
             // Shape-defined cross-sections count as probed, so only sections that went through the
             // lookup and found nothing are counted as unresolved.
-            int crossSectionProbed = Enumerable.Count<CrossSectionMapping>((IEnumerable<CrossSectionMapping>) crossSections, (Func<CrossSectionMapping, bool>) (r => r.DefinedByShape || r.CustomTarget != null || r.MprlElement != null));
-            int fastenerProbed = Enumerable.Count<BoltAssemblyMapping>((IEnumerable<BoltAssemblyMapping>) boltAssemblies, (Func<BoltAssemblyMapping, bool>) (r => r.CustomTarget != null || r.MprlElement != null));
+            int crossSectionProbed = Enumerable.Count<CrossSectionMapping>(crossSections, r => r.DefinedByShape || r.CustomTarget != null || r.MprlElement != null);
+            int fastenerProbed = Enumerable.Count<BoltAssemblyMapping>(boltAssemblies, r => r.CustomTarget != null || r.MprlElement != null);
             // Each unresolved figure is the list size minus the probed count, which cannot go
             // negative because the probed count filters that same list.
             this._logger.ValidateModelSucceeded(steelProbed, steelMaterials.Count - steelProbed, concreteProbed, concreteMaterials.Count - concreteProbed, boltGradeProbed, boltGradeMaterials.Count - boltGradeProbed, weldingProbed, weldingMaterials.Count - weldingProbed, reinforcementProbed, reinforcementMaterials.Count - reinforcementProbed, crossSectionProbed, crossSections.Count - crossSectionProbed, fastenerProbed, boltAssemblies.Count - fastenerProbed);
@@ -408,20 +408,20 @@ namespace PrideZa.DataModel.Converters.Geometric.SourceModelConversionValidation
                 this._logger.NameUpdated(sourceName, updatedName);
             // A custom entry whose value is null is treated as no custom conversion and falls
             // through to the MPRL lookup.
-            if (this._customConversion.TryGet(sourceItem, out object ct) && ct != null)
+            if (this._customConversion.TryGet(sourceItem, out object customTarget) && customTarget != null)
             {
-                this._logger.CustomConversionApplied(sourceName, ct.GetType().FullName ?? ct.GetType().Name);
+                this._logger.CustomConversionApplied(sourceName, customTarget.GetType().FullName ?? customTarget.GetType().Name);
                 // On the custom path MprlName and MprlElement stay null because MPRL is not
                 // consulted at all.
-                return (ct, updatedName, (string) null, (SyneLin.MprlModel.IMprlElement) null);
+                return (customTarget, updatedName, (string) null, (SyneLin.MprlModel.IMprlElement) null);
             }
             // The renamed name replaces the source name for the lookup; for example a table
             // turning NameA into NameB makes MPRL see NameB, and MprlName records NameB.
-            string str = updatedName ?? sourceName;
+            string mprlName = updatedName ?? sourceName;
             // A null result from the lookup passes through unchanged and later yields the
             // Unresolved state.
-            var element = (SyneLin.MprlModel.IMprlElement) ((SyneLin.MPRL.IGetMprlElement) this._mprlManager).GetMprlElement(str, Guid.Empty, (SyneLin.MprlModel.IMprlFilter) mprlFilter, (string[])null);
-            return (null, updatedName, str, element);
+            var element = ((SyneLin.MPRL.IGetMprlElement) this._mprlManager).GetMprlElement(mprlName, Guid.Empty, mprlFilter, (string[])null);
+            return (null, updatedName, mprlName, element);
         }
 
         /// <summary>
@@ -433,7 +433,7 @@ namespace PrideZa.DataModel.Converters.Geometric.SourceModelConversionValidation
             string[] result;
             // A failed conversion, a null or empty array, or an array holding only null or empty
             // strings all give null, meaning no rename.
-            return nameConversionTable.TryConvertName(sourceName, out result) && result != null && result.Length != 0 ? ((IEnumerable<string>) result).FirstOrDefault<string>((Func<string, bool>) (n => !string.IsNullOrEmpty(n))) : (string) null;
+            return nameConversionTable.TryConvertName(sourceName, out result) && result != null && result.Length != 0 ? result.FirstOrDefault<string>(n => !string.IsNullOrEmpty(n)) : (string) null;
         }
 
         /// <summary>
@@ -472,7 +472,7 @@ namespace PrideZa.DataModel.Converters.Geometric.SourceModelConversionValidation
         private static IEnumerable<PrideZa.DataModel.Source.Physical.Entities.Fasteners.BoltAssemblyByName> ByNameBoltAssemblies(PrideZa.DataModel.Source.Physical.SourceModelPhysical sourceModel)
         {
             // Values that are not BoltAssemblyByName, including null values, are left out.
-            return Enumerable.OfType<PrideZa.DataModel.Source.Physical.Entities.Fasteners.BoltAssemblyByName>((System.Collections.IEnumerable) sourceModel.BoltAssemblies.Values);
+            return Enumerable.OfType<PrideZa.DataModel.Source.Physical.Entities.Fasteners.BoltAssemblyByName>(sourceModel.BoltAssemblies.Values);
         }
     }
 }
