@@ -81,10 +81,10 @@ public class CheckPlatesLocalDeformation : IReportSection
 
     private void AddMainTable(StringBuilder stringBuilder, ReportTableManager reportTableManager, IList<PlateCheckLocalDeformation> currentResults)
     {
-	string text = connectionChecksResourceProvider.GetString("LocDeformation");
+	string title = connectionChecksResourceProvider.GetString("LocDeformation");
 	// A fixed key passed with the header, unlike the translated caption text above it.
-	string chapterText = "PlatesLocalDeformationMainTable";
-	stringBuilder.Append(ProtocolHelpers.WriteChapterHeader(3, text, chapterText));
+	string id = "PlatesLocalDeformationMainTable";
+	stringBuilder.Append(ProtocolHelpers.WriteChapterHeader(3, title, id));
 	SimpleTable simpleTable = new SimpleTable(currentResults, reportTableManager.GetMainTableColumnDefinitions())
 	{
 	    UseAlternatingRowBackground = false
@@ -96,10 +96,10 @@ public class CheckPlatesLocalDeformation : IReportSection
 
     private void AddExplanations(StringBuilder stringBuilder)
     {
-	string str = connectionChecksResourceProvider.GetString("Explanation");
-	string chapterText = "PlatesLocalDeformationExplanation";
+	string title = connectionChecksResourceProvider.GetString("Explanation");
+	string id = "PlatesLocalDeformationExplanation";
 	// The explanation is built from printedTables, so it only covers tables that were added before
 	// this call.
-	stringBuilder.Append(ProtocolHelpers.WriteExplanationTableWithoutTableHeaderAndGrids(printedTables, str, chapterText, cultureInfo));
+	stringBuilder.Append(ProtocolHelpers.WriteExplanationTableWithoutTableHeaderAndGrids(printedTables, title, id, cultureInfo));
     }
 }

@@ -97,9 +97,9 @@ public class CheckPreloadedBolts : IReportSection
 
     private void AddMainTable(StringBuilder stringBuilder, ReportTableManager reportTableManager, IList<BoltCheckResData> currentResults)
     {
-	string chapterText = connectionChecksResourceProvider.GetString("PreBolts");
-	string chapterText2 = "PreloadedBoltsMainTable";
-	stringBuilder.Append(ProtocolHelpers.WriteChapterHeader(3, chapterText, chapterText2));
+	string title = connectionChecksResourceProvider.GetString("PreBolts");
+	string id = "PreloadedBoltsMainTable";
+	stringBuilder.Append(ProtocolHelpers.WriteChapterHeader(3, title, id));
 	// Rows are keyed by plate UniqueId. Bolts whose Id matches no fastener of a plate's grids are
 	// left out of the main table. Row order follows the plate groups, not the order of the input
 	// list.
@@ -133,10 +133,10 @@ public class CheckPreloadedBolts : IReportSection
 	{
 	    return;
 	}
-	string currentText = connectionChecksResourceProvider.GetString("DesignData");
-	string chapterText = "PreloadedBoltsDesignDataTable";
+	string title = connectionChecksResourceProvider.GetString("DesignData");
+	string id = "PreloadedBoltsDesignDataTable";
 	// Level 4 puts this table under the level-3 main chapter.
-	stringBuilder.Append(ProtocolHelpers.WriteChapterHeader(4, currentText, chapterText));
+	stringBuilder.Append(ProtocolHelpers.WriteChapterHeader(4, title, id));
 	SimpleTable simpleTable = new SimpleTable(designDataResults, reportTableManager.GetDesignDataTableColumnDefinitions(), additionalExplanations)
 	{
 	    UseAlternatingRowBackground = false
@@ -147,16 +147,16 @@ public class CheckPreloadedBolts : IReportSection
 
     private void AddExplanations(StringBuilder stringBuilder)
     {
-	string str = connectionChecksResourceProvider.GetString("Explanation");
-	string chapterText = "PreloadedBoltsExplanation";
-	stringBuilder.Append(ProtocolHelpers.WriteExplanationTableWithoutTableHeaderAndGrids(printedTables, str, chapterText, cultureInfo));
+	string title = connectionChecksResourceProvider.GetString("Explanation");
+	string id = "PreloadedBoltsExplanation";
+	stringBuilder.Append(ProtocolHelpers.WriteExplanationTableWithoutTableHeaderAndGrids(printedTables, title, id, cultureInfo));
     }
 
     private void AddFormulas(StringBuilder stringBuilder, IList<BoltCheckResData> currentResults)
     {
 	// WithoutFormulas yields nothing, ExtremeResultOnly yields at most one result, and AllResults
 	// yields every non-null result. Any other enum value throws SwitchExpressionException.
-	IEnumerable<BoltCheckResData> enumerable = reportSetupData.Formulas switch
+	IEnumerable<BoltCheckResData> formulaResults = reportSetupData.Formulas switch
 	{
 	    ReportSetupData.eFormulas.WithoutFormulas => Array.Empty<BoltCheckResData>(), 
 	    ReportSetupData.eFormulas.ExtremeResultOnly => GetExtremeResultOnly(currentResults), 
@@ -165,7 +165,7 @@ public class CheckPreloadedBolts : IReportSection
 	    select x, 
 	    _ => throw new SwitchExpressionException(reportSetupData.Formulas), 
 	};
-	foreach (BoltCheckResData result in enumerable)
+	foreach (BoltCheckResData result in formulaResults)
 	{
 	    AppendFormulasForResult(stringBuilder, result);
 	}
@@ -179,9 +179,9 @@ public class CheckPreloadedBolts : IReportSection
     private void AppendFormulasForResult(StringBuilder stringBuilder, BoltCheckResData result)
     {
 	// The result name is passed to string.Format as argument {0} of the translated text.
-	string text = string.Format(connectionChecksResourceProvider.GetString("DetailResultFor"), result.Name);
-	string chapterText = "PreloadedBoltsFormulas";
-	stringBuilder.Append(ProtocolHelpers.WriteChapterHeader(4, text, chapterText));
+	string title = string.Format(connectionChecksResourceProvider.GetString("DetailResultFor"), result.Name);
+	string id = "PreloadedBoltsFormulas";
+	stringBuilder.Append(ProtocolHelpers.WriteChapterHeader(4, title, id));
 	// A generator is requested for each result, always with HTML output.
 	var formulaGenerator = codeObjFactory.GetFormulasGenerator(ConnOutputType.Html);
 	stringBuilder.Append(formulaGenerator.GetFormulas(result));

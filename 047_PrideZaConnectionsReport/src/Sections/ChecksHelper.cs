@@ -17,9 +17,9 @@ internal static class ChecksHelper
         // Sorts ascending by CheckStatus, then by MaxUnityCheck from highest to lowest, and takes
         // the first. For example, with equal statuses and checks of 0.8 and 1.1, the 1.1 result is
         // chosen.
-        T val = results.OrderBy((T x) => x.CheckStatus).ThenByDescending((T x) => x.MaxUnityCheck).FirstOrDefault();
+        T extremeResult = results.OrderBy((T x) => x.CheckStatus).ThenByDescending((T x) => x.MaxUnityCheck).FirstOrDefault();
         // Empty input gives an empty array, never null.
-        return val == null ? Array.Empty<T>() : new T[1] { val };
+        return extremeResult == null ? Array.Empty<T>() : new T[1] { extremeResult };
     }
 
     public static IList<BoltCheckResData> GetDesignDataResults(this IList<BoltCheckResData> results)

@@ -49,15 +49,15 @@ namespace PrideZa.Connections.Report.Tools
 			if (!Extension.IsEqual(force.N, 0.0, 1e-10) || !Extension.IsEqual(force.Vy, 0.0, 1e-10) || !Extension.IsEqual(force.Vz, 0.0, 1e-10))
 			{
 				// Components the beam's static behaviour does not allow count as zero.
-				double value = Acting(beam, InternalForces1D.N, force.N);
-				double value2 = Acting(beam, InternalForces1D.Vy, force.Vy);
-				double value3 = Acting(beam, InternalForces1D.Vz, force.Vz);
-				Vector3D direction = new Vector3D(value, value2, value3);
-				Vector3D vector3D2 = lcs.TransformToGCS(direction);
+				double nLocal = Acting(beam, InternalForces1D.N, force.N);
+				double vyLocal = Acting(beam, InternalForces1D.Vy, force.Vy);
+				double vzLocal = Acting(beam, InternalForces1D.Vz, force.Vz);
+				Vector3D direction = new Vector3D(nLocal, vyLocal, vzLocal);
+				Vector3D globalDirection = lcs.TransformToGCS(direction);
 				// From here N, Vy, Vz hold global X, Y, Z components, not local ones.
-				internalForces.N = vector3D2.DirectionX;
-				internalForces.Vy = vector3D2.DirectionY;
-				internalForces.Vz = vector3D2.DirectionZ;
+				internalForces.N = globalDirection.DirectionX;
+				internalForces.Vy = globalDirection.DirectionY;
+				internalForces.Vz = globalDirection.DirectionZ;
 			}
 
 			// The moments include shear shifted by the side-force distance d: My − Vz·d and Mz +

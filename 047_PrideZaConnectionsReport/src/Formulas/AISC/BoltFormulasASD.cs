@@ -43,11 +43,11 @@ public class BoltFormulasASD : IBoltFormulasGeneratorAISC
 		string htmlRel = ((ctx.BoltPunchingResistance >= ctx.BoltTensionForce) ? FormulasBlock.GetHTMLRel(">=") : FormulasBlock.GetHTMLRel("<"));
 		// The suffix exists only in fire design and matches the k_b,θ row added at the end of the
 		// explanations.
-		string arg = (ctx.FireDesign ? " \\space \\cdot \\space k_{b,\\theta}" : string.Empty);
+		string kbThetaTerm = (ctx.FireDesign ? " \\space \\cdot \\space k_{b,\\theta}" : string.Empty);
 		FormulasBlock formulasBlock = new FormulasBlock();
 		formulasBlock.NewHeader(mExplanationsProvider.GetString("TensionPullOutResistanceCheck"), S.CodeReferenceProvider.GetSteel(ReferenceSteel.CS_ASD_Table6_2_Tearout));
 		// 0.6 goes through S.ToStr so it uses the same number formatting as the computed values.
-		formulasBlock.NewEquation(string.Concat("\\frac{R_n}{\\Omega} = \\frac{" + S.ToStr(0.6) + " \\space \\cdot \\space F_u \\space \\cdot \\space \\pi \\space \\cdot \\space d_p \\space \\cdot \\space t}{\\Omega}", arg, " ="), S.ToStr(ctx.BoltPunchingResistance, ConverterType.Force), S.ForceUnitStr, htmlRel, "F_t =", S.ToStr(ctx.BoltTensionForce, ConverterType.Force), S.ForceUnitStr);
+		formulasBlock.NewEquation(string.Concat("\\frac{R_n}{\\Omega} = \\frac{" + S.ToStr(0.6) + " \\space \\cdot \\space F_u \\space \\cdot \\space \\pi \\space \\cdot \\space d_p \\space \\cdot \\space t}{\\Omega}", kbThetaTerm, " ="), S.ToStr(ctx.BoltPunchingResistance, ConverterType.Force), S.ForceUnitStr, htmlRel, "F_t =", S.ToStr(ctx.BoltTensionForce, ConverterType.Force), S.ForceUnitStr);
 		formulasBlock.NewPlainHtml(mExplanationsProvider.GetString("Where"), inline: false, part: EquationPart.Explanation);
 		formulasBlock.AddNewExplanation("F_u =", S.ToStr(ctx.PlateFuForPunching, ConverterType.Stress), S.StressUnitStr, mExplanationsProvider.GetString("FuPlate"), numbersAsString: false, explanationAsHtml: true);
 		formulasBlock.AddNewExplanation("d_p =", S.ToStr(ctx.BoltHeadOrNutDimension, ConverterType.Thickness), S.ThicknessUnitStr, mExplanationsProvider.GetString("BoltHeadMeanDimension"), numbersAsString: false, explanationAsHtml: true);
@@ -136,32 +136,32 @@ public class BoltFormulasASD : IBoltFormulasGeneratorAISC
 			// units S formats with. If the setting does not parse, the fallback is
 			// kN_m_ShellModel. Only kN_m_ConnectionModel and kip_in replace the "r = NO UNIT"
 			// text, so every other system keeps it.
-			string text = FormulasBlock.GetNewFormula("r = NO UNIT");
-			if (!Enum.TryParse<EUnitSystem>(SharedAppSettings.Default.DefaultUnitSystem, out var result))
+			string reductionFormula = FormulasBlock.GetNewFormula("r = NO UNIT");
+			if (!Enum.TryParse<EUnitSystem>(SharedAppSettings.Default.DefaultUnitSystem, out var unitSystem))
 			{
-				result = EUnitSystem.kN_m_ShellModel;
+				unitSystem = EUnitSystem.kN_m_ShellModel;
 			}
-			switch (result)
+			switch (unitSystem)
 			{
 			case EUnitSystem.kN_m_ConnectionModel:
 				// Same rule with t_f in millimetres: t_f = 10 gives 1 - 0.0154 * 4 ≈ 0.938, and
 				// t_f = 16 gives 0.846, which is raised to 0.85.
-				text = FormulasBlock.GetNewFormula("r = \\text{max}( 0.85, 1 - 0.0154 \\cdot (t_f - 6) )");
+				reductionFormula = FormulasBlock.GetNewFormula("r = \\text{max}( 0.85, 1 - 0.0154 \\cdot (t_f - 6) )");
 				break;
 			case EUnitSystem.kip_in:
 				// Worked number in inches: t_f = 0.5 gives 1 - 0.4 * 0.25 = 0.90, and t_f = 1.0
 				// gives 0.70, which is raised to 0.85. This line is display text only; the value
 				// shown for r comes from ctx.ShearReductionFactor.
-				text = FormulasBlock.GetNewFormula("r = \\text{max}( 0.85, 1 - 0.4 \\cdot (t_f - 0.25) )");
+				reductionFormula = FormulasBlock.GetNewFormula("r = \\text{max}( 0.85, 1 - 0.4 \\cdot (t_f - 0.25) )");
 				break;
 			}
-			string text2 = FormulasBlock.GetNewExplanation("t_{f}=", S.ToStr(ctx.FillerPlatesPackTh, ConverterType.Thickness), S.ThicknessUnitStr, mExplanationsProvider.GetString("FillersThickness"));
+			string fillerThicknessExplanation = FormulasBlock.GetNewExplanation("t_{f}=", S.ToStr(ctx.FillerPlatesPackTh, ConverterType.Thickness), S.ThicknessUnitStr, mExplanationsProvider.GetString("FillersThickness"));
 			// Nesting order is the reduction-factor text with its code reference, then the r
 			// formula, then a sub-list holding the t_f row.
-			string text3 = S.GetExplanationSupplementedByCodeReference(mExplanationsProvider.GetString("FillersReductionFactor"), S.CodeReferenceProvider.GetSteel(ReferenceSteel.CS_ASD_B_J3_7)) + FormulasBlock.UlWrapper(text + FormulasBlock.LiWrapper(FormulasBlock.UlWrapper(text2)));
+			string reductionFactorExplanation = S.GetExplanationSupplementedByCodeReference(mExplanationsProvider.GetString("FillersReductionFactor"), S.CodeReferenceProvider.GetSteel(ReferenceSteel.CS_ASD_B_J3_7)) + FormulasBlock.UlWrapper(reductionFormula + FormulasBlock.LiWrapper(FormulasBlock.UlWrapper(fillerThicknessExplanation)));
 			// The r explanation is HTML built above, so it passes numbersAsString: true like the
 			// F'_nt row in the interaction check.
-			formulasBlock.AddNewExplanation("r =", S.ToStr(ctx.ShearReductionFactor, ConverterType.NoUnit), null, text3, numbersAsString: true, explanationAsHtml: true);
+			formulasBlock.AddNewExplanation("r =", S.ToStr(ctx.ShearReductionFactor, ConverterType.NoUnit), null, reductionFactorExplanation, numbersAsString: true, explanationAsHtml: true);
 			formulasBlock.AddNewExplanation("\\Omega =", S.ToStr(ctx.OmegaTensileShear, ConverterType.NoUnit), null, mExplanationsProvider.GetString("OmegaTS"), numbersAsString: false, explanationAsHtml: true);
 			formulasBlock.GetExplanations();
 			formulasBlock.NewBlankLine(1);
@@ -200,22 +200,22 @@ public class BoltFormulasASD : IBoltFormulasGeneratorAISC
 	{
 		string htmlRel = ((ctx.UnityCheckBearing > 1.0) ? FormulasBlock.GetHTMLRel("<") : FormulasBlock.GetHTMLRel(">="));
 		// A bolt in bending also cites J3.6 next to the bearing table in the header.
-		string arg = (ctx.IsBoltInBending ? (S.CodeReferenceProvider.GetSteel(ReferenceSteel.CS_ASD_Table6_2_Bearing) + ", " + S.CodeReferenceProvider.GetSteel(ReferenceSteel.CS_ASD_B_J3_6)) : S.CodeReferenceProvider.GetSteel(ReferenceSteel.CS_ASD_Table6_2_Bearing));
+		string codeReference = (ctx.IsBoltInBending ? (S.CodeReferenceProvider.GetSteel(ReferenceSteel.CS_ASD_Table6_2_Bearing) + ", " + S.CodeReferenceProvider.GetSteel(ReferenceSteel.CS_ASD_B_J3_6)) : S.CodeReferenceProvider.GetSteel(ReferenceSteel.CS_ASD_Table6_2_Bearing));
 		FormulasBlock formulasBlock = new FormulasBlock();
-		formulasBlock.NewHeader(mExplanationsProvider.GetString("BearCheck"), arg);
+		formulasBlock.NewHeader(mExplanationsProvider.GetString("BearCheck"), codeReference);
 		formulasBlock.NewSimpleNote(FormulaHelpers.CommonFormulas.GetNoteForDecisivePlateInBearing(ctx.BearingDecisivePlate.Name, mExplanationsProvider));
 		// A bolt in bending swaps the bearing limit from d·t·F_u to F_y·A_pb. F_y and A_pb are
 		// explained only in that case.
-		string text = (ctx.IsBoltInBending ? " \\cdot F_y \\cdot A_{pb}" : " \\cdot d \\cdot t \\cdot F_u ");
+		string bearingLimitTerm = (ctx.IsBoltInBending ? " \\cdot F_y \\cdot A_{pb}" : " \\cdot d \\cdot t \\cdot F_u ");
 		if (ctx.FireDesign)
 		{
 			// Symbolic line only: value and unit are null. The tear-out and bearing coefficients
 			// are printed from ctx, so the text follows whatever values the check used.
-			formulasBlock.NewEquation("R_n = " + S.ToStr(ctx.TearOutCoeff, ConverterType.NoUnit) + " \\cdot l_c \\cdot t \\cdot F_u \\cdot k_{b,\\theta}", null, null, FormulasBlock.GetHTMLRel("<="), S.ToStr(ctx.BearingCoeff, ConverterType.NoUnit) + text + " \\cdot k_{b,\\theta}");
+			formulasBlock.NewEquation("R_n = " + S.ToStr(ctx.TearOutCoeff, ConverterType.NoUnit) + " \\cdot l_c \\cdot t \\cdot F_u \\cdot k_{b,\\theta}", null, null, FormulasBlock.GetHTMLRel("<="), S.ToStr(ctx.BearingCoeff, ConverterType.NoUnit) + bearingLimitTerm + " \\cdot k_{b,\\theta}");
 		}
 		else
 		{
-			formulasBlock.NewEquation("R_n = " + S.ToStr(ctx.TearOutCoeff, ConverterType.NoUnit) + " \\cdot l_c \\cdot t \\cdot F_u ", null, null, FormulasBlock.GetHTMLRel("<="), S.ToStr(ctx.BearingCoeff, ConverterType.NoUnit) + text);
+			formulasBlock.NewEquation("R_n = " + S.ToStr(ctx.TearOutCoeff, ConverterType.NoUnit) + " \\cdot l_c \\cdot t \\cdot F_u ", null, null, FormulasBlock.GetHTMLRel("<="), S.ToStr(ctx.BearingCoeff, ConverterType.NoUnit) + bearingLimitTerm);
 		}
 		// The numeric bearing resistance is printed on its own line because the line above has no
 		// value.
@@ -229,9 +229,9 @@ public class BoltFormulasASD : IBoltFormulasGeneratorAISC
 		{
 			// A_pb is computed here as d * t of the decisive plate and is not taken from ctx. For
 			// example, d = 0.75 in and t = 0.5 in give 0.375 in².
-			double val = ctx.ConnectorDiameter * ctx.BearingDecisivePlate.Thickness;
+			double projectedBearingArea = ctx.ConnectorDiameter * ctx.BearingDecisivePlate.Thickness;
 			formulasBlock.AddNewExplanation("F_y =", S.ToStr(ctx.BearingDecisivePlate.YieldStrength, ConverterType.Stress), S.StressUnitStr, mExplanationsProvider.GetString("SpecifiedMinimumYieldStress"), numbersAsString: false, explanationAsHtml: true);
-			formulasBlock.AddNewExplanation("A_{pb} = d \\cdot t = ", S.ToStr(val, ConverterType.Area), S.AreaUnitStr, mExplanationsProvider.GetString("ProjectedAreaInBearing"), numbersAsString: false, explanationAsHtml: true);
+			formulasBlock.AddNewExplanation("A_{pb} = d \\cdot t = ", S.ToStr(projectedBearingArea, ConverterType.Area), S.AreaUnitStr, mExplanationsProvider.GetString("ProjectedAreaInBearing"), numbersAsString: false, explanationAsHtml: true);
 		}
 		formulasBlock.AddNewExplanation("\\Omega =", S.ToStr(ctx.OmegaBearing, ConverterType.NoUnit), null, mExplanationsProvider.GetString("OmegaB"), numbersAsString: false, explanationAsHtml: true);
 		if (ctx.FireDesign)
@@ -264,41 +264,41 @@ public class BoltFormulasASD : IBoltFormulasGeneratorAISC
 			formulasBlock.NewPlainHtml(mExplanationsProvider.GetString("Where"), inline: false, part: EquationPart.Explanation);
 			// In fire design, every F_nt and F_nv in the text carries k_b,θ, including the cap on
 			// the right side.
-			string newFormula = (ctx.FireDesign ? FormulasBlock.GetNewFormula("F'_{nt} = " + S.ToStr(1.3d) + " \\cdot F_{nt} \\cdot k_{b,\\theta} - \\frac{f_{rv} \\space \\cdot \\space \\Omega \\space \\cdot \\space F_{nt} \\cdot k_{b,\\theta}}{F_{nv} \\cdot k_{b,\\theta}} \\le F_{nt} \\cdot k_{b,\\theta}", mExplanationsProvider.GetStringLower("Where")) : FormulasBlock.GetNewFormula("F'_{nt} = " + S.ToStr(1.3d) + " \\cdot F_{nt} - \\frac{f_{rv} \\space \\cdot \\space \\Omega \\space \\cdot \\space F_{nt}}{F_{nv}} \\le F_{nt}", mExplanationsProvider.GetStringLower("Where")));
-			string text;
+			string fntModFormula = (ctx.FireDesign ? FormulasBlock.GetNewFormula("F'_{nt} = " + S.ToStr(1.3d) + " \\cdot F_{nt} \\cdot k_{b,\\theta} - \\frac{f_{rv} \\space \\cdot \\space \\Omega \\space \\cdot \\space F_{nt} \\cdot k_{b,\\theta}}{F_{nv} \\cdot k_{b,\\theta}} \\le F_{nt} \\cdot k_{b,\\theta}", mExplanationsProvider.GetStringLower("Where")) : FormulasBlock.GetNewFormula("F'_{nt} = " + S.ToStr(1.3d) + " \\cdot F_{nt} - \\frac{f_{rv} \\space \\cdot \\space \\Omega \\space \\cdot \\space F_{nt}}{F_{nv}} \\le F_{nt}", mExplanationsProvider.GetStringLower("Where")));
+			string fntExplanation;
 			if (ctx.IsFntTableValue)
 			{
-				text = FormulasBlock.GetNewExplanation("F_{nt} =", S.ToStr(ctx.Fnt, ConverterType.Stress), S.StressUnitStr, S.GetExplanationSupplementedByCodeReference(mExplanationsProvider.GetString("Fnt_AISC"), S.CodeReferenceProvider.GetSteel(ReferenceSteel.CS_AISC_Table6_2)));
+				fntExplanation = FormulasBlock.GetNewExplanation("F_{nt} =", S.ToStr(ctx.Fnt, ConverterType.Stress), S.StressUnitStr, S.GetExplanationSupplementedByCodeReference(mExplanationsProvider.GetString("Fnt_AISC"), S.CodeReferenceProvider.GetSteel(ReferenceSteel.CS_AISC_Table6_2)));
 			}
 			else
 			{
 				// Shown when F_nt is not a table value. For example, F_ub = 120 ksi gives F_nt =
 				// 0.75 * 120 = 90 ksi.
-				text = FormulasBlock.GetNewExplanation("F_{nt} = " + S.ToStr(0.75d) + "\\cdot F_{ub}", S.ToStr(ctx.Fnt, ConverterType.Stress), S.StressUnitStr, mExplanationsProvider.GetString("FntCustom"));
+				fntExplanation = FormulasBlock.GetNewExplanation("F_{nt} = " + S.ToStr(0.75d) + "\\cdot F_{ub}", S.ToStr(ctx.Fnt, ConverterType.Stress), S.StressUnitStr, mExplanationsProvider.GetString("FntCustom"));
 			}
-			string text2;
+			string fnvExplanation;
 			if (ctx.IsFnvTableValue)
 			{
-				text2 = FormulasBlock.GetNewExplanation("F_{nv} =", S.ToStr(ctx.Fnv, ConverterType.Stress), S.StressUnitStr, S.GetExplanationSupplementedByCodeReference(mExplanationsProvider.GetString("Fnv"), S.CodeReferenceProvider.GetSteel(ReferenceSteel.CS_AISC_Table6_2_Fnv)));
+				fnvExplanation = FormulasBlock.GetNewExplanation("F_{nv} =", S.ToStr(ctx.Fnv, ConverterType.Stress), S.StressUnitStr, S.GetExplanationSupplementedByCodeReference(mExplanationsProvider.GetString("Fnv"), S.CodeReferenceProvider.GetSteel(ReferenceSteel.CS_AISC_Table6_2_Fnv)));
 			}
 			else if (ctx.ShearPlaneThread)
 			{
 				// Threads in the shear plane give the lower factor. For F_ub = 120 ksi: 0.45 * 120
 				// = 54 ksi, against 0.563 * 120 = 67.56 ksi on the other branch.
-				text2 = FormulasBlock.GetNewExplanation("F_{nv} = " + S.ToStr(0.45d) + "\\cdot F_{ub}", S.ToStr(ctx.Fnv, ConverterType.Stress), S.StressUnitStr, mExplanationsProvider.GetString("FnvCustomThread"));
+				fnvExplanation = FormulasBlock.GetNewExplanation("F_{nv} = " + S.ToStr(0.45d) + "\\cdot F_{ub}", S.ToStr(ctx.Fnv, ConverterType.Stress), S.StressUnitStr, mExplanationsProvider.GetString("FnvCustomThread"));
 			}
 			else
 			{
-				text2 = FormulasBlock.GetNewExplanation("F_{nv} = " + S.ToStr(0.563d) + "\\cdot F_{ub}", S.ToStr(ctx.Fnv, ConverterType.Stress), S.StressUnitStr, mExplanationsProvider.GetString("FnvCustomThread"));
+				fnvExplanation = FormulasBlock.GetNewExplanation("F_{nv} = " + S.ToStr(0.563d) + "\\cdot F_{ub}", S.ToStr(ctx.Fnv, ConverterType.Stress), S.StressUnitStr, mExplanationsProvider.GetString("FnvCustomThread"));
 			}
-			string newExplanation = FormulasBlock.GetNewExplanation("f_{rv} =", S.ToStr(ctx.Frv, ConverterType.Stress), S.StressUnitStr, mExplanationsProvider.GetString("frv"));
+			string frvExplanation = FormulasBlock.GetNewExplanation("f_{rv} =", S.ToStr(ctx.Frv, ConverterType.Stress), S.StressUnitStr, mExplanationsProvider.GetString("frv"));
 			// The combined check uses OmegaTensileShearCombined, not the OmegaTensileShear of the
 			// separate tension and shear checks.
-			string newExplanation2 = FormulasBlock.GetNewExplanation("\\Omega =", S.ToStr(ctx.OmegaTensileShearCombined, ConverterType.NoUnit), null, mExplanationsProvider.GetString("OmegaCombo"));
+			string omegaExplanation = FormulasBlock.GetNewExplanation("\\Omega =", S.ToStr(ctx.OmegaTensileShearCombined, ConverterType.NoUnit), null, mExplanationsProvider.GetString("OmegaCombo"));
 			// The F_nt, F_nv, f_rv and Ω rows are nested as a sub-list under the F'_nt formula
 			// inside one explanation cell, so they render as plain HTML.
-			string explanationAsHtml = mExplanationsProvider.GetString("FntMod") + FormulasBlock.UlWrapper(newFormula + FormulasBlock.LiWrapper(FormulasBlock.UlWrapper(text + text2 + newExplanation + newExplanation2)));
-			formulasBlock.AddNewExplanation("F'_{nt} =", S.ToStr(ctx.TensileStressInInteraction, ConverterType.Stress), S.StressUnitStr, explanationAsHtml, numbersAsString: true, explanationAsHtml: true);
+			string fntModExplanation = mExplanationsProvider.GetString("FntMod") + FormulasBlock.UlWrapper(fntModFormula + FormulasBlock.LiWrapper(FormulasBlock.UlWrapper(fntExplanation + fnvExplanation + frvExplanation + omegaExplanation)));
+			formulasBlock.AddNewExplanation("F'_{nt} =", S.ToStr(ctx.TensileStressInInteraction, ConverterType.Stress), S.StressUnitStr, fntModExplanation, numbersAsString: true, explanationAsHtml: true);
 			formulasBlock.AddNewExplanation("A_b =", S.ToStr(ctx.ConnectorGrossArea, ConverterType.Area), S.AreaUnitStr, mExplanationsProvider.GetString("AbGross"), numbersAsString: false, explanationAsHtml: true);
 			if (ctx.FireDesign)
 			{

@@ -79,28 +79,28 @@ namespace PrideZa.Connections.Report.Formulas.AUS
 			// "BoltTension" reference with a plain phi and a separate f_uf row. Both references
 			// are looked up through GetCodeReferenceString by key, not through the
 			// CodeReferences.AUS constants used elsewhere.
-			bool flag = ctx.AnchorTensileCalculationAUS == AnchorTensileCalculationAUS.NonStandard;
-			string codeReferenceString = flag ? base.GetCodeReferenceString("Anchor_Tension") : base.GetCodeReferenceString("BoltTension");
+			bool isNonStandard = ctx.AnchorTensileCalculationAUS == AnchorTensileCalculationAUS.NonStandard;
+			string codeReferenceString = isNonStandard ? base.GetCodeReferenceString("Anchor_Tension") : base.GetCodeReferenceString("BoltTension");
 			formulasBlock.NewHeader(this.explanations.GetString("TensileRes"), codeReferenceString);
-			string str = flag ? "\\phi_{Ms} N_{tf} = \\phi_{Ms} \\cdot A_s \\cdot f_{uf} =" : "\\phi N_{tf} = \\phi \\cdot A_s \\cdot f_{uf} =";
-			formulasBlock.NewEquation(str, base.ToStr(ctx.BoltTensionResistance, ConverterType.Force), base.ForceUnitStr, htmlRel, "N_{tf}^* =", base.ToStr(ctx.BoltTensionForce, ConverterType.Force), base.ForceUnitStr);
+			string resistanceFormula = isNonStandard ? "\\phi_{Ms} N_{tf} = \\phi_{Ms} \\cdot A_s \\cdot f_{uf} =" : "\\phi N_{tf} = \\phi \\cdot A_s \\cdot f_{uf} =";
+			formulasBlock.NewEquation(resistanceFormula, base.ToStr(ctx.BoltTensionResistance, ConverterType.Force), base.ForceUnitStr, htmlRel, "N_{tf}^* =", base.ToStr(ctx.BoltTensionForce, ConverterType.Force), base.ForceUnitStr);
 			formulasBlock.NewPlainHtml(this.explanations.GetString("Where"), false, EquationPart.Right);
-			if (flag)
+			if (isNonStandard)
 			{
 				// The 1.4 in the upper bound goes through ToStr so that it is printed in the
 				// report's number format, like every other literal constant placed in formula text
 				// here.
-				string newFormula = FormulasBlock.GetNewFormula(
+				string phiMsFormula = FormulasBlock.GetNewFormula(
 				@"\phi_{Ms} = \frac{5 \cdot f_{yf}}{6 \cdot f_{uf}}
 								\le \frac{1}{" + base.ToStr(1.4, true) + "}", this.explanations.GetStringLower("Where"));
-				string newExplanation = FormulasBlock.GetNewExplanation("f_{yf} =", base.ToStr(ctx.Fyf, ConverterType.ForceBasic), base.StressUnitStr, this.explanations.GetString("fyf"), null, " ");
-				string newExplanation2 = FormulasBlock.GetNewExplanation("f_{uf} =", base.ToStr(ctx.Fuf, ConverterType.ForceBasic), base.StressUnitStr, this.explanations.GetString("fuf"), null, " ");
+				string fyfExplanation = FormulasBlock.GetNewExplanation("f_{yf} =", base.ToStr(ctx.Fyf, ConverterType.ForceBasic), base.StressUnitStr, this.explanations.GetString("fyf"), null, " ");
+				string fufExplanation = FormulasBlock.GetNewExplanation("f_{uf} =", base.ToStr(ctx.Fuf, ConverterType.ForceBasic), base.StressUnitStr, this.explanations.GetString("fuf"), null, " ");
 				// The explanation is nested as label text, then a list that holds the formula
 				// line, then an inner list with the f_yf and f_uf values. This label +
 				// UlWrapper(formula + LiWrapper(UlWrapper(inputs))) shape is used for every
 				// derived quantity in this class.
-				string text = this.explanations.GetString("phiMs") + FormulasBlock.UlWrapper(newFormula + FormulasBlock.LiWrapper(FormulasBlock.UlWrapper(newExplanation + newExplanation2)));
-				formulasBlock.AddNewExplanation("\\phi_{Ms} =", base.ToStr(ctx.PhiMsTension, ConverterType.Coeff10), null, text, true, true, false);
+				string phiMsExplanation = this.explanations.GetString("phiMs") + FormulasBlock.UlWrapper(phiMsFormula + FormulasBlock.LiWrapper(FormulasBlock.UlWrapper(fyfExplanation + fufExplanation)));
+				formulasBlock.AddNewExplanation("\\phi_{Ms} =", base.ToStr(ctx.PhiMsTension, ConverterType.Coeff10), null, phiMsExplanation, true, true, false);
 			}
 			else
 			{
@@ -140,85 +140,85 @@ namespace PrideZa.Connections.Report.Formulas.AUS
 			// The psi_M,N factor is left out of the equation when the base plate contact is a gap.
 			// The same IsBasePlateContactGap test at the psi_M,N row further down decides whether
 			// that factor is explained, so the two tests must stay the same.
-			string str = ctx.BasePlateContactType.IsBasePlateContactGap() ? string.Empty : "\\cdot \\psi_{M,N}";
+			string psiMnTerm = ctx.BasePlateContactType.IsBasePlateContactGap() ? string.Empty : "\\cdot \\psi_{M,N}";
 			formulasBlock.NewEquation(
 			@"\phi_{Mc} N_{Rk,c} = \phi_{Mc} \cdot N_{Rk,c}^0 \cdot \frac{A_{c,N}}{A_{c,N}^0}
-						\cdot \psi_{s,N} \cdot \psi_{re,N} \cdot \psi_{ec,N} " + str + " =", base.ToStr(ctx.ConeBreakoutResistance, ConverterType.Force), base.ForceUnitStr, htmlRel, "N_{tf,g}^* =", base.ToStr(ctx.FtAnc, ConverterType.Force), base.ForceUnitStr, false, false);
+						\cdot \psi_{s,N} \cdot \psi_{re,N} \cdot \psi_{ec,N} " + psiMnTerm + " =", base.ToStr(ctx.ConeBreakoutResistance, ConverterType.Force), base.ForceUnitStr, htmlRel, "N_{tf,g}^* =", base.ToStr(ctx.FtAnc, ConverterType.Force), base.ForceUnitStr, false, false);
 			formulasBlock.NewPlainHtml(this.explanations.GetString("Where"), false, EquationPart.Right);
 			formulasBlock.AddNewExplanation("\\phi_{Mc} =", base.ToStr(ctx.PhiMc, ConverterType.Coeff10), null, this.explanations.GetString("phiMc"));
 			formulasBlock.AddNewExplanation("N_{tf,g}^* =", base.ToStr(ctx.FtAnc, ConverterType.Force), base.ForceUnitStr, this.explanations.GetString("FtAnc"));
 			// This h_ef line is built once and reused inside the lists for A_c,N^0, psi_s,N,
 			// psi_re,N, psi_ec,N and psi_M,N. Its value is always ctx.Heff, whichever formula
 			// variant is shown for it under N_Rk,c^0.
-			string newExplanation = FormulasBlock.GetNewExplanation("h_{ef}=", base.ToStr(ctx.Heff, ConverterType.Length2), base.LengthUnitStr, this.explanations.GetString("heff"), null, " ", true);
-			string text;
-			string text2;
-			string text3;
-			// A reduced effective depth shows the min/max expression minus h_eff,red, and text2
-			// adds an h_eff,red line to the h_ef input list. Otherwise text2 is empty, and that
-			// list holds only h_emb, c_a,max and s_max.
+			string heffExplanation = FormulasBlock.GetNewExplanation("h_{ef}=", base.ToStr(ctx.Heff, ConverterType.Length2), base.LengthUnitStr, this.explanations.GetString("heff"), null, " ", true);
+			string heffDerivation;
+			string heffReductionExplanation;
+			string heffFormulaExplanation;
+			// A reduced effective depth shows the min/max expression minus h_eff,red, and
+			// heffReductionExplanation adds an h_eff,red line to the h_ef input list. Otherwise
+			// heffReductionExplanation is empty, and that list holds only h_emb, c_a,max and s_max.
 			if (ctx.IsHeffReduced)
 			{
-				text3 = FormulasBlock.GetNewExplanation("h_{ef} = \\text{min}(h_{emb}, \\text{max}(\\frac{c_{a,max}}{" + 
+				heffFormulaExplanation = FormulasBlock.GetNewExplanation("h_{ef} = \\text{min}(h_{emb}, \\text{max}(\\frac{c_{a,max}}{" + 
 					base.ToStr(1.5, true) + "}, \\frac{s_{max}}{3})) - h_{eff,red} =", base.ToStr(ctx.Heff, ConverterType.Length2), base.LengthUnitStr, this.explanations.GetString("heff"), this.explanations.GetStringLower("Where"), " ");
-				text2 = FormulasBlock.GetNewExplanation("h_{eff,red} =", base.ToStr(ctx.HeffReduction, ConverterType.Length2), base.LengthUnitStr, this.explanations.GetString("heffReduction"), null, " ");
+				heffReductionExplanation = FormulasBlock.GetNewExplanation("h_{eff,red} =", base.ToStr(ctx.HeffReduction, ConverterType.Length2), base.LengthUnitStr, this.explanations.GetString("heffReduction"), null, " ");
 			}
 			else
 			{
-				text3 = FormulasBlock.GetNewExplanation("h_{ef} = \\text{min}(h_{emb}, \\text{max}(\\frac{c_{a,max}}{" + 
+				heffFormulaExplanation = FormulasBlock.GetNewExplanation("h_{ef} = \\text{min}(h_{emb}, \\text{max}(\\frac{c_{a,max}}{" + 
 					base.ToStr(1.5, true) + "}, \\frac{s}{3})) =", base.ToStr(ctx.Heff, ConverterType.Length2), base.LengthUnitStr, this.explanations.GetString("heff"), this.explanations.GetStringLower("Where"), " ");
-				text2 = string.Empty;
+				heffReductionExplanation = string.Empty;
 			}
-			string newExplanation2 = FormulasBlock.GetNewExplanation("h_{emb}= ", base.ToStr(ctx.Hemb, ConverterType.Length2), base.LengthUnitStr, this.explanations.GetString("EmbedmentDepth"), null, " ");
-			string newExplanation3 = FormulasBlock.GetNewExplanation("c_{a,max}= ", base.ToStr(ctx.CaMax, ConverterType.Length2), base.LengthUnitStr, this.explanations.GetString("caMax"), null, " ");
-			string newExplanation4 = FormulasBlock.GetNewExplanation("s_{max}= ", base.ToStr(ctx.S_AncMax, ConverterType.Length2), base.LengthUnitStr, this.explanations.GetString("sMax"), null, " ");
+			string hembExplanation = FormulasBlock.GetNewExplanation("h_{emb}= ", base.ToStr(ctx.Hemb, ConverterType.Length2), base.LengthUnitStr, this.explanations.GetString("EmbedmentDepth"), null, " ");
+			string caMaxExplanation = FormulasBlock.GetNewExplanation("c_{a,max}= ", base.ToStr(ctx.CaMax, ConverterType.Length2), base.LengthUnitStr, this.explanations.GetString("caMax"), null, " ");
+			string sMaxExplanation = FormulasBlock.GetNewExplanation("s_{max}= ", base.ToStr(ctx.S_AncMax, ConverterType.Length2), base.LengthUnitStr, this.explanations.GetString("sMax"), null, " ");
 			// The h_ef derivation becomes a three-level item: the h_ef line, then an inner list
 			// with h_emb, c_a,max, s_max and, if present, h_eff,red. It is embedded under N_Rk,c^0
 			// below.
-			text = text3 + FormulasBlock.LiWrapper(FormulasBlock.UlWrapper(newExplanation2 + newExplanation3 + newExplanation4 + text2));
-			string newFormula = FormulasBlock.GetNewFormula(
+			heffDerivation = heffFormulaExplanation + FormulasBlock.LiWrapper(FormulasBlock.UlWrapper(hembExplanation + caMaxExplanation + sMaxExplanation + heffReductionExplanation));
+			string nrkc0Formula = FormulasBlock.GetNewFormula(
 			"N_{Rk,c}^0 = k_1 \\cdot \\sqrt{f_c'} \\cdot h_{ef}^{" + base.ToStr(1.5, true) + "}", this.explanations.GetStringLower("Where"));
-			string newExplanation5 = FormulasBlock.GetNewExplanation("k_1=", base.ToStr(ctx.CoeffK1ConeBreakOut, ConverterType.Coeff10), null, this.explanations.GetString("coeffK1Nrkc"), null, " ");
-			string newExplanation6 = FormulasBlock.GetNewExplanation("f_c'=", base.ToStr(ctx.Fc, ConverterType.ForceBasic), base.StressUnitStr, this.explanations.GetString("fc"), null, " ");
+			string k1Explanation = FormulasBlock.GetNewExplanation("k_1=", base.ToStr(ctx.CoeffK1ConeBreakOut, ConverterType.Coeff10), null, this.explanations.GetString("coeffK1Nrkc"), null, " ");
+			string fcExplanation = FormulasBlock.GetNewExplanation("f_c'=", base.ToStr(ctx.Fc, ConverterType.ForceBasic), base.StressUnitStr, this.explanations.GetString("fc"), null, " ");
 			// The N_Rk,c^0 explanation lists k_1, f_c' and then the full h_ef derivation, in that
 			// order. The input lines for the sub-formula appear only here, and the later psi rows
 			// show only the short h_ef line.
-			string text4 = this.explanations.GetString("Nrkc") + FormulasBlock.UlWrapper(newFormula + FormulasBlock.LiWrapper(FormulasBlock.UlWrapper(newExplanation5 + newExplanation6 + text)));
-			formulasBlock.AddNewExplanation("N_{Rk,c}^0 =", base.ToStr(ctx.Nrkc0, ConverterType.Force), base.ForceUnitStr, text4, true, true, false);
+			string nrkc0Explanation = this.explanations.GetString("Nrkc") + FormulasBlock.UlWrapper(nrkc0Formula + FormulasBlock.LiWrapper(FormulasBlock.UlWrapper(k1Explanation + fcExplanation + heffDerivation)));
+			formulasBlock.AddNewExplanation("N_{Rk,c}^0 =", base.ToStr(ctx.Nrkc0, ConverterType.Force), base.ForceUnitStr, nrkc0Explanation, true, true, false);
 			formulasBlock.AddNewExplanation("A_{c,N} =", base.ToStr(ctx.Acn, ConverterType.Coeff4), base.AreaUnitStr, this.explanations.GetString("Acn"));
 			// A_c,N^0 is explained only through h_ef, so its list holds the shared h_ef line
 			// alone. A_c,N just above has no formula and shows a value with text.
-			string newFormula2 = FormulasBlock.GetNewFormula("A_{c,N}^0 = \\left( 3 \\cdot h_{ef}  \\right)^2", this.explanations.GetStringLower("Where"));
-			string text5 = this.explanations.GetString("Acn0") + FormulasBlock.UlWrapper(newFormula2 + FormulasBlock.LiWrapper(FormulasBlock.UlWrapper(newExplanation)));
-			formulasBlock.AddNewExplanation("A_{c,N}^0 =", base.ToStr(ctx.Acn0, ConverterType.Coeff4), base.AreaUnitStr, text5, true, true, false);
-			string newFormula3 = FormulasBlock.GetNewFormula(
+			string acn0Formula = FormulasBlock.GetNewFormula("A_{c,N}^0 = \\left( 3 \\cdot h_{ef}  \\right)^2", this.explanations.GetStringLower("Where"));
+			string acn0Explanation = this.explanations.GetString("Acn0") + FormulasBlock.UlWrapper(acn0Formula + FormulasBlock.LiWrapper(FormulasBlock.UlWrapper(heffExplanation)));
+			formulasBlock.AddNewExplanation("A_{c,N}^0 =", base.ToStr(ctx.Acn0, ConverterType.Coeff4), base.AreaUnitStr, acn0Explanation, true, true, false);
+			string psiSnFormula = FormulasBlock.GetNewFormula(
 			"\\psi_{s,N} =" + base.ToStr(0.7, true) + "+" + base.ToStr(0.3, true) + "\\cdot \\frac{c}{" + base.ToStr(1.5, true) + "\\cdot h_{ef}} \\le 1", this.explanations.GetStringLower("Where"));
 			// The edge distance in psi_s,N is CaMin, the smallest edge distance. This is separate
 			// from CaMax, which appears in the h_ef limit.
-			string newExplanation7 = FormulasBlock.GetNewExplanation("c=", base.ToStr(ctx.CaMin, ConverterType.Length2), base.LengthUnitStr, this.explanations.GetString("Cmin"), null, " ");
-			string text6 = this.explanations.GetString("psiSn") + FormulasBlock.UlWrapper(newFormula3 + FormulasBlock.LiWrapper(FormulasBlock.UlWrapper(newExplanation7 + newExplanation)));
-			formulasBlock.AddNewExplanation("\\psi_{s,N} =", base.ToStr(ctx.PsiSn, ConverterType.Coeff10), null, text6, true, true, false);
-			string newFormula4 = FormulasBlock.GetNewFormula("\\psi_{re,N} =" + base.ToStr(0.5, true) + " + \\frac{h_{ef}}{200} \\le 1", this.explanations.GetStringLower("Where"));
-			string text7 = this.explanations.GetString("psiRen") + FormulasBlock.UlWrapper(newFormula4 + FormulasBlock.LiWrapper(FormulasBlock.UlWrapper(newExplanation)));
-			formulasBlock.AddNewExplanation("\\psi_{re,N} =", base.ToStr(ctx.PsiRen, ConverterType.Coeff10), null, text7, true, true, false);
-			string newFormula5 = FormulasBlock.GetNewFormula("\\psi_{ec,N} = \\psi_{ecx,N} \\cdot \\psi_{ecy,N}", this.explanations.GetStringLower("Where"));
-			string newExplanation8 = FormulasBlock.GetNewExplanation("\\psi_{ecx,N} = \\frac{1}{1 + \\frac{2 \\cdot e_{x,N}}{3 \\cdot h_{ef}}} =", base.ToStr(ctx.PsiEcNx, ConverterType.Coeff10), null, this.explanations.GetString("psiEcnX"), null, " ");
-			string newExplanation9 = FormulasBlock.GetNewExplanation("e_{x,N} =", base.ToStr(ctx.EccNx, ConverterType.Length2), base.LengthUnitStr, this.explanations.GetString("eNx"), null, " ");
-			string newExplanation11 = FormulasBlock.GetNewExplanation("\\psi_{ecy,N} = \\frac{1}{1 + \\frac{2 \\cdot e_{y,N}}{3 \\cdot h_{ef}}} =", base.ToStr(ctx.PsiEcNy, ConverterType.Coeff10), null, this.explanations.GetString("psiEcnY"), null, " ");
-			string newExplanation12 = FormulasBlock.GetNewExplanation("e_{y,N} =", base.ToStr(ctx.EccNy, ConverterType.Length2), base.LengthUnitStr, this.explanations.GetString("eNy"), null, " ");
+			string cMinExplanation = FormulasBlock.GetNewExplanation("c=", base.ToStr(ctx.CaMin, ConverterType.Length2), base.LengthUnitStr, this.explanations.GetString("Cmin"), null, " ");
+			string psiSnExplanation = this.explanations.GetString("psiSn") + FormulasBlock.UlWrapper(psiSnFormula + FormulasBlock.LiWrapper(FormulasBlock.UlWrapper(cMinExplanation + heffExplanation)));
+			formulasBlock.AddNewExplanation("\\psi_{s,N} =", base.ToStr(ctx.PsiSn, ConverterType.Coeff10), null, psiSnExplanation, true, true, false);
+			string psiRenFormula = FormulasBlock.GetNewFormula("\\psi_{re,N} =" + base.ToStr(0.5, true) + " + \\frac{h_{ef}}{200} \\le 1", this.explanations.GetStringLower("Where"));
+			string psiRenExplanation = this.explanations.GetString("psiRen") + FormulasBlock.UlWrapper(psiRenFormula + FormulasBlock.LiWrapper(FormulasBlock.UlWrapper(heffExplanation)));
+			formulasBlock.AddNewExplanation("\\psi_{re,N} =", base.ToStr(ctx.PsiRen, ConverterType.Coeff10), null, psiRenExplanation, true, true, false);
+			string psiEcnFormula = FormulasBlock.GetNewFormula("\\psi_{ec,N} = \\psi_{ecx,N} \\cdot \\psi_{ecy,N}", this.explanations.GetStringLower("Where"));
+			string psiEcnxExplanation = FormulasBlock.GetNewExplanation("\\psi_{ecx,N} = \\frac{1}{1 + \\frac{2 \\cdot e_{x,N}}{3 \\cdot h_{ef}}} =", base.ToStr(ctx.PsiEcNx, ConverterType.Coeff10), null, this.explanations.GetString("psiEcnX"), null, " ");
+			string eNxExplanation = FormulasBlock.GetNewExplanation("e_{x,N} =", base.ToStr(ctx.EccNx, ConverterType.Length2), base.LengthUnitStr, this.explanations.GetString("eNx"), null, " ");
+			string psiEcnyExplanation = FormulasBlock.GetNewExplanation("\\psi_{ecy,N} = \\frac{1}{1 + \\frac{2 \\cdot e_{y,N}}{3 \\cdot h_{ef}}} =", base.ToStr(ctx.PsiEcNy, ConverterType.Coeff10), null, this.explanations.GetString("psiEcnY"), null, " ");
+			string eNyExplanation = FormulasBlock.GetNewExplanation("e_{y,N} =", base.ToStr(ctx.EccNy, ConverterType.Length2), base.LengthUnitStr, this.explanations.GetString("eNy"), null, " ");
 			// psi_ec,N is shown as the product of an x and a y part. Each part is listed with its
 			// own eccentricity (EccNx, EccNy), and h_ef closes the list because both parts divide
 			// by 3·h_ef.
-			string text8 = this.explanations.GetString("psiEcn_AUS") + FormulasBlock.UlWrapper(newFormula5 + FormulasBlock.LiWrapper(FormulasBlock.UlWrapper(newExplanation8 + newExplanation9 + newExplanation11 + newExplanation12 + newExplanation)));
-			formulasBlock.AddNewExplanation("\\psi_{ec,N} =", base.ToStr(ctx.PsiEcn, ConverterType.Coeff10), null, text8, true, true, false);
+			string psiEcnExplanation = this.explanations.GetString("psiEcn_AUS") + FormulasBlock.UlWrapper(psiEcnFormula + FormulasBlock.LiWrapper(FormulasBlock.UlWrapper(psiEcnxExplanation + eNxExplanation + psiEcnyExplanation + eNyExplanation + heffExplanation)));
+			formulasBlock.AddNewExplanation("\\psi_{ec,N} =", base.ToStr(ctx.PsiEcn, ConverterType.Coeff10), null, psiEcnExplanation, true, true, false);
 			// This is the same gap test as in the equation: with any non-gap contact the lever arm
 			// z (LeverArm) and h_ef are listed for psi_M,N.
 			if (!ctx.BasePlateContactType.IsBasePlateContactGap())
 			{
-				string newFormula6 = FormulasBlock.GetNewFormula("\\psi_{M,N} = 2 - \\frac{2 \\cdot z}{3 \\cdot h_{ef}} \\ge 1", this.explanations.GetStringLower("Where"));
-				string newExplanation13 = FormulasBlock.GetNewExplanation("z =", base.ToStr(ctx.LeverArm, ConverterType.Length2), base.LengthUnitStr, this.explanations.GetString("leverArm"), null, " ");
-				string text9 = this.explanations.GetString("psiMN") + FormulasBlock.UlWrapper(newFormula6 + FormulasBlock.LiWrapper(FormulasBlock.UlWrapper(newExplanation13 + newExplanation)));
-				formulasBlock.AddNewExplanation("\\psi_{M,N} =", base.ToStr(ctx.PsiMN, ConverterType.Coeff10), null, text9, true, true, false);
+				string psiMnFormula = FormulasBlock.GetNewFormula("\\psi_{M,N} = 2 - \\frac{2 \\cdot z}{3 \\cdot h_{ef}} \\ge 1", this.explanations.GetStringLower("Where"));
+				string leverArmExplanation = FormulasBlock.GetNewExplanation("z =", base.ToStr(ctx.LeverArm, ConverterType.Length2), base.LengthUnitStr, this.explanations.GetString("leverArm"), null, " ");
+				string psiMnExplanation = this.explanations.GetString("psiMN") + FormulasBlock.UlWrapper(psiMnFormula + FormulasBlock.LiWrapper(FormulasBlock.UlWrapper(leverArmExplanation + heffExplanation)));
+				formulasBlock.AddNewExplanation("\\psi_{M,N} =", base.ToStr(ctx.PsiMN, ConverterType.Coeff10), null, psiMnExplanation, true, true, false);
 			}
 			formulasBlock.GetExplanations();
 			formulasBlock.NewBlankLine(1);
@@ -243,29 +243,29 @@ namespace PrideZa.Connections.Report.Formulas.AUS
 			// and the thickness unit, while most other lengths in this class use Length2 and the
 			// length unit. The d_h line also prints the constraint d_h ≤ 6·t_h + d next to its
 			// value.
-			string newConstrainedExplanation = FormulasBlock.GetNewConstrainedExplanation("d_h =", base.ToStr(ctx.AnchorWasherPlateSize, ConverterType.V0), base.ThicknessUnitStr, "\\le 6 \\cdot t_h + d", this.explanations.GetString("WasherSize"), this.explanations.GetStringLower("Where"), " ");
-			string newExplanation = FormulasBlock.GetNewExplanation("t_h \\ge \\frac{d_h - d}{6} =", base.ToStr(ctx.WasherThickness, ConverterType.V0), base.ThicknessUnitStr, this.explanations.GetString("ThHead"), null, " ");
-			string newExplanation2 = FormulasBlock.GetNewExplanation("d=", base.ToStr(ctx.ConnectorDiameter, ConverterType.V0), base.ThicknessUnitStr, this.explanations.GetString("ShankDiameter"), null, " ");
-			string text = newConstrainedExplanation + FormulasBlock.LiWrapper(FormulasBlock.UlWrapper(newExplanation + newExplanation2));
-			string text2=string.Empty;
+			string dhExplanation = FormulasBlock.GetNewConstrainedExplanation("d_h =", base.ToStr(ctx.AnchorWasherPlateSize, ConverterType.V0), base.ThicknessUnitStr, "\\le 6 \\cdot t_h + d", this.explanations.GetString("WasherSize"), this.explanations.GetStringLower("Where"), " ");
+			string thExplanation = FormulasBlock.GetNewExplanation("t_h \\ge \\frac{d_h - d}{6} =", base.ToStr(ctx.WasherThickness, ConverterType.V0), base.ThicknessUnitStr, this.explanations.GetString("ThHead"), null, " ");
+			string dExplanation = FormulasBlock.GetNewExplanation("d=", base.ToStr(ctx.ConnectorDiameter, ConverterType.V0), base.ThicknessUnitStr, this.explanations.GetString("ShankDiameter"), null, " ");
+			string dhDerivation = dhExplanation + FormulasBlock.LiWrapper(FormulasBlock.UlWrapper(thExplanation + dExplanation));
+			string ahExplanation=string.Empty;
 			// The A_h explanation depends on the anchor type. For any type other than Headed or
-			// Bended, text2 stays empty, and the A_h row prints its value with no explanation
-			// text.
+			// Bended, ahExplanation stays empty, and the A_h row prints its value with no
+			// explanation text.
 			if (ctx.AnchorType == AnchorType.Headed)
 			{
-				string newFormula = FormulasBlock.GetNewFormula("A_h = \\frac{\\pi}{4} \\cdot \\left( d_h^2 - d^2 \\right)", this.explanations.GetStringLower("Where"));
-				text2 = this.explanations.GetString("Ah") + FormulasBlock.UlWrapper(newFormula + FormulasBlock.LiWrapper(FormulasBlock.UlWrapper(text)));
+				string ahFormula = FormulasBlock.GetNewFormula("A_h = \\frac{\\pi}{4} \\cdot \\left( d_h^2 - d^2 \\right)", this.explanations.GetStringLower("Where"));
+				ahExplanation = this.explanations.GetString("Ah") + FormulasBlock.UlWrapper(ahFormula + FormulasBlock.LiWrapper(FormulasBlock.UlWrapper(dhDerivation)));
 			}
 			else if (ctx.AnchorType == AnchorType.Bended)
 			{
 				// For bent anchors the same AnchorWasherPlateSize value is shown as the side a_wp
 				// of a square plate, now in Length2 with the length unit. The washer-thickness
 				// constraint is left out of this branch.
-				string newFormula = FormulasBlock.GetNewFormula("A_h = a_{wp}^2 - \\frac{\\pi}{4} \\cdot d^2", this.explanations.GetStringLower("Where"));
-				string newExplanation3 = FormulasBlock.GetNewExplanation("a_{wp} =", base.ToStr(ctx.AnchorWasherPlateSize, ConverterType.Length2), base.LengthUnitStr, this.explanations.GetString("rectWasherSize"), null, " ");
-				text2 = this.explanations.GetString("Ah") + FormulasBlock.UlWrapper(newFormula + FormulasBlock.LiWrapper(FormulasBlock.UlWrapper(newExplanation3 + newExplanation2)));
+				string ahFormula = FormulasBlock.GetNewFormula("A_h = a_{wp}^2 - \\frac{\\pi}{4} \\cdot d^2", this.explanations.GetStringLower("Where"));
+				string awpExplanation = FormulasBlock.GetNewExplanation("a_{wp} =", base.ToStr(ctx.AnchorWasherPlateSize, ConverterType.Length2), base.LengthUnitStr, this.explanations.GetString("rectWasherSize"), null, " ");
+				ahExplanation = this.explanations.GetString("Ah") + FormulasBlock.UlWrapper(ahFormula + FormulasBlock.LiWrapper(FormulasBlock.UlWrapper(awpExplanation + dExplanation)));
 			}
-			formulasBlock.AddNewExplanation("A_h=", base.ToStr(ctx.Ah, ConverterType.Coeff4), base.AreaUnitStr, text2, true, true, false);
+			formulasBlock.AddNewExplanation("A_h=", base.ToStr(ctx.Ah, ConverterType.Coeff4), base.AreaUnitStr, ahExplanation, true, true, false);
 			formulasBlock.AddNewExplanation("f_c'=", base.ToStr(ctx.Fc, ConverterType.ForceBasic), base.StressUnitStr, this.explanations.GetString("fc"), false, true, false);
 			formulasBlock.GetExplanations();
 			formulasBlock.NewBlankLine(1);
@@ -299,60 +299,60 @@ namespace PrideZa.Connections.Report.Formulas.AUS
 			formulasBlock.NewPlainHtml(this.explanations.GetString("Where"), false, EquationPart.Right);
 			formulasBlock.AddNewExplanation("\\phi_{Mc} =", base.ToStr(ctx.PhiMc, ConverterType.Coeff10), null, this.explanations.GetString("phiMc"));
 			formulasBlock.AddNewExplanation("N_{tf,g}^* =", base.ToStr(ctx.FtBlowOut, ConverterType.Force), base.ForceUnitStr, this.explanations.GetString("FtAnc"));
-			string newConstrainedExplanation = FormulasBlock.GetNewConstrainedExplanation("d_h =", base.ToStr(ctx.AnchorWasherPlateSize, ConverterType.V0), base.ThicknessUnitStr, "\\le 6 \\cdot t_h + d", this.explanations.GetString("WasherSize"), this.explanations.GetStringLower("Where"), " ");
-			string newExplanation = FormulasBlock.GetNewExplanation("t_h \\ge \\frac{d_h - d}{6} =", base.ToStr(ctx.WasherThickness, ConverterType.V0), base.ThicknessUnitStr, this.explanations.GetString("ThHead"), null, " ");
-			string newExplanation2 = FormulasBlock.GetNewExplanation("d=", base.ToStr(ctx.ConnectorDiameter, ConverterType.V0), base.ThicknessUnitStr, this.explanations.GetString("ShankDiameter"), null, " ");
-			string text = newConstrainedExplanation + FormulasBlock.LiWrapper(FormulasBlock.UlWrapper(newExplanation + newExplanation2));
-			string text2=string.Empty;
-			string text3=string.Empty;
-			// Unlike the pull-out block, A_h gets no top-level row here. text3 holds its formula,
+			string dhExplanation = FormulasBlock.GetNewConstrainedExplanation("d_h =", base.ToStr(ctx.AnchorWasherPlateSize, ConverterType.V0), base.ThicknessUnitStr, "\\le 6 \\cdot t_h + d", this.explanations.GetString("WasherSize"), this.explanations.GetStringLower("Where"), " ");
+			string thExplanation = FormulasBlock.GetNewExplanation("t_h \\ge \\frac{d_h - d}{6} =", base.ToStr(ctx.WasherThickness, ConverterType.V0), base.ThicknessUnitStr, this.explanations.GetString("ThHead"), null, " ");
+			string dExplanation = FormulasBlock.GetNewExplanation("d=", base.ToStr(ctx.ConnectorDiameter, ConverterType.V0), base.ThicknessUnitStr, this.explanations.GetString("ShankDiameter"), null, " ");
+			string dhDerivation = dhExplanation + FormulasBlock.LiWrapper(FormulasBlock.UlWrapper(thExplanation + dExplanation));
+			string ahExplanation=string.Empty;
+			string ahFormula=string.Empty;
+			// Unlike the pull-out block, A_h gets no top-level row here. ahFormula holds its formula,
 			// ending in "=", and becomes the label of the A_h line inside the N_Rk,cb^0 list, with
-			// text2 as that line's explanation. For other anchor types both stay empty, so the
-			// line shows only the value.
+			// ahExplanation as that line's explanation. For other anchor types both stay empty, so
+			// the line shows only the value.
 			if (ctx.AnchorType == AnchorType.Headed)
 			{
-				text3 = "A_h = \\frac{\\pi}{4} \\cdot \\left( d_h^2 - d^2 \\right) =";
-				string text4 = this.explanations.GetString("Ah") + FormulasBlock.LiWrapper(FormulasBlock.UlWrapper(text));
-				text2 = text4;
+				ahFormula = "A_h = \\frac{\\pi}{4} \\cdot \\left( d_h^2 - d^2 \\right) =";
+				string headedAhExplanation = this.explanations.GetString("Ah") + FormulasBlock.LiWrapper(FormulasBlock.UlWrapper(dhDerivation));
+				ahExplanation = headedAhExplanation;
 			}
 			else if (ctx.AnchorType == AnchorType.Bended)
 			{
-				text3 = "A_h = a_{wp}^2 - \\frac{\\pi}{4} \\cdot d^2 =";
-				string newExplanation3 = FormulasBlock.GetNewExplanation("a_{wp} =", base.ToStr(ctx.AnchorWasherPlateSize, ConverterType.Length2), base.LengthUnitStr, this.explanations.GetString("rectWasherSize"), null, " ");
-				string text5 = this.explanations.GetString("Ah") + FormulasBlock.LiWrapper(FormulasBlock.UlWrapper(newExplanation3 + newExplanation2));
-				text2 = text5;
+				ahFormula = "A_h = a_{wp}^2 - \\frac{\\pi}{4} \\cdot d^2 =";
+				string awpExplanation = FormulasBlock.GetNewExplanation("a_{wp} =", base.ToStr(ctx.AnchorWasherPlateSize, ConverterType.Length2), base.LengthUnitStr, this.explanations.GetString("rectWasherSize"), null, " ");
+				string bentAhExplanation = this.explanations.GetString("Ah") + FormulasBlock.LiWrapper(FormulasBlock.UlWrapper(awpExplanation + dExplanation));
+				ahExplanation = bentAhExplanation;
 			}
-			string newFormula = FormulasBlock.GetNewFormula("N_{Rk,c}^0 = k_5 \\cdot c_1 \\cdot \\sqrt{A_h} \\cdot \\sqrt{f_c'}", this.explanations.GetStringLower("Where"));
-			string newExplanation4 = FormulasBlock.GetNewExplanation("k_5=", base.ToStr(ctx.CoeffK5, ConverterType.Coeff10), null, this.explanations.GetString("coeffK5Nrkcb"), null, " ");
+			string nrkcb0Formula = FormulasBlock.GetNewFormula("N_{Rk,c}^0 = k_5 \\cdot c_1 \\cdot \\sqrt{A_h} \\cdot \\sqrt{f_c'}", this.explanations.GetStringLower("Where"));
+			string k5Explanation = FormulasBlock.GetNewExplanation("k_5=", base.ToStr(ctx.CoeffK5, ConverterType.Coeff10), null, this.explanations.GetString("coeffK5Nrkcb"), null, " ");
 			// The c_1 line, from C1blowOut, is reused in the lists for N_Rk,cb^0, A_c,Nb^0,
 			// psi_s,Nb, psi_g,Nb and psi_ec,Nb, because each of those formulas divides by or
 			// scales with c_1.
-			string newExplanation5 = FormulasBlock.GetNewExplanation("c_1=", base.ToStr(ctx.C1blowOut, ConverterType.Length2), base.LengthUnitStr, this.explanations.GetString("c1"), null, " ");
-			string newExplanation6 = FormulasBlock.GetNewExplanation(text3, base.ToStr(ctx.Ah, ConverterType.Coeff4), base.AreaUnitStr, text2, null, " ");
-			string newExplanation7 = FormulasBlock.GetNewExplanation("f_c'=", base.ToStr(ctx.Fc, ConverterType.ForceBasic), base.StressUnitStr, this.explanations.GetString("fc"), null, " ");
-			string text6 = this.explanations.GetString("Nrkcb0") + FormulasBlock.UlWrapper(newFormula + FormulasBlock.LiWrapper(FormulasBlock.UlWrapper(newExplanation4 + newExplanation5 + newExplanation6 + newExplanation7)));
-			formulasBlock.AddNewExplanation("N_{Rk,cb}^0 =", base.ToStr(ctx.Nrkcb0, ConverterType.Force), base.ForceUnitStr, text6, true, true, false);
+			string c1Explanation = FormulasBlock.GetNewExplanation("c_1=", base.ToStr(ctx.C1blowOut, ConverterType.Length2), base.LengthUnitStr, this.explanations.GetString("c1"), null, " ");
+			string ahLine = FormulasBlock.GetNewExplanation(ahFormula, base.ToStr(ctx.Ah, ConverterType.Coeff4), base.AreaUnitStr, ahExplanation, null, " ");
+			string fcExplanation = FormulasBlock.GetNewExplanation("f_c'=", base.ToStr(ctx.Fc, ConverterType.ForceBasic), base.StressUnitStr, this.explanations.GetString("fc"), null, " ");
+			string nrkcb0Explanation = this.explanations.GetString("Nrkcb0") + FormulasBlock.UlWrapper(nrkcb0Formula + FormulasBlock.LiWrapper(FormulasBlock.UlWrapper(k5Explanation + c1Explanation + ahLine + fcExplanation)));
+			formulasBlock.AddNewExplanation("N_{Rk,cb}^0 =", base.ToStr(ctx.Nrkcb0, ConverterType.Force), base.ForceUnitStr, nrkcb0Explanation, true, true, false);
 			formulasBlock.AddNewExplanation("A_{c,Nb} =", base.ToStr(ctx.Acnb, ConverterType.Coeff4), base.AreaUnitStr, this.explanations.GetString("Ancb"));
-			string newFormula2 = FormulasBlock.GetNewFormula("A_{c,Nb}^0 = \\left( 4 \\cdot c_1  \\right)^2", this.explanations.GetStringLower("Where"));
-			string text7 = this.explanations.GetString("Ancb0") + FormulasBlock.UlWrapper(newFormula2 + FormulasBlock.LiWrapper(FormulasBlock.UlWrapper(newExplanation5)));
-			formulasBlock.AddNewExplanation("A_{c,Nb}^0 =", base.ToStr(ctx.Acnb0, ConverterType.Coeff4), base.AreaUnitStr, text7, true, true, false);
-			string newFormula3 = FormulasBlock.GetNewFormula("\\psi_{s,N} =" + base.ToStr(0.7, true) + "+" + base.ToStr(0.3, true) + "\\cdot \\frac{c_2}{2 \\cdot c_1} \\le 1", this.explanations.GetStringLower("Where"));
-			string newExplanation8 = FormulasBlock.GetNewExplanation("c_2=", base.ToStr(ctx.C2blowOut, ConverterType.Length2), base.LengthUnitStr, this.explanations.GetString("c2"), null, " ");
-			string text8 = this.explanations.GetString("psiSn") + FormulasBlock.UlWrapper(newFormula3 + FormulasBlock.LiWrapper(FormulasBlock.UlWrapper(newExplanation5 + newExplanation8)));
-			formulasBlock.AddNewExplanation("\\psi_{s,Nb} =", base.ToStr(ctx.PsiSnb, ConverterType.Coeff10), null, text8, true, true, false);
-			string newFormula4 = FormulasBlock.GetNewFormula(
+			string acnb0Formula = FormulasBlock.GetNewFormula("A_{c,Nb}^0 = \\left( 4 \\cdot c_1  \\right)^2", this.explanations.GetStringLower("Where"));
+			string acnb0Explanation = this.explanations.GetString("Ancb0") + FormulasBlock.UlWrapper(acnb0Formula + FormulasBlock.LiWrapper(FormulasBlock.UlWrapper(c1Explanation)));
+			formulasBlock.AddNewExplanation("A_{c,Nb}^0 =", base.ToStr(ctx.Acnb0, ConverterType.Coeff4), base.AreaUnitStr, acnb0Explanation, true, true, false);
+			string psiSnbFormula = FormulasBlock.GetNewFormula("\\psi_{s,N} =" + base.ToStr(0.7, true) + "+" + base.ToStr(0.3, true) + "\\cdot \\frac{c_2}{2 \\cdot c_1} \\le 1", this.explanations.GetStringLower("Where"));
+			string c2Explanation = FormulasBlock.GetNewExplanation("c_2=", base.ToStr(ctx.C2blowOut, ConverterType.Length2), base.LengthUnitStr, this.explanations.GetString("c2"), null, " ");
+			string psiSnbExplanation = this.explanations.GetString("psiSn") + FormulasBlock.UlWrapper(psiSnbFormula + FormulasBlock.LiWrapper(FormulasBlock.UlWrapper(c1Explanation + c2Explanation)));
+			formulasBlock.AddNewExplanation("\\psi_{s,Nb} =", base.ToStr(ctx.PsiSnb, ConverterType.Coeff10), null, psiSnbExplanation, true, true, false);
+			string psiGnbFormula = FormulasBlock.GetNewFormula(
 			@"\psi_{g,Nb} = \sqrt{n} + \left( 1 - \sqrt{n} \right)
 						\cdot \frac{s_2}{4 \cdot c_1} \ge 1", this.explanations.GetStringLower("Where"));
 			// The number of anchors n is formatted as a count with no unit. s_2 comes from
 			// SblowOut but is explained with the "sMax" text.
-			string newExplanation9 = FormulasBlock.GetNewExplanation("n=", base.ToStr(ctx.NblowOut, ConverterType.Count), null, this.explanations.GetString("nBlowOut"), null, " ");
-			string newExplanation10 = FormulasBlock.GetNewExplanation("s_2=", base.ToStr(ctx.SblowOut, ConverterType.Length2), base.LengthUnitStr, this.explanations.GetString("sMax"), null, " ");
-			string text9 = this.explanations.GetString("psiGnb") + FormulasBlock.UlWrapper(newFormula4 + FormulasBlock.LiWrapper(FormulasBlock.UlWrapper(newExplanation9 + newExplanation10 + newExplanation5)));
-			formulasBlock.AddNewExplanation("\\psi_{g,Nb} =", base.ToStr(ctx.PsiGnb, ConverterType.Coeff10), null, text9, true, true, false);
-			string newFormula5 = FormulasBlock.GetNewFormula("\\psi_{ec,Nb} = \\frac{1}{1 + \\frac{2 \\cdot e_N}{4 \\cdot c_1}} \\le 1", this.explanations.GetStringLower("Where"));
-			string newExplanation11 = FormulasBlock.GetNewExplanation("e_N =", base.ToStr(ctx.EccNb, ConverterType.Length2), base.LengthUnitStr, this.explanations.GetString("eN"), null, " ");
-			string text10 = this.explanations.GetString("psiEcn_AUS") + FormulasBlock.UlWrapper(newFormula5 + FormulasBlock.LiWrapper(FormulasBlock.UlWrapper(newExplanation11 + newExplanation5)));
-			formulasBlock.AddNewExplanation("\\psi_{ec,Nb} =", base.ToStr(ctx.PsiEcnb, ConverterType.Coeff10), null, text10, true, true, false);
+			string nExplanation = FormulasBlock.GetNewExplanation("n=", base.ToStr(ctx.NblowOut, ConverterType.Count), null, this.explanations.GetString("nBlowOut"), null, " ");
+			string s2Explanation = FormulasBlock.GetNewExplanation("s_2=", base.ToStr(ctx.SblowOut, ConverterType.Length2), base.LengthUnitStr, this.explanations.GetString("sMax"), null, " ");
+			string psiGnbExplanation = this.explanations.GetString("psiGnb") + FormulasBlock.UlWrapper(psiGnbFormula + FormulasBlock.LiWrapper(FormulasBlock.UlWrapper(nExplanation + s2Explanation + c1Explanation)));
+			formulasBlock.AddNewExplanation("\\psi_{g,Nb} =", base.ToStr(ctx.PsiGnb, ConverterType.Coeff10), null, psiGnbExplanation, true, true, false);
+			string psiEcnbFormula = FormulasBlock.GetNewFormula("\\psi_{ec,Nb} = \\frac{1}{1 + \\frac{2 \\cdot e_N}{4 \\cdot c_1}} \\le 1", this.explanations.GetStringLower("Where"));
+			string eNExplanation = FormulasBlock.GetNewExplanation("e_N =", base.ToStr(ctx.EccNb, ConverterType.Length2), base.LengthUnitStr, this.explanations.GetString("eN"), null, " ");
+			string psiEcnbExplanation = this.explanations.GetString("psiEcn_AUS") + FormulasBlock.UlWrapper(psiEcnbFormula + FormulasBlock.LiWrapper(FormulasBlock.UlWrapper(eNExplanation + c1Explanation)));
+			formulasBlock.AddNewExplanation("\\psi_{ec,Nb} =", base.ToStr(ctx.PsiEcnb, ConverterType.Coeff10), null, psiEcnbExplanation, true, true, false);
 			formulasBlock.GetExplanations();
 			formulasBlock.NewBlankLine(1);
 			return formulasBlock.GetFormulasBlock();
@@ -379,18 +379,18 @@ namespace PrideZa.Connections.Report.Formulas.AUS
 			// A_c (core area) applies when threads lie in the shear plane, and A_o (shank area)
 			// applies otherwise. The same ShearPlaneThread flag chooses which area row is added
 			// further down.
-			string text = ctx.ShearPlaneThread ? "A_c" : "A_o";
+			string areaSymbol = ctx.ShearPlaneThread ? "A_c" : "A_o";
 			// The a_v reduction appears only for a threaded shear plane with Fuf at or above 840e6
 			// in the stored stress units. The same double condition at the a_v row adds its
 			// explanation. For example, a plain-shank anchor never gets a_v, whatever its
 			// strength.
 			if (ctx.ShearPlaneThread && ctx.Fuf >= 840e6)
 			{
-				formulasBlock.NewEquation("\\phi_{Ms} V_{Rk,s} = \\phi_{Ms} \\cdot a_{v} \\cdot" + base.ToStr(0.62, true) + "\\cdot f_{uf} \\cdot " + text + " =", base.ToStr(ctx.BoltShearResistanceAnchor, ConverterType.Force), base.ForceUnitStr, htmlRel, "V^* =", base.ToStr(ctx.BoltShearForce, ConverterType.Force), base.ForceUnitStr);
+				formulasBlock.NewEquation("\\phi_{Ms} V_{Rk,s} = \\phi_{Ms} \\cdot a_{v} \\cdot" + base.ToStr(0.62, true) + "\\cdot f_{uf} \\cdot " + areaSymbol + " =", base.ToStr(ctx.BoltShearResistanceAnchor, ConverterType.Force), base.ForceUnitStr, htmlRel, "V^* =", base.ToStr(ctx.BoltShearForce, ConverterType.Force), base.ForceUnitStr);
 			}
 			else
 			{
-				formulasBlock.NewEquation("\\phi_{Ms} V_{Rk,s} = \\phi_{Ms} \\cdot" + base.ToStr(0.62, true) + "\\cdot f_{uf} \\cdot " + text + " =", base.ToStr(ctx.BoltShearResistanceAnchor, ConverterType.Force), base.ForceUnitStr, htmlRel, "V^* =", base.ToStr(ctx.BoltShearForce, ConverterType.Force), base.ForceUnitStr);
+				formulasBlock.NewEquation("\\phi_{Ms} V_{Rk,s} = \\phi_{Ms} \\cdot" + base.ToStr(0.62, true) + "\\cdot f_{uf} \\cdot " + areaSymbol + " =", base.ToStr(ctx.BoltShearResistanceAnchor, ConverterType.Force), base.ForceUnitStr, htmlRel, "V^* =", base.ToStr(ctx.BoltShearForce, ConverterType.Force), base.ForceUnitStr);
 			}
 			formulasBlock.NewPlainHtml(this.explanations.GetString("Where"), false, EquationPart.Right);
 			if (ctx.ShearPlaneThread && ctx.Fuf >= 840e6)
@@ -443,63 +443,63 @@ namespace PrideZa.Connections.Report.Formulas.AUS
 			// The reduction of M_Rk,s^0 uses the axial force and the same BoltTensionResistance
 			// printed as the result of the steel tension block. For example, N* = 20 and
 			// phi_Ms·N_Rk,s = 80 give a factor of 1 − 0.25 = 0.75.
-			string newFormula = FormulasBlock.GetNewFormula(
+			string mrksFormula = FormulasBlock.GetNewFormula(
 				"M_{Rk,s} = M_{Rk,s}^0 \\cdot \\left( 1 - \\frac{N^*}{\\phi_{Ms} N_{Rk,s}} \\right)",
 				this.explanations.GetStringLower("Where"));
-			string newExplanation = FormulasBlock.GetNewExplanation("N^* =", base.ToStr(ctx.BoltTensionForce, ConverterType.Force), base.ForceUnitStr, this.explanations.GetString("TensileForce"), null, " ");
-			string newExplanation2 = FormulasBlock.GetNewExplanation("\\phi_{Ms} N_{Rk,s} =", base.ToStr(ctx.BoltTensionResistance, ConverterType.Force), base.ForceUnitStr, this.explanations.GetString("TensileStrength"), null, " ");
-			string text = this.explanations.GetString("Mrks") + FormulasBlock.UlWrapper(newFormula + FormulasBlock.LiWrapper(FormulasBlock.UlWrapper(newExplanation + newExplanation2)));
-			formulasBlock.AddNewExplanation("M_{Rk,s} =", base.ToStr(ctx.Mrks, ConverterType.Momentum), base.MomentUnitStr, text, true);
+			string tensileForceExplanation = FormulasBlock.GetNewExplanation("N^* =", base.ToStr(ctx.BoltTensionForce, ConverterType.Force), base.ForceUnitStr, this.explanations.GetString("TensileForce"), null, " ");
+			string tensileStrengthExplanation = FormulasBlock.GetNewExplanation("\\phi_{Ms} N_{Rk,s} =", base.ToStr(ctx.BoltTensionResistance, ConverterType.Force), base.ForceUnitStr, this.explanations.GetString("TensileStrength"), null, " ");
+			string mrksExplanation = this.explanations.GetString("Mrks") + FormulasBlock.UlWrapper(mrksFormula + FormulasBlock.LiWrapper(FormulasBlock.UlWrapper(tensileForceExplanation + tensileStrengthExplanation)));
+			formulasBlock.AddNewExplanation("M_{Rk,s} =", base.ToStr(ctx.Mrks, ConverterType.Momentum), base.MomentUnitStr, mrksExplanation, true);
 
-			string formula2;
-			string text3;
+			string welFormula;
+			string diameterExplanation;
 			// A plain shank in the shear plane takes W_el from the nominal diameter d. A threaded
 			// shear plane uses the stress diameter d_s (ctx.ds). The bending method for stand-offs
 			// makes the same choice.
 			if (!ctx.ShearPlaneThread)
 			{
-				formula2 = FormulasBlock.GetNewFormula(
+				welFormula = FormulasBlock.GetNewFormula(
 					"W_{el} = \\frac{\\pi \\space \\cdot \\space d^3}{32}",
 					this.explanations.GetStringLower("Where"));
-				text3 = FormulasBlock.GetNewExplanation("d = ", base.ToStr(ctx.ConnectorDiameter, ConverterType.V0), base.ThicknessUnitStr, this.explanations.GetString("dBolt"), null, " ");
+				diameterExplanation = FormulasBlock.GetNewExplanation("d = ", base.ToStr(ctx.ConnectorDiameter, ConverterType.V0), base.ThicknessUnitStr, this.explanations.GetString("dBolt"), null, " ");
 			}
 			else
 			{
-				formula2 = FormulasBlock.GetNewFormula(
+				welFormula = FormulasBlock.GetNewFormula(
 					"W_{el} = \\frac{\\pi \\space \\cdot \\space d_s^3}{32}",
 					this.explanations.GetStringLower("Where"));
-				text3 = FormulasBlock.GetNewExplanation("d_s = ", base.ToStr(ctx.ds, ConverterType.V0), base.ThicknessUnitStr, this.explanations.GetString("ds"), null, " ");
+				diameterExplanation = FormulasBlock.GetNewExplanation("d_s = ", base.ToStr(ctx.ds, ConverterType.V0), base.ThicknessUnitStr, this.explanations.GetString("ds"), null, " ");
 			}
-			string text4 = this.explanations.GetString("Wel") + FormulasBlock.UlWrapper(formula2 + FormulasBlock.LiWrapper(FormulasBlock.UlWrapper(text3)));
+			string welExplanation = this.explanations.GetString("Wel") + FormulasBlock.UlWrapper(welFormula + FormulasBlock.LiWrapper(FormulasBlock.UlWrapper(diameterExplanation)));
 
-			string formula3 = FormulasBlock.GetNewFormula(
+			string mrks0Formula = FormulasBlock.GetNewFormula(
 				"M_{Rk,s}^0 =" + base.ToStr(1.2, true) + "\\cdot W_{el} \\cdot f_{uf}",
 				this.explanations.GetStringLower("Where"));
-			// The W_el explanation (text4) is nested as the explanation of the W_el line inside
-			// the M_Rk,s^0 list, so that row ends up three levels deep.
-			string text5 = FormulasBlock.GetNewExplanation("W_{el} =", base.ToStr(ctx.Wel, ConverterType.Coeff2), base.Length3UnitStr, text4, null, " ");
-			string text6 = this.explanations.GetString("Mrks0") + FormulasBlock.UlWrapper(formula3 + FormulasBlock.LiWrapper(FormulasBlock.UlWrapper(text5)));
-			formulasBlock.AddNewExplanation("M_{Rk,s}^0 =", base.ToStr(ctx.Mrks0, ConverterType.Momentum), base.MomentUnitStr, text6, true);
+			// The W_el explanation (welExplanation) is nested as the explanation of the W_el line
+			// inside the M_Rk,s^0 list, so that row ends up three levels deep.
+			string welLine = FormulasBlock.GetNewExplanation("W_{el} =", base.ToStr(ctx.Wel, ConverterType.Coeff2), base.Length3UnitStr, welExplanation, null, " ");
+			string mrks0Explanation = this.explanations.GetString("Mrks0") + FormulasBlock.UlWrapper(mrks0Formula + FormulasBlock.LiWrapper(FormulasBlock.UlWrapper(welLine)));
+			formulasBlock.AddNewExplanation("M_{Rk,s}^0 =", base.ToStr(ctx.Mrks0, ConverterType.Momentum), base.MomentUnitStr, mrks0Explanation, true);
 
-			string formula4 = FormulasBlock.GetNewFormula(
+			string e1Formula = FormulasBlock.GetNewFormula(
 				"e_1 = t_g + \\frac{t_{fix}}{2}",
 				this.explanations.GetStringLower("Where"));
 			// The grout thickness t_g comes from GroutTh and t_fix from BasePlateTh. The value
 			// shown for e_1 is ctx.LeverArmE1 as computed; it is not recomputed from these inputs
 			// here.
-			string text7 = FormulasBlock.GetNewExplanation("t_g = ", base.ToStr(ctx.GroutTh, ConverterType.V0), base.ThicknessUnitStr, this.explanations.GetString("GroutThickness"), null, " ");
-			string text8 = FormulasBlock.GetNewExplanation("t_{fix} = ", base.ToStr(ctx.BasePlateTh, ConverterType.V0), base.ThicknessUnitStr, this.explanations.GetString("BasePlateTh"), null, " ");
-			string text9 = this.explanations.GetString("leverArmE1") + FormulasBlock.UlWrapper(formula4 + FormulasBlock.LiWrapper(FormulasBlock.UlWrapper(text7 + text8)));
+			string tgExplanation = FormulasBlock.GetNewExplanation("t_g = ", base.ToStr(ctx.GroutTh, ConverterType.V0), base.ThicknessUnitStr, this.explanations.GetString("GroutThickness"), null, " ");
+			string tfixExplanation = FormulasBlock.GetNewExplanation("t_{fix} = ", base.ToStr(ctx.BasePlateTh, ConverterType.V0), base.ThicknessUnitStr, this.explanations.GetString("BasePlateTh"), null, " ");
+			string e1Explanation = this.explanations.GetString("leverArmE1") + FormulasBlock.UlWrapper(e1Formula + FormulasBlock.LiWrapper(FormulasBlock.UlWrapper(tgExplanation + tfixExplanation)));
 
-			string formula5 = FormulasBlock.GetNewFormula(
+			string laFormula = FormulasBlock.GetNewFormula(
 				"l_a = a_3 + e_1",
 				this.explanations.GetStringLower("Where"));
 			// a_3 is printed as 0.5·d and set to ctx.LeverArmA3. Its e_1 companion carries the
-			// grout-and-plate derivation (text9) as its explanation.
-			string text10 = FormulasBlock.GetNewExplanation("a_3 =" + base.ToStr(0.5, true) + "\\cdot d =", base.ToStr(ctx.LeverArmA3, ConverterType.Length2), base.LengthUnitStr, this.explanations.GetString("leverArmA3"), null, " ");
-			string text11 = FormulasBlock.GetNewExplanation("e_1 =", base.ToStr(ctx.LeverArmE1, ConverterType.Length2), base.LengthUnitStr, text9, null, " ");
-			string text12 = this.explanations.GetString("leverArmShear") + FormulasBlock.UlWrapper(formula5 + FormulasBlock.LiWrapper(FormulasBlock.UlWrapper(text10 + text11)));
-			formulasBlock.AddNewExplanation("l_a =", base.ToStr(ctx.LeverArmShear, ConverterType.Length2), base.LengthUnitStr, text12, true);
+			// grout-and-plate derivation (e1Explanation) as its explanation.
+			string a3Explanation = FormulasBlock.GetNewExplanation("a_3 =" + base.ToStr(0.5, true) + "\\cdot d =", base.ToStr(ctx.LeverArmA3, ConverterType.Length2), base.LengthUnitStr, this.explanations.GetString("leverArmA3"), null, " ");
+			string e1Line = FormulasBlock.GetNewExplanation("e_1 =", base.ToStr(ctx.LeverArmE1, ConverterType.Length2), base.LengthUnitStr, e1Explanation, null, " ");
+			string laExplanation = this.explanations.GetString("leverArmShear") + FormulasBlock.UlWrapper(laFormula + FormulasBlock.LiWrapper(FormulasBlock.UlWrapper(a3Explanation + e1Line)));
+			formulasBlock.AddNewExplanation("l_a =", base.ToStr(ctx.LeverArmShear, ConverterType.Length2), base.LengthUnitStr, laExplanation, true);
 
 			formulasBlock.GetExplanations();
 			formulasBlock.NewBlankLine(1);
@@ -526,9 +526,9 @@ namespace PrideZa.Connections.Report.Formulas.AUS
 				text_phiMs = FormulasBlock.GetNewFormula(
 				@"\phi_{Ms} = \frac{2}{3}");
 			}
-			string newExplanation = FormulasBlock.GetNewExplanation("f_{yf} =", base.ToStr(ctx.Fyf, ConverterType.ForceBasic), base.StressUnitStr, this.explanations.GetString("fyf"), null, " ");
-			string newExplanation2 = FormulasBlock.GetNewExplanation("f_{uf} =", base.ToStr(ctx.Fuf, ConverterType.ForceBasic), base.StressUnitStr, this.explanations.GetString("fuf"), null, " ");
-			return this.explanations.GetString("phiMs") + FormulasBlock.UlWrapper(text_phiMs + FormulasBlock.LiWrapper(FormulasBlock.UlWrapper(newExplanation + newExplanation2)));
+			string fyfExplanation = FormulasBlock.GetNewExplanation("f_{yf} =", base.ToStr(ctx.Fyf, ConverterType.ForceBasic), base.StressUnitStr, this.explanations.GetString("fyf"), null, " ");
+			string fufExplanation = FormulasBlock.GetNewExplanation("f_{uf} =", base.ToStr(ctx.Fuf, ConverterType.ForceBasic), base.StressUnitStr, this.explanations.GetString("fuf"), null, " ");
+			return this.explanations.GetString("phiMs") + FormulasBlock.UlWrapper(text_phiMs + FormulasBlock.LiWrapper(FormulasBlock.UlWrapper(fyfExplanation + fufExplanation)));
 		}
 		/// <summary>
 		/// Concrete edge breakout in shear for the anchor group. It returns an empty string when
@@ -558,62 +558,62 @@ namespace PrideZa.Connections.Report.Formulas.AUS
 			formulasBlock.AddNewExplanation("V_{f,g}^* =", base.ToStr(ctx.CriticalSegmentShearConeBreakoutForce, ConverterType.Force), base.ForceUnitStr, this.explanations.GetString("Vg"));
 			// This h_ef line shows ctx.Hemb, not ctx.Heff as in the tension cone block. It appears
 			// only in the l_f derivation.
-			string newExplanation = FormulasBlock.GetNewExplanation("h_{ef}=", base.ToStr(ctx.Hemb, ConverterType.Length2), base.LengthUnitStr, this.explanations.GetString("heff"), null, " ");
-			string text;
-			string text2;
+			string heffExplanation = FormulasBlock.GetNewExplanation("h_{ef}=", base.ToStr(ctx.Hemb, ConverterType.Length2), base.LengthUnitStr, this.explanations.GetString("heff"), null, " ");
+			string lfExplanation;
+			string lfDerivation;
 			// The l_f formula shown depends on
 			// GenericCalculatorAUS.UseLengthParameterForSmallDiameters for the anchor diameter.
 			// The value printed is ctx.Lf in both branches.
 			if (GenericCalculatorAUS.UseLengthParameterForSmallDiameters(ctx.ConnectorDiameter))
 			{
-				text = FormulasBlock.GetNewExplanation("l_f = \\text{min} \\left( h_{ef}, 12 \\cdot d \\right) =", base.ToStr(ctx.Lf, ConverterType.Length2), base.LengthUnitStr, this.explanations.GetString("Lf"), this.explanations.GetStringLower("Where"), " ");
+				lfExplanation = FormulasBlock.GetNewExplanation("l_f = \\text{min} \\left( h_{ef}, 12 \\cdot d \\right) =", base.ToStr(ctx.Lf, ConverterType.Length2), base.LengthUnitStr, this.explanations.GetString("Lf"), this.explanations.GetStringLower("Where"), " ");
 			}
 			else
 			{
-				text = FormulasBlock.GetNewExplanation("l_f = \\text{min} \\left( h_{ef}, \\text{max} \\left( 8 \\cdot d, 300 \\text{mm} \\right) \\right)=", base.ToStr(ctx.Lf, ConverterType.Length2), base.LengthUnitStr, this.explanations.GetString("Lf"), this.explanations.GetStringLower("Where"), " ");
+				lfExplanation = FormulasBlock.GetNewExplanation("l_f = \\text{min} \\left( h_{ef}, \\text{max} \\left( 8 \\cdot d, 300 \\text{mm} \\right) \\right)=", base.ToStr(ctx.Lf, ConverterType.Length2), base.LengthUnitStr, this.explanations.GetString("Lf"), this.explanations.GetStringLower("Where"), " ");
 			}
-			string newExplanation2 = FormulasBlock.GetNewExplanation("d=", base.ToStr(ctx.ConnectorDiameter, ConverterType.V0), base.ThicknessUnitStr, this.explanations.GetString("dAnc"), null, " ");
-			text2 = text + FormulasBlock.LiWrapper(FormulasBlock.UlWrapper(newExplanation + newExplanation2));
-			string formula = FormulasBlock.GetNewFormula(
+			string dExplanation = FormulasBlock.GetNewExplanation("d=", base.ToStr(ctx.ConnectorDiameter, ConverterType.V0), base.ThicknessUnitStr, this.explanations.GetString("dAnc"), null, " ");
+			lfDerivation = lfExplanation + FormulasBlock.LiWrapper(FormulasBlock.UlWrapper(heffExplanation + dExplanation));
+			string vrkc0Formula = FormulasBlock.GetNewFormula(
 			@"V_{Rk,c}^0 = k_9 \cdot d^\alpha \cdot l_f^\beta \cdot \sqrt{f_c'} \cdot c_1^{" + base.ToStr(1.5, true) + "}", this.explanations.GetStringLower("Where"));
-			string text3 = FormulasBlock.GetNewExplanation("k_9=", base.ToStr(ctx.CoeffK9, ConverterType.Coeff10), null, this.explanations.GetString("coeffK9"), null, " ");
-			string text4 = FormulasBlock.GetNewExplanation("\\alpha =" + base.ToStr(0.1, true) + "\\cdot \\left( \\frac{l_f}{c_1} \\right) ^{" + base.ToStr(0.5, true) + "} =", base.ToStr(ctx.CoeffAlpha, ConverterType.Coeff10), null, this.explanations.GetString("coeffAlpha"), null, " ");
-			string text5 = FormulasBlock.GetNewExplanation("\\beta =" + base.ToStr(0.1, true) + "\\cdot \\left( \\frac{d}{c_1} \\right) ^{" + base.ToStr(0.2, true) + "} =", base.ToStr(ctx.CoeffBeta, ConverterType.Coeff10), null, this.explanations.GetString("coeffBeta"), null, " ");
-			string text6 = FormulasBlock.GetNewExplanation("f_c'=", base.ToStr(ctx.Fc, ConverterType.ForceBasic), base.StressUnitStr, this.explanations.GetString("fc"), null, " ");
+			string k9Explanation = FormulasBlock.GetNewExplanation("k_9=", base.ToStr(ctx.CoeffK9, ConverterType.Coeff10), null, this.explanations.GetString("coeffK9"), null, " ");
+			string alphaExplanation = FormulasBlock.GetNewExplanation("\\alpha =" + base.ToStr(0.1, true) + "\\cdot \\left( \\frac{l_f}{c_1} \\right) ^{" + base.ToStr(0.5, true) + "} =", base.ToStr(ctx.CoeffAlpha, ConverterType.Coeff10), null, this.explanations.GetString("coeffAlpha"), null, " ");
+			string betaExplanation = FormulasBlock.GetNewExplanation("\\beta =" + base.ToStr(0.1, true) + "\\cdot \\left( \\frac{d}{c_1} \\right) ^{" + base.ToStr(0.2, true) + "} =", base.ToStr(ctx.CoeffBeta, ConverterType.Coeff10), null, this.explanations.GetString("coeffBeta"), null, " ");
+			string fcExplanation = FormulasBlock.GetNewExplanation("f_c'=", base.ToStr(ctx.Fc, ConverterType.ForceBasic), base.StressUnitStr, this.explanations.GetString("fc"), null, " ");
 			// If c_1 was reduced in the A_c,V calculation, its line also prints the max(h/1.5,
 			// c_2/1.5, s/3) bound. The line is reused in the lists for V_Rk,c^0, A_c,V^0, psi_s,V,
 			// psi_h,V and psi_ec,V.
-			string newExplanation3 = ctx.IsCa1ReducedInAvcCalculation ? FormulasBlock.GetNewConstrainedExplanation("c_1=", base.ToStr(ctx.C1, ConverterType.Length2), base.LengthUnitStr, "\\le \\text{max} \\left( \\frac{h}{" + base.ToStr(1.5, true) + "}, \\frac{c_2}{" + base.ToStr(1.5, true) + "}, \\frac{s}{3} \\right)", this.explanations.GetString("c1ShearBreakOut"), null, " ") : FormulasBlock.GetNewExplanation("c_1=", base.ToStr(ctx.C1, ConverterType.Length2), base.LengthUnitStr, this.explanations.GetString("c1ShearBreakOut"), null, " ");
+			string c1Explanation = ctx.IsCa1ReducedInAvcCalculation ? FormulasBlock.GetNewConstrainedExplanation("c_1=", base.ToStr(ctx.C1, ConverterType.Length2), base.LengthUnitStr, "\\le \\text{max} \\left( \\frac{h}{" + base.ToStr(1.5, true) + "}, \\frac{c_2}{" + base.ToStr(1.5, true) + "}, \\frac{s}{3} \\right)", this.explanations.GetString("c1ShearBreakOut"), null, " ") : FormulasBlock.GetNewExplanation("c_1=", base.ToStr(ctx.C1, ConverterType.Length2), base.LengthUnitStr, this.explanations.GetString("c1ShearBreakOut"), null, " ");
 			// The V_Rk,c^0 inputs are listed in this order: k_9, d, alpha, the l_f derivation,
 			// beta, f_c', c_1. The l_f derivation repeats d within its own inner list.
-			string text7 = this.explanations.GetString("Vrkc0") + FormulasBlock.UlWrapper(formula + FormulasBlock.LiWrapper(FormulasBlock.UlWrapper(text3 + newExplanation2 + text4 + text2 + text5 + text6 + newExplanation3)));
-			formulasBlock.AddNewExplanation("V_{Rk,c}^0 =", base.ToStr(ctx.Vrkc0, ConverterType.Force), base.ForceUnitStr, text7, true, true, false);
+			string vrkc0Explanation = this.explanations.GetString("Vrkc0") + FormulasBlock.UlWrapper(vrkc0Formula + FormulasBlock.LiWrapper(FormulasBlock.UlWrapper(k9Explanation + dExplanation + alphaExplanation + lfDerivation + betaExplanation + fcExplanation + c1Explanation)));
+			formulasBlock.AddNewExplanation("V_{Rk,c}^0 =", base.ToStr(ctx.Vrkc0, ConverterType.Force), base.ForceUnitStr, vrkc0Explanation, true, true, false);
 			formulasBlock.AddNewExplanation("A_{c,V} =", base.ToStr(ctx.Acv, ConverterType.Coeff4), base.AreaUnitStr, this.explanations.GetString("Acv"));
-			string newFormula = FormulasBlock.GetNewFormula("A_{c,V}^0 =" + base.ToStr(4.5, true) + "\\cdot c_1^2", this.explanations.GetStringLower("Where"));
-			string text8 = this.explanations.GetString("Acv0") + FormulasBlock.UlWrapper(newFormula + FormulasBlock.LiWrapper(FormulasBlock.UlWrapper(newExplanation3)));
-			formulasBlock.AddNewExplanation("A_{c,V}^0 =", base.ToStr(ctx.Acv0, ConverterType.Coeff4), base.AreaUnitStr, text8, true, true, false);
-			string newFormula2 = FormulasBlock.GetNewFormula(
+			string acv0Formula = FormulasBlock.GetNewFormula("A_{c,V}^0 =" + base.ToStr(4.5, true) + "\\cdot c_1^2", this.explanations.GetStringLower("Where"));
+			string acv0Explanation = this.explanations.GetString("Acv0") + FormulasBlock.UlWrapper(acv0Formula + FormulasBlock.LiWrapper(FormulasBlock.UlWrapper(c1Explanation)));
+			formulasBlock.AddNewExplanation("A_{c,V}^0 =", base.ToStr(ctx.Acv0, ConverterType.Coeff4), base.AreaUnitStr, acv0Explanation, true, true, false);
+			string psiSvFormula = FormulasBlock.GetNewFormula(
 			"\\psi_{s,V} =" + base.ToStr(0.7, true) + "+" + base.ToStr(0.3, true) + "\\cdot \\frac{c_2}{" + base.ToStr(1.5, true) + "\\cdot c_1} \\le 1", this.explanations.GetStringLower("Where"));
-			string newExplanation4 = FormulasBlock.GetNewExplanation("c_2=", base.ToStr(ctx.C2, ConverterType.Length2), base.LengthUnitStr, this.explanations.GetString("c2"), null, " ");
-			string text9 = this.explanations.GetString("psiSn") + FormulasBlock.UlWrapper(newFormula2 + FormulasBlock.LiWrapper(FormulasBlock.UlWrapper(newExplanation3 + newExplanation4)));
-			formulasBlock.AddNewExplanation("\\psi_{s,V} =", base.ToStr(ctx.PsiSv, ConverterType.Coeff10), null, text9, true, true, false);
-			string newFormula3 = FormulasBlock.GetNewFormula(
+			string c2Explanation = FormulasBlock.GetNewExplanation("c_2=", base.ToStr(ctx.C2, ConverterType.Length2), base.LengthUnitStr, this.explanations.GetString("c2"), null, " ");
+			string psiSvExplanation = this.explanations.GetString("psiSn") + FormulasBlock.UlWrapper(psiSvFormula + FormulasBlock.LiWrapper(FormulasBlock.UlWrapper(c1Explanation + c2Explanation)));
+			formulasBlock.AddNewExplanation("\\psi_{s,V} =", base.ToStr(ctx.PsiSv, ConverterType.Coeff10), null, psiSvExplanation, true, true, false);
+			string psiHvFormula = FormulasBlock.GetNewFormula(
 			@"\psi_{h,V} = \left( \frac{" + base.ToStr(1.5, true) + @"\cdot c_1}{h} \right) ^{" + base.ToStr(0.5, true) + "} \\ge 1", this.explanations.GetStringLower("Where"));
-			string newExplanation5 = FormulasBlock.GetNewExplanation("h=", base.ToStr(ctx.Hc, ConverterType.Length2), base.LengthUnitStr, this.explanations.GetString("hc"), null, " ");
-			string text10 = this.explanations.GetString("psiHv") + FormulasBlock.UlWrapper(newFormula3 + FormulasBlock.LiWrapper(FormulasBlock.UlWrapper(newExplanation5 + newExplanation3)));
-			formulasBlock.AddNewExplanation("\\psi_{h,V} =", base.ToStr(ctx.PsiHv, ConverterType.Coeff10), null, text10, true, true, false);
-			string newFormula4 = FormulasBlock.GetNewFormula("\\psi_{ec,V} = \\frac{1}{1 + \\frac{2 \\cdot e_V}{3 \\cdot c_1}} \\le 1", this.explanations.GetStringLower("Where"));
-			string newExplanation6 = FormulasBlock.GetNewExplanation("e_V =", base.ToStr(ctx.EccV, ConverterType.Length2), base.LengthUnitStr, this.explanations.GetString("eV"), null, " ");
-			string text11 = this.explanations.GetString("psiEcv") + FormulasBlock.UlWrapper(newFormula4 + FormulasBlock.LiWrapper(FormulasBlock.UlWrapper(newExplanation6 + newExplanation3)));
-			formulasBlock.AddNewExplanation("\\psi_{ec,V} =", base.ToStr(ctx.PsiEcv, ConverterType.Coeff10), null, text11, true, true, false);
-			string newFormula5 = FormulasBlock.GetNewFormula(
+			string hExplanation = FormulasBlock.GetNewExplanation("h=", base.ToStr(ctx.Hc, ConverterType.Length2), base.LengthUnitStr, this.explanations.GetString("hc"), null, " ");
+			string psiHvExplanation = this.explanations.GetString("psiHv") + FormulasBlock.UlWrapper(psiHvFormula + FormulasBlock.LiWrapper(FormulasBlock.UlWrapper(hExplanation + c1Explanation)));
+			formulasBlock.AddNewExplanation("\\psi_{h,V} =", base.ToStr(ctx.PsiHv, ConverterType.Coeff10), null, psiHvExplanation, true, true, false);
+			string psiEcvFormula = FormulasBlock.GetNewFormula("\\psi_{ec,V} = \\frac{1}{1 + \\frac{2 \\cdot e_V}{3 \\cdot c_1}} \\le 1", this.explanations.GetStringLower("Where"));
+			string eVExplanation = FormulasBlock.GetNewExplanation("e_V =", base.ToStr(ctx.EccV, ConverterType.Length2), base.LengthUnitStr, this.explanations.GetString("eV"), null, " ");
+			string psiEcvExplanation = this.explanations.GetString("psiEcv") + FormulasBlock.UlWrapper(psiEcvFormula + FormulasBlock.LiWrapper(FormulasBlock.UlWrapper(eVExplanation + c1Explanation)));
+			formulasBlock.AddNewExplanation("\\psi_{ec,V} =", base.ToStr(ctx.PsiEcv, ConverterType.Coeff10), null, psiEcvExplanation, true, true, false);
+			string psiAlphaVFormula = FormulasBlock.GetNewFormula(
 			@"\psi_{\alpha,V} = \sqrt{\frac{1}{(\cos \alpha_V)^2 + (" + base.ToStr(0.5, true) + @" \cdot \sin \alpha_V)^2}} \ge 1", this.explanations.GetStringLower("Where"));
 
 			// alpha_V is formatted with the angle converter and unit. It is the only input of the
 			// psi_alpha,V formula, whose cap ≥ 1 is printed.
-			string newExplanation7 = FormulasBlock.GetNewExplanation("\\alpha_V=", base.ToStr(ctx.AlphaV, ConverterType.Angle), base.AngleUnitStr, this.explanations.GetString("alphaVaus"), null, " ");
-			string text12 = this.explanations.GetString("psiAlphaV") + FormulasBlock.UlWrapper(newFormula5 + FormulasBlock.LiWrapper(FormulasBlock.UlWrapper(newExplanation7)));
-			formulasBlock.AddNewExplanation("\\psi_{\\alpha,V} =", base.ToStr(ctx.PsiAlphaV, ConverterType.Coeff10), null, text12, true, true, false);
+			string alphaVExplanation = FormulasBlock.GetNewExplanation("\\alpha_V=", base.ToStr(ctx.AlphaV, ConverterType.Angle), base.AngleUnitStr, this.explanations.GetString("alphaVaus"), null, " ");
+			string psiAlphaVExplanation = this.explanations.GetString("psiAlphaV") + FormulasBlock.UlWrapper(psiAlphaVFormula + FormulasBlock.LiWrapper(FormulasBlock.UlWrapper(alphaVExplanation)));
+			formulasBlock.AddNewExplanation("\\psi_{\\alpha,V} =", base.ToStr(ctx.PsiAlphaV, ConverterType.Coeff10), null, psiAlphaVExplanation, true, true, false);
 			// psi_re,V has no formula and is shown as a value with explanation text only.
 			formulasBlock.AddNewExplanation("\\psi_{re,V} =", base.ToStr(ctx.PsiRev, ConverterType.Coeff10), null, this.explanations.GetString("psiRev"));
 			formulasBlock.GetExplanations();
@@ -998,12 +998,12 @@ namespace PrideZa.Connections.Report.Formulas.AUS
 			StringBuilder stringBuilder = new StringBuilder();
 			stringBuilder.Append(this.explanations.GetString("FollowingAnchorChecksInTensionAreNotProvided") + " " + this.explanations.GetString("RelevantTechnicalProductSpecification"));
 			stringBuilder.Append(" (" + this.explanations.GetString("TestingAccordingTo") + " " + base.GetCodeReferenceString("BasedOn5PercentFractileOfTests", this.explanations.GetString("Appendix")) + "):");
-			string item = this.explanations.GetString("PullOutFailureOfFastener") + " (" + this.explanations.GetString("ForPostInstalledMechanicalAnchors") + ") - " + base.GetCodeReferenceString("PullOutFailureOfFastener");
-			string item2 = this.explanations.GetString("CombinedPullOutAndConcreteFailure") + " (" + this.explanations.GetString("ForPostInstalledBondedAnchors") + ") - " + base.GetCodeReferenceString("CombinedPullOutAndConcreteFailure");
-			string item3 = this.explanations.GetString("ConcreteSplittingFailure") + " - " + base.GetCodeReferenceString("ConcreteSplittingFailure");
+			string pullOutItem = this.explanations.GetString("PullOutFailureOfFastener") + " (" + this.explanations.GetString("ForPostInstalledMechanicalAnchors") + ") - " + base.GetCodeReferenceString("PullOutFailureOfFastener");
+			string combinedPullOutItem = this.explanations.GetString("CombinedPullOutAndConcreteFailure") + " (" + this.explanations.GetString("ForPostInstalledBondedAnchors") + ") - " + base.GetCodeReferenceString("CombinedPullOutAndConcreteFailure");
+			string splittingItem = this.explanations.GetString("ConcreteSplittingFailure") + " - " + base.GetCodeReferenceString("ConcreteSplittingFailure");
 			// Each item is wrapped with LiWrapper and the three together with UlWrapper. The order
 			// in this concatenation is the order in the printed list.
-			stringBuilder.Append(FormulasBlock.UlWrapper(FormulasBlock.LiWrapper(item) + FormulasBlock.LiWrapper(item2) + FormulasBlock.LiWrapper(item3)));
+			stringBuilder.Append(FormulasBlock.UlWrapper(FormulasBlock.LiWrapper(pullOutItem) + FormulasBlock.LiWrapper(combinedPullOutItem) + FormulasBlock.LiWrapper(splittingItem)));
 			stringBuilder.Append(this.explanations.GetString("ConcreteBlowOutFailureIsProvidedOnlyForSpecifiedAnchors") + ".");
 			return stringBuilder.ToString();
 		}

@@ -127,10 +127,10 @@ public class BoltFormulasCAN : FormulasGenerator
 		formulasBlock.AddNewExplanation("\\phi_u =", ToStr(ctx.PhiU, ConverterType.Percent), null, explanationsProvider.GetString("phiU"), allUnitsUnknowSpace: false, withWhiteSpace: true, hasSeparateSymbol: false);
 		// The A_gv definition is nested inside its own legend entry as a sub-formula with l and t.
 		// Example: l = 40 mm and t = 10 mm give A_gv = 2 · 40 · 10 = 800 mm².
-		string newFormula = FormulasBlock.GetNewFormula("A_{gv} = 2 \\cdot l \\cdot t", explanationsProvider.GetStringLower("Where"));
-		string newExplanation = FormulasBlock.GetNewExplanation("l =", ToStr(ctx.TearOutDistance, ConverterType.Length), LengthUnitStr, explanationsProvider.GetString("HoleD"), null);
-		string newExplanation2 = FormulasBlock.GetNewExplanation("t =", ToStr(ctx.TearOutDecisivePlate.Thickness, default(ConverterType)), ThicknessUnitStr, explanationsProvider.GetString("t"), null);
-		string header = explanationsProvider.GetString("AgvHeader") + FormulasBlock.UlWrapper(newFormula + FormulasBlock.LiWrapper(FormulasBlock.UlWrapper(newExplanation + newExplanation2)));
+		string agvFormula = FormulasBlock.GetNewFormula("A_{gv} = 2 \\cdot l \\cdot t", explanationsProvider.GetStringLower("Where"));
+		string lExplanation = FormulasBlock.GetNewExplanation("l =", ToStr(ctx.TearOutDistance, ConverterType.Length), LengthUnitStr, explanationsProvider.GetString("HoleD"), null);
+		string tExplanation = FormulasBlock.GetNewExplanation("t =", ToStr(ctx.TearOutDecisivePlate.Thickness, default(ConverterType)), ThicknessUnitStr, explanationsProvider.GetString("t"), null);
+		string header = explanationsProvider.GetString("AgvHeader") + FormulasBlock.UlWrapper(agvFormula + FormulasBlock.LiWrapper(FormulasBlock.UlWrapper(lExplanation + tExplanation)));
 		formulasBlock.AddNewExplanation("A_{gv} =", ToStr(ctx.ShearAreaTearOut, ConverterType.Length2), AreaUnitStr, header, allUnitsUnknowSpace: true, withWhiteSpace: true, hasSeparateSymbol: false);
 		formulasBlock.AddNewExplanation("F_y =", ToStr(ctx.TearOutDecisivePlate.YieldStrength, ConverterType.Stress), StressUnitStr, explanationsProvider.GetString("Fyp"), allUnitsUnknowSpace: false, withWhiteSpace: true, hasSeparateSymbol: false);
 		if (!isHighStrengthSteel)

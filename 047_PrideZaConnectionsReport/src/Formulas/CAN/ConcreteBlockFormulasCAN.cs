@@ -39,12 +39,12 @@ public class ConcreteBlockFormulasCAN : FormulasGenerator
 		// The cap means sqrt(A_2/A_1) counts only up to 2, that is, A_2 up to 4 · A_1. Example:
 		// phi_c 0.65, f_c' 30 MPa and A_2/A_1 = 2.25 give 0.85 · 0.65 · 30 · 1.5 ≈ 24.9 MPa, below
 		// the cap of 33.15 MPa.
-		string newFormula = FormulasBlock.GetNewFormula("f_{p,max} = " + ToStr(0.85, withWhiteSpace: true) + "\\cdot \\phi_c \\cdot f_c' \\cdot \\sqrt{\\frac{A_2}{A_1}} \\le" + ToStr(1.7, withWhiteSpace: true) + "\\cdot \\phi_c \\cdot f_c'", explanationsProvider.GetStringLower("Where"));
-		string newExplanation = FormulasBlock.GetNewExplanation("\\phi_c=", ToStr(ctx.PhiCrt, ConverterType.Percent), null, explanationsProvider.GetString("PhiC"), null);
-		string newExplanation2 = FormulasBlock.GetNewExplanation("f_c'=", ToStr(ctx.Fc, ConverterType.Stress), StressUnitStr, explanationsProvider.GetString("fc"), null);
-		string newExplanation3 = FormulasBlock.GetNewExplanation("A_1=", ToStr(ctx.Aeff, ConverterType.Length2), AreaUnitStr, explanationsProvider.GetString("A1"), null);
-		string newExplanation4 = FormulasBlock.GetNewExplanation("A_2=", ToStr(ctx.Aeff2, ConverterType.Length2), AreaUnitStr, explanationsProvider.GetString("A2"), null);
-		string header = explanationsProvider.GetString("fp") + FormulasBlock.UlWrapper(newFormula + FormulasBlock.LiWrapper(FormulasBlock.UlWrapper(newExplanation + newExplanation2 + newExplanation3 + newExplanation4)));
+		string fpMaxFormula = FormulasBlock.GetNewFormula("f_{p,max} = " + ToStr(0.85, withWhiteSpace: true) + "\\cdot \\phi_c \\cdot f_c' \\cdot \\sqrt{\\frac{A_2}{A_1}} \\le" + ToStr(1.7, withWhiteSpace: true) + "\\cdot \\phi_c \\cdot f_c'", explanationsProvider.GetStringLower("Where"));
+		string phiCExplanation = FormulasBlock.GetNewExplanation("\\phi_c=", ToStr(ctx.PhiCrt, ConverterType.Percent), null, explanationsProvider.GetString("PhiC"), null);
+		string fcExplanation = FormulasBlock.GetNewExplanation("f_c'=", ToStr(ctx.Fc, ConverterType.Stress), StressUnitStr, explanationsProvider.GetString("fc"), null);
+		string a1Explanation = FormulasBlock.GetNewExplanation("A_1=", ToStr(ctx.Aeff, ConverterType.Length2), AreaUnitStr, explanationsProvider.GetString("A1"), null);
+		string a2Explanation = FormulasBlock.GetNewExplanation("A_2=", ToStr(ctx.Aeff2, ConverterType.Length2), AreaUnitStr, explanationsProvider.GetString("A2"), null);
+		string header = explanationsProvider.GetString("fp") + FormulasBlock.UlWrapper(fpMaxFormula + FormulasBlock.LiWrapper(FormulasBlock.UlWrapper(phiCExplanation + fcExplanation + a1Explanation + a2Explanation)));
 		// These legend entries carry no value because both values already appear in the equation
 		// above.
 		formulasBlock.AddNewExplanation("f_{p,max}", null, null, header, allUnitsUnknowSpace: true, withWhiteSpace: true, hasSeparateSymbol: false);

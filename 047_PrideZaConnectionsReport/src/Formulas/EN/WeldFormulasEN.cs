@@ -98,10 +98,10 @@ namespace PrideZa.Connections.Report.Formulas.EN
             // The relation sign sits between resistance on the left and demand on the right, so a
             // ratio of at most 1 shows "≥". For example, 300 / 360 ≈ 0.83 shows resistance ≥
             // demand, and 400 / 360 shows "<".
-            string text = ((ctx.MaxEquivalentStress / ctx.EquivalentStressResistance <= 1) ? FormulasBlock.GetHTMLRel(">=") : FormulasBlock.GetHTMLRel("<"));
+            string equivalentStressRelation = ((ctx.MaxEquivalentStress / ctx.EquivalentStressResistance <= 1) ? FormulasBlock.GetHTMLRel(">=") : FormulasBlock.GetHTMLRel("<"));
             // The perpendicular stress is compared by magnitude, so a compressive value of −200
             // against a resistance of 250 gives 0.8 and shows "≥".
-            string text2 = ((System.Math.Abs(ctx.SigmaPerpendicularMax) / ctx.SigmaPerpendicularResistance <= 1) ? FormulasBlock.GetHTMLRel(">=") : FormulasBlock.GetHTMLRel("<"));
+            string perpendicularStressRelation = ((System.Math.Abs(ctx.SigmaPerpendicularMax) / ctx.SigmaPerpendicularResistance <= 1) ? FormulasBlock.GetHTMLRel(">=") : FormulasBlock.GetHTMLRel("<"));
             // Exactly one equation pair is written. Fire design wins over horizontal tying, and
             // plain design is the fallback. Only the symbols change between the pairs: the numbers
             // are always the stored ctx values.
@@ -110,20 +110,20 @@ namespace PrideZa.Connections.Report.Formulas.EN
                 // In fire design the left side is the lower of the ambient and fire resistances.
                 // The stored EquivalentStressResistance is printed as that minimum, in line with
                 // how FireResistanceHelpCheckShowing2Values splits it.
-                formulasBlock.NewEquation("\\mathrm{min \\{\\sigma_{w,Rd}, \\sigma_{t,w,Rd}\\}} = ", ToStr(ctx.EquivalentStressResistance, ConverterType.Model), base.StressUnitStr, text, "\\sigma_{w,Ed} = [\\sigma_{\\perp}^2 + 3 (\\tau_{\\perp}^2 + \\tau_{\\parallel}^2)]^{0.5} = ", ToStr(ctx.MaxEquivalentStress, ConverterType.Model), base.StressUnitStr, alignExplanations: false, SetBlankLine: false);
-                formulasBlock.NewEquation("\\mathrm{min \\{\\sigma_{\\perp,Rd}, \\sigma_{t,\\perp,Rd}\\}} = ", ToStr(ctx.SigmaPerpendicularResistance, ConverterType.Model), base.StressUnitStr, text2, "|\\sigma_{\\perp}| =", ToStr(System.Math.Abs(ctx.SigmaPerpendicularMax), ConverterType.Model), base.StressUnitStr, alignExplanations: false, SetBlankLine: false);
+                formulasBlock.NewEquation("\\mathrm{min \\{\\sigma_{w,Rd}, \\sigma_{t,w,Rd}\\}} = ", ToStr(ctx.EquivalentStressResistance, ConverterType.Model), base.StressUnitStr, equivalentStressRelation, "\\sigma_{w,Ed} = [\\sigma_{\\perp}^2 + 3 (\\tau_{\\perp}^2 + \\tau_{\\parallel}^2)]^{0.5} = ", ToStr(ctx.MaxEquivalentStress, ConverterType.Model), base.StressUnitStr, alignExplanations: false, SetBlankLine: false);
+                formulasBlock.NewEquation("\\mathrm{min \\{\\sigma_{\\perp,Rd}, \\sigma_{t,\\perp,Rd}\\}} = ", ToStr(ctx.SigmaPerpendicularResistance, ConverterType.Model), base.StressUnitStr, perpendicularStressRelation, "|\\sigma_{\\perp}| =", ToStr(System.Math.Abs(ctx.SigmaPerpendicularMax), ConverterType.Model), base.StressUnitStr, alignExplanations: false, SetBlankLine: false);
             }
             else if (ctx.IsHorizontalTying)
             {
                 // Horizontal tying uses the same formulas, but the safety factor symbol γMu
                 // replaces γM2.
-                formulasBlock.NewEquation(GetEquivalentStressResistanceExpression(ctx, "\\gamma_{Mu}"), ToStr(ctx.EquivalentStressResistance, ConverterType.Model), base.StressUnitStr, text, "\\sigma_{w,Ed} = [\\sigma_{\\perp}^2 + 3 (\\tau_{\\perp}^2 + \\tau_{\\parallel}^2)]^{0.5} = ", ToStr(ctx.MaxEquivalentStress, ConverterType.Model), base.StressUnitStr, alignExplanations: false, SetBlankLine: false);
-                formulasBlock.NewEquation("\\sigma_{\\perp,Rd} = " + ToStr(0.9, appendMI: true) + "\\space f_u\\space /\\space \\gamma_{Mu}\\space = ", ToStr(ctx.SigmaPerpendicularResistance, ConverterType.Model), base.StressUnitStr, text2, "|\\sigma_{\\perp}| =", ToStr(System.Math.Abs(ctx.SigmaPerpendicularMax), ConverterType.Model), base.StressUnitStr, alignExplanations: false, SetBlankLine: false);
+                formulasBlock.NewEquation(GetEquivalentStressResistanceExpression(ctx, "\\gamma_{Mu}"), ToStr(ctx.EquivalentStressResistance, ConverterType.Model), base.StressUnitStr, equivalentStressRelation, "\\sigma_{w,Ed} = [\\sigma_{\\perp}^2 + 3 (\\tau_{\\perp}^2 + \\tau_{\\parallel}^2)]^{0.5} = ", ToStr(ctx.MaxEquivalentStress, ConverterType.Model), base.StressUnitStr, alignExplanations: false, SetBlankLine: false);
+                formulasBlock.NewEquation("\\sigma_{\\perp,Rd} = " + ToStr(0.9, appendMI: true) + "\\space f_u\\space /\\space \\gamma_{Mu}\\space = ", ToStr(ctx.SigmaPerpendicularResistance, ConverterType.Model), base.StressUnitStr, perpendicularStressRelation, "|\\sigma_{\\perp}| =", ToStr(System.Math.Abs(ctx.SigmaPerpendicularMax), ConverterType.Model), base.StressUnitStr, alignExplanations: false, SetBlankLine: false);
             }
             else
             {
-                formulasBlock.NewEquation(GetEquivalentStressResistanceExpression(ctx, "\\gamma_{M2}"), ToStr(ctx.EquivalentStressResistance, ConverterType.Model), base.StressUnitStr, text, "\\sigma_{w,Ed} = [\\sigma_{\\perp}^2 + 3 (\\tau_{\\perp}^2 + \\tau_{\\parallel}^2)]^{0.5} = ", ToStr(ctx.MaxEquivalentStress, ConverterType.Model), base.StressUnitStr, alignExplanations: false, SetBlankLine: false);
-                formulasBlock.NewEquation("\\sigma_{\\perp,Rd} = " + ToStr(0.9, appendMI: true) + "\\space f_u\\space /\\space \\gamma_{M2}\\space = ", ToStr(ctx.SigmaPerpendicularResistance, ConverterType.Model), base.StressUnitStr, text2, "|\\sigma_{\\perp}| =", ToStr(System.Math.Abs(ctx.SigmaPerpendicularMax), ConverterType.Model), base.StressUnitStr, alignExplanations: false, SetBlankLine: false);
+                formulasBlock.NewEquation(GetEquivalentStressResistanceExpression(ctx, "\\gamma_{M2}"), ToStr(ctx.EquivalentStressResistance, ConverterType.Model), base.StressUnitStr, equivalentStressRelation, "\\sigma_{w,Ed} = [\\sigma_{\\perp}^2 + 3 (\\tau_{\\perp}^2 + \\tau_{\\parallel}^2)]^{0.5} = ", ToStr(ctx.MaxEquivalentStress, ConverterType.Model), base.StressUnitStr, alignExplanations: false, SetBlankLine: false);
+                formulasBlock.NewEquation("\\sigma_{\\perp,Rd} = " + ToStr(0.9, appendMI: true) + "\\space f_u\\space /\\space \\gamma_{M2}\\space = ", ToStr(ctx.SigmaPerpendicularResistance, ConverterType.Model), base.StressUnitStr, perpendicularStressRelation, "|\\sigma_{\\perp}| =", ToStr(System.Math.Abs(ctx.SigmaPerpendicularMax), ConverterType.Model), base.StressUnitStr, alignExplanations: false, SetBlankLine: false);
             }
 
             // These start at zero and are filled in by the helper below. The helper always runs,
@@ -229,7 +229,7 @@ namespace PrideZa.Connections.Report.Formulas.EN
             // The sign is "≤" only when both ratios are at most 1, so either stress component
             // exceeding its resistance flips it to ">". For example, ratios of 0.9 and 1.1 show
             // ">".
-            string text = ((ctx.MaxEquivalentStress / ctx.EquivalentStressResistance <= 1.0 && System.Math.Abs(ctx.SigmaPerpendicularMax) / ctx.SigmaPerpendicularResistance <= 1.0) ? FormulasBlock.GetHTMLRel("<=") : FormulasBlock.GetHTMLRel(">"));
+            string relation = ((ctx.MaxEquivalentStress / ctx.EquivalentStressResistance <= 1.0 && System.Math.Abs(ctx.SigmaPerpendicularMax) / ctx.SigmaPerpendicularResistance <= 1.0) ? FormulasBlock.GetHTMLRel("<=") : FormulasBlock.GetHTMLRel(">"));
             FormulasBlock formulasBlock = new FormulasBlock(true);
             CheckValueConverter checkValueConverter = new CheckValueConverter();
             formulasBlock.NewHeader(this.checkResultDetailsResourceProvider.GetString("UtilStress"), null);
@@ -245,7 +245,7 @@ namespace PrideZa.Connections.Report.Formulas.EN
                 FireResistanceHelpCheckShowing2Values(ref resistanceEpsEqvlnt, ref resistanceFireEqvlnt, ref resistanceEpsPerpen, ref resistanceFirePerpen, ctx);
                 // The numbers come from UnityCheckStress and are not recalculated here, so the
                 // shown ratio depends on that stored value matching the listed stresses.
-                formulasBlock.NewEquation("U_t = \\max (\\frac{\\sigma_{w,Ed}}{\\mathrm{min \\{\\sigma_{w,Rd}, \\sigma_{t,w,Rd}\\}}}\\space ;\\space \\frac{|\\sigma_{\\perp}|}{\\mathrm{min \\{\\sigma_{\\perp,Rd}, \\sigma_{t,\\perp,Rd}\\}}}) = ", ToStr(ctx.UnityCheckStress, ConverterType.BetaW), null, text, null, ToStr(1.0, appendMI: true), null, alignExplanations: false, SetBlankLine: false);
+                formulasBlock.NewEquation("U_t = \\max (\\frac{\\sigma_{w,Ed}}{\\mathrm{min \\{\\sigma_{w,Rd}, \\sigma_{t,w,Rd}\\}}}\\space ;\\space \\frac{|\\sigma_{\\perp}|}{\\mathrm{min \\{\\sigma_{\\perp,Rd}, \\sigma_{t,\\perp,Rd}\\}}}) = ", ToStr(ctx.UnityCheckStress, ConverterType.BetaW), null, relation, null, ToStr(1.0, appendMI: true), null, alignExplanations: false, SetBlankLine: false);
                 formulasBlock.NewPlainHtml(this.explanationsResourceProvider.GetString("Where"), addIndent: false, part: EquationPart.Denominator, tag: "span");
                 formulasBlock.AddNewExplanation("\\sigma_{w,Ed} =", ToStr(ctx.MaxEquivalentStress, ConverterType.Model), base.StressUnitStr, this.checkResultDetailsResourceProvider.GetString("WeldEquivalentStress"), isExpanded: false, alignExplanation: true, addNewLine: false);
                 formulasBlock.AddNewExplanation("\\sigma_{w,Rd} =", ToStr(resistanceEpsEqvlnt, ConverterType.Model), base.StressUnitStr, this.checkResultDetailsResourceProvider.GetString("WeldEquivalentStressResistance"), isExpanded: false, alignExplanation: true, addNewLine: false);
@@ -259,7 +259,7 @@ namespace PrideZa.Connections.Report.Formulas.EN
             {
                 // Outside fire design the stored resistances are listed directly. This branch also
                 // covers horizontal tying, because its formula has no safety factor symbol.
-                formulasBlock.NewEquation("U_t = \\max (\\frac{\\sigma_{w,Ed}}{\\sigma_{w,Rd}}\\space ;\\space \\frac{|\\sigma_{\\perp}|}{\\sigma_{\\perp,Rd}}) = ", ToStr(ctx.UnityCheckStress, ConverterType.BetaW), null, text, null, ToStr(1.0, appendMI: true), null, alignExplanations: false, SetBlankLine: false);
+                formulasBlock.NewEquation("U_t = \\max (\\frac{\\sigma_{w,Ed}}{\\sigma_{w,Rd}}\\space ;\\space \\frac{|\\sigma_{\\perp}|}{\\sigma_{\\perp,Rd}}) = ", ToStr(ctx.UnityCheckStress, ConverterType.BetaW), null, relation, null, ToStr(1.0, appendMI: true), null, alignExplanations: false, SetBlankLine: false);
                 formulasBlock.NewPlainHtml(this.explanationsResourceProvider.GetString("Where"), addIndent: false, part: EquationPart.Denominator, tag: "span");
                 formulasBlock.AddNewExplanation("\\sigma_{w,Ed} =", ToStr(ctx.MaxEquivalentStress, ConverterType.Model), base.StressUnitStr, this.checkResultDetailsResourceProvider.GetString("WeldEquivalentStress"), isExpanded: false, alignExplanation: true, addNewLine: false);
                 formulasBlock.AddNewExplanation("\\sigma_{w,Rd} =", ToStr(ctx.EquivalentStressResistance, ConverterType.Model), base.StressUnitStr, this.checkResultDetailsResourceProvider.GetString("WeldEquivalentStressResistance"), isExpanded: false, alignExplanation: true, addNewLine: false);
