@@ -359,13 +359,13 @@ public sealed partial class DimensionSceneGeometry
             if (connectionType == SyneLin.Connections.Data.ConnectionType.BoltedConnection)
             {
                 // H1
-                var p1 = model.GetFastenerGridsOnPlate(endPlate)?.FirstOrDefault(x => x.OperationId == operationId);
-                if (p1 != null)
+                var startEndChainGrid = model.GetFastenerGridsOnPlate(endPlate)?.FirstOrDefault(x => x.OperationId == operationId);
+                if (startEndChainGrid != null)
                 {
                     // pl is added before the plate ends are appended. It is the same list object,
                     // so the dimension still gets them and the chain runs from the bolts out to
                     // both plate edges.
-                    var pl = GetDimensionLinePointsFromBegin(true, ((SyneLin.Connections.Model.IContact)p1).LCS, fastening).ToList();
+                    var pl = GetDimensionLinePointsFromBegin(true, ((SyneLin.Connections.Model.IContact)startEndChainGrid).LCS, fastening).ToList();
                     if (pl.Count > 1)
                     {
                         dimensionPointPolylines.Add(pl);
@@ -376,10 +376,10 @@ public sealed partial class DimensionSceneGeometry
                 dimensionPointPolylines.Add(plateStartEndPoints); // the line is added here to have it on top of others
 
                 // H2
-                var p2 = model.GetFastenerGridsOnPlate(endPlate)?.FirstOrDefault(x => x.OperationId == operationId);
-                if (p2 != null)
+                var topBottomChainGrid = model.GetFastenerGridsOnPlate(endPlate)?.FirstOrDefault(x => x.OperationId == operationId);
+                if (topBottomChainGrid != null)
                 {
-                    var pl = GetDimensionLinePointsFromBegin(false, ((SyneLin.Connections.Model.IContact)p2).LCS, fastening).ToList();
+                    var pl = GetDimensionLinePointsFromBegin(false, ((SyneLin.Connections.Model.IContact)topBottomChainGrid).LCS, fastening).ToList();
                     if (pl.Count > 1)
                     {
                         dimensionPointPolylinesH.Add(pl);

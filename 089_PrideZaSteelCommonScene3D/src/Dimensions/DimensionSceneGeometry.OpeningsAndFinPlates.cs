@@ -74,24 +74,24 @@ namespace PrideZa.SteelCommon.Scene3D.Dimensions
 				// dimension.
 				if (CI.Extension.IsZero(opening.Rotation, 1E-04) || opening.ShapeCode == ShapeCode1.Circle_8 || opening.ShapeCode == ShapeCode1.Hexagon_32)
 				{
-					IList<IPoint3D> dimensionLine1 = new List<IPoint3D>();
-					IPoint3D transformed4 = plate.LCS.TransformToLCS(new CI.Geometry3D.Point3D(openingPosition));
-					transformed4.X += facX * (opening.OffsetX + opening.Param1 * 0.5);
-					IPoint3D transformedBack6 = plate.LCS.TransformToGCS(transformed4);
-					dimensionLine1.Add(transformedBack6);
-					IPoint3D transformed5 = plate.LCS.TransformToLCS(new CI.Geometry3D.Point3D(openingPosition));
-					transformed5.X += facX * (opening.OffsetX - opening.Param1 * 0.5);
-					IPoint3D transformedBack7 = plate.LCS.TransformToGCS(transformed5);
-					dimensionLine1.Add(transformedBack7);
-					dimensionPolylinesX.Add(dimensionLine1);
+					IList<IPoint3D> dimensionLineSizeX = new List<IPoint3D>();
+					IPoint3D transformedSizePlus = plate.LCS.TransformToLCS(new CI.Geometry3D.Point3D(openingPosition));
+					transformedSizePlus.X += facX * (opening.OffsetX + opening.Param1 * 0.5);
+					IPoint3D transformedBackSizePlus = plate.LCS.TransformToGCS(transformedSizePlus);
+					dimensionLineSizeX.Add(transformedBackSizePlus);
+					IPoint3D transformedSizeMinus = plate.LCS.TransformToLCS(new CI.Geometry3D.Point3D(openingPosition));
+					transformedSizeMinus.X += facX * (opening.OffsetX - opening.Param1 * 0.5);
+					IPoint3D transformedBackSizeMinus = plate.LCS.TransformToGCS(transformedSizeMinus);
+					dimensionLineSizeX.Add(transformedBackSizeMinus);
+					dimensionPolylinesX.Add(dimensionLineSizeX);
 				}
 				else
 				{
-					IList<IPoint3D> dimensionLine2 = new List<IPoint3D>(); // indicates points
-					IPoint3D transformed7 = plate.LCS.TransformToLCS(new CI.Geometry3D.Point3D(openingPosition));
-					transformed7.X += facX * opening.OffsetX;
-					transformed7.Y += opening.OffsetY;
-					IPoint3D pointG = plate.LCS.TransformToGCS(transformed7);
+					IList<IPoint3D> dimensionLineRotatedX = new List<IPoint3D>(); // indicates points
+					IPoint3D transformedCentre = plate.LCS.TransformToLCS(new CI.Geometry3D.Point3D(openingPosition));
+					transformedCentre.X += facX * opening.OffsetX;
+					transformedCentre.Y += opening.OffsetY;
+					IPoint3D pointG = plate.LCS.TransformToGCS(transformedCentre);
 					// The rotated frame is centred on the opening and turned by Rotation about the
 					// plate Z axis, so Param1 is measured along the turned X. It is added as a
 					// separate dimension on the opposite side.
@@ -101,13 +101,13 @@ namespace PrideZa.SteelCommon.Scene3D.Dimensions
 					IPoint3D pointR1 = newLCS.TransformToLCS(new CI.Geometry3D.Point3D(pointG));
 					pointR1.X += facX * opening.Param1 * 0.5;
 					IPoint3D pointRG = newLCS.TransformToGCS(pointR1);
-					dimensionLine2.Add(pointRG);
+					dimensionLineRotatedX.Add(pointRG);
 					IPoint3D pointR2 = newLCS.TransformToLCS(new CI.Geometry3D.Point3D(pointG));
 					pointR2.X -= facX * opening.Param1 * 0.5;
 					IPoint3D pointLG = newLCS.TransformToGCS(pointR2);
-					dimensionLine2.Add(pointLG);
+					dimensionLineRotatedX.Add(pointLG);
 					var additionalpolylines = new List<IList<IPoint3D>>();
-					additionalpolylines.Add(dimensionLine2);
+					additionalpolylines.Add(dimensionLineRotatedX);
 					LinearDimension rotatedOpeningXDimension = new LinearDimension(additionalpolylines);
 					rotatedOpeningXDimension.LCS = newLCS;
 					rotatedOpeningXDimension.OppositeSide = true;
@@ -123,14 +123,14 @@ namespace PrideZa.SteelCommon.Scene3D.Dimensions
 				IList<double> spokes = DataHelper.ParseToDoubles(opening.Param11, 1.0);
 				if (spokes.Any())
 				{
-					IPoint3D transformed2 = plate.LCS.TransformToLCS(new CI.Geometry3D.Point3D(openingPosition));
-					transformed2.X = transformed2.X;
-					IPoint3D transformedBack2 = plate.LCS.TransformToGCS(transformed2);
-					dimensionLinePointsSpokedWheelRadius.Add(transformedBack2);
-					IPoint3D transformed3 = plate.LCS.TransformToLCS(new CI.Geometry3D.Point3D(openingPosition));
-					transformed3.X += facX * spokes[0];
-					IPoint3D transformedBack3 = plate.LCS.TransformToGCS(transformed3);
-					dimensionLinePointsSpokedWheelRadius.Add(transformedBack3);
+					IPoint3D transformedCentre = plate.LCS.TransformToLCS(new CI.Geometry3D.Point3D(openingPosition));
+					transformedCentre.X = transformedCentre.X;
+					IPoint3D transformedBackCentre = plate.LCS.TransformToGCS(transformedCentre);
+					dimensionLinePointsSpokedWheelRadius.Add(transformedBackCentre);
+					IPoint3D transformedFirstSpokeEnd = plate.LCS.TransformToLCS(new CI.Geometry3D.Point3D(openingPosition));
+					transformedFirstSpokeEnd.X += facX * spokes[0];
+					IPoint3D transformedBackFirstSpokeEnd = plate.LCS.TransformToGCS(transformedFirstSpokeEnd);
+					dimensionLinePointsSpokedWheelRadius.Add(transformedBackFirstSpokeEnd);
 					if (spokes.Count > 1)
 					{
 						// A negative product means spokes[0] and spokes[1] have opposite signs, so
@@ -140,22 +140,22 @@ namespace PrideZa.SteelCommon.Scene3D.Dimensions
 						if (spokes[0] * spokes[1] < -1E-06)
 						{
 							IList<IPoint3D> dimensionLine = new List<IPoint3D>();
-							IPoint3D transformed227 = plate.LCS.TransformToLCS(new CI.Geometry3D.Point3D(openingPosition));
-							transformed227.X += facX * (spokes[0] + spokes[1]);
-							IPoint3D transformedBack231 = plate.LCS.TransformToGCS(transformed227);
-							dimensionLine.Add(transformedBack231);
-							IPoint3D transformed229 = plate.LCS.TransformToLCS(new CI.Geometry3D.Point3D(openingPosition));
-							transformed229.X += facX * spokes[0];
-							IPoint3D transformedBack233 = plate.LCS.TransformToGCS(transformed229);
-							dimensionLine.Add(transformedBack233);
+							IPoint3D transformedSecondSpokeEnd = plate.LCS.TransformToLCS(new CI.Geometry3D.Point3D(openingPosition));
+							transformedSecondSpokeEnd.X += facX * (spokes[0] + spokes[1]);
+							IPoint3D transformedBackSecondSpokeEnd = plate.LCS.TransformToGCS(transformedSecondSpokeEnd);
+							dimensionLine.Add(transformedBackSecondSpokeEnd);
+							IPoint3D transformedSecondSpokeStart = plate.LCS.TransformToLCS(new CI.Geometry3D.Point3D(openingPosition));
+							transformedSecondSpokeStart.X += facX * spokes[0];
+							IPoint3D transformedBackSecondSpokeStart = plate.LCS.TransformToGCS(transformedSecondSpokeStart);
+							dimensionLine.Add(transformedBackSecondSpokeStart);
 							dimensionPolylinesX.Add(dimensionLine);
 						}
 						else
 						{
-							IPoint3D transformed236 = plate.LCS.TransformToLCS(new CI.Geometry3D.Point3D(openingPosition));
-							transformed236.X += facX * (spokes[0] + spokes[1]);
-							IPoint3D transformedBack238 = plate.LCS.TransformToGCS(transformed236);
-							dimensionLinePointsSpokedWheelRadius.Add(transformedBack238);
+							IPoint3D transformedSecondSpokeEnd = plate.LCS.TransformToLCS(new CI.Geometry3D.Point3D(openingPosition));
+							transformedSecondSpokeEnd.X += facX * (spokes[0] + spokes[1]);
+							IPoint3D transformedBackSecondSpokeEnd = plate.LCS.TransformToGCS(transformedSecondSpokeEnd);
+							dimensionLinePointsSpokedWheelRadius.Add(transformedBackSecondSpokeEnd);
 						}
 					}
 					dimensionPolylinesX.Add(dimensionLinePointsSpokedWheelRadius);
@@ -164,46 +164,46 @@ namespace PrideZa.SteelCommon.Scene3D.Dimensions
 			else if (opening.ShapeCode == ShapeCode1.Rectangle_21 || opening.ShapeCode == ShapeCode1.RectangleIntact_22)
 			{
 				IList<IPoint3D> dimensionLineRect = new List<IPoint3D>();
-				// Rectangles: spokes2[0] is the width, centred on OffsetX. The optional spokes2[1]
+				// Rectangles: spokes[0] is the width, centred on OffsetX. The optional spokes[1]
 				// is measured back from the far edge.
-				IList<double> spokes2 = DataHelper.ParseToDoubles(opening.Param11, 1.0);
-				if (spokes2.Any())
+				IList<double> spokes = DataHelper.ParseToDoubles(opening.Param11, 1.0);
+				if (spokes.Any())
 				{
-					IPoint3D transformed311 = plate.LCS.TransformToLCS(new CI.Geometry3D.Point3D(openingPosition));
-					transformed311.X += facX * (opening.OffsetX - spokes2[0] * 0.5);
-					IPoint3D transformedBack315 = plate.LCS.TransformToGCS(transformed311);
-					dimensionLineRect.Add(transformedBack315);
-					IPoint3D transformed312 = plate.LCS.TransformToLCS(new CI.Geometry3D.Point3D(openingPosition));
-					transformed312.X += facX * (opening.OffsetX + spokes2[0] * 0.5);
-					IPoint3D transformedBack317 = plate.LCS.TransformToGCS(transformed312);
-					dimensionLineRect.Add(transformedBack317);
+					IPoint3D transformedRectStart = plate.LCS.TransformToLCS(new CI.Geometry3D.Point3D(openingPosition));
+					transformedRectStart.X += facX * (opening.OffsetX - spokes[0] * 0.5);
+					IPoint3D transformedBackRectStart = plate.LCS.TransformToGCS(transformedRectStart);
+					dimensionLineRect.Add(transformedBackRectStart);
+					IPoint3D transformedRectEnd = plate.LCS.TransformToLCS(new CI.Geometry3D.Point3D(openingPosition));
+					transformedRectEnd.X += facX * (opening.OffsetX + spokes[0] * 0.5);
+					IPoint3D transformedBackRectEnd = plate.LCS.TransformToGCS(transformedRectEnd);
+					dimensionLineRect.Add(transformedBackRectEnd);
 					// Only Rectangle_21 uses the second value; RectangleIntact_22 gets the width
 					// only.
-					if (spokes2.Count > 1 && opening.ShapeCode == ShapeCode1.Rectangle_21)
+					if (spokes.Count > 1 && opening.ShapeCode == ShapeCode1.Rectangle_21)
 					{
 						// Here the sign test is the reverse of the wheel's. Same-sign values get a
 						// separate polyline, and zero or opposite signs extend the main chain.
 						// With OffsetX 100, width 60 and second value 10, the extra point sits at
 						// 120, measured back from the edge at 130.
-						if (spokes2[0] * spokes2[1] > 1E-06)
+						if (spokes[0] * spokes[1] > 1E-06)
 						{
-							IList<IPoint3D> dimensionLine2 = new List<IPoint3D>();
-							IPoint3D transformed314 = plate.LCS.TransformToLCS(new CI.Geometry3D.Point3D(openingPosition));
-							transformed314.X += facX * (opening.OffsetX + spokes2[0] * 0.5 - spokes2[1]);
-							IPoint3D transformedBack318 = plate.LCS.TransformToGCS(transformed314);
-							dimensionLine2.Add(transformedBack318);
-							IPoint3D transformed315 = plate.LCS.TransformToLCS(new CI.Geometry3D.Point3D(openingPosition));
-							transformed315.X += facX * (opening.OffsetX + spokes2[0] * 0.5);
-							IPoint3D transformedBack319 = plate.LCS.TransformToGCS(transformed315);
-							dimensionLine2.Add(transformedBack319);
-							dimensionPolylinesX.Add(dimensionLine2);
+							IList<IPoint3D> dimensionLineRectInset = new List<IPoint3D>();
+							IPoint3D transformedInsetStart = plate.LCS.TransformToLCS(new CI.Geometry3D.Point3D(openingPosition));
+							transformedInsetStart.X += facX * (opening.OffsetX + spokes[0] * 0.5 - spokes[1]);
+							IPoint3D transformedBackInsetStart = plate.LCS.TransformToGCS(transformedInsetStart);
+							dimensionLineRectInset.Add(transformedBackInsetStart);
+							IPoint3D transformedInsetEnd = plate.LCS.TransformToLCS(new CI.Geometry3D.Point3D(openingPosition));
+							transformedInsetEnd.X += facX * (opening.OffsetX + spokes[0] * 0.5);
+							IPoint3D transformedBackInsetEnd = plate.LCS.TransformToGCS(transformedInsetEnd);
+							dimensionLineRectInset.Add(transformedBackInsetEnd);
+							dimensionPolylinesX.Add(dimensionLineRectInset);
 						}
 						else
 						{
-							IPoint3D transformed316 = plate.LCS.TransformToLCS(new CI.Geometry3D.Point3D(openingPosition));
-							transformed316.X += facX * (opening.OffsetX + spokes2[0] * 0.5 - spokes2[1]);
-							IPoint3D transformedBack320 = plate.LCS.TransformToGCS(transformed316);
-							dimensionLineRect.Add(transformedBack320);
+							IPoint3D transformedInsetStart = plate.LCS.TransformToLCS(new CI.Geometry3D.Point3D(openingPosition));
+							transformedInsetStart.X += facX * (opening.OffsetX + spokes[0] * 0.5 - spokes[1]);
+							IPoint3D transformedBackInsetStart = plate.LCS.TransformToGCS(transformedInsetStart);
+							dimensionLineRect.Add(transformedBackInsetStart);
 						}
 					}
 					dimensionPolylinesX.Add(dimensionLineRect);
@@ -223,11 +223,11 @@ namespace PrideZa.SteelCommon.Scene3D.Dimensions
 			// line for dimension Y
 			IList<IPoint3D> dimensionLinePointsY = new List<IPoint3D>();
 			dimensionLinePointsY.Add(openingPosition);
-			IPoint3D transformed6 = plate.LCS.TransformToLCS(new CI.Geometry3D.Point3D(openingPosition));
+			IPoint3D transformedOffsetY = plate.LCS.TransformToLCS(new CI.Geometry3D.Point3D(openingPosition));
 			// Unlike X, the Y offset is not scaled by facX.
-			transformed6.Y += opening.OffsetY;
-			IPoint3D transformedBack8 = plate.LCS.TransformToGCS(transformed6);
-			dimensionLinePointsY.Add(transformedBack8);
+			transformedOffsetY.Y += opening.OffsetY;
+			IPoint3D transformedBackOffsetY = plate.LCS.TransformToGCS(transformedOffsetY);
+			dimensionLinePointsY.Add(transformedBackOffsetY);
 			IList<IList<IPoint3D>> dimensionPolylinesY = new List<IList<IPoint3D>>();
 			// Circle and hexagon add nothing beyond the position line in Y; only the triangle adds
 			// its Param2 size.
@@ -237,25 +237,25 @@ namespace PrideZa.SteelCommon.Scene3D.Dimensions
 				{
 					if (CI.Extension.IsZero(opening.Rotation, 1E-04))
 					{
-						IList<IPoint3D> dimensionLineYRotated = new List<IPoint3D>();
-						IPoint3D transformed8 = plate.LCS.TransformToLCS(new CI.Geometry3D.Point3D(openingPosition));
-						transformed8.Y += opening.OffsetY + opening.Param2 * 0.5;
-						IPoint3D transformedBack10 = plate.LCS.TransformToGCS(transformed8);
-						dimensionLineYRotated.Add(transformedBack10);
+						IList<IPoint3D> dimensionLineSizeY = new List<IPoint3D>();
+						IPoint3D transformedSizePlus = plate.LCS.TransformToLCS(new CI.Geometry3D.Point3D(openingPosition));
+						transformedSizePlus.Y += opening.OffsetY + opening.Param2 * 0.5;
+						IPoint3D transformedBackSizePlus = plate.LCS.TransformToGCS(transformedSizePlus);
+						dimensionLineSizeY.Add(transformedBackSizePlus);
 						// for Y
-						IPoint3D transformed9 = plate.LCS.TransformToLCS(new CI.Geometry3D.Point3D(openingPosition));
-						transformed9.Y += opening.OffsetY - opening.Param2 * 0.5;
-						IPoint3D transformedBack11 = plate.LCS.TransformToGCS(transformed9);
-						dimensionLineYRotated.Add(transformedBack11);
-						dimensionPolylinesY.Add(dimensionLineYRotated);
+						IPoint3D transformedSizeMinus = plate.LCS.TransformToLCS(new CI.Geometry3D.Point3D(openingPosition));
+						transformedSizeMinus.Y += opening.OffsetY - opening.Param2 * 0.5;
+						IPoint3D transformedBackSizeMinus = plate.LCS.TransformToGCS(transformedSizeMinus);
+						dimensionLineSizeY.Add(transformedBackSizeMinus);
+						dimensionPolylinesY.Add(dimensionLineSizeY);
 					}
 					else
 					{
 						IList<IPoint3D> additionalPoints = new List<IPoint3D>(); // indicates points
-						IPoint3D transformed18 = plate.LCS.TransformToLCS(new CI.Geometry3D.Point3D(openingPosition));
-						transformed18.X += opening.OffsetX;
-						transformed18.Y += opening.OffsetY;
-						IPoint3D pointG = plate.LCS.TransformToGCS(transformed18);
+						IPoint3D transformedCentre = plate.LCS.TransformToLCS(new CI.Geometry3D.Point3D(openingPosition));
+						transformedCentre.X += opening.OffsetX;
+						transformedCentre.Y += opening.OffsetY;
+						IPoint3D pointG = plate.LCS.TransformToGCS(transformedCentre);
 						IMatrix44 newLCS = new Matrix44(plate.LCS); // matrix for dimension
 						newLCS.Origin = pointG;
 						newLCS.Rotate(opening.Rotation, plate.LCS.AxisZ);
@@ -301,16 +301,16 @@ namespace PrideZa.SteelCommon.Scene3D.Dimensions
 				transformedWheel.Y += radius * 0.5;
 				IPoint3D transformedBackWheel = plate.LCS.TransformToGCS(transformedWheel);
 				dimensionLine.Add(transformedBackWheel);
-				IPoint3D transformed238 = plate.LCS.TransformToLCS(new CI.Geometry3D.Point3D(openingPosition));
-				transformed238.Y += radius * 0.5 - facY * spokes[0];
-				IPoint3D transformedBack240 = plate.LCS.TransformToGCS(transformed238);
-				dimensionLine.Add(transformedBack240);
+				IPoint3D transformedFirstSpokeEnd = plate.LCS.TransformToLCS(new CI.Geometry3D.Point3D(openingPosition));
+				transformedFirstSpokeEnd.Y += radius * 0.5 - facY * spokes[0];
+				IPoint3D transformedBackFirstSpokeEnd = plate.LCS.TransformToGCS(transformedFirstSpokeEnd);
+				dimensionLine.Add(transformedBackFirstSpokeEnd);
 				if (spokes.Count > 1)
 				{
-					IPoint3D transformed243 = plate.LCS.TransformToLCS(new CI.Geometry3D.Point3D(openingPosition));
-					transformed243.Y += radius * 0.5 - facY * spokes[0] - facY * spokes[1];
-					IPoint3D transformedBack245 = plate.LCS.TransformToGCS(transformed243);
-					dimensionLine.Add(transformedBack245);
+					IPoint3D transformedSecondSpokeEnd = plate.LCS.TransformToLCS(new CI.Geometry3D.Point3D(openingPosition));
+					transformedSecondSpokeEnd.Y += radius * 0.5 - facY * spokes[0] - facY * spokes[1];
+					IPoint3D transformedBackSecondSpokeEnd = plate.LCS.TransformToGCS(transformedSecondSpokeEnd);
+					dimensionLine.Add(transformedBackSecondSpokeEnd);
 				}
 				dimensionPolylinesY.Add(dimensionLine);
 			}
@@ -327,14 +327,14 @@ namespace PrideZa.SteelCommon.Scene3D.Dimensions
 				}
 				IList<IPoint3D> dimensionLineRec = new List<IPoint3D>();
 				IList<double> spokes = DataHelper.ParseToDoubles(opening.Param12, 1.0);
-				IPoint3D transformed46 = plate.LCS.TransformToLCS(new CI.Geometry3D.Point3D(openingPosition));
-				transformed46.Y += radiusRec * 0.5;
-				IPoint3D transformedBack46 = plate.LCS.TransformToGCS(transformed46);
-				dimensionLineRec.Add(transformedBack46);
-				IPoint3D transformed4646 = plate.LCS.TransformToLCS(new CI.Geometry3D.Point3D(openingPosition));
-				transformed4646.Y += radiusRec * 0.5 - facY * spokes[0];
-				IPoint3D transformedBack4646 = plate.LCS.TransformToGCS(transformed4646);
-				dimensionLineRec.Add(transformedBack4646);
+				IPoint3D transformedRec = plate.LCS.TransformToLCS(new CI.Geometry3D.Point3D(openingPosition));
+				transformedRec.Y += radiusRec * 0.5;
+				IPoint3D transformedBackRec = plate.LCS.TransformToGCS(transformedRec);
+				dimensionLineRec.Add(transformedBackRec);
+				IPoint3D transformedFirstSpokeEnd = plate.LCS.TransformToLCS(new CI.Geometry3D.Point3D(openingPosition));
+				transformedFirstSpokeEnd.Y += radiusRec * 0.5 - facY * spokes[0];
+				IPoint3D transformedBackFirstSpokeEnd = plate.LCS.TransformToGCS(transformedFirstSpokeEnd);
+				dimensionLineRec.Add(transformedBackFirstSpokeEnd);
 				dimensionPolylinesY.Add(dimensionLineRec);
 			}
 			dimensionPolylinesY.Add(dimensionLinePointsY);
@@ -452,14 +452,14 @@ namespace PrideZa.SteelCommon.Scene3D.Dimensions
 					// Exploded fastenings get no bolt-spacing chain.
 					if (!IsFasteningExploded(finParam.Fastening))
 					{
-						IEnumerable<IPoint3D> lines1 = GetDimensionLinePointsFromBegin(false, fastenerGridFound?.LCS, finParam.Fastening);
-						IList<IPoint3D> dimensionLine2 = lines1.ToList();
-						dimensionLine2.Add(beamContact1);
-						dimensionLine2.Add(beamContact2withGap);
+						IEnumerable<IPoint3D> boltsX = GetDimensionLinePointsFromBegin(false, fastenerGridFound?.LCS, finParam.Fastening);
+						IList<IPoint3D> boltChainX = boltsX.ToList();
+						boltChainX.Add(beamContact1);
+						boltChainX.Add(beamContact2withGap);
 		
-						if (dimensionLine2.Count > 1)
+						if (boltChainX.Count > 1)
 						{
-							polyLine.Add(dimensionLine2);
+							polyLine.Add(boltChainX);
 						}
 					}
 				}
@@ -467,10 +467,10 @@ namespace PrideZa.SteelCommon.Scene3D.Dimensions
 				if (finParam.ConnectionType == SyneLin.Connections.Data.ConnectionType.Welded)
 				{
 					// For welded plates the contact edge is dimensioned on its own line.
-					IList<IPoint3D> dimensionLine3 = new List<IPoint3D>();
-					dimensionLine3.Add(beamContact1);
-					dimensionLine3.Add(beamContact2);
-					polyLine.Add(dimensionLine3);
+					IList<IPoint3D> contactEdgeLine = new List<IPoint3D>();
+					contactEdgeLine.Add(beamContact1);
+					contactEdgeLine.Add(beamContact2);
+					polyLine.Add(contactEdgeLine);
 				}
 			
 				// create dimension
@@ -490,34 +490,34 @@ namespace PrideZa.SteelCommon.Scene3D.Dimensions
 				// bottom.
 				IPoint3D top = points2d[0].StartPoint;
 				IPoint3D bot = points2d[0].EndPoint;
-				var transf1 = plateFound.LCS.TransformToLCS(top);
+				var topOffsetPointLcs = plateFound.LCS.TransformToLCS(top);
 				// OffsetTop is measured down from the top and OffsetBottom up from the bottom. For
 				// example, top Y 200 and OffsetTop 40 give 160.
-				transf1.Y -= finParam.OffsetTop;
-				var transf11 = plateFound.LCS.TransformToGCS(transf1);
-				var transf2 = plateFound.LCS.TransformToLCS(bot);
-				transf2.Y += finParam.OffsetBottom;
-				var transf22 = plateFound.LCS.TransformToGCS(transf2);
+				topOffsetPointLcs.Y -= finParam.OffsetTop;
+				var topOffsetPoint = plateFound.LCS.TransformToGCS(topOffsetPointLcs);
+				var bottomOffsetPointLcs = plateFound.LCS.TransformToLCS(bot);
+				bottomOffsetPointLcs.Y += finParam.OffsetBottom;
+				var bottomOffsetPoint = plateFound.LCS.TransformToGCS(bottomOffsetPointLcs);
 				IList<IPoint3D> pointsHeight = new List<IPoint3D>();
-				pointsHeight.Add(transf11);
+				pointsHeight.Add(topOffsetPoint);
 				pointsHeight.Add(top);
 				pointsHeight.Add(bot);
 				if (!isShear)
 				{
-					pointsHeight.Add(transf22);
+					pointsHeight.Add(bottomOffsetPoint);
 				}
 				IList<IList<IPoint3D>> listToDimension = new List<IList<IPoint3D>>();
 				if (finParam.ConnectionType == SyneLin.Connections.Data.ConnectionType.Bolted)
 				{
 					if (!IsFasteningExploded(finParam.Fastening))
 					{
-						IEnumerable<IPoint3D> lines2 = GetDimensionLinePointsFromBegin(true, fastenerGridFound?.LCS, finParam.Fastening);
-						IList<IPoint3D> dimensionLine4 = lines2.ToList();
-						dimensionLine4.Add(bot);
-						dimensionLine4.Add(top);
-						if (dimensionLine4.Count > 1)
+						IEnumerable<IPoint3D> boltsY = GetDimensionLinePointsFromBegin(true, fastenerGridFound?.LCS, finParam.Fastening);
+						IList<IPoint3D> boltChainY = boltsY.ToList();
+						boltChainY.Add(bot);
+						boltChainY.Add(top);
+						if (boltChainY.Count > 1)
 						{
-							listToDimension.Add(dimensionLine4);
+							listToDimension.Add(boltChainY);
 						}
 					}
 				}

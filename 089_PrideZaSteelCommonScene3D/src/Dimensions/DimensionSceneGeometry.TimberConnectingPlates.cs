@@ -53,11 +53,11 @@ namespace PrideZa.SteelCommon.Scene3D.Dimensions
 			IList<IPoint3D> tongueWidthChainWithBolts = new List<IPoint3D>();
 			IList<IPoint3D> tongueWidthChain = new List<IPoint3D>();
 			IList<IPoint3D> tonguePlateBoxCorners = new List<IPoint3D>();
-			List<IPoint3D> allElementsCollisionPoints3_2 = new List<IPoint3D>();
-			List<IPoint3D> allElementsCollisionPoints3_3 = new List<IPoint3D>();
-			List<IPoint3D> allElementsCollisionPoints3_4 = new List<IPoint3D>();
+			List<IPoint3D> outlineCollisionPoints = new List<IPoint3D>();
+			List<IPoint3D> memberPlateCollisionPoints = new List<IPoint3D>();
+			List<IPoint3D> tonguePlateCollisionPoints = new List<IPoint3D>();
 			// Tongue plates stay out of this collision set. Their outline goes into
-			// allElementsCollisionPoints3_4 and is used only by the thickness dimensions.
+			// tonguePlateCollisionPoints and is used only by the thickness dimensions.
 			List<IConnectionPart> outlinePlates = plates.Except(connectionTonguePlates).ToList();
 			outlinePlates.AddRange(tcpl.ConnectedMember.Plates.Values);
 			// collect the outline points of all connection plates
@@ -65,10 +65,10 @@ namespace PrideZa.SteelCommon.Scene3D.Dimensions
 			{
 				// The cast throws for any part that is not an IPlate, so every part passed in must
 				// be a plate.
-				GeomOperation.ConvertPolylineToPointList(((IPlate)plate).Geometry.Outline, allElementsCollisionPoints3_2, false, 15);
+				GeomOperation.ConvertPolylineToPointList(((IPlate)plate).Geometry.Outline, outlineCollisionPoints, false, 15);
 			}
-			GeomOperation.ConvertPolylineToPointList(tcpl.ConnectedMember.Plates.Values.First().Geometry.Outline, allElementsCollisionPoints3_3, false, 15);
-			GeomOperation.ConvertPolylineToPointList(connectionTonguePlate.Geometry.Outline, allElementsCollisionPoints3_4, false, 15);
+			GeomOperation.ConvertPolylineToPointList(tcpl.ConnectedMember.Plates.Values.First().Geometry.Outline, memberPlateCollisionPoints, false, 15);
+			GeomOperation.ConvertPolylineToPointList(connectionTonguePlate.Geometry.Outline, tonguePlateCollisionPoints, false, 15);
 
 			var insertedPlateLCS = new Matrix44(connectionTonguePlate.LCS);
 			// Quarter turn about the tongue plate's Y axis. The lid-inserted frame below is
@@ -77,8 +77,8 @@ namespace PrideZa.SteelCommon.Scene3D.Dimensions
 			insertedPlateLCS.Rotate(Math.PI / 2.0, insertedPlateLCS.AxisY);
 			var connectionLidInsertedPlateLCS = new Matrix44(insertedPlateLCS);
 			connectionLidInsertedPlateLCS.Rotate(Math.PI / 2, connectionLidInsertedPlateLCS.AxisZ);
-			IFastenerGrid fastenerGrid1 = null;
-			IFastenerGrid fastenerGrid2 = null;
+			IFastenerGrid fastenerGridInsertedPlate = null;
+			IFastenerGrid fastenerGridConnectionTonguePlate = null;
 			IFastening fastenerParamInsertedPlate = tcpl.FasteningOnInsertedPlate;
 			IFastening fastenerParamConnectionTonguePlate = tcpl.FasteningOnTonguePlate;
 			var insertedPlateFastenerGrids = model.GetFastenerGridsOnPlate(connectionLidInsertedPlate);
@@ -89,13 +89,13 @@ namespace PrideZa.SteelCommon.Scene3D.Dimensions
 				// but separate fastening object will not match.
 				if (ReferenceEquals(fastenerGrid.Parameters, fastenerParamInsertedPlate))
 				{
-					fastenerGrid1 = fastenerGrid;
+					fastenerGridInsertedPlate = fastenerGrid;
 					break;
 				}
 			}
 
 			// Every chain below is anchored on this grid's LCS, so without it nothing is drawn.
-			if (fastenerGrid1 == null)
+			if (fastenerGridInsertedPlate == null)
 				return;
 			double plateTh = 0.01;
 			if (insertedPlate != null)
@@ -110,15 +110,15 @@ namespace PrideZa.SteelCommon.Scene3D.Dimensions
 			double cInsertedTh = tcpl.ConnectionLidThickness.IsZero() ? cTongueTh : tcpl.ConnectionLidThickness;
 
 			// inserted plate   TIMBER
-			var gcsPointsChainDim1Tmp1 = GetDimensionLinePointsWithoutBegin(false, fastenerGrid1.LCS, fastenerParamInsertedPlate).ToList();
+			var insertedPlateBoltPointsX = GetDimensionLinePointsWithoutBegin(false, fastenerGridInsertedPlate.LCS, fastenerParamInsertedPlate).ToList();
 			// With no bolt points, this whole block is skipped, and gcsPointsChainDim1 and
 			// privateLCSPointsChainDim2 stay empty when they are added below.
-			if (gcsPointsChainDim1Tmp1.Count > 0)
+			if (insertedPlateBoltPointsX.Count > 0)
 			{
 				// bolt distance points on the inserted plate
-				gcsPointsChainDim1.AddRange(gcsPointsChainDim1Tmp1);
+				gcsPointsChainDim1.AddRange(insertedPlateBoltPointsX);
 				// extend the last bolt distances point
-				IPoint3D gcsPointFromIPPointSetGcs = new Point3D(gcsPointsChainDim1Tmp1.Last());
+				IPoint3D gcsPointFromIPPointSetGcs = new Point3D(insertedPlateBoltPointsX.Last());
 				// The offset is applied along the lid-inserted plate's local X, so it follows the
 				// plate's orientation. A last bolt at local X 0.3 with an end offset of 0.05 ends
 				// at 0.35.
@@ -131,18 +131,18 @@ namespace PrideZa.SteelCommon.Scene3D.Dimensions
 				// dimensioned in the order the points are added.
 				gcsPointsChainDim1.Add(gcsPointFromIPPointSetGcs);
 
-				IPoint3D gcsPointFromIPPointLcsP2 = new Point3D(fastenerGrid1.LCS.Origin);
-				gcsPointsChainDim1.Add(gcsPointFromIPPointLcsP2);
+				IPoint3D gridOriginPoint = new Point3D(fastenerGridInsertedPlate.LCS.Origin);
+				gcsPointsChainDim1.Add(gridOriginPoint);
 
 				// after upper points, now connection lid points
-				IPoint3D lidPointGcs = new Point3D(gcsPointFromIPPointLcsP2);
+				IPoint3D lidPointGcs = new Point3D(gridOriginPoint);
 				IPoint3D lidPointLcs = connectionLidInsertedPlate.LCS.TransformToLCS(lidPointGcs);
 				lidPointLcs.X -= cInsertedTh;
 				lidPointGcs = connectionLidInsertedPlate.LCS.TransformToGCS(lidPointLcs);
 				gcsPointsChainDim1.Add(lidPointGcs);
 
 				// collect dimensions for collision detection
-				privateLCSPointsChainDim2.Add(gcsPointFromIPPointLcsP2);
+				privateLCSPointsChainDim2.Add(gridOriginPoint);
 				// This chain spans from the grid origin to the extended end, giving the overall
 				// bolt length next to the individual spacings.
 				privateLCSPointsChainDim2.Add(gcsPointFromIPPointSetGcs);
@@ -152,11 +152,11 @@ namespace PrideZa.SteelCommon.Scene3D.Dimensions
 					gcsPointsChainDim1_2.Add(lidPointGcs);
 
 					// length of connection tongue
-					IPoint3D gcsPointFromIPPointLcsP2_1 = new Point3D(lidPointGcs);
-					IPoint3D gcsPointFromIPPointLcsP2_1_1 = connectionLidInsertedPlate.LCS.TransformToLCS(gcsPointFromIPPointLcsP2_1);
-					gcsPointFromIPPointLcsP2_1_1.X -= tcpl.ConnectionTongueLength;
-					gcsPointFromIPPointLcsP2_1 = connectionLidInsertedPlate.LCS.TransformToGCS(gcsPointFromIPPointLcsP2_1_1);
-					gcsPointsChainDim1_2.Add(gcsPointFromIPPointLcsP2_1);
+					IPoint3D tongueEndPointGcs = new Point3D(lidPointGcs);
+					IPoint3D tongueEndPointLcs = connectionLidInsertedPlate.LCS.TransformToLCS(tongueEndPointGcs);
+					tongueEndPointLcs.X -= tcpl.ConnectionTongueLength;
+					tongueEndPointGcs = connectionLidInsertedPlate.LCS.TransformToGCS(tongueEndPointLcs);
+					gcsPointsChainDim1_2.Add(tongueEndPointGcs);
 
 					IEnumerable<IFastenerGrid> fastenerPlates = null;
 					foreach (IPlate fastenedPlate in connectionLids)
@@ -172,18 +172,18 @@ namespace PrideZa.SteelCommon.Scene3D.Dimensions
 						{
 							if (ReferenceEquals(fastenerGrid.Parameters, fastenerParamConnectionTonguePlate))
 							{
-								fastenerGrid2 = fastenerGrid;
+								fastenerGridConnectionTonguePlate = fastenerGrid;
 								break; // once a grid is found, stop the loop as there is only one grid
 							}
 						}
 
-						if (fastenerGrid2 != null)
+						if (fastenerGridConnectionTonguePlate != null)
 						{
-							var gcsPointsChainDim1Tmp2 = GetDimensionLinePointsFromBegin(false, fastenerGrid2.LCS,
+							var tonguePlateBoltPointsX = GetDimensionLinePointsFromBegin(false, fastenerGridConnectionTonguePlate.LCS,
 								fastenerParamConnectionTonguePlate).ToList();
-							if (gcsPointsChainDim1Tmp2.Count > 0)
+							if (tonguePlateBoltPointsX.Count > 0)
 							{
-								gcsPointsChainDim1.AddRange(gcsPointsChainDim1Tmp2);
+								gcsPointsChainDim1.AddRange(tonguePlateBoltPointsX);
 							}
 						}
 					}
@@ -200,74 +200,74 @@ namespace PrideZa.SteelCommon.Scene3D.Dimensions
 					}
 
 					// overall height
-					IPoint3D gcsPointHeight1 = lidPointGcs;
+					IPoint3D heightStartPointGcs = lidPointGcs;
 
-					IPoint3D gcsPointHeight3 = new Point3D(lidPointGcs);
-					IPoint3D gcsPointHeight4_1 = connectionLidInsertedPlate.LCS.TransformToLCS(gcsPointHeight3);
+					IPoint3D heightEndPointGcs = new Point3D(lidPointGcs);
+					IPoint3D heightEndPointLcs = connectionLidInsertedPlate.LCS.TransformToLCS(heightEndPointGcs);
 					// The overall height runs from the lid point back along local X by
 					// ConnectionXposition.
-					gcsPointHeight4_1.X -= tcpl.ConnectionXposition;
-					gcsPointHeight3 = connectionLidInsertedPlate.LCS.TransformToGCS(gcsPointHeight4_1);
-					privateLCSPointsChainDim1.Add(gcsPointHeight1);
-					privateLCSPointsChainDim1.Add(gcsPointHeight3);
+					heightEndPointLcs.X -= tcpl.ConnectionXposition;
+					heightEndPointGcs = connectionLidInsertedPlate.LCS.TransformToGCS(heightEndPointLcs);
+					privateLCSPointsChainDim1.Add(heightStartPointGcs);
+					privateLCSPointsChainDim1.Add(heightEndPointGcs);
 					overallDimSizeXPoints.Add(privateLCSPointsChainDim1);
 
 					// create dimension
-					var lenDimHeight1 = new LinearDimension(overallDimSizeXPoints)
+					var lenDimHeight = new LinearDimension(overallDimSizeXPoints)
 					{
 						DimensionPosition = 0.1,
 						LCS = insertedPlateLCS,
 						OppositeSide = true,
-						CollisionPoints = allElementsCollisionPoints3_3
+						CollisionPoints = memberPlateCollisionPoints
 					};
 
-					dimensions.Add(lenDimHeight1);
+					dimensions.Add(lenDimHeight);
 
 					// tongue width
 					double tongueWidth = tcpl.ConnectionTongueWidth;
 
 					// top of tongue
-					IPoint3D p13 = new Point3D(connectionLidPlate.LCS.Origin);
-					IPoint3D p14 = connectionLidPlate.LCS.TransformToLCS(p13);
+					IPoint3D tongueTopGcs = new Point3D(connectionLidPlate.LCS.Origin);
+					IPoint3D tongueTopLcs = connectionLidPlate.LCS.TransformToLCS(tongueTopGcs);
 					// Tongue edges sit at plus and minus half the width along the lid's local Y. A
 					// width of 0.12 gives offsets of 0.06 each way.
-					p14.Y += tongueWidth * 0.5;
-					p13 = connectionLidPlate.LCS.TransformToGCS(p14);
+					tongueTopLcs.Y += tongueWidth * 0.5;
+					tongueTopGcs = connectionLidPlate.LCS.TransformToGCS(tongueTopLcs);
 
 					// bottom of tongue
-					IPoint3D p15 = new Point3D(connectionLidPlate.LCS.Origin);
-					IPoint3D p16 = connectionLidPlate.LCS.TransformToLCS(p15);
-					p16.Y -= tongueWidth * 0.5;
-					p15 = connectionLidPlate.LCS.TransformToGCS(p16);
+					IPoint3D tongueBottomGcs = new Point3D(connectionLidPlate.LCS.Origin);
+					IPoint3D tongueBottomLcs = connectionLidPlate.LCS.TransformToLCS(tongueBottomGcs);
+					tongueBottomLcs.Y -= tongueWidth * 0.5;
+					tongueBottomGcs = connectionLidPlate.LCS.TransformToGCS(tongueBottomLcs);
 
 					// Bolt points join the tongue-edge chain only when the tongue fastening and
 					// its grid on a lid are available. The edges-only chain below is always added.
-					if (fastenerParamConnectionTonguePlate != null && fastenerPlates != null && fastenerGrid2 != null)
+					if (fastenerParamConnectionTonguePlate != null && fastenerPlates != null && fastenerGridConnectionTonguePlate != null)
 					{
-						var tonguePlateBoltPoints = GetDimensionLinePointsWithoutBegin(true, fastenerGrid2.LCS, fastenerParamConnectionTonguePlate).ToList();
+						var tonguePlateBoltPoints = GetDimensionLinePointsWithoutBegin(true, fastenerGridConnectionTonguePlate.LCS, fastenerParamConnectionTonguePlate).ToList();
 						if (tonguePlateBoltPoints.Count > 0)
 						{
 							tongueWidthChainWithBolts.AddRange(tonguePlateBoltPoints);
 						}
 
-						tongueWidthChainWithBolts.Add(p13);
-						tongueWidthChainWithBolts.Add(p15);
+						tongueWidthChainWithBolts.Add(tongueTopGcs);
+						tongueWidthChainWithBolts.Add(tongueBottomGcs);
 						privateLCSPoints.Add(tongueWidthChainWithBolts);
 					}
 
-					tongueWidthChain.Add(p13);
-					tongueWidthChain.Add(p15);
+					tongueWidthChain.Add(tongueTopGcs);
+					tongueWidthChain.Add(tongueBottomGcs);
 					privateLCSPoints.Add(tongueWidthChain);
 
-					var lenDimHeight2_1 = new LinearDimension(privateLCSPoints)
+					var lenDimTongueWidth = new LinearDimension(privateLCSPoints)
 					{
 						DimensionPosition = 0.1,
 						LCS = connectionLidInsertedPlateLCS,
 						OppositeSide = false,
-						CollisionPoints = allElementsCollisionPoints3_3
+						CollisionPoints = memberPlateCollisionPoints
 					};
 
-					dimensions.Add(lenDimHeight2_1);
+					dimensions.Add(lenDimTongueWidth);
 				}
 			}
 
@@ -283,7 +283,7 @@ namespace PrideZa.SteelCommon.Scene3D.Dimensions
 				DimensionPosition = 0.08,
 				LCS = insertedPlateLCS,
 				OppositeSide = false,
-				CollisionPoints = allElementsCollisionPoints3_2
+				CollisionPoints = outlineCollisionPoints
 			};
 
 			dimensions.Add(lenDim_1);
@@ -291,41 +291,41 @@ namespace PrideZa.SteelCommon.Scene3D.Dimensions
 			var boundingBoxInLCS = connectedMember.BoundingBoxInLcs;
 
 			IMatrix44 lidInsertedPlateAxes = connectionLidInsertedPlate.LCS;
-			IPoint3D p5 = lidInsertedPlateAxes.TransformToGCS(new Point3D(0, boundingBoxInLCS.MinimumValue.Y, boundingBoxInLCS.MinimumValue.Z));
-			IPoint3D p6 = lidInsertedPlateAxes.TransformToGCS(new Point3D(0, boundingBoxInLCS.MaximumValue.Y, boundingBoxInLCS.MaximumValue.Z));
+			IPoint3D memberBoxMinGcs = lidInsertedPlateAxes.TransformToGCS(new Point3D(0, boundingBoxInLCS.MinimumValue.Y, boundingBoxInLCS.MinimumValue.Z));
+			IPoint3D memberBoxMaxGcs = lidInsertedPlateAxes.TransformToGCS(new Point3D(0, boundingBoxInLCS.MaximumValue.Y, boundingBoxInLCS.MaximumValue.Z));
 
-			IPoint3D p7 = lidInsertedPlateAxes.TransformToLCS(p5);
-			IPoint3D p8 = lidInsertedPlateAxes.TransformToLCS(p6);
+			IPoint3D memberBoxMinLcs = lidInsertedPlateAxes.TransformToLCS(memberBoxMinGcs);
+			IPoint3D memberBoxMaxLcs = lidInsertedPlateAxes.TransformToLCS(memberBoxMaxGcs);
 
 			// edges of the member bounding box
-			var rect1 = new Rect(new Point(p7.Y, p7.Z), new Point(p8.Y, p8.Z));
-			IPoint3D p9 = new Point3D(rect1.Left, rect1.Top, 0);
-			IPoint3D point3DEnd0Lcs = lidInsertedPlateAxes.TransformToGCS(p9);
+			var memberBoxRect = new Rect(new Point(memberBoxMinLcs.Y, memberBoxMinLcs.Z), new Point(memberBoxMaxLcs.Y, memberBoxMaxLcs.Z));
+			IPoint3D boxEnd0Lcs = new Point3D(memberBoxRect.Left, memberBoxRect.Top, 0);
+			IPoint3D boxEnd0Gcs = lidInsertedPlateAxes.TransformToGCS(boxEnd0Lcs);
 
-			IPoint3D p10 = new Point3D(rect1.Left, rect1.Bottom, 0);
-			IPoint3D point3DEnd1Lcs = lidInsertedPlateAxes.TransformToGCS(p10);
+			IPoint3D boxEnd1Lcs = new Point3D(memberBoxRect.Left, memberBoxRect.Bottom, 0);
+			IPoint3D boxEnd1Gcs = lidInsertedPlateAxes.TransformToGCS(boxEnd1Lcs);
 
-			privateLCSPointsChainDim2_2.Add(point3DEnd0Lcs);
-			privateLCSPointsChainDim2_2.Add(point3DEnd1Lcs);
+			privateLCSPointsChainDim2_2.Add(boxEnd0Gcs);
+			privateLCSPointsChainDim2_2.Add(boxEnd1Gcs);
 
-			var gcsPointsChainDim12 = GetDimensionLinePointsWithoutBegin(true, fastenerGrid1.LCS, fastenerParamInsertedPlate).ToList();
-			privateLCSPointsChainDim2_2.AddRange(gcsPointsChainDim12);
+			var insertedPlateBoltPointsY = GetDimensionLinePointsWithoutBegin(true, fastenerGridInsertedPlate.LCS, fastenerParamInsertedPlate).ToList();
+			privateLCSPointsChainDim2_2.AddRange(insertedPlateBoltPointsY);
 
-			privateLCSPointsChainDim2_3.Add(point3DEnd0Lcs);
-			privateLCSPointsChainDim2_3.Add(point3DEnd1Lcs);
-			IPoint3D pp11 = new Point3D(point3DEnd0Lcs);
-			IPoint3D pp12 = connectionLidInsertedPlate.LCS.TransformToLCS(pp11);
-			// Both edge points share Y = rect1.Left. Shifting them opposite ways by
+			privateLCSPointsChainDim2_3.Add(boxEnd0Gcs);
+			privateLCSPointsChainDim2_3.Add(boxEnd1Gcs);
+			IPoint3D surfaceEnd0Gcs = new Point3D(boxEnd0Gcs);
+			IPoint3D surfaceEnd0Lcs = connectionLidInsertedPlate.LCS.TransformToLCS(surfaceEnd0Gcs);
+			// Both edge points share Y = memberBoxRect.Left. Shifting them opposite ways by
 			// InsertedPlateSurfaceOffset (for example 0.03) moves one to Left − 0.03 and the other
 			// to Left + 0.03.
-			pp12.Y -= tcpl.InsertedPlateSurfaceOffset;
-			pp11 = connectionLidInsertedPlate.LCS.TransformToGCS(pp12);
-			IPoint3D pp13 = new Point3D(point3DEnd1Lcs);
-			IPoint3D pp14 = connectionLidInsertedPlate.LCS.TransformToLCS(pp13);
-			pp14.Y += tcpl.InsertedPlateSurfaceOffset;
-			pp13 = connectionLidInsertedPlate.LCS.TransformToGCS(pp14);
-			privateLCSPointsChainDim2_3.Add(pp11);
-			privateLCSPointsChainDim2_3.Add(pp13);
+			surfaceEnd0Lcs.Y -= tcpl.InsertedPlateSurfaceOffset;
+			surfaceEnd0Gcs = connectionLidInsertedPlate.LCS.TransformToGCS(surfaceEnd0Lcs);
+			IPoint3D surfaceEnd1Gcs = new Point3D(boxEnd1Gcs);
+			IPoint3D surfaceEnd1Lcs = connectionLidInsertedPlate.LCS.TransformToLCS(surfaceEnd1Gcs);
+			surfaceEnd1Lcs.Y += tcpl.InsertedPlateSurfaceOffset;
+			surfaceEnd1Gcs = connectionLidInsertedPlate.LCS.TransformToGCS(surfaceEnd1Lcs);
+			privateLCSPointsChainDim2_3.Add(surfaceEnd0Gcs);
+			privateLCSPointsChainDim2_3.Add(surfaceEnd1Gcs);
 			allLCSPoints_2.Add(privateLCSPointsChainDim2_2);
 			allLCSPoints_2.Add(privateLCSPointsChainDim2_3);
 
@@ -334,7 +334,7 @@ namespace PrideZa.SteelCommon.Scene3D.Dimensions
 				DimensionPosition = 0.08,
 				LCS = connectionLidInsertedPlateLCS,
 				OppositeSide = true,
-				CollisionPoints = allElementsCollisionPoints3_2
+				CollisionPoints = outlineCollisionPoints
 			};
 
 			dimensions.Add(lenDim_3);
@@ -362,11 +362,11 @@ namespace PrideZa.SteelCommon.Scene3D.Dimensions
 				}
 
 				// Opposite corners of the box in the plate plane at local Z 0.
-				var startPoint1 = insertedPlate.LCS.TransformToGCS(new Point3D(boundingBox.MaximumValue.X, boundingBox.MaximumValue.Y, 0));
-				var endPoint1 = insertedPlate.LCS.TransformToGCS(new Point3D(boundingBox.MinimumValue.X, boundingBox.MinimumValue.Y, 0));
+				var maxCornerGcs = insertedPlate.LCS.TransformToGCS(new Point3D(boundingBox.MaximumValue.X, boundingBox.MaximumValue.Y, 0));
+				var minCornerGcs = insertedPlate.LCS.TransformToGCS(new Point3D(boundingBox.MinimumValue.X, boundingBox.MinimumValue.Y, 0));
 
-				overallDimInsertedPlatePoints.Add(startPoint1);
-				overallDimInsertedPlatePoints.Add(endPoint1);
+				overallDimInsertedPlatePoints.Add(maxCornerGcs);
+				overallDimInsertedPlatePoints.Add(minCornerGcs);
 				gcsChainPoints2.Add(overallDimInsertedPlatePoints);
 
 				var lenDimSizeX = new LinearDimension(gcsChainPoints2)
@@ -384,15 +384,15 @@ namespace PrideZa.SteelCommon.Scene3D.Dimensions
 				// local Y.
 				insertedPlateLCS_2.Rotate(Math.PI / 2.0, insertedPlateLCS_2.AxisZ);
 
-				var p1 = insertedPlate.LCS.TransformToGCS(new Point3D(boundingBox.MinimumValue.X, boundingBox.MinimumValue.Y, 0));
-				IPoint3D p2 = insertedPlate.LCS.TransformToLCS(p1);
+				var heightCornerGcs = insertedPlate.LCS.TransformToGCS(new Point3D(boundingBox.MinimumValue.X, boundingBox.MinimumValue.Y, 0));
+				IPoint3D heightCornerLcs = insertedPlate.LCS.TransformToLCS(heightCornerGcs);
 				// The second point is the minimum corner raised by PlateHeight along local Y, not
 				// the box's own Y extent.
-				p2.Y += tcpl.PlateHeight;
-				p1 = insertedPlate.LCS.TransformToGCS(p2);
+				heightCornerLcs.Y += tcpl.PlateHeight;
+				heightCornerGcs = insertedPlate.LCS.TransformToGCS(heightCornerLcs);
 
-				overallDimInsertedPlatePoints_2.Add(endPoint1);
-				overallDimInsertedPlatePoints_2.Add(p1);
+				overallDimInsertedPlatePoints_2.Add(minCornerGcs);
+				overallDimInsertedPlatePoints_2.Add(heightCornerGcs);
 				overallDimSizeWPoints.Add(overallDimInsertedPlatePoints_2);
 
 				var lenDimSizeW = new LinearDimension(overallDimSizeWPoints)
@@ -410,21 +410,21 @@ namespace PrideZa.SteelCommon.Scene3D.Dimensions
 			// plate thickness
 
 			// per segment to obtain also contour points
-			var boundingBox2 = new BoundingBox3D();
+			var tongueBoundingBox = new BoundingBox3D();
 
 			foreach (var segment in connectionTonguePlate.OriginalGeometry.Outline.Segments)
 			{
 				var point1 = connectionTonguePlate.LCS.TransformToLCS(segment.StartPoint);
 				var point2 = connectionTonguePlate.LCS.TransformToLCS(segment.EndPoint);
 
-				boundingBox2.Inflate(point1);
-				boundingBox2.Inflate(point2);
+				tongueBoundingBox.Inflate(point1);
+				tongueBoundingBox.Inflate(point2);
 			}
 
 			// The minimum and maximum corners of the tongue box. The two dimensions below measure
 			// this same pair in different frames.
-			tonguePlateBoxCorners.Add(connectionTonguePlate.LCS.TransformToGCS(boundingBox2.MinimumValue));
-			tonguePlateBoxCorners.Add(connectionTonguePlate.LCS.TransformToGCS(boundingBox2.MaximumValue));
+			tonguePlateBoxCorners.Add(connectionTonguePlate.LCS.TransformToGCS(tongueBoundingBox.MinimumValue));
+			tonguePlateBoxCorners.Add(connectionTonguePlate.LCS.TransformToGCS(tongueBoundingBox.MaximumValue));
 			var connectionTonguePlateLCS = new Matrix44(connectionTonguePlate.LCS);
 			publicLCSPoints.Add(tonguePlateBoxCorners);
 
@@ -433,7 +433,7 @@ namespace PrideZa.SteelCommon.Scene3D.Dimensions
 				DimensionPosition = 0.17,
 				LCS = connectionTonguePlateLCS,
 				OppositeSide = false,
-				CollisionPoints = allElementsCollisionPoints3_4
+				CollisionPoints = tonguePlateCollisionPoints
 			};
 
 			dimensions.Add(lenDimWallTh);
@@ -449,7 +449,7 @@ namespace PrideZa.SteelCommon.Scene3D.Dimensions
 				DimensionPosition = 0.08,
 				LCS = plateLCS,
 				OppositeSide = true,
-				CollisionPoints = allElementsCollisionPoints3_4
+				CollisionPoints = tonguePlateCollisionPoints
 			};
 
 			dimensions.Add(lenDimCPLPlateTh);

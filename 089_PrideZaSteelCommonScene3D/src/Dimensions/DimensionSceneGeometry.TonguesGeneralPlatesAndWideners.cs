@@ -28,8 +28,8 @@ namespace PrideZa.SteelCommon.Scene3D.Dimensions
             {
                 connectionOverlap = 0.0;
             }
-            IList<IPoint3D> list = new List<IPoint3D>();
-            IList<IPoint3D> list2 = new List<IPoint3D>();
+            IList<IPoint3D> lengthChainPoints = new List<IPoint3D>();
+            IList<IPoint3D> xPositionChainPoints = new List<IPoint3D>();
             IConnectionPart connectionPart = plates.FirstOrDefault((IConnectionPart x) => (x as IPlate).PartType == ConnectionPartType.ShearTongue);
             // Without a shear tongue nothing is drawn, including the base plate dimensions.
             if (connectionPart == null)
@@ -57,26 +57,26 @@ namespace PrideZa.SteelCommon.Scene3D.Dimensions
 			// The start of the last segment of the original outline is the reference corner for
 			// every tongue measurement.
 			IPoint3D referenceCorner = tonguePlate.OriginalGeometry.Outline[tonguePlate.OriginalGeometry.Outline.Count - 1].StartPoint;
-            IPoint3D point3D2 = tong.ConnectedMember.LCS.TransformToLCS(referenceCorner);
+            IPoint3D xPositionPointLcs = tong.ConnectedMember.LCS.TransformToLCS(referenceCorner);
             // For example, with directionSign 1, a corner at local X 1000, ConnectionXposition 50 and
-            // overlap 20, this gives 930. That point is paired with item3 at 980, so the line
+            // overlap 20, this gives 930. That point is paired with overlapPoint at 980, so the line
             // measures ConnectionXposition.
-            point3D2.X = point3D2.X - directionSign * tong.ConnectionXposition - directionSign * connectionOverlap;
-            IPoint3D item2 = tong.ConnectedMember.LCS.TransformToGCS(point3D2);
-            IPoint3D point3D3 = tong.ConnectedMember.LCS.TransformToLCS(referenceCorner);
-            point3D3.X = point3D3.X - directionSign * connectionOverlap;
-            IPoint3D item3 = tong.ConnectedMember.LCS.TransformToGCS(point3D3);
-            list2.Add(item2);
-            list2.Add(item3);
-            IPoint3D point3D4 = tong.ConnectedMember.LCS.TransformToLCS(referenceCorner);
+            xPositionPointLcs.X = xPositionPointLcs.X - directionSign * tong.ConnectionXposition - directionSign * connectionOverlap;
+            IPoint3D xPositionPoint = tong.ConnectedMember.LCS.TransformToGCS(xPositionPointLcs);
+            IPoint3D overlapPointLcs = tong.ConnectedMember.LCS.TransformToLCS(referenceCorner);
+            overlapPointLcs.X = overlapPointLcs.X - directionSign * connectionOverlap;
+            IPoint3D overlapPoint = tong.ConnectedMember.LCS.TransformToGCS(overlapPointLcs);
+            xPositionChainPoints.Add(xPositionPoint);
+            xPositionChainPoints.Add(overlapPoint);
+            IPoint3D tongueEndPointLcs = tong.ConnectedMember.LCS.TransformToLCS(referenceCorner);
             // This is a chain of tongue length, then overlap, then corner. With directionSign 1, corner
             // 1000, overlap 20 and length 150, the points are 830, 980 and 1000.
-            point3D4.X = point3D4.X - directionSign * connectionOverlap - directionSign * tong.ConnectionTongueLength;
-            IPoint3D item4 = tong.ConnectedMember.LCS.TransformToGCS(point3D4);
-            list.Add(item4);
-            list.Add(item3);
-            list.Add(referenceCorner);
-			List<IList<IPoint3D>> list3 = new List<IList<IPoint3D>>();
+            tongueEndPointLcs.X = tongueEndPointLcs.X - directionSign * connectionOverlap - directionSign * tong.ConnectionTongueLength;
+            IPoint3D tongueEndPoint = tong.ConnectedMember.LCS.TransformToGCS(tongueEndPointLcs);
+            lengthChainPoints.Add(tongueEndPoint);
+            lengthChainPoints.Add(overlapPoint);
+            lengthChainPoints.Add(referenceCorner);
+			List<IList<IPoint3D>> alongMemberPolylines = new List<IList<IPoint3D>>();
 			// The anchoring chain is added only when the tongue is anchored and a grid with the
 			// tongue's OperationId was found. A chain with fewer than two points is dropped
 			// because it cannot measure anything.
@@ -85,129 +85,129 @@ namespace PrideZa.SteelCommon.Scene3D.Dimensions
                 IList<IPoint3D> dimensionLinePointsForAnchoringAroundPoint = GetDimensionLinePointsForAnchoringAroundPoint(false, fastenerGrid.LCS, tong.Fastening);
                 if (dimensionLinePointsForAnchoringAroundPoint.Count > 1)
                 {
-                    list3.Add(dimensionLinePointsForAnchoringAroundPoint);
+                    alongMemberPolylines.Add(dimensionLinePointsForAnchoringAroundPoint);
                 }
             }
-            list3.Add(list);
-            list3.Add(list2);
-            LinearDimension item5 = new LinearDimension(list3)
+            alongMemberPolylines.Add(lengthChainPoints);
+            alongMemberPolylines.Add(xPositionChainPoints);
+            LinearDimension alongMemberDimension = new LinearDimension(alongMemberPolylines)
             {
                 LCS = new Matrix44(tong.ConnectedMember.LCS.AxisX, tong.ConnectedMember.LCS.AxisZ),
                 OppositeSide = false,
                 CollisionPoints = collisionPoints
             };
-            dimensions.Add(item5);
-            IMatrix44 matrix = new Matrix44(item5.LCS);
+            dimensions.Add(alongMemberDimension);
+            IMatrix44 matrix = new Matrix44(alongMemberDimension.LCS);
             // A quarter turn about Y makes this second dimension measure across the member instead
             // of along it.
             matrix.Rotate(System.Math.PI / 2.0, matrix.AxisY);
-            List<IPoint3D> list4 = new List<IPoint3D>();
-            list4.Add(referenceCorner);
-            list4.Add(tonguePlate.OriginalGeometry.Outline[0].StartPoint);
-            List<IList<IPoint3D>> list5 = new List<IList<IPoint3D>>();
+            List<IPoint3D> acrossMemberChainPoints = new List<IPoint3D>();
+            acrossMemberChainPoints.Add(referenceCorner);
+            acrossMemberChainPoints.Add(tonguePlate.OriginalGeometry.Outline[0].StartPoint);
+            List<IList<IPoint3D>> acrossMemberPolylines = new List<IList<IPoint3D>>();
             if (tong.ConnectionType == Data.ConnectionType.Anchored && fastenerGrid != null)
             {
 				IList<IPoint3D> dimensionLinePointsForAnchoringAroundPoint = GetDimensionLinePointsForAnchoringAroundPoint(true, fastenerGrid.LCS, tong.Fastening);
                 if (dimensionLinePointsForAnchoringAroundPoint.Count > 1)
                 {
-                    list5.Add(dimensionLinePointsForAnchoringAroundPoint);
+                    acrossMemberPolylines.Add(dimensionLinePointsForAnchoringAroundPoint);
                 }
             }
-            list5.Add(list4);
-            LinearDimension item6 = new LinearDimension(list5)
+            acrossMemberPolylines.Add(acrossMemberChainPoints);
+            LinearDimension acrossMemberDimension = new LinearDimension(acrossMemberPolylines)
             {
                 DimensionPosition = 0.08,
                 LCS = matrix,
                 OppositeSide = false,
                 CollisionPoints = collisionPoints
             };
-            dimensions.Add(item6);
+            dimensions.Add(acrossMemberDimension);
             // A missing top base plate only skips its dimensions; the bottom base plate is still
             // handled.
-            IConnectionPart connectionPart2 = plates.FirstOrDefault((IConnectionPart x) => (x as IPlate).PartType == ConnectionPartType.TopSBase);
-            if (connectionPart2 != null)
+            IConnectionPart topBasePlatePart = plates.FirstOrDefault((IConnectionPart x) => (x as IPlate).PartType == ConnectionPartType.TopSBase);
+            if (topBasePlatePart != null)
             {
-                IPlate topBasePlate = connectionPart2 as IPlate;
-                List<IPoint3D> list6 = new List<IPoint3D>();
-                GeomOperation.ConvertPolylineToPointList(topBasePlate.Geometry.Outline, list6, false, 15.0);
+                IPlate topBasePlate = topBasePlatePart as IPlate;
+                List<IPoint3D> topCollisionPoints = new List<IPoint3D>();
+                GeomOperation.ConvertPolylineToPointList(topBasePlate.Geometry.Outline, topCollisionPoints, false, 15.0);
                 // A box built in the base plate's own LCS makes min and max its overall length and
                 // width. Those two corners are then sent back to global coordinates.
-                BoundingBox3D boundingBox3D = new BoundingBox3D();
+                BoundingBox3D topBoundingBox = new BoundingBox3D();
                 foreach (ISegment3D segment in topBasePlate.OriginalGeometry.Outline.Segments)
 				{
 					IPoint3D point = topBasePlate.LCS.TransformToLCS(segment.StartPoint);
 					IPoint3D point2 = topBasePlate.LCS.TransformToLCS(segment.EndPoint);
-					boundingBox3D.Inflate(point);
-					boundingBox3D.Inflate(point2);
+					topBoundingBox.Inflate(point);
+					topBoundingBox.Inflate(point2);
 				}
-				IList<IPoint3D> list7 = new List<IPoint3D>();
-                list7.Add(topBasePlate.LCS.TransformToGCS(boundingBox3D.MinimumValue));
-                list7.Add(topBasePlate.LCS.TransformToGCS(boundingBox3D.MaximumValue));
-                IMatrix44 matrix2 = new Matrix44(topBasePlate.LCS);
-                List<IList<IPoint3D>> list8 = new List<IList<IPoint3D>>();
-                list8.Add(list7);
-                LinearDimension item7 = new LinearDimension(list8)
+				IList<IPoint3D> topBoxCorners = new List<IPoint3D>();
+                topBoxCorners.Add(topBasePlate.LCS.TransformToGCS(topBoundingBox.MinimumValue));
+                topBoxCorners.Add(topBasePlate.LCS.TransformToGCS(topBoundingBox.MaximumValue));
+                IMatrix44 topSizeXLcs = new Matrix44(topBasePlate.LCS);
+                List<IList<IPoint3D>> topSizeXPolylines = new List<IList<IPoint3D>>();
+                topSizeXPolylines.Add(topBoxCorners);
+                LinearDimension topSizeXDimension = new LinearDimension(topSizeXPolylines)
                 {
                     DimensionPosition = 0.08,
-                    LCS = matrix2,
+                    LCS = topSizeXLcs,
                     OppositeSide = true,
-                    CollisionPoints = list6
+                    CollisionPoints = topCollisionPoints
                 };
-                dimensions.Add(item7);
+                dimensions.Add(topSizeXDimension);
                 // Swapping X and Y makes this dimension measure the other side of the same box.
-                IMatrix44 matrix3 = new Matrix44(topBasePlate.LCS.AxisY, topBasePlate.LCS.AxisX);
-                List<IList<IPoint3D>> list9 = new List<IList<IPoint3D>>();
-                list9.Add(list7);
-                LinearDimension item8 = new LinearDimension(list9)
+                IMatrix44 topSizeYLcs = new Matrix44(topBasePlate.LCS.AxisY, topBasePlate.LCS.AxisX);
+                List<IList<IPoint3D>> topSizeYPolylines = new List<IList<IPoint3D>>();
+                topSizeYPolylines.Add(topBoxCorners);
+                LinearDimension topSizeYDimension = new LinearDimension(topSizeYPolylines)
                 {
                     DimensionPosition = 0.08,
-                    LCS = matrix3,
+                    LCS = topSizeYLcs,
                     OppositeSide = true,
-                    CollisionPoints = list6
+                    CollisionPoints = topCollisionPoints
                 };
-                dimensions.Add(item8);
+                dimensions.Add(topSizeYDimension);
             }
-            IConnectionPart connectionPart3 = plates.FirstOrDefault((IConnectionPart x) => (x as IPlate).PartType == ConnectionPartType.BottomSBase);
-            if (connectionPart3 == null)
+            IConnectionPart bottomBasePlatePart = plates.FirstOrDefault((IConnectionPart x) => (x as IPlate).PartType == ConnectionPartType.BottomSBase);
+            if (bottomBasePlatePart == null)
             {
                 return;
             }
-            IPlate bottomBasePlate = connectionPart3 as IPlate;
-            List<IPoint3D> list10 = new List<IPoint3D>();
-            GeomOperation.ConvertPolylineToPointList(bottomBasePlate.Geometry.Outline, list10, false, 15.0);
-            BoundingBox3D boundingBox3D2 = new BoundingBox3D();
-            foreach (ISegment3D segment2 in bottomBasePlate.OriginalGeometry.Outline.Segments)
+            IPlate bottomBasePlate = bottomBasePlatePart as IPlate;
+            List<IPoint3D> bottomCollisionPoints = new List<IPoint3D>();
+            GeomOperation.ConvertPolylineToPointList(bottomBasePlate.Geometry.Outline, bottomCollisionPoints, false, 15.0);
+            BoundingBox3D bottomBoundingBox = new BoundingBox3D();
+            foreach (ISegment3D segment in bottomBasePlate.OriginalGeometry.Outline.Segments)
             {
-                IPoint3D point2 = bottomBasePlate.LCS.TransformToLCS(segment2.StartPoint);
-                IPoint3D point3 = bottomBasePlate.LCS.TransformToLCS(segment2.EndPoint);
-                boundingBox3D2.Inflate(point2);
-                boundingBox3D2.Inflate(point3);
+                IPoint3D point = bottomBasePlate.LCS.TransformToLCS(segment.StartPoint);
+                IPoint3D point2 = bottomBasePlate.LCS.TransformToLCS(segment.EndPoint);
+                bottomBoundingBox.Inflate(point);
+                bottomBoundingBox.Inflate(point2);
             }
-			IList<IPoint3D> list11 = new List<IPoint3D>();
-			list11.Add(bottomBasePlate.LCS.TransformToGCS(boundingBox3D2.MinimumValue));
-            list11.Add(bottomBasePlate.LCS.TransformToGCS(boundingBox3D2.MaximumValue));
-            IMatrix44 matrix4 = new Matrix44(bottomBasePlate.LCS);
-            List<IList<IPoint3D>> list12 = new List<IList<IPoint3D>>();
-            list12.Add(list11);
-            LinearDimension item9 = new LinearDimension(list12)
+			IList<IPoint3D> bottomBoxCorners = new List<IPoint3D>();
+			bottomBoxCorners.Add(bottomBasePlate.LCS.TransformToGCS(bottomBoundingBox.MinimumValue));
+            bottomBoxCorners.Add(bottomBasePlate.LCS.TransformToGCS(bottomBoundingBox.MaximumValue));
+            IMatrix44 bottomSizeXLcs = new Matrix44(bottomBasePlate.LCS);
+            List<IList<IPoint3D>> bottomSizeXPolylines = new List<IList<IPoint3D>>();
+            bottomSizeXPolylines.Add(bottomBoxCorners);
+            LinearDimension bottomSizeXDimension = new LinearDimension(bottomSizeXPolylines)
             {
                 DimensionPosition = 0.08,
-                LCS = matrix4,
+                LCS = bottomSizeXLcs,
                 OppositeSide = false,
-                CollisionPoints = list10
+                CollisionPoints = bottomCollisionPoints
             };
-            dimensions.Add(item9);
-            IMatrix44 matrix5 = new Matrix44(bottomBasePlate.LCS.AxisY, bottomBasePlate.LCS.AxisX);
-            List<IList<IPoint3D>> list13 = new List<IList<IPoint3D>>();
-            list13.Add(list11);
-            LinearDimension item10 = new LinearDimension(list13)
+            dimensions.Add(bottomSizeXDimension);
+            IMatrix44 bottomSizeYLcs = new Matrix44(bottomBasePlate.LCS.AxisY, bottomBasePlate.LCS.AxisX);
+            List<IList<IPoint3D>> bottomSizeYPolylines = new List<IList<IPoint3D>>();
+            bottomSizeYPolylines.Add(bottomBoxCorners);
+            LinearDimension bottomSizeYDimension = new LinearDimension(bottomSizeYPolylines)
             {
                 DimensionPosition = 0.08,
-                LCS = matrix5,
+                LCS = bottomSizeYLcs,
                 OppositeSide = true,
-                CollisionPoints = list10
+                CollisionPoints = bottomCollisionPoints
             };
-            dimensions.Add(item10);
+            dimensions.Add(bottomSizeYDimension);
         }
         public void AddGeneralPlateDimensions(IGeneralPlateParam genPlate, IEnumerable<IConnectionPart> plates, List<ConnectionDimension> dimensions)
         {
@@ -229,25 +229,25 @@ namespace PrideZa.SteelCommon.Scene3D.Dimensions
             {
                 // LocPlate must be an IPlate here, or locPlate is null and the next line throws.
                 IPlate locPlate = genPlate.LocPlate as IPlate;
-                IList<IPoint3D> list = new List<IPoint3D>();
-                IPoint3D point3D = locPlate.LCS.TransformToLCS(pGlobal);
+                IList<IPoint3D> locXChainPoints = new List<IPoint3D>();
+                IPoint3D locXPointLcs = locPlate.LCS.TransformToLCS(pGlobal);
                 // For example, an origin at local X 300 with LocXposition 120 gives a start at
                 // 180.
-                point3D.X = point3D.X - genPlate.LocXposition;
-                IPoint3D iPoint3D = locPlate.LCS.TransformToGCS(point3D);
+                locXPointLcs.X = locXPointLcs.X - genPlate.LocXposition;
+                IPoint3D locXPoint = locPlate.LCS.TransformToGCS(locXPointLcs);
                 // For a plain weld group with a located member, the start point is the member's
                 // reference-line point at PositionOnRefLine, capped at 1.0. This replaces the
                 // LocXposition offset.
                 if (genPlate.LocMember != null && genPlate.LocRelatedTo == Data.PlateRelatedTo.WeldGroup)
                 {
-					iPoint3D = GeomOperation.GetPointOnPolyLine(genPlate.LocMember.ReferenceLine, System.Math.Min(genPlate.LocMember.PositionOnRefLine, 1.0));
+					locXPoint = GeomOperation.GetPointOnPolyLine(genPlate.LocMember.ReferenceLine, System.Math.Min(genPlate.LocMember.PositionOnRefLine, 1.0));
                 }
-                list.Add(iPoint3D);
-                list.Add(pGlobal);
+                locXChainPoints.Add(locXPoint);
+                locXChainPoints.Add(pGlobal);
                 IMatrix44 lCS = new Matrix44((genPlate.LocPlate as IPlate).LCS);
-                List<IList<IPoint3D>> list2 = new List<IList<IPoint3D>>();
-                list2.Add(list);
-                LinearDimension linearDimension = new LinearDimension(list2)
+                List<IList<IPoint3D>> locXPolylines = new List<IList<IPoint3D>>();
+                locXPolylines.Add(locXChainPoints);
+                LinearDimension linearDimension = new LinearDimension(locXPolylines)
                 {
                     LCS = lCS,
                     OppositeSide = false
@@ -258,94 +258,94 @@ namespace PrideZa.SteelCommon.Scene3D.Dimensions
             // the quarter turn about Z.
             if (genPlate.LocRelatedTo == Data.PlateRelatedTo.WeldGroupWithEdges)
             {
-                IList<IPoint3D> list3 = new List<IPoint3D>();
-                IPoint3D point3D2 = ((IPlate)genPlate.LocPlate).LCS.TransformToLCS(pGlobal);
-                point3D2.Y = point3D2.Y - genPlate.LocYposition;
-                IPoint3D iPoint3D2 = ((IPlate)genPlate.LocPlate).LCS.TransformToGCS(point3D2);
-                list3.Add(iPoint3D2);
-                list3.Add(pGlobal);
+                IList<IPoint3D> locYChainPoints = new List<IPoint3D>();
+                IPoint3D locYPointLcs = ((IPlate)genPlate.LocPlate).LCS.TransformToLCS(pGlobal);
+                locYPointLcs.Y = locYPointLcs.Y - genPlate.LocYposition;
+                IPoint3D locYPoint = ((IPlate)genPlate.LocPlate).LCS.TransformToGCS(locYPointLcs);
+                locYChainPoints.Add(locYPoint);
+                locYChainPoints.Add(pGlobal);
                 IMatrix44 matrix = new Matrix44(((IPlate)genPlate.LocPlate).LCS);
                 matrix.Rotate(System.Math.PI / 2.0, matrix.AxisZ);
-                List<IList<IPoint3D>> list4 = new List<IList<IPoint3D>>();
-                list4.Add(list3);
-                LinearDimension item = new LinearDimension(list4)
+                List<IList<IPoint3D>> locYPolylines = new List<IList<IPoint3D>>();
+                locYPolylines.Add(locYChainPoints);
+                LinearDimension locYDimension = new LinearDimension(locYPolylines)
                 {
                     LCS = matrix,
                     OppositeSide = true
                 };
-                dimensions.Add(item);
+                dimensions.Add(locYDimension);
             }
-            IList<IPoint3D> list5 = new List<IPoint3D>();
+            IList<IPoint3D> sizeXChainPoints = new List<IPoint3D>();
             // The chain passes through the centre, so both semi-axes show separately. For example,
             // ShapeParam1 80 and ShapeParam2 60 give points at -80, 0 and 60, which is 140
             // overall.
             if (genPlate.Shape == Data.PlateShapeCode.Elliptical)
             {
-                IPoint3D point3D3 = generalPlate.LCS.TransformToLCS(pGlobal);
-                point3D3.X = point3D3.X - genPlate.ShapeParam1;
-                IPoint3D item2 = generalPlate.LCS.TransformToGCS(point3D3);
-                IPoint3D point3D4 = generalPlate.LCS.TransformToLCS(pGlobal);
-                point3D4.X = point3D4.X + genPlate.ShapeParam2;
-                IPoint3D item3 = generalPlate.LCS.TransformToGCS(point3D4);
-                list5.Add(item2);
-                list5.Add(pGlobal);
-                list5.Add(item3);
-                List<IList<IPoint3D>> list6 = new List<IList<IPoint3D>>();
-                list6.Add(list5);
-                LinearDimension item4 = new LinearDimension(list6)
+                IPoint3D shapeParam1PointLcs = generalPlate.LCS.TransformToLCS(pGlobal);
+                shapeParam1PointLcs.X = shapeParam1PointLcs.X - genPlate.ShapeParam1;
+                IPoint3D shapeParam1Point = generalPlate.LCS.TransformToGCS(shapeParam1PointLcs);
+                IPoint3D shapeParam2PointLcs = generalPlate.LCS.TransformToLCS(pGlobal);
+                shapeParam2PointLcs.X = shapeParam2PointLcs.X + genPlate.ShapeParam2;
+                IPoint3D shapeParam2Point = generalPlate.LCS.TransformToGCS(shapeParam2PointLcs);
+                sizeXChainPoints.Add(shapeParam1Point);
+                sizeXChainPoints.Add(pGlobal);
+                sizeXChainPoints.Add(shapeParam2Point);
+                List<IList<IPoint3D>> sizeXPolylines = new List<IList<IPoint3D>>();
+                sizeXPolylines.Add(sizeXChainPoints);
+                LinearDimension sizeXDimension = new LinearDimension(sizeXPolylines)
                 {
                     LCS = generalPlate.LCS,
                     OppositeSide = false,
                     CollisionPoints = collisionPoints
                 };
-                dimensions.Add(item4);
-                IMatrix44 matrix2 = new Matrix44(generalPlate.LCS);
-                matrix2.Rotate(System.Math.PI / 2.0, matrix2.AxisZ);
-                IPoint3D point3D5 = generalPlate.LCS.TransformToLCS(pGlobal);
+                dimensions.Add(sizeXDimension);
+                IMatrix44 sizeYLcs = new Matrix44(generalPlate.LCS);
+                sizeYLcs.Rotate(System.Math.PI / 2.0, sizeYLcs.AxisZ);
+                IPoint3D shapeParam3PointLcs = generalPlate.LCS.TransformToLCS(pGlobal);
                 // For a column flange widener at the bottom, the Y sides swap: ShapeParam3 is
                 // measured downwards and ShapeParam4 upwards. In every other case ShapeParam3 goes
                 // up and ShapeParam4 goes down.
-                point3D5.Y = ((genPlate.LocType == ConnectionPartType.HColumnFlangeWidener && genPlate.LocLocation == Data.PositionCode.Bottom) ? (point3D5.Y - genPlate.ShapeParam3) : (point3D5.Y + genPlate.ShapeParam3));
-                IPoint3D item5 = generalPlate.LCS.TransformToGCS(point3D5);
-                IPoint3D point3D6 = generalPlate.LCS.TransformToLCS(pGlobal);
-                point3D6.Y = ((genPlate.LocType == ConnectionPartType.HColumnFlangeWidener && genPlate.LocLocation == Data.PositionCode.Bottom) ? (point3D6.Y + genPlate.ShapeParam4) : (point3D6.Y - genPlate.ShapeParam4));
-                IPoint3D item6 = generalPlate.LCS.TransformToGCS(point3D6);
-                IList<IPoint3D> list7 = new List<IPoint3D>();
-                list7.Add(item5);
-                list7.Add(pGlobal);
-                list7.Add(item6);
-                List<IList<IPoint3D>> list8 = new List<IList<IPoint3D>>();
-                list8.Add(list7);
-                LinearDimension item7 = new LinearDimension(list8)
+                shapeParam3PointLcs.Y = ((genPlate.LocType == ConnectionPartType.HColumnFlangeWidener && genPlate.LocLocation == Data.PositionCode.Bottom) ? (shapeParam3PointLcs.Y - genPlate.ShapeParam3) : (shapeParam3PointLcs.Y + genPlate.ShapeParam3));
+                IPoint3D shapeParam3Point = generalPlate.LCS.TransformToGCS(shapeParam3PointLcs);
+                IPoint3D shapeParam4PointLcs = generalPlate.LCS.TransformToLCS(pGlobal);
+                shapeParam4PointLcs.Y = ((genPlate.LocType == ConnectionPartType.HColumnFlangeWidener && genPlate.LocLocation == Data.PositionCode.Bottom) ? (shapeParam4PointLcs.Y + genPlate.ShapeParam4) : (shapeParam4PointLcs.Y - genPlate.ShapeParam4));
+                IPoint3D shapeParam4Point = generalPlate.LCS.TransformToGCS(shapeParam4PointLcs);
+                IList<IPoint3D> sizeYChainPoints = new List<IPoint3D>();
+                sizeYChainPoints.Add(shapeParam3Point);
+                sizeYChainPoints.Add(pGlobal);
+                sizeYChainPoints.Add(shapeParam4Point);
+                List<IList<IPoint3D>> sizeYPolylines = new List<IList<IPoint3D>>();
+                sizeYPolylines.Add(sizeYChainPoints);
+                LinearDimension sizeYDimension = new LinearDimension(sizeYPolylines)
                 {
                     DimensionPosition = 0.08,
-                    LCS = matrix2,
+                    LCS = sizeYLcs,
                     OppositeSide = false,
                     CollisionPoints = collisionPoints
                 };
-                dimensions.Add(item7);
+                dimensions.Add(sizeYDimension);
             }
             else if (genPlate.Shape == Data.PlateShapeCode.Rectangular)
             {
                 // The rectangle is symmetric about the origin along X. For example, ShapeParam1
                 // 100 gives a single 200 dimension. Only X is measured.
-                IPoint3D point3D7 = generalPlate.LCS.TransformToLCS(pGlobal);
-                point3D7.X = point3D7.X - genPlate.ShapeParam1;
-                IPoint3D item8 = generalPlate.LCS.TransformToGCS(point3D7);
-                IPoint3D point3D8 = generalPlate.LCS.TransformToLCS(pGlobal);
-                point3D8.X = point3D8.X + genPlate.ShapeParam1;
-                IPoint3D item9 = generalPlate.LCS.TransformToGCS(point3D8);
-                list5.Add(item8);
-                list5.Add(item9);
-                List<IList<IPoint3D>> list9 = new List<IList<IPoint3D>>();
-                list9.Add(list5);
-                LinearDimension item10 = new LinearDimension(list9)
+                IPoint3D minusXPointLcs = generalPlate.LCS.TransformToLCS(pGlobal);
+                minusXPointLcs.X = minusXPointLcs.X - genPlate.ShapeParam1;
+                IPoint3D minusXPoint = generalPlate.LCS.TransformToGCS(minusXPointLcs);
+                IPoint3D plusXPointLcs = generalPlate.LCS.TransformToLCS(pGlobal);
+                plusXPointLcs.X = plusXPointLcs.X + genPlate.ShapeParam1;
+                IPoint3D plusXPoint = generalPlate.LCS.TransformToGCS(plusXPointLcs);
+                sizeXChainPoints.Add(minusXPoint);
+                sizeXChainPoints.Add(plusXPoint);
+                List<IList<IPoint3D>> sizeXPolylines = new List<IList<IPoint3D>>();
+                sizeXPolylines.Add(sizeXChainPoints);
+                LinearDimension sizeXDimension = new LinearDimension(sizeXPolylines)
                 {
                     LCS = generalPlate.LCS,
                     OppositeSide = false,
                     CollisionPoints = collisionPoints
                 };
-                dimensions.Add(item10);
+                dimensions.Add(sizeXDimension);
             }
         }
         private void DrawDimensionLinesForWidener(IColumnWidenerParam widener, IEnumerable<IConnectionPart> plates, List<ConnectionDimension> dimensions)
@@ -365,97 +365,97 @@ namespace PrideZa.SteelCommon.Scene3D.Dimensions
 					boundingBox3D.Inflate(point);
 					boundingBox3D.Inflate(point2);
 				}
-				ISegment3D iSegment3D = widenerPlate.OriginalGeometry.Outline.Segments.First();
-				ISegment3D iSegment3D2 = widenerPlate.OriginalGeometry.Outline.Segments.Last();
-				IPoint3D iPoint3D = widenerPlate.LCS.TransformToLCS(iSegment3D.StartPoint);
-				IPoint3D iPoint3D2 = widenerPlate.LCS.TransformToLCS(iSegment3D.EndPoint);
-				IPoint3D iPoint3D3 = widenerPlate.LCS.TransformToLCS(iSegment3D2.StartPoint);
+				ISegment3D firstSegment = widenerPlate.OriginalGeometry.Outline.Segments.First();
+				ISegment3D lastSegment = widenerPlate.OriginalGeometry.Outline.Segments.Last();
+				IPoint3D firstStartLcs = widenerPlate.LCS.TransformToLCS(firstSegment.StartPoint);
+				IPoint3D firstEndLcs = widenerPlate.LCS.TransformToLCS(firstSegment.EndPoint);
+				IPoint3D lastStartLcs = widenerPlate.LCS.TransformToLCS(lastSegment.StartPoint);
 				// These are angles in degrees from local X to the first edge and to the line from
 				// the first segment's start to the last segment's start, measured in the plate's
 				// local XY plane. Local Z is ignored. The angles are signed, so a clockwise edge
 				// gives a negative value.
-				double firstEdgeAngle = Vector.AngleBetween(new Vector(1.0, 0.0), new Vector(iPoint3D2.X - iPoint3D.X, iPoint3D2.Y - iPoint3D.Y));
-				double lastStartAngle = Vector.AngleBetween(new Vector(1.0, 0.0), new Vector(iPoint3D3.X - iPoint3D.X, iPoint3D3.Y - iPoint3D.Y));
-				IList<IPoint3D> list = new List<IPoint3D>();
+				double firstEdgeAngle = Vector.AngleBetween(new Vector(1.0, 0.0), new Vector(firstEndLcs.X - firstStartLcs.X, firstEndLcs.Y - firstStartLcs.Y));
+				double lastStartAngle = Vector.AngleBetween(new Vector(1.0, 0.0), new Vector(lastStartLcs.X - firstStartLcs.X, lastStartLcs.Y - firstStartLcs.Y));
+				IList<IPoint3D> firstEdgePoints = new List<IPoint3D>();
 				// The first edge is listed end to start.
-				list.Add(iSegment3D.EndPoint);
-				list.Add(iSegment3D.StartPoint);
-				List<IList<IPoint3D>> list2 = new List<IList<IPoint3D>>();
-				List<IPoint3D> list3 = new List<IPoint3D>();
-				GeomOperation.ConvertPolylineToPointList(widenerPlate.Geometry.Outline, list3, false, 15.0);
+				firstEdgePoints.Add(firstSegment.EndPoint);
+				firstEdgePoints.Add(firstSegment.StartPoint);
+				List<IList<IPoint3D>> firstEdgePolylines = new List<IList<IPoint3D>>();
+				List<IPoint3D> collisionPoints = new List<IPoint3D>();
+				GeomOperation.ConvertPolylineToPointList(widenerPlate.Geometry.Outline, collisionPoints, false, 15.0);
 				// Plates with rounded corners on two opposite sides also get their straight edges
 				// at index 3 and 1. ElementAtOrDefault yields null when the outline has fewer
 				// segments, and that dimension is then skipped.
 				if (widener.WidenerShapeCode == Data.PlateShapeCode.RoundedCornersOnTwoOppositeSides)
 				{
-					IList<IList<IPoint3D>> list4 = new List<IList<IPoint3D>>();
-					ISegment3D iSegment3D3 = widenerPlate.OriginalGeometry.Outline.Segments.ElementAtOrDefault(3);
-					if (iSegment3D3 != null)
+					IList<IList<IPoint3D>> straightEdgeAt3Polylines = new List<IList<IPoint3D>>();
+					ISegment3D straightEdgeAt3 = widenerPlate.OriginalGeometry.Outline.Segments.ElementAtOrDefault(3);
+					if (straightEdgeAt3 != null)
 					{
-						IList<IPoint3D> list5 = new List<IPoint3D>();
-						list5.Add(iSegment3D3.StartPoint);
-						list5.Add(iSegment3D3.EndPoint);
-						list4.Add(list5);
-						LinearDimension item2 = new LinearDimension(list4)
+						IList<IPoint3D> straightEdgeAt3Points = new List<IPoint3D>();
+						straightEdgeAt3Points.Add(straightEdgeAt3.StartPoint);
+						straightEdgeAt3Points.Add(straightEdgeAt3.EndPoint);
+						straightEdgeAt3Polylines.Add(straightEdgeAt3Points);
+						LinearDimension straightEdgeAt3Dimension = new LinearDimension(straightEdgeAt3Polylines)
 						{
 							LCS = new Matrix44(widenerPlate.LCS.AxisX, widenerPlate.LCS.AxisY),
 							OppositeSide = false,
-							CollisionPoints = list3
+							CollisionPoints = collisionPoints
 						};
 						// Degrees are turned into radians before rotating, e.g. 90 gives PI/2. The
 						// rotation aligns the dimension direction with the first edge.
-						item2.LCS.Rotate(firstEdgeAngle / 180.0 * System.Math.PI, item2.LCS.AxisZ);
-						dimensions.Add(item2);
+						straightEdgeAt3Dimension.LCS.Rotate(firstEdgeAngle / 180.0 * System.Math.PI, straightEdgeAt3Dimension.LCS.AxisZ);
+						dimensions.Add(straightEdgeAt3Dimension);
 					}
 				}
-				list2.Add(list);
+				firstEdgePolylines.Add(firstEdgePoints);
 				// A DimensionPosition of 0.1, against 0.08 elsewhere, sets this overall edge line
 				// apart from the straight-edge line drawn beside it.
-				LinearDimension item3 = new LinearDimension(list2)
+				LinearDimension firstEdgeDimension = new LinearDimension(firstEdgePolylines)
 				{
 					LCS = new Matrix44(widenerPlate.LCS.AxisX, widenerPlate.LCS.AxisY),
 					OppositeSide = false,
-					CollisionPoints = list3,
+					CollisionPoints = collisionPoints,
 					DimensionPosition = 0.1
 				};
-				item3.LCS.Rotate(firstEdgeAngle / 180.0 * System.Math.PI, item3.LCS.AxisZ);
-				dimensions.Add(item3);
-				IList<IPoint3D> list6 = new List<IPoint3D>();
+				firstEdgeDimension.LCS.Rotate(firstEdgeAngle / 180.0 * System.Math.PI, firstEdgeDimension.LCS.AxisZ);
+				dimensions.Add(firstEdgeDimension);
+				IList<IPoint3D> spanPoints = new List<IPoint3D>();
 				// This measures from the first segment's start to the last segment's start, along
 				// the lastStartAngle direction.
-				list6.Add(iSegment3D.StartPoint);
-				list6.Add(iSegment3D2.StartPoint);
-				List<IList<IPoint3D>> list7 = new List<IList<IPoint3D>>();
+				spanPoints.Add(firstSegment.StartPoint);
+				spanPoints.Add(lastSegment.StartPoint);
+				List<IList<IPoint3D>> spanPolylines = new List<IList<IPoint3D>>();
 				if (widener.WidenerShapeCode == Data.PlateShapeCode.RoundedCornersOnTwoOppositeSides)
 				{
-					IList<IList<IPoint3D>> list8 = new List<IList<IPoint3D>>();
-					ISegment3D iSegment3D4 = widenerPlate.OriginalGeometry.Outline.Segments.ElementAtOrDefault(1);
-					if (iSegment3D4 != null)
+					IList<IList<IPoint3D>> straightEdgeAt1Polylines = new List<IList<IPoint3D>>();
+					ISegment3D straightEdgeAt1 = widenerPlate.OriginalGeometry.Outline.Segments.ElementAtOrDefault(1);
+					if (straightEdgeAt1 != null)
 					{
-						IList<IPoint3D> list9 = new List<IPoint3D>();
-						list9.Add(iSegment3D4.StartPoint);
-						list9.Add(iSegment3D4.EndPoint);
-						list8.Add(list9);
-						LinearDimension item4 = new LinearDimension(list8)
+						IList<IPoint3D> straightEdgeAt1Points = new List<IPoint3D>();
+						straightEdgeAt1Points.Add(straightEdgeAt1.StartPoint);
+						straightEdgeAt1Points.Add(straightEdgeAt1.EndPoint);
+						straightEdgeAt1Polylines.Add(straightEdgeAt1Points);
+						LinearDimension straightEdgeAt1Dimension = new LinearDimension(straightEdgeAt1Polylines)
 						{
 							LCS = new Matrix44(widenerPlate.LCS.AxisX, widenerPlate.LCS.AxisY),
 							OppositeSide = true,
-							CollisionPoints = list3
+							CollisionPoints = collisionPoints
 						};
-						item4.LCS.Rotate(lastStartAngle / 180.0 * System.Math.PI, item4.LCS.AxisZ);
-						dimensions.Add(item4);
+						straightEdgeAt1Dimension.LCS.Rotate(lastStartAngle / 180.0 * System.Math.PI, straightEdgeAt1Dimension.LCS.AxisZ);
+						dimensions.Add(straightEdgeAt1Dimension);
 					}
 				}
-				list7.Add(list6);
-				LinearDimension item5 = new LinearDimension(list7)
+				spanPolylines.Add(spanPoints);
+				LinearDimension spanDimension = new LinearDimension(spanPolylines)
 				{
 					LCS = new Matrix44(widenerPlate.LCS.AxisX, widenerPlate.LCS.AxisY),
 					OppositeSide = true,
-					CollisionPoints = list3,
+					CollisionPoints = collisionPoints,
 					DimensionPosition = 0.1
 				};
-				item5.LCS.Rotate(lastStartAngle / 180.0 * System.Math.PI, item5.LCS.AxisZ);
-				dimensions.Add(item5);
+				spanDimension.LCS.Rotate(lastStartAngle / 180.0 * System.Math.PI, spanDimension.LCS.AxisZ);
+				dimensions.Add(spanDimension);
 			}
         }
     }
