@@ -46,9 +46,9 @@ namespace SyneLin.ConnectionPresenter.Presenters
     public string FontFamilyName => "Tahoma";
 
     /// <summary>
-    /// The double TextHeight is narrowed to a float font size.
+    /// The font size is the leader line's TextHeight.
     /// </summary>
-    public float FontSize => (float) this.LeaderLine.TextHeight;
+    public float FontSize => this.LeaderLine.TextHeight;
 
     public string Label => this.LeaderLine.Text;
 
