@@ -7,6 +7,7 @@ using PrideZa.PropertyGrid.Common;
 using PrideZa.PropertyGrid.Creator;
 using PrideZa.PropertyGrid.Events;
 using PrideZa.PropertyGrid.Toolkit.ConditionalEditability;
+using PrideZa.PropertyGrid.Toolkit.ConditionalLabelTooltip;
 using PrideZa.PropertyGrid.Toolkit.ConditionalVisibility;
 using PrideZa.PropertyGrid.Toolkit.Validators;
 using PrideZa.SharedSettings;
@@ -46,8 +47,11 @@ namespace Backend.Tests
 			protected override void Setup(Builder<TestRoot> builder)
 			{
 				var analysis = builder.AddCategory("Calculation").AddSectionWithSingleGroup("Analysis");
-				analysis.AddProperty(x => x.Analysis.Irregular).WithName("Irregular increments");
+				var irregular = analysis.AddProperty(x => x.Analysis.Irregular).WithName("Irregular increments");
 				analysis.AddProperty(x => x.Analysis.Increments).WithName("Increments")
+					.WithTooltip("Number of equal load steps")
+					.WithParameter(ConditionalLabelTooltipParameters.ConditionalTooltipProperty, () => new ConditionalLabelTooltipPropertyPayload(
+						irregular.GetProperty(), x => x.ToTyped<bool>().Values.All(v => v), "Replaced by the load increments", null))
 					.MakeHiddenWhen(x => x.Analysis.Irregular)
 					.ShouldBeInRangeInclusive(1, double.MaxValue);
 				analysis.AddProperty(x => x.Analysis.Loads).WithName("Load increments")
@@ -58,6 +62,8 @@ namespace Backend.Tests
 					.MakeEditableWhen(x => !x.Analysis.FrictionByCode)
 					.ShouldBeInRangeMinExcludedMaxIncluded(0, 1);
 				analysis.AddProperty(x => x.Analysis.Gamma).WithName("Gamma")
+					.WithTooltip("Partial safety factor")
+					.WithConditionalLabelTooltip("Not used with irregular increments", null, x => x.Analysis.Irregular)
 					.MakeHiddenWhenAll(x => x.Analysis.Irregular);
 			}
 		}
@@ -72,6 +78,8 @@ namespace Backend.Tests
 			repository.Add(new ConditionalVisibilityObjectMutator());
 			repository.Add(new ConditionalVisibilityWhenAllObjectMutator());
 			repository.Add(new ConditionalEditabilityObjectMutator());
+			repository.Add(new ConditionalLabelTooltipPropertyMutator());
+			repository.Add(new ConditionalLabelTooltipObjectMutator());
 			repository.Add(new RangeValidator());
 			repository.Add(new StringNumbersRangeValidator());
 			IPropertyGrid grid = container.Resolve<IPropertyGridCreator>().Create();
@@ -116,6 +124,21 @@ namespace Backend.Tests
 
 			Assert.Equal(incrementsVisible, State(grid, "Analysis.Increments").IsVisible);
 			Assert.Equal(gammaVisible, State(grid, "Analysis.Gamma").IsVisible);
+		}
+
+		[Theory]
+		[InlineData("Analysis.Increments", "Number of equal load steps", "Replaced by the load increments")]
+		[InlineData("Analysis.Gamma", "Partial safety factor", "Not used with irregular increments")]
+		public void Conditional_label_tooltip_without_default_goes_back_to_the_configured_tooltip(string idEnd, string configured, string conditional)
+		{
+			var grid = CreateGrid(new TestRoot());
+			Assert.Equal(configured, State(grid, idEnd).Parameters.Get(PropertyParameter.LabelTooltip));
+
+			Assert.True(grid.SetValue(Find(grid, "Analysis.Irregular"), true));
+			Assert.Equal(conditional, State(grid, idEnd).Parameters.Get(PropertyParameter.LabelTooltip));
+
+			Assert.True(grid.SetValue(Find(grid, "Analysis.Irregular"), false));
+			Assert.Equal(configured, State(grid, idEnd).Parameters.Get(PropertyParameter.LabelTooltip));
 		}
 
 		[Theory]

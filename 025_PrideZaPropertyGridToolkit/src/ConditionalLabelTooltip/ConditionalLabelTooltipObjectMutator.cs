@@ -40,6 +40,13 @@ namespace PrideZa.PropertyGrid.Toolkit.ConditionalLabelTooltip
 					var targetType = payload.Target;
 					var predicate = payload.Predicate;
 
+					// Later runs see the tooltip this mutator wrote, so the configured one is kept
+					// on the first run.
+					if (!parameters.Contains(ConditionalLabelTooltipParameters.ConfiguredTooltip))
+					{
+						parameters = parameters.Set(ConditionalLabelTooltipParameters.ConfiguredTooltip, parameters.Get(PropertyParameter.LabelTooltip, (object)string.Empty));
+					}
+
 					// Every object of the target type (subclasses included) must satisfy the
 					// predicate. Example: two objects with one failing select the default. With no
 					// objects of the type, All is true and the custom tooltip is set.
@@ -55,8 +62,8 @@ namespace PrideZa.PropertyGrid.Toolkit.ConditionalLabelTooltip
 					}
 					else
 					{
-						// With no default, the label tooltip is overwritten with an empty string.
-						parameters = parameters.Set(PropertyParameter.LabelTooltip, string.Empty);
+						// With no default, the label tooltip goes back to the configured one.
+						parameters = parameters.Set(PropertyParameter.LabelTooltip, parameters.Get(ConditionalLabelTooltipParameters.ConfiguredTooltip));
 					}
 
 					// The entry is reported on every run, whichever branch was taken.

@@ -46,7 +46,7 @@ namespace PrideZa.PropertyGrid.Toolkit.ConditionalLabelTooltip
 			// Used only when the predicate holds for all matching objects, including when there
 			// are none.
 			Tooltip = tooltip;
-			// When this is null, the mutators write an empty string instead of a default.
+			// When this is null, the mutators set back the tooltip the property was configured with.
 			DefaultTooltip = defaultTooltip;
 		}
 	}

@@ -24,5 +24,10 @@ namespace PrideZa.PropertyGrid.Toolkit.ConditionalLabelTooltip
 		/// Payload for changing the tooltip of label of other properties of an object of a type.
 		/// </summary>
 		public static readonly Parameter<ConditionalLabelTooltipObjectPayload> ConditionalTooltipObject = new Parameter<ConditionalLabelTooltipObjectPayload>($"conditionallabeltooltip_object");
+
+		/// <summary>
+		/// The label tooltip the property was configured with, kept by the mutators to set back when the predicate is not satisfied and there is no default tooltip.
+		/// </summary>
+		internal static readonly Parameter<object> ConfiguredTooltip = new Parameter<object>($"conditionallabeltooltip_configured");
 	}
 }

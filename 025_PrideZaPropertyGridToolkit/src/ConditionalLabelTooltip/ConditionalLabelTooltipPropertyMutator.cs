@@ -40,6 +40,13 @@ namespace PrideZa.PropertyGrid.Toolkit.ConditionalLabelTooltip
 				if (parameters.TryGet(ConditionalLabelTooltipParameters.ConditionalTooltipProperty, out var payload) &&
 					context.Properties.TryGetValue(payload.Target, out var targetPropertyState))
 				{
+					// Later runs see the tooltip this mutator wrote, so the configured one is kept
+					// on the first run.
+					if (!parameters.Contains(ConditionalLabelTooltipParameters.ConfiguredTooltip))
+					{
+						parameters = parameters.Set(ConditionalLabelTooltipParameters.ConfiguredTooltip, parameters.Get(PropertyParameter.LabelTooltip, (object)string.Empty));
+					}
+
 					// The predicate sees the target's whole value. The extension-built predicate
 					// is satisfied when any single value matches.
 					if (payload.Predicate(targetPropertyState.Value))
@@ -54,8 +61,8 @@ namespace PrideZa.PropertyGrid.Toolkit.ConditionalLabelTooltip
 					}
 					else
 					{
-						// With no default, the label tooltip is overwritten with an empty string.
-						parameters = parameters.Set(PropertyParameter.LabelTooltip, string.Empty);
+						// With no default, the label tooltip goes back to the configured one.
+						parameters = parameters.Set(PropertyParameter.LabelTooltip, parameters.Get(ConditionalLabelTooltipParameters.ConfiguredTooltip));
 					}
 
 					// The entry is reported on every run, even if the tooltip did not change.

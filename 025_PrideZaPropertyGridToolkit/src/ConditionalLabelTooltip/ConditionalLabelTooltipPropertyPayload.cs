@@ -45,7 +45,7 @@ namespace PrideZa.PropertyGrid.Toolkit.ConditionalLabelTooltip
 			Predicate = predicate;
 			// Written when the predicate returns true.
 			Tooltip = tooltip;
-			// Null means the mutator writes an empty string when the predicate is false.
+			// Null means the mutator sets back the configured tooltip when the predicate is false.
 			DefaultTooltip = defaultTooltip;
 		}
 	}
