@@ -277,6 +277,15 @@ public class Part026RendererCoreTests
         Assert.NotEqual(Key("beam", 1.0, 8), Key("beam", 1.0, 7));
     }
 
+    [Fact]
+    public void Text_materials_carry_the_glyph_stream()
+    {
+        var glyphs = new StreamLayout("TEXCOORD", VertexFormat.Float3);
+
+        Assert.Equal(new[] { glyphs }, Material.Text.Streams);
+        Assert.Equal(new[] { glyphs }, Material.RaisedText.Streams);
+    }
+
     private static readonly object Owner = new();
 
     private static void Cull(SceneVisibility visibility, ViewVisibility view, CategoryMask filter, IReadOnlyList<Plane3D> planes)
