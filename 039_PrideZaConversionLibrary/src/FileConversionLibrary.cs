@@ -181,13 +181,13 @@ public sealed class FileConversionLibrary : IConversionLibrary
 
     private static int Delete(LibraryDocument document, IReadOnlyCollection<string> ids)
     {
-        // Ids compare case-sensitively; duplicate and unknown ids are ignored, so the result
-        // counts only entries actually removed.
+        // Ids compare case-sensitively; duplicate, unknown and company-layer ids are ignored, so
+        // the result counts only entries actually removed.
         var idSet = ids.ToHashSet(StringComparer.Ordinal);
         // The matches are copied to an array first, so removing nodes does not change the sequence
         // being enumerated.
         JsonObject[] nodes = document.ReadableEntries()
-            .Where(x => idSet.Contains(x.Entry.Id))
+            .Where(x => x.Entry.Layer == ConversionLayer.Personal && idSet.Contains(x.Entry.Id))
             .Select(x => x.Node)
             .ToArray();
         foreach (JsonObject node in nodes)

@@ -65,7 +65,7 @@ public sealed class Part039ConversionLibraryTests : IDisposable
         await Library().SaveAsync([new NewConversionEntry(Key("HEA200"), Target("HEA 200"), null)]);
         string personalId = (await Library().FindCandidatesAsync([Key("HEA200")], Css))[0].Candidates[0].Id;
 
-        int removed = await Library().DeleteAsync([personalId, personalId, "unknown"]);
+        int removed = await Library().DeleteAsync([personalId, personalId, "unknown", "c1"]);
 
         Assert.Equal(1, removed);
         var rest = await Library().ListAsync(new ConversionEntryFilter(), 0, 10);
