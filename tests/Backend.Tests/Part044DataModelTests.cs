@@ -208,6 +208,20 @@ public class Part044DataModelTests
     }
 
     [Fact]
+    public async Task UI_thread_subscription_is_refused_by_the_default_executor_and_others_still_hear_commits()
+    {
+        var root = new DataModelRoot();
+        var repository = root.GetRepository();
+        var heard = new List<double>();
+        root.Notifications.On<Node>().Added(n => heard.Add(n.X)).Subscribe(NotificationExecution.Sync);
+
+        Assert.Throws<NotSupportedException>(() => root.Notifications.On<Node>().Added(_ => { }).Subscribe(NotificationExecution.UIThread));
+        await root.ExecuteInTransactionAsync(() => repository.Update(new Node { X = 3 }));
+
+        Assert.Equal(new[] { 3.0 }, heard);
+    }
+
+    [Fact]
     public async Task References_resolve_and_a_dangling_one_is_reported()
     {
         var root = new DataModelRoot();
@@ -394,6 +408,15 @@ public class Part044DataModelTests
 
         Assert.Empty(repository.GetById<Catalog>(catalog.Id).ByKey);
         Assert.Null(repository.GetById<Node>(value.Id));
+    }
+
+    [Fact]
+    public void Cleared_EntityDictionary_keeps_its_key_comparer()
+    {
+        var key = new Node { X = 1 };
+        var cleared = EntityDictionary.Create(key, new Node()).Clear().Add(key, new Node());
+
+        Assert.True(cleared.ContainsKey(key with { X = 2 }));
     }
 
     [Fact]

@@ -246,7 +246,7 @@ public partial class EntityDictionary<TKey, TValue>
     public EntityDictionary<TKey, TValue> Clear()
         => _items.Count == 0
             ? this
-            : new EntityDictionary<TKey, TValue>(_entityAccessor, ImmutableHashMap<TKey, Guid>.Empty, ImmutableHashMap<Guid, TValue>.Empty, ImmutableHashMap<Guid, TKey>.Empty);
+            : new EntityDictionary<TKey, TValue>(_entityAccessor, _items.Clear(), ImmutableHashMap<Guid, TValue>.Empty, ImmutableHashMap<Guid, TKey>.Empty);
 
     IImmutableDictionary<TKey, TValue> IImmutableDictionary<TKey, TValue>.Clear() => Clear();
 

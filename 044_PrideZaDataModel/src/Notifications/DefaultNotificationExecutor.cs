@@ -6,10 +6,16 @@ namespace PrideZa.DataModel.Notifications;
 public class DefaultNotificationExecutor : INotificationHandlerExecutor
 {
     /// <summary>
-    /// The token is the execution mode itself; nothing is kept per handler.
+    /// The token is the execution mode itself; nothing is kept per handler. The UI-thread mode is
+    /// refused here, at subscription, as there is no UI thread to run on.
     /// </summary>
     public int Prepare(Func<DataChanges, CancellationToken, Task> handler, NotificationExecution notificationExecution)
     {
+        if (notificationExecution == NotificationExecution.UIThread)
+        {
+            throw new NotSupportedException();
+        }
+
         return (int)notificationExecution;
     }
 
@@ -22,8 +28,7 @@ public class DefaultNotificationExecutor : INotificationHandlerExecutor
         switch ((NotificationExecution)token)
         {
             case NotificationExecution.UIThread:
-                // Prepare accepts this mode, so the throw happens at each delivery to such a
-                // handler.
+                // Prepare refuses this mode, so only a token made elsewhere reaches here.
                 throw new NotSupportedException();
             case NotificationExecution.ForceBackground:
                 return Task.Run(() => handler(dataChanges, cancellationToken));

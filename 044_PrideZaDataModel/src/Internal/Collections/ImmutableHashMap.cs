@@ -48,6 +48,9 @@ internal sealed class ImmutableHashMap<TKey, TValue> : IEnumerable<KeyValuePair<
     /// <summary>The map without the key; the same map when the key is absent.</summary>
     public ImmutableHashMap<TKey, TValue> Remove(TKey key) => With(_map.Remove(key));
 
+    /// <summary>The empty map with the same comparer.</summary>
+    public ImmutableHashMap<TKey, TValue> Clear() => With(_map.Clear());
+
     /// <summary>The same pairs with keys compared by <paramref name="keyComparer"/>.</summary>
     public ImmutableHashMap<TKey, TValue> WithComparer(IEqualityComparer<TKey> keyComparer) => With(_map.WithComparers(keyComparer));
 
