@@ -348,7 +348,7 @@ namespace PrideZa.Connections.Report.Formulas.EN
 				explanationsResourceProvider.GetString(nameof(ResourceIds.SpecificHeatOfSteel))
 				+ " "
 				+ GetNoteVariesInTime(explanationsResourceProvider));
-			formula.AddNewExplanation($@"\rho_{{a}} = ", ToStr(firCalculationData.UnitMass, ConverterType.ToPressure), MassToVolumeUnitStr,
+			formula.AddNewExplanation($@"\rho_{{a}} = ", ToStr(firCalculationData.UnitMass, ConverterType.MassToVolume), MassToVolumeUnitStr,
 				Explanations.Explanations.UnitMass);
 			formula.AddNewExplanation($@"h_{{net}}", string.Empty,
 				null,
