@@ -198,7 +198,9 @@ public sealed class SchemaMap
                     FieldType.Message when field.MessageType.FullName == AnyFullName
                         => new FieldMap(field.FieldNumber, counterpart.Number, FieldKind.Any, message: null, enumMap: null),
 
-                    FieldType.Message
+                    // A group carries its message too. WireReader refuses group bytes, so one whose
+                    // message needs translating fails the call instead of passing through unchanged.
+                    FieldType.Message or FieldType.Group
                         => new FieldMap(field.FieldNumber, counterpart.Number, FieldKind.Message, Map(field.MessageType), enumMap: null),
 
                     FieldType.Enum
@@ -411,7 +413,7 @@ public sealed class SchemaMap
             // `type_name` may have a leading dot.
             string? ourName = ours.FieldType switch
             {
-                FieldType.Message => ours.MessageType.FullName,
+                FieldType.Message or FieldType.Group => ours.MessageType.FullName,
                 FieldType.Enum => ours.EnumType.FullName,
                 _ => null,
             };

@@ -108,6 +108,31 @@ public class Part065ZensaRelTests
     }
 
     [Fact]
+    public void SchemaMap_checks_the_message_inside_a_group_field()
+    {
+        // proto2: Holder { optional group part = 1 of Part }  Part { int32 x = 1; }
+        static FileDescriptorProto holder(int x, string partType)
+        {
+            var file = File(Message("Holder", F("part", 1, FieldType.Group, partType)), Message("Part", F("x", x, FieldType.Int32)), Message("Piece"));
+            file.Syntax = "proto2";
+            return file;
+        }
+
+        var ours = Build(holder(1, ".t.Part")).MessageTypes[0];
+        var group = Bytes(o =>
+        {
+            o.WriteTag(1, WireFormat.WireType.StartGroup); o.WriteTag(1, WireFormat.WireType.Varint); o.WriteInt32(5); o.WriteTag(1, WireFormat.WireType.EndGroup);
+        });
+
+        // A renumbered field inside the group is refused rather than sent under the old number.
+        var map = SchemaMap.Build([ours], Parse(holder(2, ".t.Part")), new SchemaCompatibility());
+        Assert.Throws<InvalidDataException>(() => map.ToServer(ours, group));
+
+        var error = Assert.Throws<SchemaMismatchException>(() => SchemaMap.Build([ours], Parse(holder(1, ".t.Piece")), new SchemaCompatibility()));
+        Assert.Contains("field t.Holder.part is t.Piece on the server, t.Part in the contract", error.Problems);
+    }
+
+    [Fact]
     public void ContractService_refuses_undeclared_methods_and_other_message_types()
     {
         var service = new ContractService("t.Service", [new ContractMethod("get", Empty.Descriptor, Beam)]);
