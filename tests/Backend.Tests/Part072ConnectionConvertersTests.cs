@@ -192,6 +192,34 @@ public class Part072ConnectionConvertersTests
         Assert.Equal(0.05, command.Data.ReadDouble((int)OpeningLibCmd.OpeningCmdItemIds.Diameter));
     }
 
+    private static SegInsertPointType LegacyConnectedBy(ConnectedBy connectedBy)
+    {
+        var steel = new MaterialSteelEN { Name = "S355", E = 210e9, Fy = 355e6, Fu = 490e6 };
+        var css = new SingleComponentCrossSection { Material = steel, Shape = new SteelRolledI { Width = 0.15, Height = 0.3, FlangeThickness = 0.0107, WebThickness = 0.0071 } };
+        var project = new Project
+        {
+            Name = "P",
+            Connections = EntityList.Create(new Connection
+            {
+                Name = "CON1", DesignCode = DesignCode.EN, AnalysisType = AnalysisType.UltimateLimitState,
+                Members = EntityList.Create(Bar("B", css) with { ConnectedBy = connectedBy }), Operations = EntityList.Create<Operation>(), LoadEffects = EntityList.Create<AnalysisLoadEffects>(),
+            }),
+        };
+        var library = new LibraryDataMock();
+        IIdeaProjectModel legacy = new DataModelSide.ConvertersFactory(Original(CodeType.EN), library, library, library, new MemberMap())
+            .CreateProjectConverter().Convert(project, new HashSet<Guid>());
+        return Assert.Single(Assert.Single(legacy.DataContract.Connections.Values).Beams.Values).Data
+            .ReadEnum<SegInsertPointType>((int)SegmentLibCmd.PropertyType.ConnectedBy, SyneLin.WsLib.TypeValue.Local);
+    }
+
+    [Fact]
+    public void MemberConnectedByWorkingLineGoesToLegacyAsWorkingLine() =>
+        Assert.Equal(SegInsertPointType.WorkingLine, LegacyConnectedBy(ConnectedBy.WorkingLine));
+
+    [Fact]
+    public void MemberConnectedByBeginGoesToLegacyAsBegin() =>
+        Assert.Equal(SegInsertPointType.Begin, LegacyConnectedBy(ConnectedBy.Begin));
+
     [Fact]
     public void ProjectWithoutConnectionsBecomesEurocodeProjectWithTheOriginalLibrary()
     {

@@ -151,7 +151,7 @@ internal class MemberConverter
         {
             SegInsertPointType.Begin => ConnectedBy.Begin,
             SegInsertPointType.End => ConnectedBy.End,
-            SegInsertPointType.CenterLine => ConnectedBy.WorkingLine,
+            SegInsertPointType.WorkingLine => ConnectedBy.WorkingLine,
             SegInsertPointType.Weld => ConnectedBy.Weld,
             _ => throw new SwitchExpressionException(nameof(segInsertPointType))
         };

@@ -178,12 +178,14 @@ namespace PrideZa.DataModel.Converters.Connection.DataModel
 		}
 
 		/// <summary>
-		/// ConnectedBy.WorkingLine maps to CenterLine, not WorkingLine. In the location mapping,
+		/// Each ConnectedBy value maps to the insert point type of the same name. In the location mapping,
 		/// only Centerline gives CenterLine and every other type gives WorkingLine.
 		/// </summary>
 		private global::ConModeler.ConnectionPlugIn.SegInsertPointType ConvertConnectedBy(ConnectedBy connectedBy) => connectedBy switch
 		{
-			ConnectedBy.WorkingLine => SegInsertPointType.CenterLine,
+			ConnectedBy.Begin => SegInsertPointType.Begin,
+			ConnectedBy.End => SegInsertPointType.End,
+			ConnectedBy.WorkingLine => SegInsertPointType.WorkingLine,
 			ConnectedBy.Weld => SegInsertPointType.Weld,
 			_ => throw new System.Runtime.CompilerServices.SwitchExpressionException(nameof(connectedBy))
 		};
