@@ -71,6 +71,22 @@ public class Part073ZennefenLinkTests : IDisposable
     }
 
     [Fact]
+    public async Task A_member_aligned_left_at_mid_height_keeps_its_insertion_point_on_the_left()
+    {
+        using var host = ZennefenStandIn.Start(_folder, "right-key", "ZennefenApp", model =>
+        {
+            model["baseData"]["generalSettings"]["localAxesOrientation"] = "LOCAL_AXES_ORIENTATION_Z_UP";
+            model["objects"]["MemberEccentricity"][0] = JsonNode.Parse(
+                """{"no": 1, "specificationType": "SPECIFICATION_TYPE_RELATIVE_TO_SECTION", "horizontalCrossSectionAlignment": "HORIZONTAL_CROSS_SECTION_ALIGNMENT_LEFT", "verticalCrossSectionAlignment": "VERTICAL_CROSS_SECTION_ALIGNMENT_CENTER"}""");
+        });
+
+        await Task.Run(() => LinkProgram.RunAsync(ZennefenProduct.Rfem, new ZennefenProgramProcess(host.Id, new ZennefenProgramVersion(6, 14, 3)), new KeyDialogs("right-key")));
+
+        ModelBIM bim = ApplicationBIMAsync.ReadModel(File.ReadAllText(Path.Combine(_folder, "PrideZa-Portal frame", "model.xml")));
+        Assert.Equal(SyneLin.OpenModel.Model.InsertionPoints.LeftMiddle, Assert.Single(bim.Model.Member1D).InsertionPoint);
+    }
+
+    [Fact]
     public async Task Connecting_gives_up_on_each_silent_port_after_the_timeout()
     {
         var listeners = Enumerable.Range(0, 3).Select(_ => new TcpListener(IPAddress.Loopback, 0)).ToList();
@@ -205,7 +221,7 @@ public class Part073ZennefenLinkTests : IDisposable
 
     /// <summary>
     /// The Zennefen application stand-in as its own process, started under the given name, on the frame
-    /// model saved into the folder (so the project folder lands there too).
+    /// model (changed by the edit, if any) saved into the folder (so the project folder lands there too).
     /// </summary>
     private sealed class ZennefenStandIn : IDisposable
     {
@@ -215,10 +231,11 @@ public class Part073ZennefenLinkTests : IDisposable
 
         public int Id => _process.Id;
 
-        public static ZennefenStandIn Start(string folder, string apiKey, string processName)
+        public static ZennefenStandIn Start(string folder, string apiKey, string processName, Action<JsonNode> edit = null)
         {
             var model = JsonNode.Parse(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "models", "frame.json")));
             model["model"]["modelPath"] = Path.Combine(folder, "Portal frame.rf6");
+            edit?.Invoke(model);
             string modelFile = Path.Combine(folder, "frame.json");
             File.WriteAllText(modelFile, model.ToJsonString());
 

@@ -178,7 +178,7 @@ internal class EccentricityHelper : IEccentricityHelper
 				break;
 			case (MemberEccentricity.Types.HorizontalCrossSectionAlignment.L,
 				MemberEccentricity.Types.VerticalCrossSectionAlignment.C):
-				insertionPoint = InsertionPoints.MiddleRight;
+				insertionPoint = InsertionPoints.MiddleLeft;
 				break;
 			case (MemberEccentricity.Types.HorizontalCrossSectionAlignment.L,
 				MemberEccentricity.Types.VerticalCrossSectionAlignment.B):
@@ -202,7 +202,7 @@ internal class EccentricityHelper : IEccentricityHelper
 				break;
 			case (MemberEccentricity.Types.HorizontalCrossSectionAlignment.R,
 				MemberEccentricity.Types.VerticalCrossSectionAlignment.C):
-				insertionPoint = InsertionPoints.MiddleLeft;
+				insertionPoint = InsertionPoints.MiddleRight;
 				break;
 			case (MemberEccentricity.Types.HorizontalCrossSectionAlignment.R,
 				MemberEccentricity.Types.VerticalCrossSectionAlignment.B):
