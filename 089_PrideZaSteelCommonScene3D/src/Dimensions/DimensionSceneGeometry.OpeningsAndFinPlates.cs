@@ -294,25 +294,26 @@ namespace PrideZa.SteelCommon.Scene3D.Dimensions
 					facY = -1.0;
 				}
 				IList<IPoint3D> dimensionLine = new List<IPoint3D>();
-				// spokes[0] is read without a count check, so Param12 must yield at least one
-				// value for a wheel.
 				IList<double> spokes = DataHelper.ParseToDoubles(opening.Param12, 1.0);
-				IPoint3D transformedWheel = plate.LCS.TransformToLCS(new CI.Geometry3D.Point3D(openingPosition));
-				transformedWheel.Y += radius * 0.5;
-				IPoint3D transformedBackWheel = plate.LCS.TransformToGCS(transformedWheel);
-				dimensionLine.Add(transformedBackWheel);
-				IPoint3D transformedFirstSpokeEnd = plate.LCS.TransformToLCS(new CI.Geometry3D.Point3D(openingPosition));
-				transformedFirstSpokeEnd.Y += radius * 0.5 - facY * spokes[0];
-				IPoint3D transformedBackFirstSpokeEnd = plate.LCS.TransformToGCS(transformedFirstSpokeEnd);
-				dimensionLine.Add(transformedBackFirstSpokeEnd);
-				if (spokes.Count > 1)
+				if (spokes.Any())
 				{
-					IPoint3D transformedSecondSpokeEnd = plate.LCS.TransformToLCS(new CI.Geometry3D.Point3D(openingPosition));
-					transformedSecondSpokeEnd.Y += radius * 0.5 - facY * spokes[0] - facY * spokes[1];
-					IPoint3D transformedBackSecondSpokeEnd = plate.LCS.TransformToGCS(transformedSecondSpokeEnd);
-					dimensionLine.Add(transformedBackSecondSpokeEnd);
+					IPoint3D transformedWheel = plate.LCS.TransformToLCS(new CI.Geometry3D.Point3D(openingPosition));
+					transformedWheel.Y += radius * 0.5;
+					IPoint3D transformedBackWheel = plate.LCS.TransformToGCS(transformedWheel);
+					dimensionLine.Add(transformedBackWheel);
+					IPoint3D transformedFirstSpokeEnd = plate.LCS.TransformToLCS(new CI.Geometry3D.Point3D(openingPosition));
+					transformedFirstSpokeEnd.Y += radius * 0.5 - facY * spokes[0];
+					IPoint3D transformedBackFirstSpokeEnd = plate.LCS.TransformToGCS(transformedFirstSpokeEnd);
+					dimensionLine.Add(transformedBackFirstSpokeEnd);
+					if (spokes.Count > 1)
+					{
+						IPoint3D transformedSecondSpokeEnd = plate.LCS.TransformToLCS(new CI.Geometry3D.Point3D(openingPosition));
+						transformedSecondSpokeEnd.Y += radius * 0.5 - facY * spokes[0] - facY * spokes[1];
+						IPoint3D transformedBackSecondSpokeEnd = plate.LCS.TransformToGCS(transformedSecondSpokeEnd);
+						dimensionLine.Add(transformedBackSecondSpokeEnd);
+					}
+					dimensionPolylinesY.Add(dimensionLine);
 				}
-				dimensionPolylinesY.Add(dimensionLine);
 			}
 			else if (opening.ShapeCode == ShapeCode1.Rectangle_21 || opening.ShapeCode == ShapeCode1.RectangleIntact_22)
 			{
@@ -327,15 +328,18 @@ namespace PrideZa.SteelCommon.Scene3D.Dimensions
 				}
 				IList<IPoint3D> dimensionLineRec = new List<IPoint3D>();
 				IList<double> spokes = DataHelper.ParseToDoubles(opening.Param12, 1.0);
-				IPoint3D transformedRec = plate.LCS.TransformToLCS(new CI.Geometry3D.Point3D(openingPosition));
-				transformedRec.Y += radiusRec * 0.5;
-				IPoint3D transformedBackRec = plate.LCS.TransformToGCS(transformedRec);
-				dimensionLineRec.Add(transformedBackRec);
-				IPoint3D transformedFirstSpokeEnd = plate.LCS.TransformToLCS(new CI.Geometry3D.Point3D(openingPosition));
-				transformedFirstSpokeEnd.Y += radiusRec * 0.5 - facY * spokes[0];
-				IPoint3D transformedBackFirstSpokeEnd = plate.LCS.TransformToGCS(transformedFirstSpokeEnd);
-				dimensionLineRec.Add(transformedBackFirstSpokeEnd);
-				dimensionPolylinesY.Add(dimensionLineRec);
+				if (spokes.Any())
+				{
+					IPoint3D transformedRec = plate.LCS.TransformToLCS(new CI.Geometry3D.Point3D(openingPosition));
+					transformedRec.Y += radiusRec * 0.5;
+					IPoint3D transformedBackRec = plate.LCS.TransformToGCS(transformedRec);
+					dimensionLineRec.Add(transformedBackRec);
+					IPoint3D transformedFirstSpokeEnd = plate.LCS.TransformToLCS(new CI.Geometry3D.Point3D(openingPosition));
+					transformedFirstSpokeEnd.Y += radiusRec * 0.5 - facY * spokes[0];
+					IPoint3D transformedBackFirstSpokeEnd = plate.LCS.TransformToGCS(transformedFirstSpokeEnd);
+					dimensionLineRec.Add(transformedBackFirstSpokeEnd);
+					dimensionPolylinesY.Add(dimensionLineRec);
+				}
 			}
 			dimensionPolylinesY.Add(dimensionLinePointsY);
 			// Swapping X and Y makes the dimension measure along the plate's Y axis.
