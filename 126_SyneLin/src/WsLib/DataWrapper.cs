@@ -287,7 +287,7 @@ namespace SyneLin.WsLib
             Id = src.Id;
             Type = src.Type;
             // Bytes are copied so the new record can be rewritten without touching the source.
-            Data = src.Data.Clone() as byte[];
+            Data = src.Data?.Clone() as byte[];
             Empty = src.Empty;
         }
 
@@ -313,6 +313,9 @@ namespace SyneLin.WsLib
 
             if (Type != src.Type)
                 return false;
+
+            if (Data == null || src.Data == null)
+                return Data == src.Data;
 
             if (Data.Length != src.Data.Length)
                 return false;
