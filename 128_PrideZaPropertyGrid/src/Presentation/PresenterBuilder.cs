@@ -9,12 +9,12 @@ namespace PrideZa.PropertyGrid.Presentation
 	internal class PresenterBuilder : IPresenterBuilder
 	{
 		private readonly Dictionary<string, Func<IPropertyPresenter>> _factories = new Dictionary<string, Func<IPropertyPresenter>>();
-		private readonly IGroupPresenter _groupPresenter;
+		private readonly Func<IGroupPresenter> _groupPresenterFactory;
 
 
-		public PresenterBuilder(IGroupPresenter groupPresenter)
+		public PresenterBuilder(Func<IGroupPresenter> groupPresenterFactory)
 		{
-			_groupPresenter = groupPresenter;
+			_groupPresenterFactory = groupPresenterFactory;
 		}
 
 		public IPropertyPresenter Create(Property property, PropertyDescriptor descriptor)
@@ -31,9 +31,9 @@ namespace PrideZa.PropertyGrid.Presentation
 
 		public IGroupPresenter Create(Group group, GroupDescriptor descriptor)
 		{
-			// The group and descriptor are ignored, so every group receives the same presenter
-			// instance.
-			return _groupPresenter;
+			// The group and descriptor are ignored; each group receives its own presenter, as the
+			// PresenterFactory sets that group's store on it.
+			return _groupPresenterFactory();
 		}
 	}
 }
