@@ -76,14 +76,6 @@ namespace Lorvilor.LPI
         IFDispatch setValue([In][MarshalAs(UnmanagedType.BStr)] string varName, [In][MarshalAs(UnmanagedType.Struct)] object value, [In][MarshalAs(UnmanagedType.Struct)][Optional] object row, [In][Optional][MarshalAs(UnmanagedType.Struct)] object units);
 
         /// <summary>
-        /// The end, the degree of freedom and the release type are all required strings.
-        /// </summary>
-        [DispId(1610940417)]
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        IFMeshLine setEndRelease([In][MarshalAs(UnmanagedType.BStr)] string whichEnd, [In][MarshalAs(UnmanagedType.BStr)] string dof, [MarshalAs(UnmanagedType.BStr)][In] string releaseType);
-
-        /// <summary>
         /// This returns the base IFMeshAttr rather than IFMeshLine. Chaining a line-specific call
         /// after it needs a cast.
         /// </summary>
@@ -99,6 +91,14 @@ namespace Lorvilor.LPI
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Struct)]
         object getElementNames();
+
+        /// <summary>
+        /// The end, the degree of freedom and the release type are all required strings.
+        /// </summary>
+        [DispId(1610940417)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        IFMeshLine setEndRelease([In][MarshalAs(UnmanagedType.BStr)] string whichEnd, [In][MarshalAs(UnmanagedType.BStr)] string dof, [MarshalAs(UnmanagedType.BStr)][In] string releaseType);
 
         /// <summary>
         /// size is passed as a raw double, not a VARIANT.
