@@ -212,13 +212,11 @@ public class Part072ConnectionConvertersTests
             .ReadEnum<SegInsertPointType>((int)SegmentLibCmd.PropertyType.ConnectedBy, SyneLin.WsLib.TypeValue.Local);
     }
 
-    [Fact]
-    public void MemberConnectedByWorkingLineGoesToLegacyAsWorkingLine() =>
-        Assert.Equal(SegInsertPointType.WorkingLine, LegacyConnectedBy(ConnectedBy.WorkingLine));
-
-    [Fact]
-    public void MemberConnectedByBeginGoesToLegacyAsBegin() =>
-        Assert.Equal(SegInsertPointType.Begin, LegacyConnectedBy(ConnectedBy.Begin));
+    [Theory]
+    [InlineData(ConnectedBy.WorkingLine, SegInsertPointType.WorkingLine)]
+    [InlineData(ConnectedBy.Begin, SegInsertPointType.Begin)]
+    public void MemberConnectedByGoesToLegacyAsTheInsertPointOfTheSameName(ConnectedBy connectedBy, SegInsertPointType expected) =>
+        Assert.Equal(expected, LegacyConnectedBy(connectedBy));
 
     [Fact]
     public void ProjectWithoutConnectionsBecomesEurocodeProjectWithTheOriginalLibrary()
