@@ -199,6 +199,17 @@ namespace Backend.Tests
 			Assert.Contains("Still logging", log);
 		}
 
+		[Fact]
+		public void GlobalTagsHandedOutDoNotChangeUnderTheReader()
+		{
+			using (Initialize("p040-copy.log", new NullSentryCollector(), new CapturingHandler()))
+			{
+				Dictionary<string, string> tags = IdeaDiagnostics.Implementation.GetGlobalTagsBeforeSend();
+				IdeaDiagnostics.SetGlobalScopeTag("p040.later", "x");
+				Assert.False(tags.ContainsKey("p040.later"));
+			}
+		}
+
 		[Theory]
 		[InlineData("development", "development")]
 		[InlineData("internal-testing", "internal-testing")]

@@ -1042,7 +1042,7 @@ namespace PrideZa.Diagnostics.Internal
 			RefreshAppModes();
 			lock (dataLock)
 			{
-				return globalSentryScope.Tags;
+				return new Dictionary<string, string>(globalSentryScope.Tags);
 			}
 		}
 
