@@ -911,16 +911,16 @@ public class AnchorFormulasEN : AnchorageFormulasGenerator
 	
 	/// <summary>
 	/// Selects the steel shear layout from the anchor type and, for straight anchors, the
-	/// base-plate contact. Anchors in gap contact use the lever-arm form; all others use the pure
+	/// base-plate contact. Anchors in gap contact, or on mortar with a grout thickness (which the
+	/// calculator checks with the lever arm), use the lever-arm form; all others use the pure
 	/// shear form. Types that match no branch return an empty string.
 	/// </summary>
 	public override string GetAnchorSteelShearResistanceFormula(BoltCheckResData ctx)
 	{
 		if (ctx.AnchorType.IsStraightAnchor())
 		{
-			// The comparison is with the gap enum value directly, so every contact type other than
-			// gap takes the pure shear form.
-			if (ctx.BasePlateContactType != BasePlateContactType.gap)
+			// Every other contact type takes the pure shear form.
+			if (ctx.BasePlateContactType != BasePlateContactType.gap && !ctx.BasePlateContactType.IsMortarContactTypeWithNonZeroGrout(ctx.GroutTh))
 			{
 				return GetAnchorSteelShearResistanceFormulaForStraightAnchor(ctx);
 			}
@@ -1009,7 +1009,7 @@ public class AnchorFormulasEN : AnchorageFormulasGenerator
 	}	
 	
 	/// <summary>
-	/// Steel shear with a lever arm, used for straight anchors in gap contact. V_Rk,s =
+	/// Steel shear with a lever arm, used for straight anchors in gap contact or on grout. V_Rk,s =
 	/// α_M·M_Rk,s/l_a, where M_Rk,s is M_Rk,s^0 reduced by the tension ratio. Trace: M_Rk,s^0 of
 	/// 500 with N_Ed/N_Rd,s of 0.4 gives 500·0.6 = 300.
 	/// </summary>
