@@ -81,6 +81,9 @@ public class Part126SyneLinTests
         Assert.Equal(42, item.ReadIntOrDefault(99, 42));
         Assert.Equal(0, item.ReadIntOrDefault(6, 42));
         Assert.True(item.Clone().Equals(item));
+        var fewer = item.Clone();
+        fewer.Data.Remove(6);
+        Assert.False(fewer.Equals(item) || item.Equals(fewer));
         Assert.Equal(1.5, item.ReadDoubleOrDefault(99, 1.5));
         Assert.False(item.TryReadEnum(2, out DayOfWeek _));
         Assert.Equal(DayOfWeek.Monday, item.ReadEnumOrDefault(2, DayOfWeek.Monday));

@@ -407,6 +407,9 @@ namespace SyneLin.WsLib
 
         public bool Equals(LibItemData src)
         {
+            if (Data.Count != src.Data.Count)
+                return false;
+
             foreach (var value in this.Data)
             {
                 if (!src.Data.ContainsKey(value.Key))
