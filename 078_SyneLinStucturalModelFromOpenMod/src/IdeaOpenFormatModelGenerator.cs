@@ -160,18 +160,19 @@ namespace SyneLin.StucturalModelFromOpenModel
       if (serviceInputParam != null)
         serviceInputData = serviceInputParam;
 
+      result = null;
       // Runs synchronously on the calling thread; sender and event args are not used.
       DoImportWork(null, null);
 
-      // The status is set without looking at the outcome of DoImportWork. Conversion failures that
-      // are caught there show only in the log.
+      // A model file that could not be converted leaves an Error result from DoImportWork (the
+      // cause shows only in the log); otherwise the import is Ok.
       IImportResult importResult = new ImportResult();
       importResult.IsStructModel = true;
       importResult.AreResults = true;
       importResult.Status = ImportStatus.Ok;
 
       serviceInputParam = serviceInputData;
-      return importResult;
+      return result ?? importResult;
     }
 
     public void ImportResults(OpenModel.Result.OpenModelResult ideaOpenModelResult, IServiceInputParam serviceInputParam)
@@ -287,12 +288,17 @@ namespace SyneLin.StucturalModelFromOpenModel
     /// <summary>
     /// Reads the model from sourceFilePath and the results from the same path with "R" appended,
     /// e.g. "model.xml" gives "model.xmlR". It then records the generator as the model's origin and
-    /// uses the full source path as the project name.
+    /// uses the full source path as the project name. If the model can not be converted, it stops
+    /// there with an Error result.
     /// </summary>
     private void DoImportWork( object sender, DoWorkEventArgs e )
     {
       //Convert OpenModel
-      OpenIdeaProjectFromIdeaOpenModel( sourceFilePath, "", ref serviceInputData, workingPath, mprl );
+      if (!OpenIdeaProjectFromIdeaOpenModel( sourceFilePath, "", ref serviceInputData, workingPath, mprl ))
+      {
+        result = new ImportResult() { Status = ImportStatus.Error, Error = ImportError.UnexpectedError, ErrorMessage = "Can not import model from IOM '" + sourceFilePath + "'" };
+        return;
+      }
       //Convert syneLin Results
       AddResultsIntoIdeaProjectFromIdeaOpenModelResult( sourceFilePath + "R", serviceInputData, workingPath, mprl );
       var namedInstanceMap = serviceInputData.StructuralModel.ContainerStorage.NamedInstanceMap;

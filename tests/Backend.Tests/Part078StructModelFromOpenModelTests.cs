@@ -167,6 +167,14 @@ public class Part078StructModelFromOpenModelTests
         Assert.Equal(GALVENO.Results.SolverType.K2D3DStandard, ((IAnalysisModelManagerProvider)project.StructuralModel).AnalysisModelManagerData.Descriptors.Single().AnalysisSolverType);
     }
 
+    [Fact]
+    public void Import_of_a_missing_file_reports_an_error()
+    {
+        IServiceInputParam project = null;
+        IImportResult imported = new IDEAOpenFormatModelGenerator().Import(NewDirectory(), "missing.xml", null, null, ref project);
+        Assert.Equal(ImportStatus.Error, imported.Status);
+    }
+
     [Theory]
     [InlineData(Om.CountryCode.CHN, CI.CountryCode.CHN)]
     [InlineData(Om.CountryCode.India, CI.CountryCode.India)]
